@@ -1,0 +1,15 @@
+using IFSCL.AlertMSG;
+using IFSCL.Common.Admin;
+using IFSCL.Database;
+using IFSCL.Maps;
+using IFSCL.RealWorld;
+
+namespace IFSCL.Programs
+{
+    /// <summary>
+    /// Code program using the shared code key behaviour with no additions.
+    /// </summary>
+    public class CodeHopper : Generic_PrgCodeKey<FCodeHopperPrefab>
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.UI;
+using TMPro;
+
+namespace IFSCL.Programs
+{
+    public class FMarabountaPrefab : FContentPrefab
+    {
+    }
+}

@@ -1,0 +1,28 @@
+using UnityEngine;
+
+using IFSCL.Character;
+using IFSCL.Database;
+using IFSCL.VirtualWorld;
+using IFSCL.Source;
+using IFSCL.RealWorld;
+using IFSCL.UI;
+using DG.Tweening;
+using IFSCL.Save;
+using IFSCL.CustomSerialization;
+using EvdevoTools;
+using EvdevoTools.FreeKeyboard;
+using EvdevoTools.SimpleJSON;
+
+namespace IFSCL.Programs
+{
+/// <summary>
+/// Behaviour with no state and an empty Start; it does nothing when attached.
+/// </summary>
+public class Fenleren3D : MonoBehaviour
+{
+	// Use this for initialization
+	void Start () {
+	
+	}
+}
+}

@@ -1,0 +1,16 @@
+using IFSCL.RealWorld;
+using IFSCL.Action;
+using UnityEngine;
+using IFSCL;
+using IFSCL.UI;
+
+namespace IFSCL.Programs.Monitor
+{
+    /// <summary>
+    /// All behaviour comes from MonitorScreen.
+    /// </summary>
+    public class MonitorGravityCenter : MonitorScreen<RealGravityCenter>
+    { 
+    }
+
+}

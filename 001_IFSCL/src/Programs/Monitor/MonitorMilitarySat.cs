@@ -1,0 +1,14 @@
+using IFSCL.RealWorld;
+using IFSCL.Action;
+using UnityEngine;
+using IFSCL;
+
+namespace IFSCL.Programs.Monitor
+{
+    /// <summary>
+    /// All behaviour comes from MonitorScreen.
+    /// </summary>
+    public class MonitorMilitarySat : MonitorScreen<RealSatellite>
+    {
+    }
+}

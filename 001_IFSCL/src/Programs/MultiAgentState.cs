@@ -1,0 +1,29 @@
+using IFSCL.Lyoko;
+using IFSCL.Lyoko.ActiveTechno;
+using UnityEngine;
+using Beebyte.Obfuscator;
+using Sirenix.OdinInspector;
+using Sirenix.Utilities;
+using UIExtension;
+using IFSCL.Core.Programs;
+using IFSCL.Manager;
+using IFSCL.SaveLoadSystem;
+using IFSCL.Language;
+using Sirenix.Serialization;
+
+namespace IFSCL.Programs
+{
+    /// <summary>
+    /// Multi-agent steps in the order they run: transfer, scan, virtualization, then propagation.
+    /// </summary>
+    public enum MultiAgentState
+    {
+	    none,
+	    transfering,
+	    transfered,
+	    scanning,
+	    scanned,
+	    virt,
+	    propagating
+    }
+}

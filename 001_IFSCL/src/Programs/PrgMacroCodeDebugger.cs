@@ -1,0 +1,16 @@
+using UnityEngine.UI;
+using DelicateTools;
+using UnityEngine;
+using IFSCL.RealWorld;
+
+namespace IFSCL.Programs
+{
+    /// <summary>
+    /// Declares no members of its own; all behaviour comes from the generic base.
+    /// </summary>
+    public class PrgMacroCodeDebugger : ProgramsF<FMacroCodeDebuggerPrefab>
+    {
+
+
+    }
+}

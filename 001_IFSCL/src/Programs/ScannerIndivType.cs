@@ -1,0 +1,39 @@
+using IFSCL.Language;
+using IFSCL.Lyoko;
+using IFSCL.Lyoko.ActiveTechno;
+using IFSCL.Manager;
+using IFSCL.SaveLoadSystem;
+using IFSCL.Utility;
+using UnityEngine;
+using Beebyte.Obfuscator;
+using DG.Tweening;
+using Sirenix.OdinInspector;
+using IFSCL.Core;
+using Skill;
+using IFSCL.Core.Programs;
+using Sirenix.Utilities;
+using Sirenix.Serialization;
+
+namespace IFSCL.Programs
+{
+	/// <summary>
+	/// Kind of individual scanner task, from building and cloning simulations to multi-agent scans.
+	/// </summary>
+	public enum ScannerIndivType
+	{
+        none,
+		virtualBuildSim,
+		clonageSim,
+		scanMultiAgent
+	}
+
+	/// <summary>
+	/// Whether a scan is off, aimed at one specific target, or open to any target.
+	/// </summary>
+	public enum ScanningStatus
+	{
+		isNotScanning,
+		isScanningSpecific,
+		isScanningAny
+	}
+}

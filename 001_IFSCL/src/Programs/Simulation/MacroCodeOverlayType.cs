@@ -1,0 +1,22 @@
+using IFSCL.Core.Programs;
+using Beebyte.Obfuscator;
+using IFSCL.Language;
+using IFSCL.Utility;
+using TMPro;
+using UnityEngine;
+using UnityEngine.UI;
+using Sirenix.OdinInspector;
+using Sirenix.Serialization;
+
+namespace IFSCL.Programs.Simulation
+{
+    /// <summary>
+    /// Which overlay the macro code editor shows: basic, compilation or merge.
+    /// </summary>
+    public enum MacroCodeOverlayType
+    {
+	    basic,
+	    compilation,
+	    merge
+    }
+}

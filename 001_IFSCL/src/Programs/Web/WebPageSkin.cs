@@ -1,0 +1,20 @@
+using UnityEngine;
+using IFSCL.Utility;
+using Beebyte.Obfuscator;
+using DG.Tweening;
+using Sirenix.OdinInspector;
+using IFSCL.SpriteColorFX;
+
+namespace IFSCL.Programs.Web
+{
+    /// <summary>
+    /// Skins available for web pages.
+    /// </summary>
+    public enum WebPageSkin
+    {
+	    YIPPEE,
+	    KIWI,
+	    PENGO,
+	    SISSI
+    }
+}

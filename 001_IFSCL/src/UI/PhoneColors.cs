@@ -1,0 +1,24 @@
+using UnityEngine;
+using UnityEngine.UI;
+using TMPro;
+using IFSCL.Manager;
+using IFSCL.Lyoko;
+using IFSCL.Lyoko.Behaviour;
+using Beebyte.Obfuscator;
+using IFSCL.Network;
+using UnityEngine.SceneManagement;
+using Sirenix.Serialization;
+
+namespace IFSCL.UI
+{
+    /// <summary>
+    /// Phone colour state, from connected to Lyoko to blocked, dead or normal.
+    /// </summary>
+    public enum PhoneColors
+    {
+	    lyoko,
+	    blocked,
+	    dead,
+	    normal
+    }
+}
