@@ -16,6 +16,7 @@ namespace Translations {
 		/// so other code can change the table after construction.
 		/// </summary>
 		public List<Row> Rows = new List<Row>();
+		public List<string> rowIDs { get { return _rowIDs; } set { _rowIDs = value; } }
 		public List<string> _rowIDs = new List<string>();
 
 		/// <summary>
@@ -1630,6 +1631,42 @@ namespace Translations {
 			AddRow("towerLoading", "tower loading", "chargement tour", "caricamento torre", "carga de torre", "doładowanie wieży", "");
 
 			AddRow("saveFolder", "game save folder", "dossier de sauvegardes", "cartella dei salvataggi", "carpeta de guardados", "folder zapisów gry", "");
+		}
+
+		public Row GetRow (string in_RowString)
+		{
+			Row row = null;
+			if (!rowIDs.Contains(in_RowString))
+			{
+				Debug.LogError("\"" + in_RowString + "\" is not a member of the \"Words\" IDs enumeration.");
+				return row;
+			}
+			row = Rows[rowIDs.IndexOf(in_RowString)];
+			return row;
+		}
+
+		public void AddRow(string ID, string en, string fr, string it, string es, string pl, string pt)
+		{
+			rowIDs.Add(ID);
+			Rows.Add(new Row(ID, en, fr, it, es, pl, pt));
+		}
+
+		public void ClearRows()
+		{
+			rowIDs.Clear();
+			Rows.Clear();
+		}
+
+		public static Words Instance { get {return NestedDB.instance;} }
+		class NestedDB
+		{
+			// Explicit static constructor to tell C# compiler
+			// not to mark type as beforefieldinit
+			static NestedDB()
+			{
+			}
+
+			internal static readonly Words instance = new Words();
 		}
 	}
 }
