@@ -64,9 +64,13 @@ namespace UnityEngine
         }
         public bool isActiveAndEnabled => enabledField && gameObject != null && gameObject.activeInHierarchy;
 
+        /// <summary>Stand-in only: an engine component's own per-frame work (see EngineLoop.AddTicker).</summary>
+        internal virtual void Tick() { }
+
         internal void OnObjectActivated()
         {
             if (destroyed) return;
+            EngineLoop.UseMainThreadContext();
             if (!awoken)
             {
                 awoken = true;

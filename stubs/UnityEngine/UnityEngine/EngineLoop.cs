@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 
 namespace UnityEngine
 {
@@ -18,6 +19,8 @@ namespace UnityEngine
         static readonly List<(Object target, float at)> pendingDestroys = new List<(Object, float)>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         internal static readonly List<Action> endOfFrame = new List<Action>();
+        static readonly List<Behaviour> tickers = new List<Behaviour>();
+        static readonly MainThreadContext context = new MainThreadContext();
 
         /// <summary>Actions run once a frame after LateUpdate (tweens and other package loops hook here).</summary>
         public static event Action AfterLateUpdate;
@@ -33,6 +36,29 @@ namespace UnityEngine
         }
 
         internal static void Register(MonoBehaviour mb) { if (!behaviours.Contains(mb)) behaviours.Add(mb); }
+        /// <summary>Engine components that move on by themselves (animators, players, tweens' targets) tick once a frame after Update.</summary>
+        internal static void AddTicker(Behaviour b) { if (!tickers.Contains(b)) tickers.Add(b); }
+
+        /// <summary>
+        /// As the engine's synchronization context: continuations of the game's async methods run on the
+        /// main thread, once a frame after Update and the coroutines.
+        /// </summary>
+        sealed class MainThreadContext : SynchronizationContext
+        {
+            readonly System.Collections.Concurrent.ConcurrentQueue<(SendOrPostCallback, object)> queue = new System.Collections.Concurrent.ConcurrentQueue<(SendOrPostCallback, object)>();
+            public override void Post(SendOrPostCallback d, object state) => queue.Enqueue((d, state));
+            public override void Send(SendOrPostCallback d, object state) => d(state);
+            public override SynchronizationContext CreateCopy() => this;
+            public void Run()
+            {
+                for (int n = queue.Count; n > 0 && queue.TryDequeue(out var item); n--)
+                {
+                    try { item.Item1(item.Item2); }
+                    catch (Exception e) { Debug.LogException(e); }
+                }
+            }
+        }
+        internal static void UseMainThreadContext() { if (SynchronizationContext.Current != context) SynchronizationContext.SetSynchronizationContext(context); }
 
         internal static MethodInfo Find(Type type, string name)
         {
@@ -72,6 +98,7 @@ namespace UnityEngine
         /// <summary>Runs one frame of <paramref name="deltaTime"/> seconds (before time scale).</summary>
         public static void Step(float deltaTime = DefaultStep)
         {
+            UseMainThreadContext();
             Time.Advance(deltaTime);
             Input.BeginFrame();
             BeforeUpdate?.Invoke();
@@ -86,6 +113,9 @@ namespace UnityEngine
                 mb.coroutines.RemoveAll(c => c.Done);
                 RunInvokes(mb);
             }
+            context.Run();
+            tickers.RemoveAll(b => b.destroyed);
+            foreach (Behaviour b in tickers.ToList()) if (b.isActiveAndEnabled) b.Tick();
             foreach (MonoBehaviour mb in Live()) if (mb.isActiveAndEnabled && mb.started) Call(mb, "LateUpdate", null);
             AfterLateUpdate?.Invoke();
             foreach (MonoBehaviour mb in Live())
@@ -135,8 +165,10 @@ namespace UnityEngine
         /// <summary>Stand-in only: empties the scene and the loop, as a fresh start of the player.</summary>
         public static void Reset()
         {
+            UseMainThreadContext();
             GameObject.ClearScene(false);
             behaviours.Clear();
+            tickers.Clear();
             pendingDestroys.Clear();
             endOfFrame.Clear();
             Time.Reset();

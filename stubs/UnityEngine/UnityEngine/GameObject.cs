@@ -12,6 +12,8 @@ namespace UnityEngine
         internal bool activeSelfField = true;
         internal bool dontDestroyOnLoad;
         internal bool inScene;
+        /// <summary>A prefab or loaded asset: not in the scene, its components not awake.</summary>
+        internal bool isAsset;
         public Transform transform { get; private set; }
         public string tag { get; set; } = "Untagged";
         public int layer { get; set; }
@@ -58,7 +60,14 @@ namespace UnityEngine
         }
 
         public bool activeSelf => activeSelfField;
-        public bool activeInHierarchy => !destroyed && activeSelfField && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+        public bool activeInHierarchy => !destroyed && activeSelfField && (transform.parent == null ? !isAsset : transform.parent.gameObject.activeInHierarchy);
+
+        internal static GameObject CreateAsset(string name)
+        {
+            var go = new GameObject(name) { isAsset = true, inScene = false };
+            roots.Remove(go);
+            return go;
+        }
 
         public void SetActive(bool value)
         {
