@@ -82,7 +82,7 @@ namespace PathCreation
     public class PathCreator : MonoBehaviour
     {
         BezierPath bezier;
-        VertexPath vertexPath;
+        [System.NonSerialized] VertexPath vertexPath;
         /// <summary>Setting the Bézier path rebuilds the vertex path.</summary>
         public BezierPath bezierPath { get => bezier; set { bezier = value; vertexPath = null; } }
         public VertexPath path => vertexPath ?? (vertexPath = new VertexPath(bezier, transform));

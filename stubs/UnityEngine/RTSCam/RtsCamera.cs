@@ -22,7 +22,7 @@ namespace RTSCam
         public float lookHeight;
         public Action<Transform> OnEndFollow;
         [NonSerialized] public Transform _followTarget;
-        GameObject cameraTarget;
+        [NonSerialized] GameObject cameraTarget;
 
         public Transform FollowTarget => _followTarget;
         public bool IsFollowing => _followTarget != null;
@@ -79,7 +79,7 @@ namespace RTSCam
         public bool AllowZoom = true;
         public float ZoomSpeed = 10f;
         public float PanSpeed = 1f;
-        RtsCamera rts;
+        [NonSerialized] RtsCamera rts;
 
         void Update()
         {

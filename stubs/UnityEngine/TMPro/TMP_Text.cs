@@ -10,7 +10,7 @@ namespace TMPro
     {
         static readonly Regex tags = new Regex("<[^<>]*>");
         string value = "";
-        bool laidOut;
+        [System.NonSerialized] bool laidOut;
         readonly TMP_TextInfo info = new TMP_TextInfo();
         readonly Mesh meshField = new Mesh();
 

@@ -43,7 +43,6 @@ namespace UnityEngine.EventSystems
 
     public abstract class PointerInputModule : BaseInputModule
     {
-        public const int kMouseLeftId = -1;
         /// <summary>The pointer's last event: over the object the event system has under the pointer, at the mouse position.</summary>
         protected PointerEventData GetLastPointerEventData(int id)
         {

@@ -17,8 +17,8 @@ namespace UnityEngine.Playables
         readonly Dictionary<Object, Object> bindings = new Dictionary<Object, Object>();
         public event Action<PlayableDirector> stopped;
         public PlayableAsset playableAsset { get; set; }
-        public PlayState state { get; private set; }
-        public double time { get; set; }
+        [field: NonSerialized] public PlayState state { get; private set; }
+        [field: NonSerialized] public double time { get; set; }
         public double duration => playableAsset == null ? 0 : playableAsset.duration;
         public DirectorWrapMode extrapolationMode { get; set; } = DirectorWrapMode.None;
 

@@ -36,7 +36,6 @@ namespace UnityEngine.ResourceManagement.AsyncOperations
         public bool IsDone => op != null && op.status != AsyncOperationStatus.None;
         public AsyncOperationStatus Status => op?.status ?? AsyncOperationStatus.None;
         public TObject Result => op == null ? default : op.result;
-        public float PercentComplete => IsDone ? 1f : 0f;
         public Task<TObject> Task => op.task.Task;
         /// <summary>Called when the operation completes; at once when it already has.</summary>
         public event Action<AsyncOperationHandle<TObject>> Completed

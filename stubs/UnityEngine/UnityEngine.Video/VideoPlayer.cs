@@ -1,4 +1,6 @@
 // Stand-in for the engine's video player and clips: the player keeps its clip, time, speed and play state and raises its prepare, frame and end events as the time runs; nothing is decoded.
+using System;
+
 namespace UnityEngine.Video
 {
     public class VideoClip : Object
@@ -17,17 +19,17 @@ namespace UnityEngine.Video
         public event FrameReadyEventHandler frameReady;
 
         VideoClip clipField;
-        bool preparing;
+        [NonSerialized] bool preparing;
         public VideoClip clip { get => clipField; set { if (value == clipField) return; clipField = value; Stop(); } }
-        public double time { get; set; }
+        [field: NonSerialized] public double time { get; set; }
         public long frame => clipField == null ? 0 : (long)(time * clipField.frameRate);
         public double length => clipField == null ? 0 : clipField.length;
         public float playbackSpeed { get; set; } = 1f;
         public bool isLooping { get; set; }
         public bool playOnAwake { get; set; } = true;
         public bool sendFrameReadyEvents { get; set; }
-        public bool isPrepared { get; private set; }
-        public bool isPlaying { get; private set; }
+        [field: NonSerialized] public bool isPrepared { get; private set; }
+        [field: NonSerialized] public bool isPlaying { get; private set; }
 
         /// <summary>Prepared on the next frame, when prepareCompleted is raised.</summary>
         public void Prepare() { if (clipField != null && !isPrepared) { preparing = true; EngineLoop.AddTicker(this); } }

@@ -100,8 +100,6 @@ namespace UnityEngine
         public float normalizedTime { get; }
         public float length { get; }
         public float speed { get; }
-        public int shortNameHash => hash;
-        public int fullPathHash => hash;
         public bool IsName(string name) => Animator.StringToHash(name) == hash;
     }
 }

@@ -1,4 +1,5 @@
 // Stand-in for the engine's AudioSource and AudioClip: play state, time and settings are kept; no sound is made.
+using System;
 using UnityEngine.Audio;
 
 namespace UnityEngine
@@ -11,8 +12,8 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
-        float startAt = -1f;
-        bool paused;
+        [NonSerialized] float startAt = -1f;
+        [NonSerialized] bool paused;
         public AudioClip clip { get; set; }
         public float volume { get; set; } = 1f;
         public float pitch { get; set; } = 1f;
@@ -21,7 +22,7 @@ namespace UnityEngine
         public bool playOnAwake { get; set; } = true;
         public AudioMixerGroup outputAudioMixerGroup { get; set; }
         public float time { get; set; }
-        public bool isPlaying { get; private set; }
+        [field: NonSerialized] public bool isPlaying { get; private set; }
 
         public void Play() { time = 0f; Start(Time.time); }
         public void PlayDelayed(float delay) { time = 0f; Start(Time.time + delay); }

@@ -166,6 +166,7 @@ namespace UnityEngine
         public static void Reset()
         {
             UseMainThreadContext();
+            DG.Tweening.DOTween.KillAll();
             GameObject.ClearScene(false);
             behaviours.Clear();
             tickers.Clear();

@@ -12,7 +12,8 @@ namespace UnityEngine
     /// placeholder. A placeholder object carries the component its name names (found by name in the
     /// loaded assemblies), and its serialized fields that a prefab or scene would have wired (engine
     /// components, GameObjects, sprites, clips, materials, ... left null) get blank objects: a new child
-    /// object carrying the component for each component or GameObject field, a blank asset for the others;
+    /// object carrying the component for each component or GameObject field (a prefab placeholder, out of the scene,
+    /// for a field named as a prefab), a blank asset for the others;
     /// null lists, arrays and strings become empty, as the engine's deserialization leaves them.
     /// </summary>
     public static class Placeholders
@@ -20,11 +21,8 @@ namespace UnityEngine
         const int MaxDepth = 3;
         static readonly Dictionary<string, Type> componentsByName = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase);
         static int loadedAssemblies = -1;
-        /// <summary>The concrete component put in for an abstract field type.</summary>
-        static readonly Dictionary<Type, Type> concrete = new Dictionary<Type, Type>();
-
-        /// <summary>Registers the concrete component a placeholder uses for an abstract engine type (TMP_Text → TextMeshProUGUI ...).</summary>
-        public static void UseFor(Type abstractType, Type concreteType) => concrete[abstractType] = concreteType;
+        /// <summary>The concrete component put in for an abstract field type, where the first one by name is not the usual one.</summary>
+        static readonly Dictionary<Type, Type> concrete = new Dictionary<Type, Type> { [typeof(TMPro.TMP_Text)] = typeof(TMPro.TextMeshProUGUI) };
 
         /// <summary>The component type of that name in the loaded assemblies, or null.</summary>
         public static Type ComponentNamed(string name)
@@ -71,11 +69,12 @@ namespace UnityEngine
         static string Strip(string n, string end) => n.Length > end.Length && n.EndsWith(end, StringComparison.OrdinalIgnoreCase) ? n.Substring(0, n.Length - end.Length) : null;
 
         /// <summary>A prefab placeholder: an object out of the scene (not awake) carrying <paramref name="components"/>, wired.</summary>
-        public static GameObject CreatePrefab(string name, params Type[] components)
+        public static GameObject CreatePrefab(string name, params Type[] components) => CreatePrefab(name, 0, components);
+        static GameObject CreatePrefab(string name, int depth, params Type[] components)
         {
             GameObject go = GameObject.CreateAsset(name);
             foreach (Type t in components.Where(t => t != null)) go.AddComponent(t);
-            Wire(go);
+            Wire(go, depth);
             return go;
         }
 
@@ -91,13 +90,14 @@ namespace UnityEngine
         }
 
         /// <summary>A blank asset of an engine asset type (Sprite, AudioClip, Material, ...) or a prefab placeholder for GameObject and components.</summary>
-        public static Object Blank(Type type, string name)
+        public static Object Blank(Type type, string name) => Blank(type, name, 0);
+        static Object Blank(Type type, string name, int depth)
         {
-            if (type == typeof(GameObject)) return CreatePrefab(name, ComponentNamedBy(name));
+            if (type == typeof(GameObject)) return CreatePrefab(name, depth, ComponentNamedBy(name));
             if (typeof(Component).IsAssignableFrom(type))
             {
                 Type t = Concrete(type);
-                return t == null ? null : CreatePrefab(name, t).GetComponent(t);
+                return t == null ? null : CreatePrefab(name, depth, t).GetComponent(t);
             }
             if (type.IsAbstract || !typeof(Object).IsAssignableFrom(type)) return null;
             var asset = type == typeof(Material) ? new Material((Shader)null) : (Object)Activator.CreateInstance(type, true);
@@ -148,6 +148,7 @@ namespace UnityEngine
             if (type == typeof(GameObject) || type == typeof(Transform) || type == typeof(RectTransform) || IsEngineComponent(type))
             {
                 if (depth >= MaxDepth) return null;
+                if (name.IndexOf("prefab", StringComparison.OrdinalIgnoreCase) >= 0 && !typeof(Transform).IsAssignableFrom(type)) return Blank(type, name, depth + 1);
                 Type component = type == typeof(GameObject) ? ComponentNamedBy(name) : Concrete(type);
                 var child = new GameObject(name, owner.transform is RectTransform);
                 child.transform.SetParent(owner.transform, false);

@@ -38,13 +38,11 @@ namespace UnityEngine
             set { while (points.Count > Math.Max(0, value)) points.RemoveAt(points.Count - 1); while (points.Count < value) points.Add(Vector3.zero); }
         }
         public Vector3 GetPosition(int index) => points[index];
-        public void SetPosition(int index, Vector3 position) => points[index] = position;
     }
 
     public class ParticleSystem : Component
     {
         public bool isPlaying { get; private set; }
-        public bool isStopped => !isPlaying;
         public void Play() => Play(true);
         public void Play(bool withChildren) { isPlaying = true; if (withChildren) foreach (ParticleSystem p in GetComponentsInChildren<ParticleSystem>()) p.isPlaying = true; }
         public void Stop() => Stop(true);
