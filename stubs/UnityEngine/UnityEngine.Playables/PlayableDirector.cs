@@ -16,7 +16,8 @@ namespace UnityEngine.Playables
     {
         readonly Dictionary<Object, Object> bindings = new Dictionary<Object, Object>();
         public event Action<PlayableDirector> stopped;
-        public PlayableAsset playableAsset { get; set; }
+        [SerializeField] PlayableAsset m_PlayableAsset;
+        public PlayableAsset playableAsset { get => m_PlayableAsset; set => m_PlayableAsset = value; }
         [field: NonSerialized] public PlayState state { get; private set; }
         [field: NonSerialized] public double time { get; set; }
         public double duration => playableAsset == null ? 0 : playableAsset.duration;

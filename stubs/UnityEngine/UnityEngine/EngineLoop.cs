@@ -36,7 +36,7 @@ namespace UnityEngine
         }
 
         internal static void Register(MonoBehaviour mb) { if (!behaviours.Contains(mb)) behaviours.Add(mb); }
-        /// <summary>Engine components that move on by themselves (animators, players, tweens' targets) tick once a frame after Update.</summary>
+        /// <summary>Engine components that move on by themselves (animators, audio and video players, directors) tick once a frame after Update.</summary>
         internal static void AddTicker(Behaviour b) { if (!tickers.Contains(b)) tickers.Add(b); }
 
         /// <summary>
@@ -49,6 +49,7 @@ namespace UnityEngine
             public override void Post(SendOrPostCallback d, object state) => queue.Enqueue((d, state));
             public override void Send(SendOrPostCallback d, object state) => d(state);
             public override SynchronizationContext CreateCopy() => this;
+            public void Clear() => queue.Clear();
             public void Run()
             {
                 for (int n = queue.Count; n > 0 && queue.TryDequeue(out var item); n--)
@@ -167,6 +168,7 @@ namespace UnityEngine
         {
             UseMainThreadContext();
             DG.Tweening.DOTween.KillAll();
+            context.Clear();
             GameObject.ClearScene(false);
             behaviours.Clear();
             tickers.Clear();

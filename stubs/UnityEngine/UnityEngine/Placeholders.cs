@@ -22,7 +22,10 @@ namespace UnityEngine
         static readonly Dictionary<string, Type> componentsByName = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase);
         static int loadedAssemblies = -1;
         /// <summary>The concrete component put in for an abstract field type, where the first one by name is not the usual one.</summary>
-        static readonly Dictionary<Type, Type> concrete = new Dictionary<Type, Type> { [typeof(TMPro.TMP_Text)] = typeof(TMPro.TextMeshProUGUI) };
+        static readonly Dictionary<Type, Type> concrete = new Dictionary<Type, Type>
+        {
+            [typeof(TMPro.TMP_Text)] = typeof(TMPro.TextMeshProUGUI), [typeof(Playables.PlayableAsset)] = typeof(Timeline.TimelineAsset),
+        };
 
         /// <summary>The component type of that name in the loaded assemblies, or null.</summary>
         public static Type ComponentNamed(string name)
@@ -99,8 +102,10 @@ namespace UnityEngine
                 Type t = Concrete(type);
                 return t == null ? null : CreatePrefab(name, depth, t).GetComponent(t);
             }
-            if (type.IsAbstract || !typeof(Object).IsAssignableFrom(type)) return null;
-            var asset = type == typeof(Material) ? new Material((Shader)null) : (Object)Activator.CreateInstance(type, true);
+            type = Concrete(type);
+            if (type == null || !typeof(Object).IsAssignableFrom(type)) return null;
+            Object asset = type == typeof(Material) ? new Material((Shader)null)
+                : typeof(ScriptableObject).IsAssignableFrom(type) ? ScriptableObject.CreateInstance(type) : (Object)Activator.CreateInstance(type, true);
             asset.name = name ?? "";
             return asset;
         }
