@@ -1,4 +1,4 @@
-// Stand-in for the engine's sprites, meshes, sprite/line renderers, particle systems and render settings: they keep their state; nothing is drawn.
+// Stand-in for the engine's sprites, meshes and mesh filters, sprite/line renderers, particle systems and render settings: they keep their state; nothing is drawn.
 using System;
 using System.Collections.Generic;
 
@@ -21,6 +21,11 @@ namespace UnityEngine
                 colorList = value == null ? new Color[0] : (Color[])value.Clone();
             }
         }
+    }
+
+    public class MeshFilter : Component
+    {
+        public Mesh sharedMesh { get; set; }
     }
 
     public class SpriteRenderer : Renderer
