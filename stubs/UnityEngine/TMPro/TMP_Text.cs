@@ -29,8 +29,8 @@ namespace TMPro
         {
             Layout();
             var vertices = new List<Vector3>();
-            foreach (TMP_CharacterInfo c in info.characterInfo)
-                if (c.isVisible)
+            for (int i = 0; i < info.characterCount; i++)
+                if (info.characterInfo[i] is TMP_CharacterInfo c && c.isVisible)
                 {
                     vertices.Add(new Vector3(c.origin, c.descender)); vertices.Add(new Vector3(c.origin, c.ascender));
                     vertices.Add(new Vector3(c.xAdvance, c.ascender)); vertices.Add(new Vector3(c.xAdvance, c.descender));
@@ -69,10 +69,18 @@ namespace TMPro
                 x += advance;
             }
             if (shown.Length == 0) lines.Clear();
-            info.characterInfo = chars.ToArray();
+            info.characterInfo = Fill(info.characterInfo, chars);
             info.characterCount = chars.Count;
-            info.lineInfo = lines.ToArray();
+            info.lineInfo = Fill(info.lineInfo, lines);
             info.lineCount = lines.Count;
+        }
+        /// <summary>As the engine's text info: the arrays keep their capacity (a power of two), so entries past the count read as blank.</summary>
+        static T[] Fill<T>(T[] array, List<T> items)
+        {
+            int capacity = Mathf.Max(array.Length, Mathf.NextPowerOfTwo(items.Count));
+            var result = new T[capacity];
+            items.CopyTo(result);
+            return result;
         }
     }
 
@@ -83,8 +91,8 @@ namespace TMPro
     {
         public int characterCount;
         public int lineCount;
-        public TMP_CharacterInfo[] characterInfo = new TMP_CharacterInfo[0];
-        public TMP_LineInfo[] lineInfo = new TMP_LineInfo[0];
+        public TMP_CharacterInfo[] characterInfo = new TMP_CharacterInfo[8];
+        public TMP_LineInfo[] lineInfo = new TMP_LineInfo[2];
     }
 
     public struct TMP_LineInfo
