@@ -1,0 +1,6 @@
+/// <summary>
+/// The game's database.
+/// </summary>
+public static class DataBase
+{
+}

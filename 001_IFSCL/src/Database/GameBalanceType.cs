@@ -1,0 +1,12 @@
+namespace IFSCL.Database
+{
+	public enum GameBalanceType
+	{
+		TimeRemainingAdded,
+		boucleMemoire,
+		codeLiberatorUseTime,
+		netHackPasswordCrackTime,
+		skidFinalizationTimer,
+		slowdown_baseSlowdownDuration
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+using UnityEngine;
+
+namespace IFSCL.Database
+{
+	/// <summary>
+	/// The layer masks of the game's raycasts.
+	/// </summary>
+	public static class LayerMaskParameterList
+	{
+		public static LayerMask GetVmapTerritoireMask() => throw new NotImplementedException("LayerMaskParameterList.GetVmapTerritoireMask");
+	}
+}

@@ -1,0 +1,44 @@
+namespace IFSCL.Database
+{
+	/// <summary>
+	/// A story flag: its value from the database and its value in the running game.
+	/// </summary>
+	public class StoryConstant
+	{
+		public StoryConstantType nom;
+		public int baseValue;
+		int runtimeValue;
+
+		public StoryConstant(StoryConstantType _nom, int _baseValue = 0)
+		{
+			nom = _nom;
+			baseValue = _baseValue;
+			runtimeValue = _baseValue;
+		}
+
+		public int GetRuntimeValue()
+		{
+			return runtimeValue;
+		}
+
+		public bool IsOn()
+		{
+			return runtimeValue > 0;
+		}
+
+		public bool IsOff()
+		{
+			return runtimeValue == 0;
+		}
+
+		public void Set(bool _on, bool _direct = false)
+		{
+			runtimeValue = _on ? 1 : 0;
+		}
+
+		public void Set(int _value, bool _direct = false)
+		{
+			runtimeValue = _value;
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace EvdevoTools
+{
+	/// <summary>
+	/// Maths helpers of the tools.
+	/// </summary>
+	public static class Maths
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace IFSCL
+{
+	/// <summary>
+	/// Scenes loaded on top of the game scene.
+	/// </summary>
+	public enum AdditiveWorld
+	{
+		Ch00_ESCAPE
+	}
+}

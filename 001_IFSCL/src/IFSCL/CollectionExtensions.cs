@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+
+namespace IFSCL
+{
+	/// <summary>
+	/// Extension methods on lists, arrays and flags.
+	/// </summary>
+	public static class CollectionExtensions
+	{
+		public static void AddMany<T>(this List<T> _list, params T[] _items)
+		{
+			_list.AddRange(_items);
+		}
+
+		public static void AddMany<T>(this List<T> _list, IEnumerable<T> _items)
+		{
+			_list.AddRange(_items);
+		}
+
+		public static void Shuffle<T>(this List<T> _list)
+		{
+			for (int i = _list.Count - 1; i > 0; i--)
+			{
+				int j = UnityEngine.Random.Range(0, i + 1);
+				(_list[i], _list[j]) = (_list[j], _list[i]);
+			}
+		}
+
+		public static T RemoveRandom<T>(this List<T> _list)
+		{
+			int i = UnityEngine.Random.Range(0, _list.Count);
+			T item = _list[i];
+			_list.RemoveAt(i);
+			return item;
+		}
+
+		public static T RandomItem<T>(this IList<T> _list)
+		{
+			return _list[UnityEngine.Random.Range(0, _list.Count)];
+		}
+
+		public static bool Not(this bool _b)
+		{
+			return !_b;
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+
+namespace IFSCL
+{
+	/// <summary>
+	/// A kind of energy expense: what it costs to keep running and how it shows in the lists.
+	/// </summary>
+	public class Depense
+	{
+		public static List<Depense> liste = new List<Depense>();
+
+		public DepenseType depenseType;
+		public int maintien;
+		public bool sucker;
+
+		public string GetTranslatedName() => throw new NotImplementedException("Depense.GetTranslatedName");
+	}
+}

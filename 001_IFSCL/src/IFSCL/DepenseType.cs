@@ -1,0 +1,25 @@
+namespace IFSCL
+{
+	public enum DepenseType
+	{
+		VirtualCloning,
+		cannon,
+		carthageSimulation,
+		cd_capteurs_wifi,
+		cd_editor,
+		cd_lyoko,
+		cd_lyokolive,
+		coolDownCarthage,
+		cryptosmasher,
+		firewallSetUp,
+		overvUpgradeRelated,
+		replika_jeremification,
+		scanningConsumption,
+		screenOriginal_jeremification,
+		skidControlDeformationTable,
+		skidControlFatigueTable,
+		skidControlResistanceTable,
+		skidControlVisionTable,
+		vbElementRelated
+	}
+}

@@ -1,0 +1,11 @@
+namespace IFSCL
+{
+	public enum FadeType
+	{
+		None,
+		ToBlack,
+		FromBlack,
+		White,
+		Blind
+	}
+}

@@ -1,0 +1,14 @@
+namespace IFSCL
+{
+	public enum Inv
+	{
+		item,
+		keyCard,
+		cd_floppy,
+		liberatorCD,
+		cdUraniumEarth,
+		cdUraniumEarthQQ,
+		GPSCLI,
+		SourcePCWindows10
+	}
+}

@@ -1,0 +1,73 @@
+using System;
+using System.Text.RegularExpressions;
+using IFSCL.RealWorld;
+using Translations;
+using UnityEngine;
+
+namespace IFSCL
+{
+	/// <summary>
+	/// The game's texts: each getter reads the row of its table in the current language
+	/// (VarG.langage); the print helpers write a line in the terminal of an OS.
+	/// </summary>
+	public static class MSG
+	{
+		public const MSGcolor ERROR = MSGcolor.red;
+
+		static string Read(DB _table, string _key)
+		{
+			Row row = _table.GetRow(_key);
+			if (row == null) return _key;
+			return row.GetStringData(VarG.langage);
+		}
+
+		public static string GetWord(string _key) => Read(Words.Instance, _key);
+		public static string GetSentence(string _key) => Read(Sentences.Instance, _key);
+		public static string GetAnomaly(string _key) => Read(Anomalies.Instance, _key);
+		public static string GetAnomaly(AnomalyString _key) => GetAnomaly(_key.ToString());
+		public static string GetWindowTitleName(string _key) => Read(Titles.Instance, _key);
+		public static string GetWindowTitleName(ProgramConfigName _key) => GetWindowTitleName(_key.ToString());
+		public static string GetState(string _key) => Read(States.Instance, _key);
+		public static string GetPopupSentence(string _key) => Read(PopupLx.Instance, _key);
+		public static string GetTooltip(string _key) => Read(Tooltips.Instance, _key);
+		public static string GetCharacter(string _key) => Read(Characters.Instance, _key);
+		public static string GetBattleWord(string _key) => Read(BattleLx.Instance, _key);
+		public static string GetSms(string _key) => Read(Sms.Instance, _key);
+		public static string GetReadme_Tooltip(string _key) => Read(Readme_Tooltip.Instance, _key);
+		public static string GetDalrenorDiary(string _key) => Read(DiaryDalrenor.Instance, _key);
+		public static string GetBubbleThought(string _key) => Read(BubbleThoughts.Instance, _key);
+		public static string GetName(string _key) => Read(Names.Instance, _key);
+		public static string GetContinent(string _key) => Read(Names.Instance, _key);
+		public static string GetCountry(string _key) => Read(Names.Instance, _key);
+
+		public static string TranslateYesNo(bool _yes) => GetWord(_yes ? "yes" : "no");
+		public static string TranslateEnabDisab(bool _enabled) => GetWord(_enabled ? "enabled" : "disabled");
+		public static string TranslateOnOff(bool _on) => throw new NotImplementedException("MSG.TranslateOnOff");
+
+		public static string RemoveRichText(string _s) => Regex.Replace(_s, "<.*?>", string.Empty);
+
+		public static void PrintText(string _txt, OSTarget _os = OSTarget.none, MSGcolor _color = MSGcolor.normal, ReadmeCat _readmeCat = default)
+		{
+			if (_os == OSTarget.none) _os = Pupitre.GetCurrentlyUsedOS();
+			ProgramsBridge.terminalAddHistory(_os, _txt);
+		}
+
+		public static void PrintText_OnCurrent(string _txt, MSGcolor _color = MSGcolor.normal, OSTarget _os = OSTarget.none, ReadmeCat _readmeCat = default)
+		{
+			OSTarget current = Pupitre.GetCurrentlyUsedOS();
+			PrintText(_txt, current != OSTarget.none ? current : _os, _color, _readmeCat);
+		}
+
+		public static void PrintWord(string _key, OSTarget _os = OSTarget.none, MSGcolor _color = MSGcolor.normal, ReadmeCat _readmeCat = default) => PrintText(GetWord(_key), _os, _color, _readmeCat);
+		public static void PrintWord_OnCurrent(string _key, MSGcolor _color = MSGcolor.normal) => PrintText_OnCurrent(GetWord(_key), _color);
+		public static void PrintSentence(string _key, OSTarget _os = OSTarget.none, MSGcolor _color = MSGcolor.normal, ReadmeCat _readmeCat = default) => PrintText(GetSentence(_key), _os, _color, _readmeCat);
+		public static void PrintSentence_OnCurrent(string _key, MSGcolor _color = MSGcolor.normal) => PrintText_OnCurrent(GetSentence(_key), _color);
+		public static void PrintState(string _key, OSTarget _os = OSTarget.none, MSGcolor _color = MSGcolor.normal, ReadmeCat _readmeCat = default) => PrintText(GetState(_key), _os, _color, _readmeCat);
+		public static void PrintAlreadyOpened(string _name, OSTarget _os = OSTarget.none, MSGcolor _color = MSGcolor.normal) => throw new NotImplementedException("MSG.PrintAlreadyOpened");
+		public static void PrintIncorrect() => throw new NotImplementedException("MSG.PrintIncorrect");
+
+		public static void AffCriticalInfo(string _info, GameObject _context = null, bool _pause = false) => Debug.LogError(_info, _context);
+
+		public static void AffDebugInfo(string _info) => Debug.Log(_info);
+	}
+}

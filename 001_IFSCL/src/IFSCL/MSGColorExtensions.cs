@@ -1,0 +1,9 @@
+namespace IFSCL
+{
+	/// <summary>
+	/// Extension methods on MSGcolor.
+	/// </summary>
+	public static class MSGColorExtensions
+	{
+	}
+}

@@ -1,0 +1,55 @@
+namespace IFSCL
+{
+	/// <summary>
+	/// Colour of a terminal line. The files name some values under several names; those names share one value.
+	/// </summary>
+	public enum MSGcolor
+	{
+		normal,
+		red,
+		orange,
+		green,
+		grey,
+		white,
+		black,
+		blue,
+		yellow,
+		info,
+		important,
+		bonus,
+		start,
+		CRYPTO,
+		ForceField,
+		Normal = normal,
+		NORMAL = normal,
+		NORMALMSG = normal,
+		neutral = normal,
+		neutre = normal,
+		none = normal,
+		Red = red,
+		RED = red,
+		rouge = red,
+		ROUGE = red,
+		error = red,
+		Error = red,
+		ERROR = red,
+		erreur = red,
+		Erreur = red,
+		ERREUR = red,
+		wrong = red,
+		INDISPO = red,
+		Orange = orange,
+		warning = orange,
+		Warning = orange,
+		WARNING = orange,
+		warn = orange,
+		alert = orange,
+		Green = green,
+		GREEN = green,
+		vert = green,
+		Gray = grey,
+		gris = grey,
+		Gris = grey,
+		WHITE = white
+	}
+}

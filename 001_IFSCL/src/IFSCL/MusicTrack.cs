@@ -1,0 +1,8 @@
+namespace IFSCL
+{
+	public enum MusicTrack
+	{
+		S_tension_normal,
+		scriptDefrag
+	}
+}

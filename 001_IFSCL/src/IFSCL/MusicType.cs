@@ -1,0 +1,10 @@
+namespace IFSCL
+{
+	public enum MusicType
+	{
+		music,
+		musicLyoko,
+		fx,
+		Special
+	}
+}

@@ -1,0 +1,8 @@
+namespace IFSCL
+{
+	public enum SkyType
+	{
+		Sunshine,
+		GreenLanding
+	}
+}

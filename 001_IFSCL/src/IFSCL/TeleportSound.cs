@@ -1,0 +1,8 @@
+namespace IFSCL
+{
+	public enum TeleportSound
+	{
+		Door,
+		ThroughMetal
+	}
+}

@@ -1,0 +1,9 @@
+namespace IFSCL
+{
+	public enum TimeUnitType
+	{
+		Minute,
+		Hour,
+		Day
+	}
+}

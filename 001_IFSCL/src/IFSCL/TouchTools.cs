@@ -1,0 +1,9 @@
+namespace IFSCL
+{
+	/// <summary>
+	/// Helpers for touch input.
+	/// </summary>
+	public static class TouchTools
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace IFSCL.Maths
+{
+	/// <summary>
+	/// Maths on circles.
+	/// </summary>
+	public static class Circle
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace IFSCL.Programs
+{
+	/// <summary>
+	/// The saved form of a MainTimer.
+	/// </summary>
+	[Serializable]
+	public class MainTimerSubSaveData
+	{
+	}
+}

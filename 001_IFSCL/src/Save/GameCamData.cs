@@ -1,0 +1,24 @@
+using System;
+using IFSCL.Programs;
+using UnityEngine;
+
+namespace IFSCL.Save
+{
+	/// <summary>
+	/// The saved framing of a map camera.
+	/// </summary>
+	[Serializable]
+	public class GameCamData
+	{
+		public float distance;
+		public float fov;
+		public Vector3 lookAt;
+		public float lookHeight;
+		public float lookHeightOffset;
+		public float rotation;
+		public float smoothing;
+		public float tilt;
+
+		public GameCamData(RtsCamera _rtsCam, Camera _rtCam) => throw new NotImplementedException("GameCamData");
+	}
+}

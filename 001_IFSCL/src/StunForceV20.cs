@@ -1,0 +1,6 @@
+/// <summary>
+/// Stun force values.
+/// </summary>
+public static class StunForceV20
+{
+}
