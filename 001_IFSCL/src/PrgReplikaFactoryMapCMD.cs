@@ -1,6 +1,7 @@
 using IFSCL;
 using IFSCL.AbstractWorld;
 using IFSCL.Database;
+using IFSCL.RealWorld;
 using IFSCL.Programs;
 using IFSCL.VirtualWorld;
 using UnityEngine;

@@ -1,7 +1,7 @@
 using IFSCL.Programs;
 using IFSCL.RealWorld;
 using IFSCL.SpawnPrefab;
-using IFSCL.StoryConstant;
+using IFSCL.Database;
 using Lyoko.Ulrich;
 using System.Linq;
 using Systems.Common;

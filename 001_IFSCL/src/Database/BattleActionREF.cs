@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace IFSCL.Database
@@ -11,10 +12,14 @@ namespace IFSCL.Database
 
 		public BattleAction nom;
 		public int cost;
+		public TargetType targetType;
 
 		public static BattleActionREF GetByEnum(BattleAction _action)
 		{
 			return liste.Find(r => r.nom == _action);
 		}
+
+		public string GetNameTranslation(string _user) => throw new NotImplementedException("BattleActionREF.GetNameTranslation");
+		public string GetDescription(string _user) => throw new NotImplementedException("BattleActionREF.GetDescription");
 	}
 }

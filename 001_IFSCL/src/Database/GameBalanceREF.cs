@@ -12,7 +12,7 @@ namespace IFSCL.Database
 
 		public GameBalanceType nom;
 
-		public static GameBalanceREF GetByEnum(GameBalanceType _type)
+		public static GameBalanceREF GetByEnum(GameBalanceType _type, bool _canBeNull = false)
 		{
 			return liste.Find(r => r.nom == _type);
 		}

@@ -1,3 +1,5 @@
+using UnityEngine;
+
 namespace EvdevoTools
 {
 	/// <summary>
@@ -5,6 +7,6 @@ namespace EvdevoTools
 	/// </summary>
 	public static class DirectEditorLoading
 	{
-		public static void Log(object _message) => UnityEngine.Debug.Log(_message);
+		public static void Log(object _message) => Debug.Log(_message);
 	}
 }

@@ -198,6 +198,8 @@ namespace IFSCL
 		public AudioClip sonHelpKiwiBark;
 		public AudioClip sonJournalFH_decryptOpen;
 		public AudioClip sonJournalFH_openButLocked;
+		public AudioClip sonJournalFH_openFile;
+		public AudioClip sonJournalFH_openFileLocked;
 		public AudioClip sonJournalFH_revelationFichiers;
 		public AudioClip sonJournalFH_zoomCode;
 		public AudioClip sonJournalFH_zoomFichiers;

@@ -1,4 +1,5 @@
 using DG.Tweening;
+using IFSCL.RealWorld;
 using IFSCL.RealWorld.Inventory;
 using TMPro;
 using UnityEngine;

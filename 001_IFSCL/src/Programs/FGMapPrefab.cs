@@ -209,7 +209,7 @@ namespace IFSCL.Programs
 
         public void Sync_InfoComplete(RealMapItem _item)
         {
-            ImmuTools.DebugLogList.LogGMap("Sync_InfoComplete");
+            EvdevoTools.DebugLogList.LogGMap("Sync_InfoComplete");
             // A missing or untyped item raises a map location anomaly and adds no monitor.
             if (_item == null || _item.GetItemType() == RealMapItemType.none)
             {
@@ -231,20 +231,20 @@ namespace IFSCL.Programs
 
         public void AddAndDisplayMonitor(RealMapItemType _itemType, bool direct = false, bool forceUpdate = false)
         {
-            ImmuTools.DebugLogList.LogGMap("AddAndDisplayMonitor = "+ _itemType + " | direct = "+direct + " | forceUpdate = "+forceUpdate);
+            EvdevoTools.DebugLogList.LogGMap("AddAndDisplayMonitor = "+ _itemType + " | direct = "+direct + " | forceUpdate = "+forceUpdate);
             bool tabCreationFailed = false;
             // An existing tab is reused. Only when none exists is a new closable tab opened, and
             // that can fail if no tab can be opened.
             UpperTab tc = upperTabManager.GetTabByItemType(_itemType, true);
             if (tc == null)
             {
-                ImmuTools.DebugLogList.LogGMap("couldn't find tab, opening a new one");
+                EvdevoTools.DebugLogList.LogGMap("couldn't find tab, opening a new one");
                 tc = upperTabManager.TryOpenNewClosableTab(UpperTabType.item, _itemType);
             }
 
             if (tc == null)
             {
-                ImmuTools.DebugLogList.LogGMap("couldn't open a new tab, cancelling all");
+                EvdevoTools.DebugLogList.LogGMap("couldn't open a new tab, cancelling all");
                 tabCreationFailed = true;
             }
 

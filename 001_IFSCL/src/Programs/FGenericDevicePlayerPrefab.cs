@@ -91,14 +91,14 @@ namespace IFSCL.Programs
             // (normalized time 1) instead of replaying from 0.
             if (playingProgram != null)
             {
-                ImmuTools.DebugLogList.LogLecteur("activation_ISALREADYTURNING");
+                EvdevoTools.DebugLogList.LogLecteur("activation_ISALREADYTURNING");
                 cdTournant.SetBool(IsTurning, true);
                 lecteurBarres.Play("lecteurBarresAnm",-1,1f);
                 lecteurBarres.speed = 1;
             }
             else
             {
-                ImmuTools.DebugLogList.LogLecteur("activation_ISTURNING");
+                EvdevoTools.DebugLogList.LogLecteur("activation_ISTURNING");
                 cdTournant.SetBool(IsTurning, true);
                 lecteurBarres.Play("lecteurBarresAnm", -1, 0);
                 lecteurBarres.speed = 1;
@@ -118,7 +118,7 @@ namespace IFSCL.Programs
                 {
                     cdAction = CdAction.noAction;
                 }
-                ImmuTools.DebugLogList.LogLecteur("DelayedLaunch CANCEL");
+                EvdevoTools.DebugLogList.LogLecteur("DelayedLaunch CANCEL");
                 StopCoroutine(delayedLaunchCC);
                 delayedLaunchCC = null;
             }
@@ -143,7 +143,7 @@ namespace IFSCL.Programs
             // Nothing is launched while a saved game is being restored.
             if (Save.SaveGameManager.isLoadingSavedGameData)
                 return;
-            ImmuTools.DebugLogList.LogLecteur("OnSwitchProgram "+pt.ToString()+" | loadingDelay = "+ _loadingDelay);
+            EvdevoTools.DebugLogList.LogLecteur("OnSwitchProgram "+pt.ToString()+" | loadingDelay = "+ _loadingDelay);
             // Only one delayed launch can exist. A new switch always cancels the previous one
             // first.
             if (delayedLaunchCC != null)
@@ -152,7 +152,7 @@ namespace IFSCL.Programs
                 {
                     cdAction = CdAction.noAction;
                 }
-                ImmuTools.DebugLogList.LogLecteur("DelayedLaunch CANCEL");
+                EvdevoTools.DebugLogList.LogLecteur("DelayedLaunch CANCEL");
                 StopCoroutine(delayedLaunchCC);
                 delayedLaunchCC = null;
             }
@@ -170,7 +170,7 @@ namespace IFSCL.Programs
 
         public IEnumerator DelayedLaunch(CdContentType pt)
         {
-            ImmuTools.DebugLogList.LogLecteur("DelayedLaunch START");
+            EvdevoTools.DebugLogList.LogLecteur("DelayedLaunch START");
             if (storageType == StorageType.cederom_repertory)
             {
                 // The delay depends on the medium: 3 s for CD, 2 s for floppy, and 1 s for
@@ -186,12 +186,12 @@ namespace IFSCL.Programs
                 yield return new WaitForSeconds(1);
             }
 
-            ImmuTools.DebugLogList.LogLecteur("DelayedLaunch END");
+            EvdevoTools.DebugLogList.LogLecteur("DelayedLaunch END");
             Launch(pt);
         }
         public virtual bool Launch(CdContentType pt)
         {
-            ImmuTools.DebugLogList.LogLecteur("LAUNCH");
+            EvdevoTools.DebugLogList.LogLecteur("LAUNCH");
             // Cleared even when the launch fails below, so a finished delay never leaves the
             // delayed_loading state behind.
             if (cdAction == CdAction.delayed_loading)
@@ -203,7 +203,7 @@ namespace IFSCL.Programs
             // internalMainOs_reboot_phase status.
             if (RealWorld.Pupitre.GetByOS(link.osTarget).GetStatus() != RealWorld.BootStatus.internalMainOs_reboot_phase)
             {
-                ImmuTools.DebugLogList.LogLecteur("cancel launch, pupitre isn't booted");
+                EvdevoTools.DebugLogList.LogLecteur("cancel launch, pupitre isn't booted");
                 return false;
             }
 
@@ -219,7 +219,7 @@ namespace IFSCL.Programs
 
         public void PrintLaunch(CdContentType pt)
         {
-            ImmuTools.DebugLogList.LogLecteur("Execution cdtype "+pt.ToString());
+            EvdevoTools.DebugLogList.LogLecteur("Execution cdtype "+pt.ToString());
             // The materialization and schematics checks come before the switch because they cover
             // groups of CD types. Each returns early.
             if (RealWorld.Inventory.InventoryUtils.IsMaterCd(pt))

@@ -8,6 +8,7 @@ using TMPro;
 using UnityEngine.Video;
 using DG.Tweening;
 using Lyoko.Narrative;
+using IFSCL.Database;
 
 namespace IFSCL.Programs
 {

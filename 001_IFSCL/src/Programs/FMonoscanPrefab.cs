@@ -410,7 +410,7 @@ namespace IFSCL.Programs
                 {
                     _debugList += item.inUniverseID.ToString() + ",";
                 }
-                ImmuTools.DebugLogList.LogTowerscan(_debugList);
+                EvdevoTools.DebugLogList.LogTowerscan(_debugList);
                 scanSpecific_Target = _target;
                 scanSpecific_TargetCamp = _targetCamp;
 
@@ -431,7 +431,7 @@ namespace IFSCL.Programs
             {
                 return;
             }
-            ImmuTools.DebugLogList.LogTowerscan("Stop_ScanTillFindSpecific");
+            EvdevoTools.DebugLogList.LogTowerscan("Stop_ScanTillFindSpecific");
 
             logicAction.energyProfile.GiveBackEnergy(true, true);
             if (scanSpecificLoopCC != null)
@@ -502,7 +502,7 @@ namespace IFSCL.Programs
             {
                 return;
             }
-            ImmuTools.DebugLogList.LogTowerscan("Stop_ScanTillFindAny");
+            EvdevoTools.DebugLogList.LogTowerscan("Stop_ScanTillFindAny");
 
             logicAction.energyProfile.GiveBackEnergy(true, true);
             if (scanAnyLoopCC != null)
@@ -533,7 +533,7 @@ namespace IFSCL.Programs
             // well.
             List<Tour> originalList = _possibleTowers;
 
-            ImmuTools.DebugLogList.LogTowerscan("Start_ScanTillFindAny");
+            EvdevoTools.DebugLogList.LogTowerscan("Start_ScanTillFindAny");
             while (scanningStatus == ScanningStatus.isScanningAny)
             {
                 yield return new WaitForSecondsRealtime(UnityEngine.Random.Range(0.08f, 0.18f));
@@ -582,7 +582,7 @@ namespace IFSCL.Programs
         }
         public IEnumerator ScanTillFindSpecific_Loop(List<Tour> _possibleTowers)
         {
-            ImmuTools.DebugLogList.LogTowerscan("Start ScanSome_Loop, _possibleTowers leftCount = " + _possibleTowers.Count.ToString());
+            EvdevoTools.DebugLogList.LogTowerscan("Start ScanSome_Loop, _possibleTowers leftCount = " + _possibleTowers.Count.ToString());
             List<Tour> originalList = new List<Tour>(_possibleTowers);
 
             // Keeps looping while a tower is still animating, so the last decoy finishes before
@@ -612,7 +612,7 @@ namespace IFSCL.Programs
                     if (CanTowerBeInList(_t))
                     {
                         CallTower(_t);
-                        ImmuTools.DebugLogList.LogTowerscan("_possibleTowers leftCount = " + _possibleTowers.Count.ToString());
+                        EvdevoTools.DebugLogList.LogTowerscan("_possibleTowers leftCount = " + _possibleTowers.Count.ToString());
                     }
                 }
             }
@@ -752,7 +752,7 @@ namespace IFSCL.Programs
             }
             selectRing.gameObject.SetActive(false);
 
-            ImmuTools.DebugLogList.LogTowerscan("CallTower / IdUniv" + t.inUniverseID);
+            EvdevoTools.DebugLogList.LogTowerscan("CallTower / IdUniv" + t.inUniverseID);
             audioSources[0].pitch = Time.timeScale;
 
             // Moving from one tower to another uses the combined out-to-in animation. From empty,
@@ -828,7 +828,7 @@ namespace IFSCL.Programs
 
         public void Event_OnTowerInComplete()
         {
-            ImmuTools.DebugLogList.LogTowerscan("Monoscan / OnTowerInComplete");
+            EvdevoTools.DebugLogList.LogTowerscan("Monoscan / OnTowerInComplete");
 
             towerAnimator.speed = UnityEngine.Random.Range(1f, 1.5f);
             towerAnimator.Play("towerAnim_scan");
@@ -860,12 +860,12 @@ namespace IFSCL.Programs
 
             if (scannedTower)
             {
-                ImmuTools.DebugLogList.LogTowerscan("Monoscan / OnScanComplete TOWER UNIV_ID = " + scannedTower.inUniverseID + " | activ = " + scannedTower.activation + " | scanningStatus = " + scanningStatus);
+                EvdevoTools.DebugLogList.LogTowerscan("Monoscan / OnScanComplete TOWER UNIV_ID = " + scannedTower.inUniverseID + " | activ = " + scannedTower.activation + " | scanningStatus = " + scanningStatus);
                 GetDotPair(scannedTower.territoire, scannedTower.inTerritoireID).OnScanComplete(scannedTower);
             }
             else
             {
-                ImmuTools.DebugLogList.LogTowerscan("Monoscan / OnScanComplete NO SCANNED TOWER");
+                EvdevoTools.DebugLogList.LogTowerscan("Monoscan / OnScanComplete NO SCANNED TOWER");
             }
             // The selection ring and analysis are added only when no search is running, so decoys
             // passing during a search get neither.
@@ -884,7 +884,7 @@ namespace IFSCL.Programs
         }
         public void Event_OnTowerOutComplete()
         {
-            ImmuTools.DebugLogList.LogTowerscan("Monoscan / OnTowerComplete");
+            EvdevoTools.DebugLogList.LogTowerscan("Monoscan / OnTowerComplete");
             if (gameObject.activeSelf)
             {
                 towerAnimator.Play("towerAnim_outIdle");

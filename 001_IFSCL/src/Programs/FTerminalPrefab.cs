@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using DG.Tweening;
 using IFSCL.Database;
-using ImmuTools;
+using EvdevoTools;
 using IFSCL.RealWorld;
 using IFSCL.Save;
-using IFSCL.TimeManager;
+using static IFSCL.TimeManager;
 using TMPro;
 using UnityEngine;
 using UnityEngine.Serialization;

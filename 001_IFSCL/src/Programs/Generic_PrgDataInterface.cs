@@ -4,8 +4,10 @@ using IFSCL.Cutscenes;
 using IFSCL.Evenements;
 using IFSCL.Mecanismes;
 using IFSCL.RealWorld;
+using IFSCL.UI;
 using IFSCL.VirtualWorld;
 using UnityEngine;
+using IFSCL.Database;
 
 namespace IFSCL.Programs
 {

@@ -8,6 +8,7 @@ using DG.Tweening;
 using IFSCL.Camps;
 using IFSCL.Skid;
 using EvdevoTools;
+using IFSCL.Database;
 
 namespace IFSCL.Programs
 {

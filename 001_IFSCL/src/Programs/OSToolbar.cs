@@ -42,7 +42,7 @@ namespace IFSCL.Programs
 
         public void Setup()
         {
-            ImmuTools.DebugLogList.LogInstall("SETUP TOOLBAR");
+            EvdevoTools.DebugLogList.LogInstall("SETUP TOOLBAR");
             foreach (ToolbarBtn btn in btnArray)
             {
                 btn.Setup();

@@ -313,7 +313,7 @@ namespace IFSCL.Programs
                 return;
             }
 
-            ImmuTools.DebugLogList.LogCursor($"SetCursorState from OverCheck");
+            EvdevoTools.DebugLogList.LogCursor($"SetCursorState from OverCheck");
 
             // Resets every map's drag flag, not only this window's, because the flags are shared
             // and only one drag can run at a time.

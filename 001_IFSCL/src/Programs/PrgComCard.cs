@@ -188,7 +188,7 @@ namespace IFSCL.Programs
 			    {
 				    GetCCByID(i).SetID(nomLG);
 				    GetCCByID(i).Execution(withErrorMessage, false);
-                    ImmuTools.DebugLogList.LogWindows("execution comCard " + nomLG);
+                    EvdevoTools.DebugLogList.LogWindows("execution comCard " + nomLG);
                     return;
 			    }
 			    else if (i == liste.Count-1)
@@ -201,7 +201,7 @@ namespace IFSCL.Programs
 					    {
 						    g.SetID(nomLG);
 						    g.Execution(withErrorMessage, false);
-                            ImmuTools.DebugLogList.LogWindows("execution comCard " + nomLG);
+                            EvdevoTools.DebugLogList.LogWindows("execution comCard " + nomLG);
                             break;
 					    }
 				    }

@@ -4,6 +4,7 @@ using UnityEngine.EventSystems;
 using TMPro;
 using IFSCL;
 using IFSCL.Database;
+using IFSCL.Save;
 
 namespace IFSCL.Programs
 {

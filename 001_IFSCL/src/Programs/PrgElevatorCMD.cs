@@ -3,6 +3,7 @@ using UnityEngine;
 using static IFSCL.MSG;
 using static IFSCL.Programs.ProgramsF;
 using static IFSCL.Programs.PrgAnomaly;
+using IFSCL.Database;
 
 namespace IFSCL.Programs
 {

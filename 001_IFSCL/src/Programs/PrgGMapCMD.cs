@@ -5,6 +5,7 @@ using UnityEngine;
 using static IFSCL.MSG;
 using static IFSCL.Programs.ProgramsF;
 using static EvdevoTools.Extensions_.ObjExtensions;
+using IFSCL.Database;
 
 namespace IFSCL.Programs
 {

@@ -1,5 +1,6 @@
 using IFSCL.RealWorld;
 using UnityEngine;
+using IFSCL.Database;
 
 namespace IFSCL.Programs
 {

@@ -7,7 +7,7 @@ using IFSCL.Save;
 using IFSCL.Simplificator;
 using IFSCL.UI;
 using IFSCL.VirtualWorld;
-using ImmuTools;
+using EvdevoTools;
 using UnityEngine;
 using UnityEngine.Assertions;
 

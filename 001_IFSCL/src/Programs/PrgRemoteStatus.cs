@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using IFSCL.Database;
 using IFSCL.RealWorld;
 using IFSCL.UI;
-using ImmuTools;
+using EvdevoTools;
 using UnityEngine;
 
 namespace IFSCL.Programs

@@ -4,7 +4,7 @@ using IFSCL.Database;
 using IFSCL.RealWorld;
 using IFSCL.Simplificator;
 using IFSCL.UI;
-using ImmuTools;
+using EvdevoTools;
 using UnityEngine;
 using UnityEngine.Serialization;
 

@@ -10,6 +10,7 @@ using DG.Tweening;
 using IFSCL.Skid;
 using IFSCL.AbstractWorld;
 using IFSCL.Save;
+using IFSCL.Database;
 
 namespace IFSCL.Programs
 {

@@ -10,7 +10,7 @@ using UIExtension;
 using UnityEngine;
 using UnityEngine.UI;
 
-using static IFSCL.Database.StoryConstant;
+using IFSCL.Database;
 using static IFSCL.MSG;
 using static IFSCL.VarG;
 using static IFSCL.VirtualWorld.Replika;

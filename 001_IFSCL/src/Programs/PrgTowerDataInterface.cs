@@ -1,5 +1,6 @@
 using DG.Tweening;
 using IFSCL.RealWorld;
+using IFSCL.Save;
 using IFSCL.VirtualWorld;
 using UnityEngine;
 using static IFSCL.BanqueSonore;

@@ -2,7 +2,6 @@ using DG.Tweening;
 using IFSCL.AbstractWorld;
 using IFSCL.Database;
 using IFSCL.Factory;
-using IFSCL.Input;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -5,7 +5,6 @@ using IFSCL.AbstractWorld;
 using IFSCL.Confort;
 using IFSCL.Database;
 using IFSCL.Factory;
-using IFSCL.Input;
 using IFSCL.VisualEffects;
 using PathCreation;
 using UnityEngine;

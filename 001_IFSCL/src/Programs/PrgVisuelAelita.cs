@@ -4,6 +4,7 @@ using IFSCL.Programs;
 using IFSCL.VirtualWorld;
 using UnityEngine;
 using UnityEngine.Serialization;
+using IFSCL.Database;
 
 namespace IFSCL.Programs
 {

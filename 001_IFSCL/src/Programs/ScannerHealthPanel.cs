@@ -23,7 +23,7 @@ namespace IFSCL.Programs
         public static ScannerHealthPanel oneIsAnalyzing;
         public Image portraitBlur;
         public Image portraitBase;
-        public ImmuTools.FillToNumber fillToNumber;
+        public EvdevoTools.FillToNumber fillToNumber;
         public Image healthIcon;
         public Image blackBg;
         public GameObject preciseInfoPanel;

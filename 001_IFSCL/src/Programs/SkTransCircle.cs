@@ -1,6 +1,6 @@
 using UnityEngine;
 using IFSCL.VirtualWorld;
-using ImmuTools;
+using EvdevoTools;
 using UnityEngine.UI;
 using IFSCL.RealWorld;
 

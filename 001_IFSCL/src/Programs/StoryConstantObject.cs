@@ -8,8 +8,9 @@ using DG.Tweening;
 using IFSCL.RealWorld;
 using IFSCL.VirtualWorld;
 using UnityEngine.Assertions;
-using ImmuTools;
+using EvdevoTools;
 using UnityEngine.Assertions.Must;
+using IFSCL.Database;
 
 namespace IFSCL.Programs
 {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using IFSCL.RealWorld;
-using ImmuTools;
+using EvdevoTools;
 using IFSCL.VirtualWorld;
 
 

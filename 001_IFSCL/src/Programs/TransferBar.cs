@@ -9,6 +9,7 @@ using System.Linq;
 using IFSCL.Rover.Camera;
 using JetBrains.Annotations;
 using UnityEngine.SceneManagement;
+using IFSCL.Database;
 
 namespace IFSCL.Programs
 {

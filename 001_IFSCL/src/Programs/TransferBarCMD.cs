@@ -1,5 +1,6 @@
 using UnityEngine;
 using IFSCL.UI;
+using IFSCL.Database;
 
 namespace IFSCL.Programs
 {

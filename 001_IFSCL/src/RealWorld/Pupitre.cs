@@ -20,6 +20,7 @@ namespace IFSCL.RealWorld
 		public List<IProgramFRP> programsFRP = new List<IProgramFRP>();
 		public IOSToolbar toolbar;
 		public GameObject windowContainer;
+		public GameObject fenetresTests;
 		public FirstBootScreen firstBootScreen;
 		public Lecteur fdPlayer;
 		public Lecteur cdPlayer;

@@ -127,7 +127,7 @@ namespace IFSCL.Skid
 		/// </summary>
 		public void RAZ()
 		{
-			ImmuTools.DebugLogList.LogSkTrans(name + " RAZ");
+			EvdevoTools.DebugLogList.LogSkTrans(name + " RAZ");
 			if (lostSignal)
 				lostSignal.SetActive(false);
 
@@ -142,7 +142,7 @@ namespace IFSCL.Skid
 		#region public
 		public void Anm_OnDisappearComplete()
 		{
-			ImmuTools.DebugLogList.LogSkTrans(name + " Anm ON DISAPPEAR COMPLETE");
+			EvdevoTools.DebugLogList.LogSkTrans(name + " Anm ON DISAPPEAR COMPLETE");
 			RAZ();
 		}
 
@@ -154,7 +154,7 @@ namespace IFSCL.Skid
 		{
 			if (_LG == null)
 			{
-				ImmuTools.DebugLogList.LogSkTrans(name + " setLW to NULL");
+				EvdevoTools.DebugLogList.LogSkTrans(name + " setLW to NULL");
 				if (animator.gameObject.activeSelf)
 				{
 					if (!animator.gameObject.activeInHierarchy)
@@ -173,7 +173,7 @@ namespace IFSCL.Skid
 			}
 			else
 			{
-				ImmuTools.DebugLogList.LogSkTrans(name + " setLW " + _LG.nomTraduit);
+				EvdevoTools.DebugLogList.LogSkTrans(name + " setLW " + _LG.nomTraduit);
 				lgBody.gameObject.SetActive(true);
 				if (animator.gameObject.activeInHierarchy) animator.Play("btnSkidLwAppear", -1, 0);
 

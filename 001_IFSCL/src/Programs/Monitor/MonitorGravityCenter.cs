@@ -1,5 +1,4 @@
 using IFSCL.RealWorld;
-using IFSCL.Action;
 using UnityEngine;
 using IFSCL;
 using IFSCL.UI;
