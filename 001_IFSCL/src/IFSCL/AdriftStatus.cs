@@ -6,9 +6,9 @@ namespace IFSCL
 		onTheGo,
 		docked,
 		lost,
+		lostInSea,
 		lostInAdrift,
 		safeInAdrift,
-		MaterWithShellOnBack,
-		lostInSea = lost
+		MaterWithShellOnBack
 	}
 }

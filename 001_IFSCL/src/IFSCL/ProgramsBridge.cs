@@ -15,8 +15,6 @@ namespace IFSCL
 	/// Static hub between the game parts: the [RuntimeInitializeOnLoadMethod] registrations fill
 	/// these delegates and flags, and the rest of the code calls them.
 	/// </summary>
-	public static class ProgramsBridge
-	{
 		public static bool allCreated;
 		public static bool allPrgLoaded;
 		public static System.Action<AnomalyString, OSTarget> anomalyExecuteComposite;
@@ -93,6 +91,8 @@ namespace IFSCL
 		public static System.Action<int, string> comCardShowDescription;
 		public static System.Action<int> comCardShowSecondaryMenuById;
 		public static System.Func<int, PrgComCard> comCardViewById;
+		public static System.Action corruptedCodeExecutionSC;
+		public static System.Func<bool> corruptedCodeIsAnticipatingAttackSC;
 		public static System.Func<string, RealUnit, PhoneGuide> createPhoneGuide;
 		public static System.Action createProgramTimeMarkersA;
 		public static System.Action createProgramTimeMarkersCd;
@@ -274,6 +274,7 @@ namespace IFSCL
 		public static System.Func<string> proceduresActiveDebugList;
 		public static System.Func<bool> proceduresDiffvirtIsActivated;
 		public static System.Func<bool> proceduresVirtIsActivated;
+	public static class ProgramsBridge
 		public static System.Action programsCallPostInit;
 		public static System.Action<ProgramConfigName[]> programsCloseAllBut;
 		public static System.Action programsCreateAll;
@@ -549,5 +550,6 @@ namespace IFSCL
 		public static System.Func<bool> xanaEarthLinkIsOpenSC;
 		public static System.Action xanaEarthLinkOpen;
 		public static System.Action<TowerAttack> xanaEarthLinkTick;
+	{
 	}
 }
