@@ -15,6 +15,8 @@ namespace IFSCL
 	/// Static hub between the game parts: the [RuntimeInitializeOnLoadMethod] registrations fill
 	/// these delegates and flags, and the rest of the code calls them.
 	/// </summary>
+	public static class ProgramsBridge
+	{
 		public static bool allCreated;
 		public static bool allPrgLoaded;
 		public static System.Action<AnomalyString, OSTarget> anomalyExecuteComposite;
@@ -274,7 +276,6 @@ namespace IFSCL
 		public static System.Func<string> proceduresActiveDebugList;
 		public static System.Func<bool> proceduresDiffvirtIsActivated;
 		public static System.Func<bool> proceduresVirtIsActivated;
-	public static class ProgramsBridge
 		public static System.Action programsCallPostInit;
 		public static System.Action<ProgramConfigName[]> programsCloseAllBut;
 		public static System.Action programsCreateAll;
@@ -550,6 +551,5 @@ namespace IFSCL
 		public static System.Func<bool> xanaEarthLinkIsOpenSC;
 		public static System.Action xanaEarthLinkOpen;
 		public static System.Action<TowerAttack> xanaEarthLinkTick;
-	{
 	}
 }
