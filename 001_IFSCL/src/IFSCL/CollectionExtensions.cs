@@ -17,7 +17,7 @@ namespace IFSCL
 			_list.AddRange(_items);
 		}
 
-		public static void Shuffle<T>(this List<T> _list)
+		public static void Shuffle<T>(this IList<T> _list)
 		{
 			for (int i = _list.Count - 1; i > 0; i--)
 			{
@@ -37,6 +37,11 @@ namespace IFSCL
 		public static T RandomItem<T>(this IList<T> _list)
 		{
 			return _list[UnityEngine.Random.Range(0, _list.Count)];
+		}
+
+		public static string ArrayToString<T>(this T[] _array)
+		{
+			return string.Concat(_array);
 		}
 
 		public static bool Not(this bool _b)

@@ -26,7 +26,7 @@ namespace IFSCL
 		public static class ABSTRACT_TIME
 		{
 			public static DateTime dateTime;
-			static internal TimeUnitType currentUnit;
+			internal static TimeUnitType currentUnit;
 
 			public static TimeUnitType GetCurrentUnit()
 			{

@@ -322,7 +322,7 @@ namespace IFSCL.Programs
             // saved data.
             if (IsOpen())
             {
-                for (int i = 0; i < data.gmapMonitors.Length; i++)
+                for (int i = 0; i < data.gmapMonitors.Count; i++)
                 {
                     GmapMonitorSubData item = data.gmapMonitors[i];
                     // Type 0 entries are skipped; an empty identifier means a type-only monitor
