@@ -1,7 +1,6 @@
 using System;
 using System.Text.RegularExpressions;
 using IFSCL.RealWorld;
-using Translations;
 using UnityEngine;
 
 namespace IFSCL
@@ -14,31 +13,31 @@ namespace IFSCL
 	{
 		public const MSGcolor ERROR = MSGcolor.red;
 
-		static string Read(DB _table, string _key)
+		static string Read(Translations.DB _table, string _key)
 		{
-			Row row = _table.GetRow(_key);
+			Translations.Row row = _table.GetRow(_key);
 			if (row == null) return _key;
 			return row.GetStringData(VarG.langage);
 		}
 
-		public static string GetWord(string _key) => Read(Words.Instance, _key);
-		public static string GetSentence(string _key) => Read(Sentences.Instance, _key);
-		public static string GetAnomaly(string _key) => Read(Anomalies.Instance, _key);
+		public static string GetWord(string _key) => Read(Translations.Words.Instance, _key);
+		public static string GetSentence(string _key) => Read(Translations.Sentences.Instance, _key);
+		public static string GetAnomaly(string _key) => Read(Translations.Anomalies.Instance, _key);
 		public static string GetAnomaly(AnomalyString _key) => GetAnomaly(_key.ToString());
-		public static string GetWindowTitleName(string _key) => Read(Titles.Instance, _key);
+		public static string GetWindowTitleName(string _key) => Read(Translations.Titles.Instance, _key);
 		public static string GetWindowTitleName(ProgramConfigName _key) => GetWindowTitleName(_key.ToString());
-		public static string GetState(string _key) => Read(States.Instance, _key);
-		public static string GetPopupSentence(string _key) => Read(PopupLx.Instance, _key);
-		public static string GetTooltip(string _key) => Read(Tooltips.Instance, _key);
-		public static string GetCharacter(string _key) => Read(Characters.Instance, _key);
-		public static string GetBattleWord(string _key) => Read(BattleLx.Instance, _key);
-		public static string GetSms(string _key) => Read(Sms.Instance, _key);
-		public static string GetReadme_Tooltip(string _key) => Read(Readme_Tooltip.Instance, _key);
-		public static string GetDalrenorDiary(string _key) => Read(DiaryDalrenor.Instance, _key);
-		public static string GetBubbleThought(string _key) => Read(BubbleThoughts.Instance, _key);
-		public static string GetName(string _key) => Read(Names.Instance, _key);
-		public static string GetContinent(string _key) => Read(Names.Instance, _key);
-		public static string GetCountry(string _key) => Read(Names.Instance, _key);
+		public static string GetState(string _key) => Read(Translations.States.Instance, _key);
+		public static string GetPopupSentence(string _key) => Read(Translations.PopupLx.Instance, _key);
+		public static string GetTooltip(string _key) => Read(Translations.Tooltips.Instance, _key);
+		public static string GetCharacter(string _key) => Read(Translations.Characters.Instance, _key);
+		public static string GetBattleWord(string _key) => Read(Translations.BattleLx.Instance, _key);
+		public static string GetSms(string _key) => Read(Translations.Sms.Instance, _key);
+		public static string GetReadme_Tooltip(string _key) => Read(Translations.Readme_Tooltip.Instance, _key);
+		public static string GetDalrenorDiary(string _key) => Read(Translations.DiaryDalrenor.Instance, _key);
+		public static string GetBubbleThought(string _key) => Read(Translations.BubbleThoughts.Instance, _key);
+		public static string GetName(string _key) => Read(Translations.Names.Instance, _key);
+		public static string GetContinent(string _key) => Read(Translations.Names.Instance, _key);
+		public static string GetCountry(string _key) => Read(Translations.Names.Instance, _key);
 
 		public static string TranslateYesNo(bool _yes) => GetWord(_yes ? "yes" : "no");
 		public static string TranslateEnabDisab(bool _enabled) => GetWord(_enabled ? "enabled" : "disabled");

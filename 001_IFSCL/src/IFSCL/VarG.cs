@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using IFSCL.Programs;
 using IFSCL.Skid;
 using IFSCL.VirtualWorld;
-using UnityEngine;
 
 namespace IFSCL
 {
