@@ -18,7 +18,7 @@ namespace IFSCL
 		public static Sprite[] territoiresLogosGrey_sp;
 
 		public static Sprite GetByKey(DataDictionaryLabel _label, string _key, bool _canBeNull = false) => throw new NotImplementedException("DataLoader.GetByKey");
-		public static T GetByKey<T>(DataDictionaryLabel _label, string _key, bool _canBeNull = false) where T : UnityEngine.Object => throw new NotImplementedException("DataLoader.GetByKey");
+		public static T GetByKey<T>(DataDictionaryLabel _label, string _key, bool _canBeNull = false) => throw new NotImplementedException("DataLoader.GetByKey");
 		public static void SetByKey_DnaPortrait(Image _image, CharacterBase _character, bool is3D = false) => throw new NotImplementedException("DataLoader.SetByKey_DnaPortrait");
 	}
 }
