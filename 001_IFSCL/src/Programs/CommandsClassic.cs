@@ -95,7 +95,7 @@ namespace IFSCL.Programs
 					BubbleThoughtManager.Call(BubbleT.Online, "");
 				}
 				else{
-					PupitreSc.instance.kernelUpdater.LaunchOrClose();
+					PupitreSc.instance.kernelUpdater.LaunchOrClose(false);
 				}
 				return true;
 			}

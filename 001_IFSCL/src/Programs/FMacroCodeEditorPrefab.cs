@@ -7,6 +7,7 @@ using IFSCL;
 using IFSCL.BugReporting;
 using IFSCL.RealWorld;
 using IFSCL.UI;
+using IFSCL.Programs.Simulation;
 using JetBrains.Annotations;
 using TMPro;
 using UIExtension;

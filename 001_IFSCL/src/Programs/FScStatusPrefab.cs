@@ -35,8 +35,8 @@ namespace IFSCL.Programs
         public TextMeshProUGUI recalibrationRequired_scConfigTXT;
 
         public Vector2 temperatureBarY;
-        public UI.Image temperatureBar;
-        public UI.Image temperatureGradient;
+        public UnityEngine.UI.Image temperatureBar;
+        public UnityEngine.UI.Image temperatureGradient;
 
         public UnityEngine.GameObject temperatureSquare;
         public UnityEngine.GameObject temperatureSquareRed;

@@ -3,6 +3,7 @@ using System.Text.RegularExpressions;
 using DG.Tweening;
 using IFSCL;
 using IFSCL.RealWorld;
+using IFSCL.Programs.Simulation;
 using IFSCL.SE;
 using EvdevoTools;
 using TMPro;

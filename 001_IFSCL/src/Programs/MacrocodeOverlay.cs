@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using DG.Tweening;
 using IFSCL;
+using IFSCL.Programs.Simulation;
 using JetBrains.Annotations;
 using UnityEngine;
 using UnityEngine.UI;

@@ -5,7 +5,7 @@ using IFSCL.Save;
 using Save;
 using TMPro;
 using UnityEngine;
-using static IFSCL.FMacroCodeEditorPrefab;
+using static IFSCL.Programs.FMacroCodeEditorPrefab;
 using Dt = RuntimeReferenceSolver.DataType;
 using Attr = RuntimeReferenceSolver.Attributs;
 using UnityEngine.EventSystems;

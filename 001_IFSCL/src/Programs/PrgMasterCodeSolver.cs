@@ -1,6 +1,6 @@
 using UnityEngine;
 using static IFSCL.RealWorld.PmCmdMaster;
-using static IFSCL.FMasterCodeSolverPrefab;
+using static IFSCL.Programs.FMasterCodeSolverPrefab;
 using static StunForceV20;
 using static Overlord;
 using static IFSCL.AbstractWorld.Overlord;

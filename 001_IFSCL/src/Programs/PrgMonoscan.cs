@@ -12,7 +12,7 @@ using CouleurEmpty = UnityEngine.Color;
 using Sector = IFSCL.VirtualWorld.SecteurColor;
 using IFSCL.AbstractWorld;
 using IFSCL.UI;
-using FMPrefab = IFSCL.FMonoscanPrefab;
+using FMPrefab = IFSCL.Programs.FMonoscanPrefab;
 using Sco = IFSCL.DepensesEnergetiques;
 using DT = IFSCL.DataType;
 using Att2 = IFSCL.Attributs;

@@ -150,7 +150,7 @@ namespace IFSCL.Programs
 				return;
 			}
 			// The kernel updater is closed unless it is in its execution state.
-			if (KernelUpdater.instance.state != KernelUpdaterState.EXECUTION)
+			if (KernelUpdater.instance.state != KernelState.updating)
 			{
 				KernelUpdater.instance.Close();
 			}

@@ -22,7 +22,7 @@ namespace IFSCL.Programs
 
             // BeginBasic settles name matching and open or close; any other result goes on to the
             // argument handling.
-            CmdState cmdState = PrgCmd.BeginBasic(c, cmdNames, out prg);
+            CmdState cmdState = PrgCmd.Begin(c, cmdNames, out prg) ? prg.OnCmd_Basic(cmdNames, c.cutDebut, c.cutValeur0, c.Len, false) : CmdState.False;
             switch (cmdState)
             {
                 case CmdState.True: return true;

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+namespace IFSCL.Programs
+{
+	/// <summary>
+	/// What code outside the programs reads of an OS toolbar.
+	/// </summary>
+	public interface IOSToolbar
+	{
+		GameObject diaryHint { get; }
+	}
+}

@@ -1,0 +1,9 @@
+namespace IFSCL.Programs
+{
+	/// <summary>
+	/// The side screen panel that lists translated units.
+	/// </summary>
+	public interface ISideScreenTranslationPanel
+	{
+	}
+}
