@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using IFSCL.Programs;
+using UnityEngine;
+
+namespace IFSCL
+{
+	/// <summary>
+	/// A file of the desktop folders, identified by UUID.
+	/// </summary>
+	public class FolderFileREF
+	{
+		static readonly List<FolderFileREF> liste = new List<FolderFileREF>();
+
+		public string nom;
+		public string UUID;
+		public DesktopFileType fileType;
+		public SubFolderType subFolderType;
+		public bool generatedPostInit;
+		public bool locked;
+
+		public static FolderFileREF Create(string _nom, DesktopFileType _fileType, SubFolderType _subFolderType, string _UUID, bool _generatedPostInit, bool _locked)
+		{
+			FolderFileREF fileREF = new FolderFileREF
+			{
+				nom = _nom,
+				fileType = _fileType,
+				subFolderType = _subFolderType,
+				UUID = _UUID,
+				generatedPostInit = _generatedPostInit,
+				locked = _locked
+			};
+			liste.Add(fileREF);
+			return fileREF;
+		}
+
+		public static FolderFileREF GetByUUID(string _UUID)
+		{
+			FolderFileREF found = liste.Find(f => f.UUID == _UUID);
+			if (found == null)
+				Debug.LogError("FolderFileREF not found: " + _UUID);
+			return found;
+		}
+
+		public static List<FolderFileREF> GetList()
+		{
+			return liste;
+		}
+
+		public static bool IsGeneratedPostInit(DesktopFileType _fileType)
+		{
+			throw new NotImplementedException("FolderFileREF.IsGeneratedPostInit");
+		}
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace IFSCL.Programs
+{
+	/// <summary>
+	/// Fades a UI element in and out.
+	/// </summary>
+	public class AlphaInOutUI : MonoBehaviour
+	{
+	}
+}

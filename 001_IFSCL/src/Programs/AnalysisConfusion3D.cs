@@ -1,0 +1,20 @@
+using IFSCL.AbstractWorld;
+
+namespace IFSCL.Programs
+{
+	/// <summary>
+	/// 3D view of the DNA analysis in the transition window.
+	/// </summary>
+	public class AnalysisConfusion3D : Camera3D_Manager
+	{
+		public static AnalysisConfusion3D Instance;
+		public Lg3dSwap LG_3dSwap_main;
+		public Lg3dSwap LG_3dSwap_second;
+
+		public override void Awake()
+		{
+			Instance = this;
+			base.Awake();
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace IFSCL.Programs
+{
+	/// <summary>
+	/// Talk sequences played during the game.
+	/// </summary>
+	public static class DynamicTalkSequence
+	{
+		public static bool IsPlaying()
+		{
+			throw new NotImplementedException("DynamicTalkSequence.IsPlaying");
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using IFSCL.VirtualWorld;
+using UnityEngine;
+
+namespace IFSCL.Programs
+{
+	/// <summary>
+	/// A tower slot of the energy transmission window in combine mode.
+	/// </summary>
+	public class EnergyCombineTourBloc : MonoBehaviour
+	{
+		public Tour tour;
+
+		public void SetTowerData(Tour _tour)
+		{
+			throw new NotImplementedException("EnergyCombineTourBloc.SetTowerData");
+		}
+
+		public void Clear(bool a = true)
+		{
+			throw new NotImplementedException("EnergyCombineTourBloc.Clear");
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace IFSCL.Programs
+{
+	/// <summary>
+	/// Game speed.
+	/// </summary>
+	public static class GameSpeedControl
+	{
+		public static void AdjustSpeedFromCode(float speed)
+		{
+			throw new NotImplementedException("GameSpeedControl.AdjustSpeedFromCode");
+		}
+	}
+}

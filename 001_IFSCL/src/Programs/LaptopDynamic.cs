@@ -1,0 +1,23 @@
+using System;
+using UnityEngine;
+
+namespace IFSCL.Programs
+{
+	/// <summary>
+	/// The laptop of the scene and its plugs.
+	/// </summary>
+	public class LaptopDynamic : MonoBehaviour
+	{
+		public static LaptopDynamic instance;
+
+		void Awake()
+		{
+			instance = this;
+		}
+
+		public bool IsPluggedToAntenna()
+		{
+			throw new NotImplementedException("LaptopDynamic.IsPluggedToAntenna");
+		}
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace IFSCL.Programs.VPack
+{
+	/// <summary>
+	/// Jitters its object while enabled.
+	/// </summary>
+	public class JitterMotion : MonoBehaviour
+	{
+	}
+}

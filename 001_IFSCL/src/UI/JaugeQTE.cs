@@ -1,0 +1,12 @@
+using UnityEngine;
+
+namespace IFSCL.UI
+{
+	/// <summary>
+	/// Quick time event gauge of the com buttons.
+	/// </summary>
+	public class JaugeQTE : MonoBehaviour
+	{
+		public bool isGood;
+	}
+}

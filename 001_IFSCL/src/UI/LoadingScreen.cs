@@ -1,0 +1,20 @@
+using System;
+
+namespace IFSCL.UI
+{
+	/// <summary>
+	/// The loading screen shown while the game scene builds.
+	/// </summary>
+	public static class LoadingScreen
+	{
+		public static void SetTextFromGameScene(string _text)
+		{
+			throw new NotImplementedException("LoadingScreen.SetTextFromGameScene");
+		}
+
+		public static void SetTextFromGameSceneOk(string _text, TimeSpan _duration = default)
+		{
+			throw new NotImplementedException("LoadingScreen.SetTextFromGameSceneOk");
+		}
+	}
+}
