@@ -12,5 +12,10 @@ namespace IFSCL.AbstractWorld
 		{
 			throw new NotImplementedException("Lg3dSwap.SetCharacterModel");
 		}
+
+		public void SetMaterCodeModel(CostumeType _costume)
+		{
+			throw new NotImplementedException("Lg3dSwap.SetMaterCodeModel");
+		}
 	}
 }

@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 
 namespace IFSCL.Programs
@@ -7,5 +8,9 @@ namespace IFSCL.Programs
 	/// </summary>
 	public class AlphaInOutUI : MonoBehaviour
 	{
+		public void Reset()
+		{
+			throw new NotImplementedException("AlphaInOutUI.Reset");
+		}
 	}
 }

@@ -13,8 +13,10 @@ namespace IFSCL.Programs
 		public string UUID;
 		public CodeBlockType codeBlockType;
 
-		public CodeBlockFile()
+		public CodeBlockFile(CodeBlockType _codeBlockType, string _UUID)
 		{
+			codeBlockType = _codeBlockType;
+			UUID = _UUID;
 			liste.Add(this);
 		}
 

@@ -61,7 +61,7 @@ namespace IFSCL.Programs
 			throw new NotImplementedException("CountdownUnit.Complete");
 		}
 
-		public void EndAll(bool a, bool b)
+		public void EndAll(bool a = false, bool b = false)
 		{
 			throw new NotImplementedException("CountdownUnit.EndAll");
 		}

@@ -384,7 +384,7 @@ namespace IFSCL.Programs
                 }
             }
 
-            if (pt.IsMaterCd())
+            if (InventoryUtils.IsMaterCd(pt))
             {
                 cdAction = CdAction.loopRun;
                 contentTXT.text = FGenericDevicePlayerPrefab.separation + "LOOP_RUN" + "\n" + contentTXT.text;
@@ -539,7 +539,7 @@ namespace IFSCL.Programs
         /// </summary>
         public override bool IsCompatibleWithOs(CdContentType pt)
         {
-            if (pt.IsMaterCd())
+            if (InventoryUtils.IsMaterCd(pt))
             {
                 return (osTarget == OSTarget.masterc);
             }

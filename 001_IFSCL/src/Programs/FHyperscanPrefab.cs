@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using IFSCL.AbstractWorld;
 using IFSCL.Database.Groups;
+using IFSCL.UI;
 using TMPro;
 using UI.Extensions;
 using UnityEngine;

@@ -25,9 +25,9 @@ namespace IFSCL.Programs
 			throw new NotImplementedException("Generic_PrgTowerscan.OnVirtualShellClosed_ALL");
 		}
 
-		public virtual Tour GetScannedTower(bool canBeNull = false)
+		public virtual Tour GetScannedTower(bool _nullable = false)
 		{
-			return Tour.GetByUnivID(IDUniv_tour_aff, GetType(), canBeNull);
+			return Tour.GetByUnivID(IDUniv_tour_aff, GetType(), _nullable);
 		}
 
 		public virtual void DisplayTower(int a, bool doAResearchBefore = false, Camp camp = Camp.NOIR)

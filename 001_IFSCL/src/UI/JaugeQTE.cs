@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 
 namespace IFSCL.UI
@@ -7,6 +8,9 @@ namespace IFSCL.UI
 	/// </summary>
 	public class JaugeQTE : MonoBehaviour
 	{
-		public bool isGood;
+		public bool isGood()
+		{
+			throw new NotImplementedException("JaugeQTE.isGood");
+		}
 	}
 }
