@@ -12,5 +12,5 @@ public enum ActivityKind { research, procedure }
 /// <summary>
 /// Lifecycle of an activity, from idle to completed or interrupted.
 /// </summary>
-public enum ActivityState { idle, running, completed, interrupted }
+public enum ActivityState { idle, notStarted = idle, running, completed, interrupted }
 }

@@ -11,5 +11,5 @@ namespace IFSCL.Programs {
 /// <summary>
 /// Console code progress, from stopped through initialized to confirmed.
 /// </summary>
-public enum ConsoleCodeState { stopped, initialized, confirmed }
+public enum ConsoleCodeState { stopped, inactive = stopped, initialized, confirmed }
 }
