@@ -32,7 +32,7 @@ namespace IFSCL.Programs
         }
 
 
-        public void OnLaunch(bool direct)
+        public void OnLaunch(bool direct = false)
         {
             runningAnimation.SetActive(true);
             analyzeLoop.mute = !logicAction.running;
@@ -50,7 +50,7 @@ namespace IFSCL.Programs
                 dataAnimator.Play("fExpressDataIn", -1, 1.0f);
         }
 
-        public void OnStop(bool direct)
+        public void OnStop(bool direct = false)
         {
             runningAnimation.SetActive(false);
             analyzeLoop.mute = !logicAction.running;

@@ -49,7 +49,7 @@ namespace IFSCL.Programs
             return true;
         }
 
-        public void SetTarget(LyokoGuerrier lg, bool direct)
+        public void SetTarget(LyokoGuerrier lg, bool direct = false)
         {
             // A null warrior clears the target; an unacceptable warrior keeps the current target
             // unchanged.

@@ -42,7 +42,7 @@ namespace IFSCL.Programs
 
             var _action = GetA_SC<PrgGMap>();
 
-            switch (_action.OnCmd_Basic(cmdNames, cutDebut, cutValeur0, cmdValues.Length))
+            switch (_action.OnCmd_Basic(cmdNames, cutDebut, cutValeur0, cmdValues.Length, false))
             {
                 case CmdState.True: return true;
                 case CmdState.False: return false;

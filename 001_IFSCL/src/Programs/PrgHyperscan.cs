@@ -62,7 +62,7 @@ namespace IFSCL.Programs
             if (clearMode)
                 SelectMode(Continent.Aucun, onOpening);
         }
-        public void SelectMode(Continent _clampedHyperscan, bool onOpening, bool fromCmd = false)
+        public void SelectMode(Continent _clampedHyperscan, bool onOpening = false, bool fromCmd = false)
         {
             // The mode cannot change mid-scan or while a found supercomputer still awaits
             // transfer.

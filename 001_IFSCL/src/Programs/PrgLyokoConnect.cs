@@ -406,7 +406,7 @@ namespace IFSCL.Programs
             }
         }
 
-        public void OnConnexionFinished(bool direct)
+        public void OnConnexionFinished(bool direct = false)
         {
             SetStatus(ConnexionStatus.CO, direct);
             graph.DoCo(direct);
