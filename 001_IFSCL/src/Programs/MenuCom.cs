@@ -5,7 +5,7 @@ using System.Linq;
 using UnityEngine.UI;
 using IFSCL.VirtualWorld;
 using DG.Tweening;
-using IFSCL.Camps;
+using static IFSCL.Camps;
 using IFSCL.Skid;
 using EvdevoTools;
 

@@ -15,7 +15,7 @@ namespace IFSCL.Programs
             base.OnCmd_Exe();
             // Jeremify a random Lyoko warrior; it is assumed one is always returned, since the
             // result is not checked for null.
-            LyokoWarrior l = LyokoGuerrierUtils.GetRandomLW_ToJeremify();
+            LyokoGuerrier l = LyokoGuerrierUtils.GetRandomLW_ToJeremify();
             l.Jeremifier();
             Debug.Log("en bonus, test de clonage pour la future fenêtre clonageLG_TERRE");
         }

@@ -2,7 +2,6 @@ using UnityEngine;
 using static IFSCL.RealWorld.PmCmdMaster;
 using static IFSCL.FMasterCodeSolverPrefab;
 using static StunForceV20;
-using static Overlord;
 using static IFSCL.AbstractWorld.Overlord;
 using RTLTMPro;
 using IFSCL.Save;

@@ -1,0 +1,10 @@
+namespace IFSCL
+{
+	public enum BattleAction
+	{
+		_empty_,
+		COCOON,
+		cocoonPlacement,
+		Pacify
+	}
+}

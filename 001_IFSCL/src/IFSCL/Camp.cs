@@ -1,0 +1,43 @@
+namespace IFSCL
+{
+	public enum Camp
+	{
+		neutre,
+		NEUTRAL = neutre,
+		NEUTRE = neutre,
+		none = neutre,
+		NULL = neutre,
+		NOIR = neutre,
+		ANY,
+		wild = ANY,
+		xana,
+		XANA = xana,
+		redXana = xana,
+		xanaPartisant = xana,
+		BELPHEGOR = xana,
+		BLUE = xana,
+		jeremie,
+		Lyoko = jeremie,
+		LYOKO = jeremie,
+		lyoko = jeremie,
+		Player = jeremie,
+		player = jeremie,
+		bluePlayer = jeremie,
+		jeremySide = jeremie,
+		CARTHAGE = jeremie,
+		RED = jeremie,
+		franz,
+		HOPPER = franz,
+		sectorFranz = franz,
+		FOREIGN = franz,
+		virus = franz,
+		HUMANS = franz,
+		gris,
+		Ally,
+		ReplikaFriend,
+		NER,
+		VPack,
+		SKID_BLADNIR,
+		Virtual
+	}
+}

@@ -1,0 +1,10 @@
+namespace IFSCL
+{
+	public enum LyokoOrder
+	{
+		None,
+		Persecute,
+		mer,
+		seaSpider
+	}
+}

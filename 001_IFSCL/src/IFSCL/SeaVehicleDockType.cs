@@ -1,0 +1,14 @@
+namespace IFSCL
+{
+	public enum SeaVehicleDockType
+	{
+		undocked,
+		onDock,
+		High,
+		Low,
+		f_navskidZone,
+		gendockT,
+		hangarD,
+		writingtable
+	}
+}

@@ -1,0 +1,11 @@
+namespace IFSCL
+{
+	public enum VirtOrigin
+	{
+		BtnLand,
+		ForceScan,
+		REPLIKA,
+		XANA,
+		eaggycast
+	}
+}

@@ -1,0 +1,9 @@
+namespace IFSCL.Programs
+{
+	public enum BattleState
+	{
+		NONE,
+		ONGOING,
+		Running = ONGOING
+	}
+}

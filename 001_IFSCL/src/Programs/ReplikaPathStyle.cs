@@ -1,0 +1,8 @@
+namespace IFSCL.Programs
+{
+	public enum ReplikaPathStyle
+	{
+		unlockDoorsPath,
+		unlockDoorsPathDEAD
+	}
+}

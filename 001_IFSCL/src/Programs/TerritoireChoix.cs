@@ -1,0 +1,10 @@
+namespace IFSCL.Programs
+{
+	public enum TerritoireChoix
+	{
+		lake,
+		mountain,
+		forest,
+		desert
+	}
+}

@@ -1,0 +1,10 @@
+namespace IFSCL.Programs
+{
+	public enum UnstableVirtType
+	{
+		Secure,
+		VirtAllowed,
+		VirtContainsBlockedPortalCase,
+		VirtForbidden
+	}
+}
