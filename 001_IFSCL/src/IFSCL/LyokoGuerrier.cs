@@ -27,6 +27,13 @@ namespace IFSCL
 		public bool storyLock_diffvirt;
 		public int telephoneNumInt;
 		public int memoryQuantity;
+		public CostumeFeedValues costumeFeed;
+		public PhoneGuide phoneGuide;
+		public bool isBypassKnownFromSC;
+		public bool storyLock_scan;
+		public bool storyLock_hscan;
+		public bool storyLock_transf;
+		public bool storyLock_extrap;
 
 		public static LyokoGuerrier GetByCharacter(CharacterBase _character)
 		{
@@ -212,6 +219,41 @@ namespace IFSCL
 		public void WakeUp()
 		{
 			throw new NotImplementedException("LyokoGuerrier.WakeUp");
+		}
+
+		public bool CanAccelerateLoc()
+		{
+			throw new NotImplementedException("LyokoGuerrier.CanAccelerateLoc");
+		}
+
+		public bool CanDisplayInTransfBar()
+		{
+			throw new NotImplementedException("LyokoGuerrier.CanDisplayInTransfBar");
+		}
+
+		public bool IsInSeavOrReplikaOrSea()
+		{
+			throw new NotImplementedException("LyokoGuerrier.IsInSeavOrReplikaOrSea");
+		}
+
+		public bool IsOnTerritoireDeSurface()
+		{
+			throw new NotImplementedException("LyokoGuerrier.IsOnTerritoireDeSurface");
+		}
+
+		public bool IsReadyForTransporteur()
+		{
+			throw new NotImplementedException("LyokoGuerrier.IsReadyForTransporteur");
+		}
+
+		public bool IsTempAlly()
+		{
+			throw new NotImplementedException("LyokoGuerrier.IsTempAlly");
+		}
+
+		public void SetLyokoCostume(CostumeType _costume)
+		{
+			throw new NotImplementedException("LyokoGuerrier.SetLyokoCostume");
 		}
 	}
 }

@@ -7,6 +7,7 @@ namespace IFSCL.Programs
 	public class LyokoElement : MonoBehaviour
 	{
 		public string nom;
+		public string nomTraduit;
 		public ElementTypes elementType;
 		public Territoire territoire;
 

@@ -59,7 +59,7 @@ public class ReplikaFactoryMapPortrait : MonoBehaviour
 			container.gameObject.SetActive(true);
 			face.sprite = DataLoader.GetByKey(DataDictionaryLabel.CUSTOM_SPRITELOAD, LyokoGuerrier.GetByCharacter(_chara).GetLyokoCostumeName(true), false);
 
-			bool isXanaControlled = LyokoGuerrier.GetByCharacter(_chara).controle != ControleType.NULL;
+			bool isXanaControlled = LyokoGuerrier.GetByCharacter(_chara).controle != XanaControlStatus.NULL;
 			xanaIcon.gameObject.SetActive(isXanaControlled);
 		}
 		selectedHL.sprite = face.sprite;

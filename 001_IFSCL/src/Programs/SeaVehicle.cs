@@ -52,5 +52,10 @@ namespace IFSCL.Programs
 		{
 			throw new NotImplementedException("SeaVehicle.Devirtualiser");
 		}
+
+		public CharacterBase GetConducteur()
+		{
+			throw new NotImplementedException("SeaVehicle.GetConducteur");
+		}
 	}
 }

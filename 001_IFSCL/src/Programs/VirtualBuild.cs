@@ -21,6 +21,7 @@ namespace IFSCL.Programs
 		public TimeUnitDateManager time_BuildEnds;
 		public BuildProtocols buildProtocols;
 		public Action DestroyedDelegate;
+		public List<CharacterBase> utilisateurListe = new List<CharacterBase>();
 		VirtualBuildStatus status;
 
 		public static VirtualBuild GetBuildableByName(string _name)

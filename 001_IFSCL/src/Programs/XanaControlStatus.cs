@@ -6,6 +6,7 @@ namespace IFSCL.Programs
 		None = none,
 		NONE = none,
 		NORMAL = none,
+		NULL = none,
 		hidden,
 		indefinite,
 		lyoko,

@@ -1,6 +1,12 @@
+using System;
+
 namespace IFSCL.VirtualWorld
 {
 	public class KneelProfile
 	{
+		public void UnKneel()
+		{
+			throw new NotImplementedException("KneelProfile.UnKneel");
+		}
 	}
 }

@@ -9,7 +9,6 @@ namespace IFSCL.VirtualWorld
 		public static List<LyokoGuide> liste = new List<LyokoGuide>();
 		public static List<LyokoGuide> diffVirtInfo_lastVirt = new List<LyokoGuide>();
 
-		public string nomTraduit;
 		public Camp camp;
 		public LgTypes lgType;
 		public LgTransitions lgTransition;
@@ -175,6 +174,16 @@ namespace IFSCL.VirtualWorld
 		public void Devirtualiser(PreLw_DevirtType _type = default, DematerOriginType origin = default)
 		{
 			throw new NotImplementedException("LyokoGuide.Devirtualiser");
+		}
+
+		public Supercalculateur GetClosestWorldSea(bool _b0, bool _b1)
+		{
+			throw new NotImplementedException("LyokoGuide.GetClosestWorldSea");
+		}
+
+		public bool HasSkidProximity()
+		{
+			throw new NotImplementedException("LyokoGuide.HasSkidProximity");
 		}
 	}
 }

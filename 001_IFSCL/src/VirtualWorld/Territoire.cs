@@ -23,10 +23,17 @@ namespace IFSCL.VirtualWorld
 		public string submittedWayTowerAccess;
 		public string wayTowerRoad;
 		public string submittedWayTowerRoad;
+		public Supercalculateur superc;
+		public Color BgVisuelColor;
 
 		public static Territoire GetByName(string _name)
 		{
 			throw new NotImplementedException("Territoire.GetByName");
+		}
+
+		public static Territoire GetByName(TerritoireChoix _choix)
+		{
+			return GetByName(_choix.ToString());
 		}
 
 		public static bool IsATerritoire(string _name, bool _includeCarthage = true, bool _excludeReplikas = false)
@@ -41,7 +48,7 @@ namespace IFSCL.VirtualWorld
 
 		public Supercalculateur GetSuperc()
 		{
-			throw new NotImplementedException("Territoire.GetSuperc");
+			return superc;
 		}
 
 		public MazeManager GetMaze()
@@ -107,6 +114,36 @@ namespace IFSCL.VirtualWorld
 		public bool HasDevirtCodes()
 		{
 			throw new NotImplementedException("Territoire.HasDevirtCodes");
+		}
+
+		public bool IsReplikaOrReplikaCarthage()
+		{
+			throw new NotImplementedException("Territoire.IsReplikaOrReplikaCarthage");
+		}
+
+		public bool CanBeTargetedForVirt()
+		{
+			throw new NotImplementedException("Territoire.CanBeTargetedForVirt");
+		}
+
+		public void Creer()
+		{
+			throw new NotImplementedException("Territoire.Creer");
+		}
+
+		public void Detruire(bool _b0, Tour _tour, Camp _camp, bool _b1)
+		{
+			throw new NotImplementedException("Territoire.Detruire");
+		}
+
+		public void ObtainVirtCodes()
+		{
+			throw new NotImplementedException("Territoire.ObtainVirtCodes");
+		}
+
+		public void ObtainDevirtCodes()
+		{
+			throw new NotImplementedException("Territoire.ObtainDevirtCodes");
 		}
 	}
 }

@@ -130,5 +130,20 @@ namespace IFSCL.VirtualWorld
 		{
 			throw new NotImplementedException("Tour.DesactiverInhibiteurs");
 		}
+
+		public float GetScDamage()
+		{
+			throw new NotImplementedException("Tour.GetScDamage");
+		}
+
+		public bool IsReplikaSc()
+		{
+			throw new NotImplementedException("Tour.IsReplikaSc");
+		}
+
+		public void SendEarthCode()
+		{
+			throw new NotImplementedException("Tour.SendEarthCode");
+		}
 	}
 }

@@ -1,0 +1,9 @@
+namespace IFSCL.AbstractWorld
+{
+	public interface IRkHoverFeedback
+	{
+		void Deselect();
+
+		void OnUnlockingDoorsStarted();
+	}
+}

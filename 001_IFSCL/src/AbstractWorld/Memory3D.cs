@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+
+namespace IFSCL.AbstractWorld
+{
+	public class Memory3D : Camera3D_Manager
+	{
+		public static Memory3D Instance;
+
+		public override void Awake()
+		{
+			Instance = this;
+			base.Awake();
+		}
+
+		public void SetLg(LyokoGuerrier _lg)
+		{
+			throw new NotImplementedException("Memory3D.SetLg");
+		}
+
+		public void UpdateCamAnim(int _anim)
+		{
+			throw new NotImplementedException("Memory3D.UpdateCamAnim");
+		}
+	}
+}

@@ -1,0 +1,6 @@
+namespace IFSCL.AbstractWorld
+{
+	public class T_Overlord
+	{
+	}
+}

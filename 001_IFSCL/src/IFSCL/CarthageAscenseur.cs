@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace IFSCL
+{
+	public static class CarthageAscenseur
+	{
+		public static GameObject ascenseurDome;
+	}
+}

@@ -1,0 +1,9 @@
+namespace IFSCL.Programs
+{
+	public interface ISkidDockingFieldView
+	{
+		CountdownUnit CU_Finalize { get; }
+
+		void CheckStatus();
+	}
+}

@@ -1,0 +1,7 @@
+namespace IFSCL.Programs
+{
+	public static class RealXanaIA
+	{
+		public static bool forceInfiniteWait;
+	}
+}

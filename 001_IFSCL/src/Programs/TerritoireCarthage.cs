@@ -1,0 +1,8 @@
+using IFSCL.VirtualWorld;
+
+namespace IFSCL.Programs
+{
+	public class TerritoireCarthage : Territoire
+	{
+	}
+}

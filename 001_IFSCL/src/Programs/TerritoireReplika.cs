@@ -1,0 +1,10 @@
+using UnityEngine;
+using IFSCL.VirtualWorld;
+
+namespace IFSCL.Programs
+{
+	public class TerritoireReplika : Territoire
+	{
+		public GameObject elementTerritoires;
+	}
+}

@@ -1,0 +1,7 @@
+namespace IFSCL.Programs
+{
+	public static class VirtualGroundMasks
+	{
+		public static int VmapEtSurvol;
+	}
+}

@@ -1,0 +1,35 @@
+using System;
+using UnityEngine;
+using IFSCL.Programs;
+
+namespace IFSCL.VirtualWorld
+{
+	public class AbstractVirtualWorld : MonoBehaviour
+	{
+		public static AbstractVirtualWorld instance;
+		public GameObject directionalLightUHD;
+		public ComCardLine comCardLine;
+		public ObjectiveLine objectiveLine;
+		public FxTarget fxTarget;
+
+		void Awake()
+		{
+			instance = this;
+		}
+
+		public static void OnVmapCleanFollow()
+		{
+			throw new NotImplementedException("AbstractVirtualWorld.OnVmapCleanFollow");
+		}
+
+		public void SetInteractionRingPreview(bool _onOff, LyokoGuide _guide)
+		{
+			throw new NotImplementedException("AbstractVirtualWorld.SetInteractionRingPreview");
+		}
+
+		public void SetComCardDestinationPreview(bool _onOff, LyokoGuide _guide, LyokoElement _destination)
+		{
+			throw new NotImplementedException("AbstractVirtualWorld.SetComCardDestinationPreview");
+		}
+	}
+}

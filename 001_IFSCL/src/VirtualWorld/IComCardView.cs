@@ -1,0 +1,7 @@
+namespace IFSCL.VirtualWorld
+{
+	public interface IComCardView
+	{
+		string nom { get; }
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+using UnityEngine;
+
+namespace IFSCL.VirtualWorld
+{
+	public class ObjectiveLine : MonoBehaviour
+	{
+		public void SetNull()
+		{
+			throw new NotImplementedException("ObjectiveLine.SetNull");
+		}
+	}
+}

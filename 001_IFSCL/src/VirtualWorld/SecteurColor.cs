@@ -1,0 +1,6 @@
+namespace IFSCL.VirtualWorld
+{
+	public class SecteurColor
+	{
+	}
+}
