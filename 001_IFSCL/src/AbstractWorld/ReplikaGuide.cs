@@ -6,11 +6,10 @@ using IFSCL.VirtualWorld;
 
 namespace IFSCL.AbstractWorld
 {
-	public class ReplikaGuide : MonoBehaviour
+	public class ReplikaGuide : ReplikaFactoryElement
 	{
 		public static List<ReplikaGuide> liste = new List<ReplikaGuide>();
 		public static ReplikaGuide groupLeader;
-		public string nom;
 		public Camp camp;
 		public LgTypes lgType;
 		public LyokoGuerrier lw;
@@ -18,7 +17,6 @@ namespace IFSCL.AbstractWorld
 		public ReplikaFactoryRoom currentRoom;
 		public RvoController rvoController;
 		public CountdownUnit CU_Translation;
-		public int factoryLevel;
 		public int tep;
 		public int xanaTowerOriginUnivID;
 		public LyokoGuide lg;

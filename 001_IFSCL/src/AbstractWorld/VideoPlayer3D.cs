@@ -11,7 +11,7 @@ namespace IFSCL.AbstractWorld
 		public static VideoPlayer3D Instance;
 		public PlayableDirector playableDirector;
 		public PlaybackActions currentPlaybackValue;
-		public DiaryFile latestDiaryFileRead;
+		public VideoDiaryFile latestDiaryFileRead;
 
 		public override void Awake()
 		{
@@ -24,7 +24,7 @@ namespace IFSCL.AbstractWorld
 			throw new NotImplementedException("VideoPlayer3D.SetVideoSource");
 		}
 
-		public void PlayFile(DiaryFile _file)
+		public void PlayFile(VideoDiaryFile _file)
 		{
 			throw new NotImplementedException("VideoPlayer3D.PlayFile");
 		}

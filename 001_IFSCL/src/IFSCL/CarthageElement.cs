@@ -1,8 +1,8 @@
-using UnityEngine;
+using IFSCL.Programs;
 
 namespace IFSCL
 {
-	public class CarthageElement : MonoBehaviour
+	public class CarthageElement : LyokoElement
 	{
 	}
 }

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using IFSCL.Programs;
 using IFSCL.VirtualWorld;
+using IFSCL.AbstractWorld;
+using IFSCL.UI;
 
 namespace IFSCL
 {
@@ -34,6 +36,7 @@ namespace IFSCL
 		public bool storyLock_hscan;
 		public bool storyLock_transf;
 		public bool storyLock_extrap;
+		public bool storyLock_virt;
 
 		public static LyokoGuerrier GetByCharacter(CharacterBase _character)
 		{
@@ -254,6 +257,46 @@ namespace IFSCL
 		public void SetLyokoCostume(CostumeType _costume)
 		{
 			throw new NotImplementedException("LyokoGuerrier.SetLyokoCostume");
+		}
+
+		public void SetInTeam(bool _inTeam)
+		{
+			throw new NotImplementedException("LyokoGuerrier.SetInTeam");
+		}
+
+		public void Rename()
+		{
+			throw new NotImplementedException("LyokoGuerrier.Rename");
+		}
+
+		public void RenameWithOverride(string _name)
+		{
+			throw new NotImplementedException("LyokoGuerrier.RenameWithOverride");
+		}
+
+		public void ResetRevirtTime()
+		{
+			throw new NotImplementedException("LyokoGuerrier.ResetRevirtTime");
+		}
+
+		public void LureXanaOut()
+		{
+			throw new NotImplementedException("LyokoGuerrier.LureXanaOut");
+		}
+
+		public bool IsAloneInTower(bool _b)
+		{
+			throw new NotImplementedException("LyokoGuerrier.IsAloneInTower");
+		}
+
+		public bool IsAloneOnSector(bool _b0, bool _b1)
+		{
+			throw new NotImplementedException("LyokoGuerrier.IsAloneOnSector");
+		}
+
+		public bool IsSoleVirtualized_JeremieWarrior()
+		{
+			throw new NotImplementedException("LyokoGuerrier.IsSoleVirtualized_JeremieWarrior");
 		}
 	}
 }

@@ -30,7 +30,7 @@ namespace IFSCL
 			throw new NotImplementedException("ReplikaFactoryAsset.GetAllElementsOfType_OnlyNonDestroyed");
 		}
 
-		public ReplikaFactoryTerminalLink[] GetAllTerminalsFromLevel_Plan()
+		public ReplikaFactoryElement[] GetAllTerminalsFromLevel_Plan()
 		{
 			throw new NotImplementedException("ReplikaFactoryAsset.GetAllTerminalsFromLevel_Plan");
 		}

@@ -1,6 +1,6 @@
 namespace IFSCL.Programs
 {
-	public class GarageSkidState
+	public class GarageSkidState : VirtualBuild
 	{
 	}
 }

@@ -1,14 +1,14 @@
 namespace IFSCL.Programs
 {
-	public enum Lw
+	public static class Lw
 	{
-		checkingXStarted,
-		checkingXStopped,
-		dataSource,
-		firstLoadingRequired,
-		lyokog,
-		operationAlreadyStarted,
-		readyToBurn,
-		waitDataSyncShort
+		public const string checkingXStarted = "checkingXStarted";
+		public const string checkingXStopped = "checkingXStopped";
+		public const string dataSource = "dataSource";
+		public const string firstLoadingRequired = "firstLoadingRequired";
+		public const string lyokog = "lyokog";
+		public const string operationAlreadyStarted = "operationAlreadyStarted";
+		public const string readyToBurn = "readyToBurn";
+		public const string waitDataSyncShort = "waitDataSyncShort";
 	}
 }

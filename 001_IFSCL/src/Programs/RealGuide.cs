@@ -28,5 +28,15 @@ namespace IFSCL.Programs
 		{
 			throw new NotImplementedException("RealGuide.GetIn_scanographe");
 		}
+
+		public void SetCostume(CostumeType _costume)
+		{
+			throw new NotImplementedException("RealGuide.SetCostume");
+		}
+
+		public void DisableGuide()
+		{
+			throw new NotImplementedException("RealGuide.DisableGuide");
+		}
 	}
 }

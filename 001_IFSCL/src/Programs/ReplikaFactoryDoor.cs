@@ -3,13 +3,13 @@ using UnityEngine;
 
 namespace IFSCL.Programs
 {
-	public class ReplikaFactoryDoor : MonoBehaviour
+	public class ReplikaFactoryDoor : ReplikaFactoryElement
 	{
 		public GameObject entrancePos;
 		public GameObject interiorPos;
 		public bool locked;
 
-		public bool IsLocked()
+		public override bool IsLocked()
 		{
 			return locked;
 		}

@@ -14,7 +14,7 @@ namespace IFSCL.Programs
 			throw new NotImplementedException("ReplikaFactoryElement.LocateEnemySignatures");
 		}
 
-		public bool IsLocked()
+		public virtual bool IsLocked()
 		{
 			throw new NotImplementedException("ReplikaFactoryElement.IsLocked");
 		}

@@ -6,5 +6,6 @@ namespace IFSCL.Programs
 	public class TerritoireReplika : Territoire
 	{
 		public GameObject elementTerritoires;
+		public CountdownUnit CU_DoorsSealed;
 	}
 }

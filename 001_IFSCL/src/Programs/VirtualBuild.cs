@@ -22,6 +22,7 @@ namespace IFSCL.Programs
 		public BuildProtocols buildProtocols;
 		public Action DestroyedDelegate;
 		public List<CharacterBase> utilisateurListe = new List<CharacterBase>();
+		public int energyAllocation;
 		VirtualBuildStatus status;
 
 		public static VirtualBuild GetBuildableByName(string _name)

@@ -1,8 +1,9 @@
 using System;
+using UnityEngine;
 
 namespace IFSCL.Programs
 {
-	public class VirtualCore
+	public class VirtualCore : MonoBehaviour
 	{
 		public static float core_HpMAX;
 		public static float shield_HpMAX_A_BASE;

@@ -15,5 +15,10 @@ namespace IFSCL.Programs
 		{
 			throw new NotImplementedException("VirtualProtocols.ConfirmRevirt");
 		}
+
+		public void RandomDirectVirt(bool _b0, bool _b1)
+		{
+			throw new NotImplementedException("VirtualProtocols.RandomDirectVirt");
+		}
 	}
 }

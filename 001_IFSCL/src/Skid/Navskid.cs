@@ -21,5 +21,10 @@ namespace IFSCL.Skid
 		{
 			throw new NotImplementedException("Navskid.CreateNavskid");
 		}
+
+		public void SetProgramsF(PrgNavskidControl _prg)
+		{
+			throw new NotImplementedException("Navskid.SetProgramsF");
+		}
 	}
 }

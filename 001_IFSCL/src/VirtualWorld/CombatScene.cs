@@ -35,7 +35,7 @@ namespace IFSCL.VirtualWorld
 			throw new NotImplementedException("CombatScene.InitNewBattle");
 		}
 
-		public void AddBattleGuide(LyokoGuide _guide, bool _b)
+		public void AddBattleGuide(LyokoGuide _guide, bool _b = false)
 		{
 			throw new NotImplementedException("CombatScene.AddBattleGuide");
 		}

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using UnityEngine;
 using IFSCL.Programs;
 
 namespace IFSCL.VirtualWorld
@@ -184,6 +185,21 @@ namespace IFSCL.VirtualWorld
 		public bool HasSkidProximity()
 		{
 			throw new NotImplementedException("LyokoGuide.HasSkidProximity");
+		}
+
+		public void GetClosestTowerByPathAsync(Action<Tour> _onFound)
+		{
+			throw new NotImplementedException("LyokoGuide.GetClosestTowerByPathAsync");
+		}
+
+		public Vector3 GetPosToVirt()
+		{
+			throw new NotImplementedException("LyokoGuide.GetPosToVirt");
+		}
+
+		public bool HasHubOrWorldInRange()
+		{
+			throw new NotImplementedException("LyokoGuide.HasHubOrWorldInRange");
 		}
 	}
 }

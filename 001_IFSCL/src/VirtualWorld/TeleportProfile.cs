@@ -5,7 +5,7 @@ namespace IFSCL.VirtualWorld
 {
 	public class TeleportProfile
 	{
-		public void ToPosDirect(Territoire _territoire, Tour _tour, Vector3 _localPos, bool _b0, bool _b1)
+		public void ToPosDirect(Territoire _territoire, Tour _tour, Vector3 _localPos = default, bool _b0 = false, bool _b1 = false)
 		{
 			throw new NotImplementedException("TeleportProfile.ToPosDirect");
 		}

@@ -17,7 +17,6 @@ namespace IFSCL.VirtualWorld
 		public List<LyokoElement> listeEmplacements = new List<LyokoElement>();
 		public bool isCoreSector;
 		public bool passage;
-		public int energyAllocation;
 		public int submittedSeaLevel;
 		public string wayTowerAccess;
 		public string submittedWayTowerAccess;
@@ -144,6 +143,16 @@ namespace IFSCL.VirtualWorld
 		public void ObtainDevirtCodes()
 		{
 			throw new NotImplementedException("Territoire.ObtainDevirtCodes");
+		}
+
+		public bool IsNamed(string _name)
+		{
+			throw new NotImplementedException("Territoire.IsNamed");
+		}
+
+		public void OnSectorChange(bool _isNetwork)
+		{
+			throw new NotImplementedException("Territoire.OnSectorChange");
 		}
 	}
 }
