@@ -24,7 +24,7 @@ namespace IFSCL.Programs
 			throw new NotImplementedException("ReplikaFactoryMap3D.CapturePrevFloorSnapshot");
 		}
 
-		public void OnLevelChanged(int _factoryLevel)
+		public void OnLevelChanged()
 		{
 			throw new NotImplementedException("ReplikaFactoryMap3D.OnLevelChanged");
 		}

@@ -23,7 +23,7 @@ namespace IFSCL.Programs
 			throw new NotImplementedException("ReplikaFactoryPlan3D.CapturePrevFloorSnapshot");
 		}
 
-		public void OnLevelChanged(int _factoryLevel)
+		public void OnLevelChanged()
 		{
 			throw new NotImplementedException("ReplikaFactoryPlan3D.OnLevelChanged");
 		}

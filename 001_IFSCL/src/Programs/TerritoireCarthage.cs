@@ -30,7 +30,7 @@ namespace IFSCL.Programs
 			throw new NotImplementedException("TerritoireCarthage.IsPodEmpty");
 		}
 
-		public void EnableMaze(bool _onOff)
+		public void EnableMaze(bool _onOff = true)
 		{
 			throw new NotImplementedException("TerritoireCarthage.EnableMaze");
 		}

@@ -14,7 +14,7 @@ namespace IFSCL.Programs
 			throw new NotImplementedException("TourFOW.IsFowEnabled");
 		}
 
-		public void DoAnalyze(bool _direct)
+		public void DoAnalyze(bool _direct = false)
 		{
 			throw new NotImplementedException("TourFOW.DoAnalyze");
 		}

@@ -16,12 +16,12 @@ namespace IFSCL.VirtualWorld
 			throw new NotImplementedException("DataInterfaceProfile.ApproachInterface");
 		}
 
-		public void ReculerInterface(bool _b0, bool _b1)
+		public void ReculerInterface(bool _b0 = false, bool _b1 = false)
 		{
 			throw new NotImplementedException("DataInterfaceProfile.ReculerInterface");
 		}
 
-		public void CancelAction(bool _b0, bool _b1)
+		public void CancelAction(bool _direct = false, bool _b1 = false)
 		{
 			throw new NotImplementedException("DataInterfaceProfile.CancelAction");
 		}

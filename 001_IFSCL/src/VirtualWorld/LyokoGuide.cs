@@ -177,7 +177,7 @@ namespace IFSCL.VirtualWorld
 			throw new NotImplementedException("LyokoGuide.Devirtualiser");
 		}
 
-		public Supercalculateur GetClosestWorldSea(bool _b0, bool _b1)
+		public Supercalculateur GetClosestWorldSea(bool _b0, bool _b1 = false)
 		{
 			throw new NotImplementedException("LyokoGuide.GetClosestWorldSea");
 		}
