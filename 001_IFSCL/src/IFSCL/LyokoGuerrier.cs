@@ -15,7 +15,6 @@ namespace IFSCL
 		public XanaControlStatus controle;
 		public CostumeType lyokoCostume;
 		public RevirtStatus revirtStatus;
-		public RealObjectif objectif;
 		public LyokoGuerrier realFollow;
 		public ReplikaGuide replikaGuide;
 		public DnaProtocols dnaProtocols;
@@ -45,8 +44,9 @@ namespace IFSCL
 
 		public static LyokoGuerrier GetByName(string _name)
 		{
-			return listeLG.Find(_lg => string.Equals(_lg.character.ToString(), _name, StringComparison.OrdinalIgnoreCase)
-				|| string.Equals(_lg.nomTraduit, _name, StringComparison.OrdinalIgnoreCase));
+			if (Enum.TryParse(_name, true, out CharacterBase _character))
+				return GetByCharacter(_character);
+			return listeLG.Find(_lg => string.Equals(_lg.nomTraduit, _name, StringComparison.OrdinalIgnoreCase));
 		}
 
 		public static bool IsLyokoGuerrier(string _name)

@@ -59,7 +59,7 @@ namespace IFSCL.VirtualWorld
 
 		public static LyokoGuide GetByName(Lex _lex)
 		{
-			return GetByName(_lex.ToString());
+			return liste.Find(_lg => _lg != null && _lg.IsNamed(_lex));
 		}
 
 		public static LyokoGuide GetByName(string _nom)
@@ -69,7 +69,7 @@ namespace IFSCL.VirtualWorld
 
 		public bool IsNamed(Lex _lex)
 		{
-			return string.Equals(nom, _lex.ToString(), StringComparison.OrdinalIgnoreCase);
+			return Enum.TryParse(nom, true, out Lex _nomLex) && _nomLex == _lex;
 		}
 
 		public Supercalculateur GetSuperc()

@@ -25,6 +25,7 @@ namespace IFSCL.VirtualWorld
 		public DataInterface dataInterface;
 		public TourFOW fow;
 		public GameObject longDistanceTrigger;
+		public CrdUtils crdUtils;
 
 		public static Tour GetByUnivID(int _univID, Type _caller = null, bool _nullable = false, string _context = null, bool showWarning = true)
 		{
