@@ -57,5 +57,10 @@ namespace IFSCL.AbstractWorld
 		{
 			throw new NotImplementedException("ReplikaGuide.IsInLockedRoom");
 		}
+
+		public void AddCountdownTime(float _seconds)
+		{
+			throw new NotImplementedException("ReplikaGuide.AddCountdownTime");
+		}
 	}
 }

@@ -209,5 +209,10 @@ namespace IFSCL.Skid
 		{
 			throw new NotImplementedException("Skidbladnir.TryGoToGarage");
 		}
+
+		public void OnCryptoSmashEnded(SupercalculateurHub _hub)
+		{
+			throw new NotImplementedException("Skidbladnir.OnCryptoSmashEnded");
+		}
 	}
 }
