@@ -1,0 +1,8 @@
+using IFSCL.Programs;
+
+namespace IFSCL
+{
+	public class CarthageElement : LyokoElement
+	{
+	}
+}
