@@ -39,12 +39,12 @@ namespace IFSCL
 			{
 				case 0:
 				{
-					RealPlayer.instance.TeleportTo(Loc.Ch00_LAB);
+					RealPlayer.instance.TeleportTo(LocationProperty.Ch00_LAB);
 					PupitreSc.instance.Boot(instantly:true);
 					
 					RealUnitUtilities.SetAverageCostume_ForEveryone(randomOnes:true, unmentionnedOnes:true, specialsOnes:true);
 					
-					PupitreSc.instance.SetLogin(Character.YUMI);
+					PupitreSc.instance.SetLogin(CharacterBase.YUMI);
 
 					VarG.aelita.realGuide.SetCostume(CostumeType.PEKKA_B);
 					VarG.odd.realGuide.SetCostume(CostumeType.PEKKA_B);
@@ -121,7 +121,7 @@ namespace IFSCL
 					VarG.scanner0.Debrancher();
 					VarG.scanner1.Debrancher();
 
-					VarG.franz.RealTeleport_LocOrBuffer(Loc.Ch00_AJD2);
+					VarG.franz.RealTeleport_LocOrBuffer(LocationProperty.Ch00_AJD2);
 				}
 				break;
 				case 6:
@@ -138,11 +138,11 @@ namespace IFSCL
 					// The room scene is only loaded when not already in the loaded list; the
 					// player's location is set in the load callback, so it only happens after the
 					// load.
-					if(LocManager.GetInLoadedList(Loc.Ch00_AJD3) == null)
+					if(LocManager.GetInLoadedList(LocationProperty.Ch00_AJD3) == null)
 					{
-						SceneLoadManager.LoadAddressableScene(LocConfig.Get(Loc.Ch00_AJD3).sceneLink.ToString(), LoadSceneMode.Additive, () =>
+						SceneLoadManager.LoadAddressableScene(LocConfig.Get(LocationProperty.Ch00_AJD3).sceneLink.ToString(), LoadSceneMode.Additive, () =>
 						{
-							RealPlayer.instance.SetLocationProperties(Loc.Ch00_AJD3);
+							RealPlayer.instance.SetLocationProperties(LocationProperty.Ch00_AJD3);
 							RealPlayer.instance.OnInsideRoomReloaded();
 						});
 					}

@@ -76,8 +76,8 @@ namespace IFSCL
 									var results = LyokoGuerrier.listeLG.Where(lg =>
 										   lg.boundToEarth
 										&& lg.character.ToString() == cutValeur0
-										&& lg.character != Character.ODD_DELETED
-										&& lg.character != Character.UNKNOWN
+										&& lg.character != CharacterBase.ODD_DELETED
+										&& lg.character != CharacterBase.UNKNOWN
 										&& lg.IsAvailableForCall()
 									);
 									

@@ -1,6 +1,5 @@
 using UnityEngine;
 using DG.Tweening;
-using IFSCL.Character;
 using IFSCL.Database;
 using IFSCL.VirtualWorld;
 using IFSCL.Source;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using DG.Tweening;
-using IFSCL.Character;
 using IFSCL.Database;
 using IFSCL.Source;
 using IFSCL.RealWorld;

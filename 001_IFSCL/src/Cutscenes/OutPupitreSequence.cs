@@ -1,0 +1,6 @@
+namespace IFSCL.Cutscenes
+{
+	public class OutPupitreSequence
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace IFSCL
+{
+	public class Camera3D_Manager : MonoBehaviour
+	{
+	}
+}

@@ -1,0 +1,11 @@
+namespace IFSCL
+{
+	public enum CameraTypes
+	{
+		Inferospection,
+		Foret,
+		Factory,
+		Mansion,
+		GMap,
+	}
+}

@@ -1,0 +1,37 @@
+namespace IFSCL
+{
+	public enum CharacterBase
+	{
+		NonDefini = 0,
+		aucun = NonDefini,
+		none = NonDefini,
+		None = NonDefini,
+		NONE = NonDefini,
+		nulle = NonDefini,
+		Null = NonDefini,
+		NULL = NonDefini,
+		unknown = NonDefini,
+		Unknown = NonDefini,
+		UNKNOWN = NonDefini,
+		jeremy,
+		JEREMIE = jeremy,
+		aelita,
+		Aelita = aelita,
+		Odd,
+		ODD = Odd,
+		Ulrich,
+		Yumi,
+		YUMI = Yumi,
+		William,
+		franz,
+		franz_hopper = franz,
+		FRANKIE,
+		xana,
+		XANA = xana,
+		zoeh,
+		heiros,
+		Uldaline,
+		Kankrelat,
+		ODD_DELETED,
+	}
+}

@@ -1,0 +1,6 @@
+namespace IFSCL
+{
+	public static class ObjectiveLink
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace IFSCL
+{
+	public enum PupitreType
+	{
+		SC,
+		MainPC,
+		Mac,
+		Pupitre3,
+	}
+}

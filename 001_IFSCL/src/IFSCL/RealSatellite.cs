@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+
+namespace IFSCL
+{
+	public class RealSatellite : RealMapItem
+	{
+		public static List<RealMapItem> liste = new List<RealMapItem>();
+
+		protected override void Awake()
+		{
+			base.Awake();
+			liste.Add(this);
+		}
+
+	}
+}

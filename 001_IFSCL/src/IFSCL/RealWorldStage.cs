@@ -1,0 +1,14 @@
+using UnityEngine;
+
+namespace IFSCL
+{
+	public class RealWorldStage : MonoBehaviour
+	{
+		public static RealWorldStage instance;
+
+		void Awake()
+		{
+			instance = this;
+		}
+	}
+}

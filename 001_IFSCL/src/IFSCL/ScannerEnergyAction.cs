@@ -1,0 +1,9 @@
+namespace IFSCL
+{
+	public enum ScannerEnergyAction
+	{
+		full,
+		Clean,
+		AnnulAndSend,
+	}
+}

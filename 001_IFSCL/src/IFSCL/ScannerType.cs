@@ -1,0 +1,9 @@
+namespace IFSCL
+{
+	public enum ScannerType
+	{
+		A,
+		B,
+		C,
+	}
+}

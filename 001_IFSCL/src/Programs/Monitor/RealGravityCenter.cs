@@ -1,0 +1,6 @@
+namespace IFSCL.Programs.Monitor
+{
+	public class RealGravityCenter : RealMapItem
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace IFSCL.RealWorld
+{
+	public class AmbianceManager : MonoBehaviour
+	{
+	}
+}

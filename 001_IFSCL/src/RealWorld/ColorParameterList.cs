@@ -1,0 +1,14 @@
+using UnityEngine;
+
+namespace IFSCL.RealWorld
+{
+	public class ColorParameterList : MonoBehaviour
+	{
+		public static ColorParameterList instance;
+
+		void Awake()
+		{
+			instance = this;
+		}
+	}
+}

@@ -1,0 +1,6 @@
+namespace IFSCL.RealWorld.Inventory
+{
+	public class InventoryManager
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace IFSCL.RealWorld.Inventory
+{
+	public class Lecteur : MonoBehaviour
+	{
+	}
+}

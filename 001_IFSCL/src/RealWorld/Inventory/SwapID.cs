@@ -1,0 +1,9 @@
+namespace IFSCL.RealWorld.Inventory
+{
+	public enum SwapID
+	{
+		Missions,
+		cannon,
+		A_Usb_TuDoIt,
+	}
+}

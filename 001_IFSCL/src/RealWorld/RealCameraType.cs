@@ -1,0 +1,8 @@
+namespace IFSCL.RealWorld
+{
+	public enum RealCameraType
+	{
+		FPS,
+		TPS,
+	}
+}

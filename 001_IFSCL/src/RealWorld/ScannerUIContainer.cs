@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace IFSCL.RealWorld
+{
+	public class ScannerUIContainer : MonoBehaviour
+	{
+	}
+}

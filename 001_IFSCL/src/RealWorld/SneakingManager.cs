@@ -1,0 +1,6 @@
+namespace IFSCL.RealWorld
+{
+	public class SneakingManager
+	{
+	}
+}
