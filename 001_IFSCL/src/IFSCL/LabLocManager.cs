@@ -1,4 +1,6 @@
+using System;
 using UnityEngine;
+using IFSCL.RealWorld;
 
 namespace IFSCL
 {
@@ -6,9 +8,22 @@ namespace IFSCL
 	{
 		public static LabLocManager instance;
 
+		public LabHoloManager holoManager;
+		public Renderer upperScreen;
+
 		void Awake()
 		{
 			instance = this;
+		}
+
+		public void SetupDamagedLook(bool instant)
+		{
+			throw new NotImplementedException("LabLocManager.SetupDamagedLook");
+		}
+
+		public void SetMatrixColor(Color color, bool direct)
+		{
+			throw new NotImplementedException("LabLocManager.SetMatrixColor");
 		}
 	}
 }

@@ -1,8 +1,26 @@
+using System;
 using UnityEngine;
 
 namespace IFSCL
 {
+	/// <summary>
+	/// The root of a location's scene; the scene object is named "LOC_" and the location.
+	/// </summary>
 	public class LocManager : MonoBehaviour
 	{
+		public static LocManager GetInLoadedList(LocationProperty location)
+		{
+			throw new NotImplementedException("LocManager.GetInLoadedList");
+		}
+
+		public void OnPlayerEnter()
+		{
+			throw new NotImplementedException("LocManager.OnPlayerEnter");
+		}
+
+		public void OnPlayerExit()
+		{
+			throw new NotImplementedException("LocManager.OnPlayerExit");
+		}
 	}
 }

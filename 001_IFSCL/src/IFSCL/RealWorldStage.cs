@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 
 namespace IFSCL
@@ -6,9 +7,17 @@ namespace IFSCL
 	{
 		public static RealWorldStage instance;
 
+		public bool fogAutomated;
+		public bool isAntennaConnected;
+
 		void Awake()
 		{
 			instance = this;
+		}
+
+		public void ConnectKadicAntenna(bool onOff, bool direct)
+		{
+			throw new NotImplementedException("RealWorldStage.ConnectKadicAntenna");
 		}
 	}
 }

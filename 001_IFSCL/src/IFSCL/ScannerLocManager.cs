@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace IFSCL
@@ -5,6 +6,8 @@ namespace IFSCL
 	public class ScannerLocManager : MonoBehaviour
 	{
 		public static ScannerLocManager instance;
+
+		public List<Scanographe3D> scanographes = new List<Scanographe3D>();
 
 		void Awake()
 		{

@@ -1,6 +1,17 @@
+using System;
+
 namespace IFSCL.Programs
 {
-	public class CutsceneManager
+	public static class CutsceneManager
 	{
+		public static bool IsPlayingCutscene()
+		{
+			throw new NotImplementedException("CutsceneManager.IsPlayingCutscene");
+		}
+
+		public static void SkipOrEndCurrent(bool direct, bool withFade, bool fromPlayer)
+		{
+			throw new NotImplementedException("CutsceneManager.SkipOrEndCurrent");
+		}
 	}
 }

@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 
 namespace IFSCL.Programs
@@ -6,9 +7,16 @@ namespace IFSCL.Programs
 	{
 		public static DangerLevelAlgorithm_SMap instance;
 
+		public float minimumCap;
+
 		void Awake()
 		{
 			instance = this;
+		}
+
+		public float GetDefconLerp()
+		{
+			throw new NotImplementedException("DangerLevelAlgorithm_SMap.GetDefconLerp");
 		}
 	}
 }

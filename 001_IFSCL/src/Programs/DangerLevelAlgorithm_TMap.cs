@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 
 namespace IFSCL.Programs
@@ -6,9 +7,26 @@ namespace IFSCL.Programs
 	{
 		public static DangerLevelAlgorithm_TMap instance;
 
+		public float minimumCap;
+
 		void Awake()
 		{
 			instance = this;
+		}
+
+		public float GetDefconLerp()
+		{
+			throw new NotImplementedException("DangerLevelAlgorithm_TMap.GetDefconLerp");
+		}
+
+		public void OnShatterDoor()
+		{
+			throw new NotImplementedException("DangerLevelAlgorithm_TMap.OnShatterDoor");
+		}
+
+		public void OnDestroyRk()
+		{
+			throw new NotImplementedException("DangerLevelAlgorithm_TMap.OnDestroyRk");
 		}
 	}
 }

@@ -1,6 +1,6 @@
 namespace IFSCL.Programs
 {
-	public class FCostumeUpdaterPrefab
+	public class FCostumeUpdaterPrefab : FContentPrefab<PrgCostumeUpdater>
 	{
 	}
 }

@@ -1,6 +1,56 @@
+using System;
+using IFSCL.RealWorld;
+using UnityEngine;
+
 namespace IFSCL.Programs
 {
-	public class Holo3D
+	/// <summary>
+	/// A holographic projector. Each projector of the scene says on its object which of the five
+	/// it is, and registers itself under that name on Awake.
+	/// </summary>
+	public class Holo3D : MonoBehaviour
 	{
+		public enum Placement { Lab, Sc, Locator, LinkWindow, Transporter }
+
+		public static Holo3D InstanceLab;
+		public static Holo3D InstanceSc;
+		public static Holo3D InstanceLocator;
+		public static Holo3D InstanceLinkWindow;
+		public static Holo3D InstanceTransporter;
+
+		public Placement placement;
+		public HoloTargetType holoTarget;
+
+		void Awake()
+		{
+			switch (placement)
+			{
+				case Placement.Lab: InstanceLab = this; break;
+				case Placement.Sc: InstanceSc = this; break;
+				case Placement.Locator: InstanceLocator = this; break;
+				case Placement.LinkWindow: InstanceLinkWindow = this; break;
+				case Placement.Transporter: InstanceTransporter = this; break;
+			}
+		}
+
+		public static void UpdateLab_FromVmap(HoloTargetType target)
+		{
+			throw new NotImplementedException("Holo3D.UpdateLab_FromVmap");
+		}
+
+		public void SetTarget(HoloTargetType target)
+		{
+			throw new NotImplementedException("Holo3D.SetTarget");
+		}
+
+		public void SetLG(RealUnit lg)
+		{
+			throw new NotImplementedException("Holo3D.SetLG");
+		}
+
+		public void Hide3D_Element()
+		{
+			throw new NotImplementedException("Holo3D.Hide3D_Element");
+		}
 	}
 }

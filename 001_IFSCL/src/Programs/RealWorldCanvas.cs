@@ -1,4 +1,7 @@
+using System;
 using UnityEngine;
+using IFSCL.RealWorld;
+using UnityEngine.UI;
 
 namespace IFSCL.Programs
 {
@@ -6,9 +9,24 @@ namespace IFSCL.Programs
 	{
 		public static RealWorldCanvas instance;
 
+		public Image rttpFilter;
+		public TpsPointer tpsPointer;
+		public RealGainOverlay realGainOverlay;
+		public AttackAlertNotifier attackAlertNotifier;
+
 		void Awake()
 		{
 			instance = this;
+		}
+
+		public void CheckFpsPointerVisibility()
+		{
+			throw new NotImplementedException("RealWorldCanvas.CheckFpsPointerVisibility");
+		}
+
+		public void DisplayDiaryStopped()
+		{
+			throw new NotImplementedException("RealWorldCanvas.DisplayDiaryStopped");
 		}
 	}
 }

@@ -4,5 +4,6 @@ namespace IFSCL.Programs
 {
 	public class SMapWorld : MonoBehaviour
 	{
+		public Supercalculateur sc;
 	}
 }

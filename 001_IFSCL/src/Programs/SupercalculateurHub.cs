@@ -1,6 +1,35 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// A hub of the digital sea, a stop on the routes between supercomputers.
+	/// </summary>
 	public class SupercalculateurHub
 	{
+		static readonly List<SupercalculateurHub> hubs = new List<SupercalculateurHub>();
+
+		public int identifier;
+		public string cryptocode;
+		public Vector3 coordinatesVmap;
+		public SMapHub cached_SmapObject;
+
+		public SupercalculateurHub()
+		{
+			hubs.Add(this);
+		}
+
+		public static SupercalculateurHub GetByIdentifier(int identifier)
+		{
+			return hubs.FirstOrDefault(hub => hub.identifier == identifier);
+		}
+
+		public static int GetTotalDiscovered()
+		{
+			throw new NotImplementedException("SupercalculateurHub.GetTotalDiscovered");
+		}
 	}
 }

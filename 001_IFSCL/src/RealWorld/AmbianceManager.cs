@@ -1,8 +1,13 @@
+using System;
 using UnityEngine;
 
 namespace IFSCL.RealWorld
 {
 	public class AmbianceManager : MonoBehaviour
 	{
+		public void SetAmbiance(SkyType skyType, WeatherType weatherType, bool direct)
+		{
+			throw new NotImplementedException("AmbianceManager.SetAmbiance");
+		}
 	}
 }

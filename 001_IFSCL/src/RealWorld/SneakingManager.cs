@@ -1,6 +1,12 @@
+using System;
+
 namespace IFSCL.RealWorld
 {
-	public class SneakingManager
+	public static class SneakingManager
 	{
+		public static bool IsSneaking()
+		{
+			throw new NotImplementedException("SneakingManager.IsSneaking");
+		}
 	}
 }

@@ -1,6 +1,17 @@
+using System;
+
 namespace IFSCL.RealWorld.Inventory
 {
-	public class InventoryUtils
+	public static class InventoryUtils
 	{
+		public static bool IsMaterCd(CdContentType contentType)
+		{
+			throw new NotImplementedException("InventoryUtils.IsMaterCd");
+		}
+
+		public static bool IsPlanFd(CdContentType contentType)
+		{
+			throw new NotImplementedException("InventoryUtils.IsPlanFd");
+		}
 	}
 }

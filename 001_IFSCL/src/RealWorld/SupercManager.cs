@@ -1,0 +1,18 @@
+using System;
+using UnityEngine;
+
+namespace IFSCL.RealWorld
+{
+	/// <summary>
+	/// The supercomputer's mount and iris in the supercomputer room.
+	/// </summary>
+	public class SupercManager : MonoBehaviour
+	{
+		public bool irisAutoLockOnClose;
+
+		public void SetMount2010(bool onOff)
+		{
+			throw new NotImplementedException("SupercManager.SetMount2010");
+		}
+	}
+}
