@@ -73,5 +73,15 @@ namespace IFSCL
 		{
 			throw new NotImplementedException("Scanner.IsWorkingAndAvailable");
 		}
+
+		public void ConfirmWanabeTransf(CharacterBase character)
+		{
+			throw new NotImplementedException("Scanner.ConfirmWanabeTransf");
+		}
+
+		public void OnDiffvirtTimerEnded()
+		{
+			throw new NotImplementedException("Scanner.OnDiffvirtTimerEnded");
+		}
 	}
 }

@@ -11,5 +11,10 @@ namespace IFSCL.Programs
 		{
 			throw new NotImplementedException("SMapHub.OnSkidDepartsFromHub");
 		}
+
+		public void OnSkidArrivesToHub()
+		{
+			throw new NotImplementedException("SMapHub.OnSkidArrivesToHub");
+		}
 	}
 }

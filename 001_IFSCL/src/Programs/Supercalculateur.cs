@@ -7,10 +7,10 @@ using UnityEngine;
 namespace IFSCL.Programs
 {
 	/// <summary>
-	/// A supercomputer of the digital sea and the virtual world it runs. Every one is kept in
-	/// listeSc.
+	/// A supercomputer and the virtual world it runs. Every one registers itself in listeSc on
+	/// Awake.
 	/// </summary>
-	public class Supercalculateur
+	public class Supercalculateur : MonoBehaviour
 	{
 		public static List<Supercalculateur> listeSc = new List<Supercalculateur>();
 
@@ -26,6 +26,18 @@ namespace IFSCL.Programs
 		public Territoire core;
 		public List<Territoire> listeTerritoires = new List<Territoire>();
 		public bool shellAutoConnect;
+		public MazeManager mazeManager;
+		public float seuilDegats;
+		public bool isRebooting;
+		public bool waitSecondWave_ToEnd;
+		public bool hasHackedTranslationTime;
+		public bool hasLaunchedRebootOnce;
+		public bool hasLocatedEnemySignatures;
+
+		void Awake()
+		{
+			listeSc.Add(this);
+		}
 
 		public static Supercalculateur GetByWorldID(int worldIdentifier)
 		{
@@ -50,6 +62,11 @@ namespace IFSCL.Programs
 		public static Supercalculateur PickUndiscoveredSc(Continent continent, bool markDiscovered)
 		{
 			throw new NotImplementedException("Supercalculateur.PickUndiscoveredSc");
+		}
+
+		public string GetNom()
+		{
+			return nom;
 		}
 
 		public VirtualBuildStatus GetStatus()
@@ -105,6 +122,26 @@ namespace IFSCL.Programs
 		public string GetCountryEnumString()
 		{
 			throw new NotImplementedException("Supercalculateur.GetCountryEnumString");
+		}
+
+		public List<Territoire> GetExistingSurfaceSector()
+		{
+			throw new NotImplementedException("Supercalculateur.GetExistingSurfaceSector");
+		}
+
+		public bool IsThereSectorChangingStatus(bool includeCore)
+		{
+			throw new NotImplementedException("Supercalculateur.IsThereSectorChangingStatus");
+		}
+
+		public void OnRebootStarted()
+		{
+			throw new NotImplementedException("Supercalculateur.OnRebootStarted");
+		}
+
+		public void CallRebootWave(bool direct)
+		{
+			throw new NotImplementedException("Supercalculateur.CallRebootWave");
 		}
 	}
 }

@@ -31,5 +31,10 @@ namespace IFSCL.Programs
 		{
 			throw new NotImplementedException("SupercalculateurHub.GetTotalDiscovered");
 		}
+
+		public bool IsDiscovered()
+		{
+			throw new NotImplementedException("SupercalculateurHub.IsDiscovered");
+		}
 	}
 }
