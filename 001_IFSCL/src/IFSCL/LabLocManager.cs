@@ -4,7 +4,7 @@ using IFSCL.RealWorld;
 
 namespace IFSCL
 {
-	public class LabLocManager : MonoBehaviour
+	public class LabLocManager : LocManager
 	{
 		public static LabLocManager instance;
 

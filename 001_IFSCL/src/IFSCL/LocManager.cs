@@ -4,7 +4,8 @@ using UnityEngine;
 namespace IFSCL
 {
 	/// <summary>
-	/// The root of a location's scene; the scene object is named "LOC_" and the location.
+	/// The root of a location's scene, on the object named "LOC_" and the location; each place
+	/// with its own behaviour derives from it.
 	/// </summary>
 	public class LocManager : MonoBehaviour
 	{

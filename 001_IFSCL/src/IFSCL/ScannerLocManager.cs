@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace IFSCL
 {
-	public class ScannerLocManager : MonoBehaviour
+	public class ScannerLocManager : LocManager
 	{
 		public static ScannerLocManager instance;
 

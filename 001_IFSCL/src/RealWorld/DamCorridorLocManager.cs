@@ -1,6 +1,6 @@
 namespace IFSCL.RealWorld
 {
-	public class DamCorridorLocManager
+	public class DamCorridorLocManager : LocManager
 	{
 	}
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace IFSCL.RealWorld
 {
-	public class SupercalculateurLocManager : MonoBehaviour
+	public class SupercalculateurLocManager : LocManager
 	{
 		public static SupercalculateurLocManager instance;
 
