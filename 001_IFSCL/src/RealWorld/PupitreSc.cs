@@ -6,7 +6,7 @@ using UnityEngine.UI;
 namespace IFSCL.RealWorld
 {
 	/// <summary>
-	/// The supercomputer's own desk in the laboratory.
+	/// The supercomputer's desk.
 	/// </summary>
 	public class PupitreSc : Pupitre
 	{
