@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace IFSCL.Programs
+{
+	public class SMapWorld : MonoBehaviour
+	{
+		public Supercalculateur sc;
+	}
+}
