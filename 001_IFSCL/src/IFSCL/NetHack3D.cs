@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using IFSCL.Programs;
 using IFSCL.Save;
+using RTSCam;
 using UnityEngine;
 
 namespace IFSCL

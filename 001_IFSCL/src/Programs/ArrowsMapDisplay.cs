@@ -1,4 +1,5 @@
 using System;
+using RTSCam;
 using UnityEngine;
 
 namespace IFSCL.Programs

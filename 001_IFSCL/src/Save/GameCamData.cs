@@ -1,5 +1,6 @@
 using System;
 using IFSCL.Programs;
+using RTSCam;
 using UnityEngine;
 
 namespace IFSCL.Save
