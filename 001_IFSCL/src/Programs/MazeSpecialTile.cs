@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace IFSCL.Programs
+{
+	public class MazeSpecialTile : MonoBehaviour
+	{
+	}
+}

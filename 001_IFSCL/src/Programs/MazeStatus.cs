@@ -1,0 +1,10 @@
+namespace IFSCL.Programs
+{
+	public enum MazeStatus
+	{
+		open,
+		opening,
+		review,
+		emeraudeMur,
+	}
+}

@@ -1,0 +1,7 @@
+namespace IFSCL.Programs
+{
+	public enum RepairOrigin
+	{
+		Echelon8,
+	}
+}

@@ -1,0 +1,7 @@
+namespace IFSCL.Programs
+{
+	public static class Results
+	{
+		public static int totalFenetresOuvertes;
+	}
+}

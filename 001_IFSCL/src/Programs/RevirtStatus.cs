@@ -1,0 +1,10 @@
+namespace IFSCL.Programs
+{
+	public enum RevirtStatus
+	{
+		Normal,
+		Exhausted,
+		Recovery,
+		Tired,
+	}
+}

@@ -1,0 +1,35 @@
+namespace IFSCL.Programs
+{
+	public enum RkInteractionType
+	{
+		none,
+		_NOTHING = none,
+		OpenInterface,
+		OpenInterfacePhantom,
+		ChangeMapLayerUp,
+		ChangeMapLayerDown,
+		ChangeMapLayerUnic,
+		ChangeMapLayerUpElevator,
+		ChangeMapLayerDownLadder,
+		DestroyTranslationPoint,
+		UnlockDoor,
+		RefactorDoor,
+		SuprashieldDown,
+		SuprashieldOff,
+		Kaboomer,
+		HideGuardVisionCones,
+		LocateGuards,
+		SummonRebootWave,
+		DownloadFloorPlans,
+		StopProductionLine,
+		GetWarriorOut,
+		rebootSmartCore,
+		type_unlock,
+		type_shatter,
+		type_validateCode,
+		type_shield,
+		type_remoteUnlockGate,
+		type_server,
+		type_energyCell,
+	}
+}

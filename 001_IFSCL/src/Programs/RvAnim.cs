@@ -1,0 +1,9 @@
+namespace IFSCL.Programs
+{
+	public enum RvAnim
+	{
+		Default,
+		Enhanced,
+		Neurotic,
+	}
+}

@@ -1,0 +1,8 @@
+namespace IFSCL.Programs
+{
+	public enum ScyphozoaSkill
+	{
+		Memory,
+		AncientMemory,
+	}
+}

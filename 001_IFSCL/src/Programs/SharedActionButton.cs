@@ -1,0 +1,19 @@
+using System;
+using TMPro;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace IFSCL.Programs
+{
+	public class SharedActionButton : MonoBehaviour
+	{
+		public Button btn;
+		public TextMeshProUGUI nameTXT;
+		public TextMeshProUGUI costTXT;
+
+		public virtual void SetGrey(bool _onOff, BattleActionCostType costType)
+		{
+			throw new NotImplementedException("SharedActionButton.SetGrey");
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace IFSCL.Programs
+{
+	public enum StorageState
+	{
+		NULL,
+		unloaded,
+		loaded,
+		diskProgram,
+	}
+}

@@ -1,0 +1,8 @@
+namespace IFSCL.Programs
+{
+	public enum StorageType
+	{
+		cederom_repertory,
+		floppyDisk,
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace IFSCL.Programs
+{
+	public class TargetMarker : MonoBehaviour
+	{
+		public static bool areMarkersVisible;
+	}
+}

@@ -1,0 +1,9 @@
+namespace IFSCL.Programs
+{
+	public enum TransporterStatus
+	{
+		inactif,
+		running,
+		waitingAtDestination,
+	}
+}

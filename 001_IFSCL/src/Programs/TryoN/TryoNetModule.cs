@@ -1,0 +1,17 @@
+using System;
+
+namespace IFSCL.Programs.TryoN
+{
+	public class TryoNetModule
+	{
+		public TryoNetModuleType moduleType;
+		public string password;
+		public string nomTraduit;
+		public TryoNetState state;
+
+		public void SetState(TryoNetState _state, bool direct)
+		{
+			throw new NotImplementedException("TryoNetModule.SetState");
+		}
+	}
+}

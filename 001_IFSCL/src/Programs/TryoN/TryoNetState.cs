@@ -1,0 +1,14 @@
+namespace IFSCL.Programs.TryoN
+{
+	public enum TryoNetState
+	{
+		Alive,
+		Broken,
+		Locked,
+		Auto,
+		ONLINE,
+		OFFLINE,
+		DISCONNECTED,
+		Send,
+	}
+}

@@ -1,0 +1,6 @@
+namespace IFSCL.Programs
+{
+	public enum TryoNetModuleType
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace IFSCL.Programs
+{
+	public enum UnitBehavior
+	{
+		Normal,
+		Manager,
+		Tank,
+		Crowd,
+	}
+}

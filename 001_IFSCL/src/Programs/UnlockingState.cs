@@ -1,0 +1,9 @@
+namespace IFSCL.Programs
+{
+	public enum UnlockingState
+	{
+		locked,
+		unlocking,
+		unlocked,
+	}
+}

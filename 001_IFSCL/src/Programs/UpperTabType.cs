@@ -1,0 +1,36 @@
+namespace IFSCL.Programs
+{
+	public enum UpperTabType
+	{
+		map,
+		carte = map,
+		NAVIGATION = map,
+		sector,
+		Sector = sector,
+		secteur = sector,
+		TERRITOIRES = sector,
+		Virt,
+		virtualisationV2 = Virt,
+		embarquement,
+		devirt,
+		Devirt = devirt,
+		DEVIRTUALISATION = devirt,
+		revirt,
+		Revirt = revirt,
+		REVIRTUALISATION = revirt,
+		FRONTREVIRT = revirt,
+		diffVirt,
+		Dna,
+		analyse,
+		augmsim,
+		virtCodes,
+		CHRONO,
+		qualite,
+		transformation,
+		item,
+		transServeur,
+		factory,
+		options,
+		vehicle,
+	}
+}

@@ -1,0 +1,32 @@
+using System;
+using UnityEngine;
+
+namespace IFSCL.Programs
+{
+	public class WeaponReload3D : MonoBehaviour
+	{
+		public static WeaponReload3D Instance;
+
+		public int apLeftToGive;
+
+		private void Awake()
+		{
+			Instance = this;
+		}
+
+		public void Show(bool direct)
+		{
+			throw new NotImplementedException("WeaponReload3D.Show");
+		}
+
+		public void Hide(bool direct)
+		{
+			throw new NotImplementedException("WeaponReload3D.Hide");
+		}
+
+		public void SwapLw(CharacterBase character)
+		{
+			throw new NotImplementedException("WeaponReload3D.SwapLw");
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace IFSCL.Programs
+{
+	public enum vBrainState
+	{
+		Locked,
+		Memory,
+		AncientMemory,
+		Suspended,
+		XanaTookIt,
+		Dead,
+	}
+}

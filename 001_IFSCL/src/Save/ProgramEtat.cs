@@ -1,0 +1,7 @@
+namespace IFSCL.Save
+{
+	public enum ProgramEtat
+	{
+		App,
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace IFSCL.Save
+{
+	[Serializable]
+	public class RealMapItemAutobusData
+	{
+		public RealMapItemAutobusData(RealAutobus rmi)
+		{
+			throw new NotImplementedException("RealMapItemAutobusData.RealMapItemAutobusData");
+		}
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace IFSCL.Save
+{
+	[Serializable]
+	public class RealMapItemMeteoreData
+	{
+		public RealMapItemMeteoreData(RealMeteore rmi)
+		{
+			throw new NotImplementedException("RealMapItemMeteoreData.RealMapItemMeteoreData");
+		}
+	}
+}

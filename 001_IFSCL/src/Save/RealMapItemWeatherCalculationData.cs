@@ -1,0 +1,13 @@
+using System;
+
+namespace IFSCL.Save
+{
+	[Serializable]
+	public class RealMapItemWeatherCalculationData
+	{
+		public RealMapItemWeatherCalculationData(RealWeatherCalculation rmi)
+		{
+			throw new NotImplementedException("RealMapItemWeatherCalculationData.RealMapItemWeatherCalculationData");
+		}
+	}
+}

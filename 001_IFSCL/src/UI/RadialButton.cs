@@ -1,0 +1,7 @@
+namespace IFSCL.UI
+{
+	public enum RadialButton
+	{
+		Talk,
+	}
+}

@@ -1,0 +1,30 @@
+using System;
+using UnityEngine;
+
+namespace IFSCL.UI
+{
+	public class RadialMenu : MonoBehaviour
+	{
+		public static RadialMenu instanceInGame;
+
+		public static void OnFenlerenWhiteScreenStarts()
+		{
+			throw new NotImplementedException("RadialMenu.OnFenlerenWhiteScreenStarts");
+		}
+
+		public static void Check()
+		{
+			throw new NotImplementedException("RadialMenu.Check");
+		}
+
+		public static bool IsDisplayed()
+		{
+			throw new NotImplementedException("RadialMenu.IsDisplayed");
+		}
+
+		public void DisableButton(RadialButton button)
+		{
+			throw new NotImplementedException("RadialMenu.DisableButton");
+		}
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace IFSCL.UI
+{
+	public class TextListManager : MonoBehaviour
+	{
+	}
+}
