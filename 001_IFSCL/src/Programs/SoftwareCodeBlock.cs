@@ -8,6 +8,7 @@ namespace IFSCL.Programs
 		public CodeBlockType blockType;
 		public string[] codeContent;
 		public int missingDataMerge;
+		public bool isLocked;
 		public Dictionary<int, string> allLinesWithIssues = new Dictionary<int, string>();
 		public Dictionary<int, string> allLinesNoIssue = new Dictionary<int, string>();
 
