@@ -42,7 +42,7 @@ namespace IFSCL.Programs
 
             // Set prgrvlp colors
             Color32 outlineColor = Color.white;
-            RvColorREF colorRef = RvColorList.GetREF(_color);
+            RvColorREF colorRef = RvColorList.GetREF(_color, false);
 
             // The empty colour type shows the glitch animation instead of the normal one; exactly
             // one of the two is active.

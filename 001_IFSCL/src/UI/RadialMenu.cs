@@ -7,6 +7,11 @@ namespace IFSCL.UI
 	{
 		public static RadialMenu instanceInGame;
 
+		private void Awake()
+		{
+			instanceInGame = this;
+		}
+
 		public static void OnFenlerenWhiteScreenStarts()
 		{
 			throw new NotImplementedException("RadialMenu.OnFenlerenWhiteScreenStarts");
