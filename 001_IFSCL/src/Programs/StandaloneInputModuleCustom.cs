@@ -1,10 +1,8 @@
-using System;
-using UnityEngine;
 using UnityEngine.EventSystems;
 
 namespace IFSCL.Programs
 {
-	public class StandaloneInputModuleCustom : MonoBehaviour
+	public class StandaloneInputModuleCustom : StandaloneInputModule
 	{
 		public static StandaloneInputModuleCustom instance;
 
@@ -15,7 +13,7 @@ namespace IFSCL.Programs
 
 		public PointerEventData GetLastPointerEventDataPublic()
 		{
-			throw new NotImplementedException("StandaloneInputModuleCustom.GetLastPointerEventDataPublic");
+			return GetLastPointerEventData(-1);
 		}
 	}
 }
