@@ -31,5 +31,15 @@ namespace IFSCL.Programs
 		{
 			throw new NotImplementedException("VoixAppel.GetTranslatedName");
 		}
+
+		public string GetTranslatedRaisonBlocage()
+		{
+			throw new NotImplementedException("VoixAppel.GetTranslatedRaisonBlocage");
+		}
+
+		public bool IsCounterVoice(VoixAppel voix)
+		{
+			throw new NotImplementedException("VoixAppel.IsCounterVoice");
+		}
 	}
 }
