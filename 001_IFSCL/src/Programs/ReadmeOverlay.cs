@@ -1,4 +1,5 @@
 using System;
+using IFSCL.Save;
 
 namespace IFSCL.Programs
 {
@@ -9,7 +10,7 @@ namespace IFSCL.Programs
 			throw new NotImplementedException("ReadmeOverlay.CheckCMD");
 		}
 
-		public static void TryShowTuto(ReadmeCat readmeCat, object displayedOnce = null)
+		public static void TryShowTuto(ReadmeCat readmeCat, SavedOption displayedOnce = null)
 		{
 			throw new NotImplementedException("ReadmeOverlay.TryShowTuto");
 		}
