@@ -7,7 +7,7 @@ namespace IFSCL.Programs
 	{
 		public static SupercTemperature instance;
 
-		public float currentTemp;
+		public int currentTemp;
 
 		private void Awake()
 		{

@@ -7,13 +7,13 @@ namespace IFSCL.Save
 	{
 		public string wUUID;
 		public bool isBlue;
-		public string prgLinkUUID;
+		public string prgLinkWUUID;
 
-		public PrgScannerIndivSubData(string _wUUID, bool _isBlue, string _prgLinkUUID)
+		public PrgScannerIndivSubData(string _wUUID, bool _isBlue, string _prgLinkWUUID)
 		{
 			wUUID = _wUUID;
 			isBlue = _isBlue;
-			prgLinkUUID = _prgLinkUUID;
+			prgLinkWUUID = _prgLinkWUUID;
 		}
 	}
 }
