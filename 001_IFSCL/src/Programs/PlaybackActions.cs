@@ -16,6 +16,8 @@ namespace IFSCL.Programs
 		stop,
 		Stop = stop,
 		STOP = stop,
+		// UiPlaybackControls matches sprite and button names against ToString(): with this order
+		// the runtime names these two values "forwards" and "backwards".
 		forward,
 		forwards = forward,
 		Forward = forward,
