@@ -1,0 +1,45 @@
+namespace IFSCL.Programs
+{
+	public enum PlaybackActions
+	{
+		none,
+		NONE = none,
+		Invalid = none,
+		play,
+		Play = play,
+		PLAY = play,
+		playOrResume,
+		resume,
+		pause,
+		Pause = pause,
+		PAUSE = pause,
+		stop,
+		Stop = stop,
+		STOP = stop,
+		// UiPlaybackControls matches sprite and button names against ToString(): with this order
+		// the runtime names these two values "forwards" and "backwards".
+		forward,
+		forwards = forward,
+		Forward = forward,
+		Backward,
+		backwards = Backward,
+		REWIND = Backward,
+		fastforward,
+		ForwardX = fastforward,
+		fastbackward,
+		BackwardX = fastbackward,
+		speedyforward,
+		nextChapter,
+		LOOP,
+		FADE,
+		GOTO_STARTING_STATE,
+		GOTO_BOOTING_STATE,
+		GOTO_PLAYING_STATE,
+		GOTO_STOP_STATE,
+		GOTO_END_STATE,
+		INNACCESSIBLE_FROWARD,
+		INNACCESSIBLE_REWIND,
+		INNACCESSIBLE_NEXT,
+		INNACCESSIBLE_PREVIOUS,
+	}
+}
