@@ -1,6 +1,5 @@
 using DG.Tweening;
 using IFSCL.RealWorld;
-using IFSCL.Utils;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 

@@ -1,7 +1,5 @@
 using DG.Tweening;
 using IFSCL.RealWorld;
-using IFSCL.RealWorld.VP;
-using IFSCL.Utils;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using static IFSCL.RealWorld.SupercalculateurLocManager;

@@ -1,18 +1,14 @@
 using IFSCL.RealWorld;
 using IFSCL.RealWorld.Inventory;
 using IFSCL.UI;
-using IFSCL.Utils;
 using DG.Tweening;
 using UnityEngine;
 using static IFSCL.SC.BragueMouse;
 using static IFSCL.RealWorld.SupercalculateurLocManager;
-using LOA_API.Schematique;
 using UnityEngine.SceneManagement;
 using UnityEngine.Analytics;
 using IFSCL.Programs;
 using IFSCL.Save;
-using IFSCL.RealWorld.GRV;
-using IFSCL.RealWorld.Story;
 using IFSCL.Database;
 
 namespace IFSCL

@@ -1,13 +1,9 @@
 using IFSCL.Programs;
 using IFSCL.RealWorld;
-using IFSCL.SpawnPrefab;
 using IFSCL.Database;
-using Lyoko.Ulrich;
 using System.Linq;
-using Systems.Common;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
-using Utils.UI.Windows;
 
 namespace IFSCL.Cutscenes
 {

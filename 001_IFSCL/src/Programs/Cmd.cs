@@ -1,6 +1,5 @@
 using IFSCL.Database;
 using IFSCL.RealWorld;
-using IFSCL.Sounds;
 using UnityEngine;
 
 namespace IFSCL.Programs {

@@ -1,7 +1,4 @@
-using IFSCL.AlertMSG;
-using IFSCL.Common.Admin;
 using IFSCL.Database;
-using IFSCL.Maps;
 using IFSCL.RealWorld;
 
 namespace IFSCL.Programs

@@ -1,5 +1,4 @@
 using IFSCL.Database;
-using IFSCL.Programs.PrgCompiler;
 using UnityEngine;
 using UnityEngine.UI;
 using TMPro;

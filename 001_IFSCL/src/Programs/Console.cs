@@ -4,7 +4,6 @@ using DG.Tweening;
 using IFSCL.Database;
 using IFSCL.RealWorld;
 using IFSCL.UI;
-using Managers;
 using TMPro;
 using TextListManager = IFSCL.UI.TextListManager;
 

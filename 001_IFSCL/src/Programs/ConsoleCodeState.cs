@@ -1,6 +1,5 @@
 using DG.Tweening;
 using IFSCL.Database;
-using IFSCL.Programs.PrgCompiler;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Video;

@@ -1,9 +1,3 @@
-using IFSCL.Core;
-using IFSCL.Core.Programs;
-using IFSCL.Lyoko;
-using IFSCL.Lyoko.ActiveTechno;
-using IFSCL.Lyoko.ActiveTechno.Transport;
-using IFSCL.Utility;
 using Sirenix.Serialization;
 using UnityEngine;
 

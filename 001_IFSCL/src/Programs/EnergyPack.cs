@@ -1,11 +1,6 @@
 using UnityEngine;
-using IFSCL.Lyoko.ActiveTechno;
-using IFSCL.Lyoko.ActiveTechno.Transport;
-using IFSCL.Lyoko;
-using IFSCL.Manager;
 using Beebyte.Obfuscator;
 using Sirenix.OdinInspector;
-using IFSCL.SaveLoadSystem;
 using Sirenix.Serialization;
 
 namespace IFSCL.Programs

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using DG.Tweening;
-using IFSCL.Helpers;
 using IFSCL.Save;
 using JetBrains.Annotations;
 using TMPro;

@@ -1,6 +1,5 @@
 using System;
 using DG.Tweening;
-using IFSCL.MediaPlayerUtility;
 using JetBrains.Annotations;
 using TMPro;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using IFSCL.Filter;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,10 +1,8 @@
 using System.Collections;
 using System.Collections.Generic;
 using IFSCL.AbstractWorld;
-using IFSCL.Database.Groups;
 using IFSCL.UI;
 using TMPro;
-using UI.Extensions;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using UnityEngine.ResourceManagement.AsyncOperations;

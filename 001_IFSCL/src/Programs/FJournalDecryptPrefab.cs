@@ -2,7 +2,6 @@ using DG.Tweening;
 using System.Collections;
 using System.Collections.Generic;
 using IFSCL.AbstractWorld;
-using IFSCL.SaveSystem;
 using Sirenix.OdinInspector;
 using TMPro;
 using UnityEngine;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Events;
 using IFSCL.AbstractWorld;
-using IFSCL.CharacterControl;
 using IFSCL.RealWorld.Inventory;
 using IFSCL.UI;
 using IFSCL.RealWorld;
@@ -10,7 +9,6 @@ using UnityEngine.UI;
 using TMPro;
 using DG.Tweening;
 using UnityEngine.Analytics;
-using IFSCL.RealWorld.Digivice;
 using IFSCL.Programs.Helpers;
 
 namespace IFSCL.Programs

@@ -3,8 +3,6 @@ using TMPro;
 using UnityEngine.UI;
 using IFSCL.RealWorld;
 using IFSCL.RealWorld.Inventory;
-using Independant;
-using IFSCL.RealWorld.Digivice;
 using IFSCL.UI;
 using DG.Tweening;
 using IFSCL.AbstractWorld;

@@ -7,7 +7,6 @@ using UnityEngine.UI;
 using TMPro;
 using UnityEngine.Video;
 using DG.Tweening;
-using Lyoko.Narrative;
 using IFSCL.Database;
 
 namespace IFSCL.Programs

@@ -1,4 +1,3 @@
-using IFSCL.BugReporting;
 using IFSCL.Database;
 using IFSCL.RealWorld;
 using IFSCL.VirtualWorld;

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using IFSCL.AbstractWorld;
 using IFSCL.VirtualWorld;
-using IFSCL.VarGHolders;
-using Com.BrivoRa.UI;
 using DG.Tweening;
 using IFSCL.Database;
 using TMPro;
@@ -16,7 +14,6 @@ using Random = UnityEngine.Random;
 using Sirenix.OdinInspector;
 using LyokoAPI;
 using IFSCL.RealWorld;
-using FFeel;
 using IFSCL.Skid;
 using Beebyte.Obfuscator;
 

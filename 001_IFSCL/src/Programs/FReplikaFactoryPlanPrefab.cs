@@ -1,8 +1,6 @@
 using System;
 using IFSCL.AbstractWorld;
 using IFSCL.VirtualWorld;
-using IFSCL.VarGHolders;
-using Com.BrivoRa.UI;
 using DG.Tweening;
 using IFSCL.Database;
 using TMPro;
@@ -14,7 +12,6 @@ using Sirenix.OdinInspector;
 using IFSCL.RealWorld;
 using IFSCL.Skid;
 using Beebyte.Obfuscator;
-using FFeel;
 
 namespace IFSCL.Programs
 {

@@ -6,7 +6,6 @@ using UnityEngine.UI;
 using IFSCL.VirtualWorld;
 using UnityEngine.ResourceManagement.AsyncOperations;
 using UnityEngine.AddressableAssets;
-using IFSCL.UI.Toile;
 using IFSCL.Skid;
 using TMPro;
 using IFSCL.UI;

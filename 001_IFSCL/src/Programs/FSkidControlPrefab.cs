@@ -5,19 +5,13 @@ using UnityEngine.UI;
 using Sirenix.Serialization;
 using UnityEngine.SceneManagement;
 using System.Linq;
-using UIExtension;
 using TMPro;
 
 using IFSCL.VirtualWorld;
 using DG.Tweening;
 using IFSCL.Skid;
-using IFSCL.VirtualWorldRender;
-using IFSCL.BugReporting;
-using IFSCL.LyokoWorld;
 using IFSCL.RealWorld;
 using IFSCL.AbstractWorld;
-using IFSCL.VarS;
-using IFSCL.LyokoAPI;
 using IFSCL.Programs.SkidContent;
 
 namespace IFSCL.Programs

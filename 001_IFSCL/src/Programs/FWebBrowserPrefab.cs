@@ -2,8 +2,6 @@ using DG.Tweening;
 using UnityEngine;
 using TMPro;
 using UnityEngine.UI;
-using IFSCL.BugReporting;
-using IFSCL.BugReporting.CS_Applis;
 using IFSCL.Database;
 using IFSCL.Programs.Web;
 

@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.Serialization;
 using TMPro;
-using IFSCL.BugReporting;
-using IFSCL.Programs.Whiteboarding;
 using IFSCL.VirtualWorld;
 using UnityEngine.UI;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using IFSCL.BugReporting;
 using UnityEngine.UI;
 using TMPro;
 using IFSCL.SpriteColorFX;

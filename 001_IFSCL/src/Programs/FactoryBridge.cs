@@ -6,7 +6,6 @@ using UnityEngine.AddressableAssets;
 using TMPro;
 using IFSCL.AbstractWorld;
 using IFSCL.VirtualWorld;
-using IFSCL.Core;
 using IFSCL.Database;
 using System.Collections;
 using System.Collections.Generic;

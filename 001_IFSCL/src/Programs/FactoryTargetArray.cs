@@ -5,29 +5,21 @@ using TMPro;
 using DG.Tweening;
 using IFSCL;
 using IFSCL.AbstractWorld;
-using IFSCL.FBackup;
 using IFSCL.RealWorld;
 using IFSCL.Save;
-using IFSCL.CustomSerialization;
 using IFSCL.Cutscenes;
 using IFSCL.Database;
-using IFSCL.RealWorldSaveLoad;
 using EvdevoTools;
-using EvdevoTools.CheckMate;
 using IFSCL.UI;
 using TMPro;
 using DG.Tweening;
 using IFSCL;
 using IFSCL.AbstractWorld;
-using IFSCL.FBackup;
 using IFSCL.RealWorld;
 using IFSCL.Save;
-using IFSCL.CustomSerialization;
 using IFSCL.Cutscenes;
 using IFSCL.Database;
-using IFSCL.RealWorldSaveLoad;
 using EvdevoTools;
-using EvdevoTools.CheckMate;
 
 namespace IFSCL.Programs
 {

@@ -2,15 +2,11 @@ using UnityEngine;
 
 using IFSCL.Database;
 using IFSCL.VirtualWorld;
-using IFSCL.Source;
 using IFSCL.RealWorld;
 using IFSCL.UI;
 using DG.Tweening;
 using IFSCL.Save;
-using IFSCL.CustomSerialization;
 using EvdevoTools;
-using EvdevoTools.FreeKeyboard;
-using EvdevoTools.SimpleJSON;
 
 namespace IFSCL.Programs
 {

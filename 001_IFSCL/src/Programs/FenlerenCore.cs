@@ -2,16 +2,11 @@ using UnityEngine;
 using DG.Tweening;
 using IFSCL.Database;
 using IFSCL.VirtualWorld;
-using IFSCL.Source;
 using IFSCL.RealWorld;
-using IFSCL.RealWorldSaveLoad;
 using IFSCL.UI;
 using IFSCL.Cutscenes;
 using EvdevoTools;
 using IFSCL.Save;
-using IFSCL.CustomSerialization;
-using EvdevoTools.FreeKeyboard;
-using EvdevoTools.SimpleJSON;
 
 
 namespace IFSCL.Programs

@@ -1,4 +1,3 @@
-using IFSCL.SO;
 using UnityEngine;
 
 namespace IFSCL.Programs

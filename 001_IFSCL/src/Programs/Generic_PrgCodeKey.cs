@@ -1,5 +1,4 @@
 using IFSCL.Cutscenes;
-using IFSCL.Evenements;
 using IFSCL.RealWorld;
 using IFSCL.VirtualWorld;
 using UnityEngine;

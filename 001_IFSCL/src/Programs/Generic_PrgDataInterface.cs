@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using IFSCL.Cutscenes;
-using IFSCL.Evenements;
-using IFSCL.Mecanismes;
 using IFSCL.RealWorld;
 using IFSCL.UI;
 using IFSCL.VirtualWorld;

@@ -1,4 +1,3 @@
-using IFSCL.LyokoEvents;
 using IFSCL.RealWorld;
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using IFSCL.AbstractWorld;
 using IFSCL.Cutscenes;
-using IFSCL.Evenements;
 using IFSCL.RealWorld;
 using IFSCL.UI;
 using UnityEngine;

@@ -2,14 +2,8 @@ using UnityEngine.SceneManagement;
 using UnityEngine;
 using Sirenix.OdinInspector;
 using Sirenix.Serialization;
-using IFSCL.Lyoko;
-using IFSCL.Lyoko.ActiveTechno.Transport;
 using DG.Tweening;
-using IFSCL.Utility;
-using IFSCL.Manager;
 using Beebyte.Obfuscator;
-using IFSCL.SaveLoadSystem;
-using IFSCL.Core.Programs;
 
 
 namespace IFSCL.Programs

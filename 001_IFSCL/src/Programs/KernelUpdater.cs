@@ -1,6 +1,5 @@
 using System.Collections;
 using DG.Tweening;
-using IFSCL.Core;
 using IFSCL.RealWorld;
 using IFSCL.Save;
 using IFSCL.UI;

@@ -1,11 +1,7 @@
-using IFSCL.Core;
-using IFSCL.SaveLoadSystem;
 using UnityEngine;
 using Sirenix.OdinInspector;
 using TMPro;
 using Sirenix.Serialization;
-using IFSCL.Core.Programs;
-using IFSCL.Language;
 
 
 namespace IFSCL.Programs

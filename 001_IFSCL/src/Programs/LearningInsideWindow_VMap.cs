@@ -1,5 +1,6 @@
 using System;
 using IFSCL.VirtualWorld;
+using RTSCam;
 using UnityEngine;
 
 namespace IFSCL.Programs

@@ -1,5 +1,4 @@
 using IFSCL.RealWorld;
-using IFSCL.SE;
 using UnityEngine;
 using Debug = UnityEngine.Debug;
 

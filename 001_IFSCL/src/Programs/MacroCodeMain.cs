@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using IFSCL.SE;
 using EvdevoTools;
 using TMPro;
 using UnityEngine;

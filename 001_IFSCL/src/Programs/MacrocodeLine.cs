@@ -4,7 +4,6 @@ using DG.Tweening;
 using IFSCL;
 using IFSCL.RealWorld;
 using IFSCL.Programs.Simulation;
-using IFSCL.SE;
 using EvdevoTools;
 using TMPro;
 using UnityEngine;

@@ -3,7 +3,6 @@ using IFSCL;
 using System.Collections;
 using System.Diagnostics;
 using TMPro;
-using UIExtension;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.Serialization;

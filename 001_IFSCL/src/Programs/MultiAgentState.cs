@@ -1,14 +1,7 @@
-using IFSCL.Lyoko;
-using IFSCL.Lyoko.ActiveTechno;
 using UnityEngine;
 using Beebyte.Obfuscator;
 using Sirenix.OdinInspector;
 using Sirenix.Utilities;
-using UIExtension;
-using IFSCL.Core.Programs;
-using IFSCL.Manager;
-using IFSCL.SaveLoadSystem;
-using IFSCL.Language;
 using Sirenix.Serialization;
 
 namespace IFSCL.Programs

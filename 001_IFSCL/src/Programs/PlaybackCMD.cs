@@ -1,5 +1,4 @@
 using UnityEngine;
-using IFSCL.CustomSerialisation;
 using IFSCL.Programs;
 using IFSCL.VirtualWorld;
 using IFSCL.UI;

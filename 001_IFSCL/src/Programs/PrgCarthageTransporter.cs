@@ -8,7 +8,6 @@ using UnityEngine.UI;
 using IFSCL.VirtualWorld;
 using IFSCL.RealWorld;
 using IFSCL;
-using IFSCL.ExtraUi.AGauges;
 using IFSCL.SpriteColorFX;
 using Object = UnityEngine.Object;
 

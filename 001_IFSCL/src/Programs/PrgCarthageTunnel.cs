@@ -1,5 +1,4 @@
 using System;
-using IFSCL.Global;
 using IFSCL.VirtualWorld;
 using TMPro;
 using UnityEngine;

@@ -1,8 +1,5 @@
 using IFSCL.AbstractWorld;
-using IFSCL.Common.Admin;
-using IFSCL.Common.Admin.Cinematics;
 using IFSCL.Database;
-using IFSCL.Maps;
 using IFSCL.RealWorld;
 using IFSCL.RealWorld.Inventory;
 using IFSCL.Save;

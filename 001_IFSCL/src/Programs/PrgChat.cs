@@ -1,9 +1,7 @@
-using IFSCL.Common.Admin;
 using IFSCL.Database;
 using IFSCL.RealWorld;
 using IFSCL.Save;
 using IFSCL.SpriteColorFX;
-using IFSCL.TriggerActions;
 using TMPro;
 using UnityEngine;
 

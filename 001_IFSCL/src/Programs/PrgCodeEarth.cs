@@ -1,9 +1,6 @@
 using DG.Tweening;
-using IFSCL.AlertMSG;
 using IFSCL.AbstractWorld;
-using IFSCL.Common.Admin;
 using IFSCL.Database;
-using IFSCL.Maps;
 using IFSCL.RealWorld;
 using IFSCL.Save;
 using UnityEngine;

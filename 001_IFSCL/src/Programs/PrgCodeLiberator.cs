@@ -1,8 +1,5 @@
 using System;
-using IFSCL.AlertMSG;
-using IFSCL.Common.Admin;
 using IFSCL.Database;
-using IFSCL.Maps;
 using IFSCL.RealWorld;
 using IFSCL.Save;
 using UnityEngine;

@@ -9,7 +9,6 @@ using IFSCL.RealWorld;
 using IFSCL.RealWorld.Inventory;
 using IFSCL.Save;
 using IFSCL.UI;
-using IFSCL.Unity;
 using IFSCL.VirtualWorld;
 
 namespace IFSCL.Programs

@@ -1,9 +1,5 @@
 using System;
 using IFSCL;
-using IFSCL.BugReporting;
-using IFSCL.FeedFluxNews;
-using IFSCL.GameLogic;
-using IFSCL.GameLogic.MissionSystems;
 using IFSCL.RealWorld;
 using IFSCL.RealWorld.Inventory;
 using IFSCL.Save;

@@ -1,5 +1,3 @@
-using IFSCL.GameLogic;
-using IFSCL.GameLogic.MissionSystems;
 using IFSCL.RealWorld;
 using UnityEngine;
 using static IFSCL.ProgramsBridge;

@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using IFSCL.AbstractWorld;
 using IFSCL.SpriteColorFX;
-using IFSCL.GameLogic;
-using IFSCL.GameLogic.MissionSystems;
 using IFSCL.Programs.Web;
 using IFSCL.RealWorld;
 using IFSCL.RealWorld.Inventory;

@@ -1,6 +1,4 @@
 using IFSCL.SpriteColorFX;
-using IFSCL.GameLogic;
-using IFSCL.GameLogic.MissionSystems;
 using IFSCL.RealWorld;
 using IFSCL.RealWorld.Inventory;
 using IFSCL.Save;

@@ -4,7 +4,6 @@ using IFSCL;
 using IFSCL.RealWorld;
 using IFSCL.AbstractWorld;
 using IFSCL.Save;
-using IFSCL.API;
 using static IFSCL.MSG;
 
 namespace IFSCL.Programs

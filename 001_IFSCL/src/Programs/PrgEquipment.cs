@@ -2,7 +2,6 @@ using UnityEngine;
 using DG.Tweening;
 using IFSCL;
 
-using Utilities;
 using IFSCL.AbstractWorld;
 
 namespace IFSCL.Programs

@@ -1,6 +1,5 @@
 using IFSCL.RealWorld;
 using IFSCL.Save;
-using IFSCL.Sound;
 using IFSCL.UI;
 using UnityEngine;
 
@@ -9,7 +8,6 @@ namespace IFSCL.Programs {
     using DG.Tweening;
     using IFSCL.Database;
     using IFSCL.VirtualWorld;
-    using BugReporting;
 
     /// <summary>
     /// Time-return countdown window. Its colour comes from the stored fenlerenMode and from threat

@@ -1,5 +1,4 @@
 using DG.Tweening;
-using IFSCL.Audio;
 using IFSCL.Database;
 using IFSCL.RealWorld;
 using IFSCL.UI;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using IFSCL.Audio;
 using IFSCL.Database;
 using IFSCL.RealWorld;
 using IFSCL.UI;

@@ -1,7 +1,6 @@
 using IFSCL.Database;
 using IFSCL.RealWorld;
 using IFSCL.UI;
-using EvdevoTools.UnityEngine.Coroutines;
 using UnityEngine;
 using UnityEngine.LowLevel;
 
@@ -10,7 +9,6 @@ namespace IFSCL.Programs
     using static ProgramsF;
 
     using EvdevoTools;
-    using EvdevoTools.StringExtensions;
     using static EvdevoTools.Maths;
     using static MSG;
     using static PrgVideoPlayer;

@@ -1,5 +1,4 @@
 using UnityEngine.UI;
-using DelicateTools;
 using UnityEngine;
 using IFSCL.RealWorld;
 

@@ -1,15 +1,12 @@
-using IFSCL.MachinePart;
 using IFSCL.RealWorld;
 using IFSCL.RealWorld.Inventory;
 using IFSCL.Save;
-using Save;
 using TMPro;
 using UnityEngine;
 using static IFSCL.Programs.FMacroCodeEditorPrefab;
 using Dt = RuntimeReferenceSolver.DataType;
 using Attr = RuntimeReferenceSolver.Attributs;
 using UnityEngine.EventSystems;
-using UnityEngineExtended;
 
 namespace IFSCL.Programs
 {

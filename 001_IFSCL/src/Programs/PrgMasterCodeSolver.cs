@@ -5,7 +5,6 @@ using static StunForceV20;
 using static IFSCL.AbstractWorld.Overlord;
 using RTLTMPro;
 using IFSCL.Save;
-using Save;
 
 namespace IFSCL.Programs
 {

@@ -16,7 +16,6 @@ using VID = IFSCL.VoiceID;
 using IFSCL.VirtualWorld;
 using static IFSCL.Programs.FMegascanPrefab;
 using IFSCL.Save;
-using Save;
 
 namespace IFSCL.Programs
 {

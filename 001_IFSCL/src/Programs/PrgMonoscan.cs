@@ -5,7 +5,6 @@ using IFSCL.RealWorld;
 using IFSCL.VirtualWorld;
 using Att = IFSCL.VarApp.Attributes;
 using Theme = IFSCL.VarApp.t;
-using IFSCL.MachinePart;
 using G = IFSCL.VarG;
 using CYa = IFSCL.VarApp.Camparis;
 using CouleurEmpty = UnityEngine.Color;
@@ -17,7 +16,6 @@ using Sco = IFSCL.DepensesEnergetiques;
 using DT = IFSCL.DataType;
 using Att2 = IFSCL.Attributs;
 using IFSCL.Save;
-using Save;
 
 namespace IFSCL.Programs
 {

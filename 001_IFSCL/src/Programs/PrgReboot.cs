@@ -4,7 +4,6 @@ using IFSCL.Cutscenes;
 using IFSCL.Database;
 using IFSCL.RealWorld;
 using IFSCL.Save;
-using IFSCL.Simplificator;
 using IFSCL.UI;
 using IFSCL.VirtualWorld;
 using EvdevoTools;

@@ -2,7 +2,6 @@ using System;
 using IFSCL.AbstractWorld;
 using IFSCL.Database;
 using IFSCL.RealWorld;
-using IFSCL.Simplificator;
 using IFSCL.UI;
 using EvdevoTools;
 using UnityEngine;

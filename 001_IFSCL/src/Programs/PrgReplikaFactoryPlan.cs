@@ -1,4 +1,3 @@
-using BugReporting;
 using IFSCL;
 using IFSCL.AbstractWorld;
 using IFSCL.UI;

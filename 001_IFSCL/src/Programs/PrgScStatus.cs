@@ -9,7 +9,6 @@ using UnityEngine.UI;
 using DG.Tweening;
 using IFSCL;
 using IFSCL.AbstractWorld;
-using IFSCL.AbstractWorld.Hero;
 using IFSCL.Save;
 
 

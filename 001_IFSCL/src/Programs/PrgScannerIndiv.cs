@@ -6,7 +6,6 @@ using UnityEngine;
 
 namespace IFSCL.Programs {
     using IFSCL.VirtualWorld;
-    using BugReporting;
 
     public class PrgScannerIndiv : ProgramsF<FScannerIndivPrefab> {
         /// <summary>

@@ -5,7 +5,6 @@ using TMPro;
 using IFSCL.Database;
 using IFSCL.VirtualWorld;
 using IFSCL.AbstractWorld;
-using IFSCL.ModernAssets;
 using static IFSCL.MSG;
 
 namespace IFSCL.Programs {

@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using TMPro;
 using IFSCL.AbstractWorld;
 using IFSCL.VirtualWorld;
-using IFSCL.ModernAssets;
 using static IFSCL.MSG;
 
 namespace IFSCL.Programs {

@@ -3,8 +3,6 @@ using UnityEngine;
 using IFSCL.VirtualWorld;
 
 using IFSCL.Programs.SkidContent;
-using IFSCL.SelAnomaly;
-using IFSCL.Grid;
 using Sirenix.OdinInspector;
 using DG.Tweening;
 using IFSCL.Skid;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using IFSCL.Skid;
-using IFSCL.BinarySave;
 using System.Linq;
 using IFSCL.AbstractWorld;
 using IFSCL.VirtualWorld;

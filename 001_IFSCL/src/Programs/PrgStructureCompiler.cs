@@ -1,6 +1,5 @@
 using UnityEngine.UI;
 using IFSCL.VirtualWorld;
-using IFSCL.Collecteur;
 
 namespace IFSCL.Programs
 {

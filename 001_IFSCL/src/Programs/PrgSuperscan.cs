@@ -4,12 +4,10 @@ using UnityEngine;
 using UnityEngine.UI;
 using IFSCL.VirtualWorld;
 using DG.Tweening;
-using IFSCL.Collecteur;
 using IFSCL.AbstractWorld;
 using EvdevoTools;
 using IFSCL.Save;
 using JetBrains.Annotations;
-using IFSCL.OS;
 using LyokoAPI.VirtualStructures;
 
 namespace IFSCL.Programs

@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using IFSCL.AbstractWorld;
 using IFSCL.RealWorld;
-using UIExtension.UIAnimation;
 using IFSCL.Save;
 
 namespace IFSCL.Programs

@@ -1,12 +1,8 @@
 using IFSCL.RealWorld;
 using IFSCL.Save;
-using UIExtension.UIAnimation;
-using UIExtension.ExDropDown;
 using UnityEngine.UI;
-using IFSCL.LiberationRooms;
 using TMPro;
 using UnityEngine;
-using IFSCL.Guide;
 
 namespace IFSCL.Programs
 {

@@ -11,9 +11,6 @@ using IFSCL.UI;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
-using UIExtension.CoreExtension;
-using UIExtension.ExDropDown;
-using UIExtension.UIAnimation;
 
 namespace IFSCL.Programs
 {

@@ -2,7 +2,6 @@ using System;
 using IFSCL.AbstractWorld;
 using IFSCL.RealWorld;
 using IFSCL.Save;
-using IFSCL.Video;
 using TMPro;
 using UnityEngine;
 using UnityEngine.PlayerLoop;

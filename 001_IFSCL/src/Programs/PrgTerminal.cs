@@ -6,7 +6,6 @@ using IFSCL.RealWorld;
 using IFSCL.UI;
 using IFSCL.VirtualWorld;
 using TMPro;
-using UIExtension;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -14,8 +13,8 @@ using IFSCL.Database;
 using static IFSCL.MSG;
 using static IFSCL.VarG;
 using static IFSCL.VirtualWorld.Replika;
-using static FenlerenCore;
-using static ProgramsF;
+using static IFSCL.Programs.FenlerenCore;
+using static IFSCL.Programs.ProgramsF;
 using static IFSCL.BanqueSonore;
 using Random = UnityEngine.Random;
 

@@ -5,7 +5,7 @@ using IFSCL.VirtualWorld;
 using UnityEngine;
 using static IFSCL.BanqueSonore;
 using static IFSCL.VarG;
-using static ProgramsF;
+using static IFSCL.Programs.ProgramsF;
 
 using Random = UnityEngine.Random;
 

@@ -7,7 +7,7 @@ using static IFSCL.MSG;
 using static IFSCL.BanqueSonore;
 using static IFSCL.RealWorld.Pupitre;
 using static IFSCL.VarG;
-using static ProgramsF;
+using static IFSCL.Programs.ProgramsF;
 using static DataBase;
 
 namespace IFSCL.Programs

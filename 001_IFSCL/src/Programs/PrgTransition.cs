@@ -8,7 +8,6 @@ using IFSCL.Save;
 using IFSCL.UI;
 using IFSCL.VirtualWorld;
 using DG.Tweening;
-using UIExtension;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

@@ -6,9 +6,6 @@ using IFSCL.Programs.TryoN;
 using IFSCL.RealWorld;
 using IFSCL.Save;
 using IFSCL.VirtualWorld;
-using Talsatia;
-using Maitres_du_jeu.Pupitre.Lecteur_de_CDs.CDs;
-using UI;
 using UnityEngine;
 using UnityEngine.Serialization;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using IFSCL.Configuration;
 using IFSCL.RealWorld;
 using IFSCL.VirtualWorld;
 using IFSCL.UI;

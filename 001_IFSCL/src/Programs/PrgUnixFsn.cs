@@ -1,14 +1,9 @@
 using UnityEngine;
-using UI;
 using IFSCL;
 using IFSCL.AbstractWorld;
 using IFSCL.Programs;
-using IFSCL.Programs.FileBrowser;
 using IFSCL.RealWorld;
 using IFSCL.Save;
-using IFSCL.Programs.DecryptorContent;
-using Maitres_du_jeu.Pupitre.Lecteur_de_CDs.CDs;
-using Maitres_du_jeu.Pupitre._ArticlesID;
 
 namespace IFSCL.Programs {
 /// <summary>

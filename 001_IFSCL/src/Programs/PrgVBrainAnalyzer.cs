@@ -8,7 +8,6 @@ using IFSCL.RealWorld;
 using IFSCL.Save;
 using IFSCL.VirtualWorld;
 using TMPro;
-using UI;
 using UnityEngine;
 
 namespace IFSCL.Programs { 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UI;
 using IFSCL;
 using IFSCL.AbstractWorld;
 using IFSCL.Programs;
@@ -7,7 +6,6 @@ using IFSCL.Programs.SkidContent;
 using IFSCL.RealWorld;
 using IFSCL.Save;
 using IFSCL.VirtualWorld;
-using Maitres_du_jeu.StartUp_initialisation;
 
 namespace IFSCL.Programs { 
 	/// <summary>

@@ -1,4 +1,3 @@
-using UI;
 using IFSCL;
 using IFSCL.AbstractWorld;
 using IFSCL.Programs;

@@ -1,7 +1,6 @@
 using DG.Tweening;
 using IFSCL.AbstractWorld;
 using IFSCL.Database;
-using IFSCL.Factory;
 using UnityEngine;
 using UnityEngine.UI;
 

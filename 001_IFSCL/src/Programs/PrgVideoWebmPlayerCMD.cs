@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.Video;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using IFSCL.Configuration;
 using IFSCL.VirtualWorld;
 using IFSCL.RealWorld;
 

@@ -1,6 +1,5 @@
 using IFSCL.Database;
 using IFSCL.Save;
-using IFSCL.Sound;
 using IFSCL.VirtualWorld;
 using Unity.VisualScripting;
 

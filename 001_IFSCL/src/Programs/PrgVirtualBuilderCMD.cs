@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using IFSCL.Database;
-using IFSCL.Configuration;
 using IFSCL.VirtualWorld;
 using IFSCL.RealWorld;
 using IFSCL.Programs;

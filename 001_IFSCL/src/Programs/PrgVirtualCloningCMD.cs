@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using IFSCL.UI;
 using IFSCL.Database;
-using IFSCL.Configuration;
 using IFSCL.VirtualWorld;
 using IFSCL.RealWorld;
 using UnityEngine.Events;

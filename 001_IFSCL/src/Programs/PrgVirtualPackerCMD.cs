@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using IFSCL.Configuration;
 using IFSCL.Database;
 using IFSCL.UI;
 using IFSCL.VirtualWorld;

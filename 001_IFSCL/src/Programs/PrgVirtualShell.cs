@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DG.Tweening;
-using IFSCL.Data;
-using IFSCL.Programs.VirtualShellCore;
 using IFSCL.Save;
 using IFSCL.VirtualWorld;
 using EvdevoTools;

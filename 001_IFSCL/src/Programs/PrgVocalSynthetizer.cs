@@ -1,7 +1,5 @@
 using DG.Tweening;
-using IFSCL.Animation.Playables;
 using IFSCL.Programs;
-using IFSCL.Programs.VoiceService;
 using TMPro;
 using UnityEngine;
 using UnityEngine.Playables;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using IFSCL;
-using IFSCL.Animation;
 using IFSCL.RealWorld;
 using IFSCL.AbstractWorld;
 

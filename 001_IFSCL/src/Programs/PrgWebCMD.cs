@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using IFSCL.VirtualWorld;
 using IFSCL.UI;
 using IFSCL.Database;
-using IFSCL.Configuration;
 
 namespace IFSCL.Programs
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using IFSCL;
-using IFSCL.Animation;
 using IFSCL.VirtualWorld;
 using Q = UnityEngine.Quaternion;
 using TMPro;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using IFSCL.VirtualWorld;
-using IFSCL.Configuration;
 using IFSCL.RealWorld;
 
 namespace IFSCL.Programs

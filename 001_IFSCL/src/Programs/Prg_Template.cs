@@ -1,7 +1,5 @@
 using UnityEngine;
 using IFSCL;
-using IFSCL.Animation;
-using IFSCL.Animation.LyokoVortex;
 using DG.Tweening;
 using static IFSCL.MSGColorExtensions;
 

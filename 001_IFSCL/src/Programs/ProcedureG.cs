@@ -1,10 +1,5 @@
 using UnityEngine;
-using IFSCL.Language;
-using IFSCL.Manager;
-using IFSCL.Lyoko;
-using IFSCL.Utility;
 using Beebyte.Obfuscator;
-using IFSCL.SaveLoadSystem;
 using Sirenix.OdinInspector;
 using Sirenix.Serialization;
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
-using Book;
 using DG.Tweening;
 using IFSCL.AbstractWorld;
 using EvdevoTools;

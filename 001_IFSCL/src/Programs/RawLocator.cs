@@ -9,7 +9,6 @@ using UnityEngine.UI;
 using Sirenix.OdinInspector;
 using IFSCL.Programs;
 
-using IFSCL.Effects;
 
 namespace IFSCL.Programs
 {

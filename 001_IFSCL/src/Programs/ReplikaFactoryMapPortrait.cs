@@ -3,21 +3,13 @@ using UnityEngine.UI;
 using IFSCL.UI;
 using DG.Tweening;
 using IFSCL;
-using IFSCL.FBackup;
-using IFSCL.FF;
 using IFSCL.Save;
-using IFSCL.CustomSerialization;
 using IFSCL.Cutscenes;
 using IFSCL.Database;
 using IFSCL.RealWorld;
-using IFSCL.RealWorldSaveLoad.Interfaceable;
-using IFSCL.TownMap;
 using IFSCL.VirtualWorld;
 using TMPro;
 using EvdevoTools;
-using EvdevoTools.FreeKeyboard;
-using EvdevoTools.SimpleJSON;
-using EvdevoTools.Test;
 
 namespace IFSCL.Programs
 {

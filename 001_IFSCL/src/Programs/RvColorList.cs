@@ -2,17 +2,12 @@ using UnityEngine;
 using System.Collections.Generic;
 using DG.Tweening;
 using IFSCL.Database;
-using IFSCL.Source;
 using IFSCL.RealWorld;
 using IFSCL.UI;
 using EvdevoTools;
 using IFSCL.Save;
-using IFSCL.CustomSerialization;
 using IFSCL.Cutscenes;
-using IFSCL.RealWorldSaveLoad.Interfaceable;
 using IFSCL.UI;
-using EvdevoTools.FreeKeyboard;
-using EvdevoTools.SimpleJSON;
 
 
 

@@ -1,16 +1,7 @@
-using IFSCL.Language;
-using IFSCL.Lyoko;
-using IFSCL.Lyoko.ActiveTechno;
-using IFSCL.Manager;
-using IFSCL.SaveLoadSystem;
-using IFSCL.Utility;
 using UnityEngine;
 using Beebyte.Obfuscator;
 using DG.Tweening;
 using Sirenix.OdinInspector;
-using IFSCL.Core;
-using Skill;
-using IFSCL.Core.Programs;
 using Sirenix.Utilities;
 using Sirenix.Serialization;
 

@@ -1,4 +1,3 @@
-using IFSCL.Effects;
 using IFSCL.Programs;
 using System;
 using System.Collections.Generic;

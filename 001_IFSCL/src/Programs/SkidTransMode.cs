@@ -1,13 +1,4 @@
-using IFSCL.Core.Programs;
-using IFSCL.Language;
-using IFSCL.Lyoko;
-using IFSCL.Lyoko.ActiveTechno;
-using IFSCL.Lyoko.ActiveTechno.Transport;
-using IFSCL.Lyoko.Behaviour;
-using IFSCL.Manager;
-using IFSCL.SaveLoadSystem;
 using IFSCL.UI;
-using IFSCL.Utility;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Beebyte.Obfuscator;

@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using IFSCL.Database;
 using IFSCL.Programs.VPack;
-using IFSCL.SpriteColorFX.SpriteMappingFX;
 using IFSCL.UI;
-using IFSCL.UI.DATA;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -4,7 +4,6 @@ using IFSCL.RealWorld;
 using System.Collections.Generic;
 using TMPro;
 using DG.Tweening;
-using UIExtension;
 using IFSCL.VirtualWorld;
 
 namespace IFSCL.Programs

@@ -1,13 +1,6 @@
 using UnityEngine;
-using IFSCL.Lyoko;
-using IFSCL.Lyoko.ActiveTechno;
-using IFSCL.Manager;
-using IFSCL.Language;
-using IFSCL.Utility;
 using Beebyte.Obfuscator;
 using Sirenix.OdinInspector;
-using IFSCL.Core.Programs;
-using IFSCL.SaveLoadSystem;
 using Sirenix.Serialization;
 
 namespace IFSCL.Programs

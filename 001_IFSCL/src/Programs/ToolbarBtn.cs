@@ -1,10 +1,7 @@
 using UnityEngine;
 using DG.Tweening;
-using IFSCL.GameEvents.Scenario;
 using IFSCL.RealWorld;
 using IFSCL.UI;
-using IFSCL.UI.DATA;
-using UIExtension;
 using UnityEngine.UI;
 
 namespace IFSCL.Programs

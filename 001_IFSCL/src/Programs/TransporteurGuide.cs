@@ -2,7 +2,6 @@ using DG.Tweening;
 using IFSCL.RealWorld;
 using UnityEngine;
 using UnityEngine.Playables;
-using VariablesUtilisees;
 
 
 namespace IFSCL.Programs

@@ -1,11 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using DG.Tweening;
-using IFSCL.Consts;
 using IFSCL.Database;
-using IFSCL.Events;
 using IFSCL.RealWorld;
-using IFSCL.Smileys;
 using IFSCL.UI;
 using IFSCL.VirtualWorld;
 using JetBrains.Annotations;

@@ -1,4 +1,3 @@
-using IFSCL.Consts;
 using IFSCL.Database;
 using IFSCL.RealWorld;
 using IFSCL.UI;

@@ -1,11 +1,12 @@
 using System;
+using UnityEngine;
 
 namespace IFSCL.UI
 {
 	/// <summary>
 	/// The loading screen shown while the game scene builds.
 	/// </summary>
-	public static class LoadingScreen
+	public class LoadingScreen : MonoBehaviour
 	{
 		public static void SetTextFromGameScene(string _text)
 		{
@@ -15,6 +16,11 @@ namespace IFSCL.UI
 		public static void SetTextFromGameSceneOk(string _text, TimeSpan _duration = default)
 		{
 			throw new NotImplementedException("LoadingScreen.SetTextFromGameSceneOk");
+		}
+
+		public void EndXana(TransitionType _type)
+		{
+			throw new NotImplementedException("LoadingScreen.EndXana");
 		}
 	}
 }

@@ -1,11 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
-using IFSCL.Manager;
-using IFSCL.Lyoko;
-using IFSCL.Lyoko.Behaviour;
 using Beebyte.Obfuscator;
-using IFSCL.Network;
 using UnityEngine.SceneManagement;
 using Sirenix.Serialization;
 

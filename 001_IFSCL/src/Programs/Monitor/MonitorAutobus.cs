@@ -4,7 +4,6 @@ using IFSCL.Database;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Serialization;
-using IFSCL.Content.Video;
 using IFSCL;
 
 namespace IFSCL.Programs.Monitor

@@ -1,4 +1,3 @@
-using IFSCL.Content.Video;
 using IFSCL.Database;
 using IFSCL.RealWorld;
 using IFSCL.VirtualWorld;

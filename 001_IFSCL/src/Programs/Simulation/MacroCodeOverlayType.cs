@@ -1,7 +1,4 @@
-using IFSCL.Core.Programs;
 using Beebyte.Obfuscator;
-using IFSCL.Language;
-using IFSCL.Utility;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;

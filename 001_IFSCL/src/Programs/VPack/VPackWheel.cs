@@ -7,11 +7,9 @@ using System.Linq;
 using UnityEngine;
 using static IFSCL.Maths.Circle;
 using DG.Tweening;
-using IFSCL.DebugScript;
 using UnityEngine.Events;
 using UnityEngine.UI.Extensions;
 using LyokoAPI;
-using IFSCL.Audio;
 
 namespace IFSCL.Programs.VPack
 {

@@ -1,5 +1,4 @@
 using DG.Tweening;
-using IFSCL.DebugScript;
 using UnityEngine;
 using UnityEngine.UI.Extensions;
 

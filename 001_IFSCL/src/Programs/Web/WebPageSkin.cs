@@ -1,5 +1,4 @@
 using UnityEngine;
-using IFSCL.Utility;
 using Beebyte.Obfuscator;
 using DG.Tweening;
 using Sirenix.OdinInspector;
