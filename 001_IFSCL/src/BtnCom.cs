@@ -557,7 +557,7 @@ namespace IFSCL
                 }
                 else
                 {
-                    acc.OnBtnAction(typeParentMenu, index, buttonAction);
+                    acc.OnBtnAction(typeParentMenu, index, buttonAction, false);
                 }
             }
         }

@@ -138,7 +138,7 @@ namespace IFSCL
 
 
                 case 11:
-                    Programs.ProgramsF.GetAByOS<Programs.PrgLyokoConnect>(OSTarget.PC_J).DoConnexion(isDirect: false, isObligatory: false, allowInfJ: false, doInstall: true, doOverride: true);
+                    Programs.ProgramsF.GetAByOS<Programs.PrgLyokoConnect>(OSTarget.PC_J).DoConnexion(onOFF: false, withMsg: false, withBubbleWarn: false, direct: true, bypassOpen: true);
                     VarG.aelita.Rename();
                     break;
 

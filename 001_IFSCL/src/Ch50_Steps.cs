@@ -43,7 +43,7 @@ namespace IFSCL
             // they match.
             PupitreSc.instance.interfaceHaute.UpdateNames();
 
-            Programs.ProgramsF.GetAByOS<Programs.PrgScStatus>(OSTarget.Lyoko).Activer(dansLeWin: false);
+            Programs.ProgramsF.GetAByOS<Programs.PrgScStatus>(OSTarget.Lyoko).Activer(withMessage: false);
 
             Elevator3D.instance.TryCloseDoor(instantMove: true);
 

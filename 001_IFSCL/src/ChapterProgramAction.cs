@@ -50,7 +50,7 @@ namespace IFSCL
 				// it is not given twice.
 				if (!Pupitre.GetByType(PupitreType.Pupitre3, false).fdPlayer.HasCurrentItem())
 				{
-					Inventory.InventoryManager.AddItem(Inv.SourcePCWindows10);
+					RealWorld.Inventory.InventoryManager.AddItem(Inv.SourcePCWindows10);
 				}
 				SoftwareCode byEnum4 = SoftwareCode.GetByEnum(CdContentType.MonitoringUploc, false);
 				byEnum4.totalRetakesNeeded = 0;

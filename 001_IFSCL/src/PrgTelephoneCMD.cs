@@ -61,7 +61,7 @@ namespace IFSCL
 									// contact names.
 									if(PrgTelephone.voiceModifierPlugged)
 									{
-										prg.CallMvoix(afterIntro:true, debug:false);
+										prg.CallMvoix(auto:true, onOFF:false);
 									}else
 									{
 										MSG.PrintIncorrect();

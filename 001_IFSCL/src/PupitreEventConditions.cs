@@ -48,7 +48,7 @@ namespace IFSCL
                     }
                     return false;
                 case PupitreEvents.OnMonoscanScanningStatus:
-                    if (ProgramsF.GetAByOS<PrgMonoscan>(_ev.osTarget).IsOpen() && ProgramsF.GetAByOS<PrgMonoscan>(_ev.osTarget).graph.scanningStatus != scanningStatus.Off)
+                    if (ProgramsF.GetAByOS<PrgMonoscan>(_ev.osTarget).IsOpen() && ProgramsF.GetAByOS<PrgMonoscan>(_ev.osTarget).graph.scanningStatus != ScanningStatus.isNotScanning)
                     {
                         return true;
                     }

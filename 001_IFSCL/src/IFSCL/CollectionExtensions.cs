@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace IFSCL
 {
@@ -42,6 +43,14 @@ namespace IFSCL
 		public static string ArrayToString<T>(this T[] _array)
 		{
 			return string.Concat(_array);
+		}
+
+		public static void Destroy<T>(this List<T> _list, int[] _indexes) where T : Component
+		{
+			foreach (int i in _indexes)
+			{
+				Object.Destroy(_list[i].gameObject);
+			}
 		}
 
 		public static bool Not(this bool _b)

@@ -9,6 +9,6 @@ namespace IFSCL
 	public static class TeleportManager
 	{
 		public static void RequestTeleport(LocationProperty _location, TeleportSound _sound, FadeType _fade, string _spawnPoint = "") => throw new NotImplementedException("TeleportManager.RequestTeleport");
-		public static void TeleportToObject(GameObject _target) => throw new NotImplementedException("TeleportManager.TeleportToObject");
+		public static void TeleportToObject(GameObject _target, FadeType _fade = FadeType.None) => throw new NotImplementedException("TeleportManager.TeleportToObject");
 	}
 }

@@ -151,7 +151,7 @@ namespace IFSCL.Programs
         /// <summary>
         /// Sends the same string as window text and printed text.
         /// </summary>
-        public static void ExecuteComposite(string _text, OSTarget _osTarget, ReadmeCat readmeCat = ReadmeCat.NONE)
+        public static void ExecuteComposite(string _text, OSTarget _osTarget = OSTarget.scOs, ReadmeCat readmeCat = ReadmeCat.NONE)
         {
             ContinuerComposite(_text, _text, _osTarget, readmeCat);
         }

@@ -143,7 +143,7 @@ namespace IFSCL.Programs
             }
         }
 
-        public void SetEnergyTargetType(EnergyTargetType _energyTargetType, bool withMsg)
+        public void SetEnergyTargetType(EnergyTargetType _energyTargetType, bool withMsg = true)
         {
             if (_energyTargetType == EnergyTargetType.skidbladnir)
             {
@@ -177,7 +177,7 @@ namespace IFSCL.Programs
             graph.DisplaySkid(energyTargetType == EnergyTargetType.skidbladnir);
         }
 
-        public void SetEnergyTransmitMode(EnergyTransmitMode _energyTransmitMode, bool withMsg)
+        public void SetEnergyTransmitMode(EnergyTransmitMode _energyTransmitMode, bool withMsg = true)
         {
             switch (_energyTransmitMode)
             {
@@ -204,7 +204,7 @@ namespace IFSCL.Programs
         }
 
 
-        public void ShutdownAll(bool fromCmd)
+        public void ShutdownAll(bool fromCmd = true)
         {
             // Calls not coming from the command line are ignored while the window is closed.
             if (!fromCmd && !IsOpen()) return;
@@ -275,7 +275,7 @@ namespace IFSCL.Programs
         /// Returns false when nothing was shut: window closed outside a command, the tower holds no
         /// energy from jeremie, or the solo guard below refuses.
         /// </summary>
-        public bool ShutdownTower(Tour _t, bool withUpdate, bool fromCmd)
+        public bool ShutdownTower(Tour _t, bool withUpdate = true, bool fromCmd = true)
         {
             if (!fromCmd && !IsOpen()) return false;
 

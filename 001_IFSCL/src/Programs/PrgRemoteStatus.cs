@@ -97,7 +97,7 @@ namespace IFSCL.Programs
 				}
 			}
 		}
-		public override void Uninstall(bool direct)
+		public override void Uninstall(bool direct = false)
 		{
 			// On LYOKO the copies are kept; elsewhere they are removed before this console itself
 			// is uninstalled.

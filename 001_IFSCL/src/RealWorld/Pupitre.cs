@@ -25,6 +25,7 @@ namespace IFSCL.RealWorld
 		public Lecteur fdPlayer;
 		public Lecteur cdPlayer;
 		public bool firewallBlock;
+		public bool manualShutdownForbidden;
 
 		protected virtual void Awake()
 		{

@@ -52,7 +52,7 @@ namespace IFSCL.UI {
 
             // Each program here is checked once. The loop returns on the first one not CLOSED, so
             // the message names only that program.
-            foreach (Programs.ProgramsF prg in new[]{    Programs.ProgramsF.GetA_SC<Programs.PrgFenleren>(),
+            foreach (Programs.ProgramsF prg in new Programs.ProgramsF[]{    Programs.ProgramsF.GetA_SC<Programs.PrgFenleren>(),
                 Programs.ProgramsF.GetA_SC<Programs.PrgHyperscan>(),
                 Programs.ProgramsF.GetA_SC<Programs.PrgTransition>(),
                                                                                 Programs.ProgramsF.GetA_SC<Programs.PrgTowerDataInterface>(),

@@ -87,6 +87,11 @@ namespace IFSCL.VirtualWorld
 			throw new NotImplementedException("LyokoGuide.GetClosestTower");
 		}
 
+		public Tour GetClosestTower(bool _onlyAvailable, Tour _tour, float _maxDistance, bool _b)
+		{
+			throw new NotImplementedException("LyokoGuide.GetClosestTower");
+		}
+
 		public float GetFOCUS()
 		{
 			throw new NotImplementedException("LyokoGuide.GetFOCUS");

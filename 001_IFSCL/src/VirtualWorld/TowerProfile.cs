@@ -16,7 +16,7 @@ namespace IFSCL.VirtualWorld
 			throw new NotImplementedException("TowerProfile.GetInside");
 		}
 
-		public void GetOutside()
+		public void GetOutside(bool _direct = false, bool _b = false)
 		{
 			throw new NotImplementedException("TowerProfile.GetOutside");
 		}
