@@ -22,12 +22,12 @@ namespace IFSCL
 			throw new NotImplementedException("Camera3D_Manager.LoadInScene");
 		}
 
-		public void Show(bool direct = false)
+		public void Show(bool instant = false)
 		{
 			throw new NotImplementedException("Camera3D_Manager.Show");
 		}
 
-		public void Hide()
+		public void Hide(bool instant = false)
 		{
 			throw new NotImplementedException("Camera3D_Manager.Hide");
 		}

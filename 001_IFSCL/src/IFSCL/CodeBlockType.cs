@@ -9,6 +9,7 @@ namespace IFSCL
 		Empty = EMPTY,
 		KENJI1,
 		KENJI2,
-		LyokoWorld
+		LyokoWorld,
+		User
 	}
 }

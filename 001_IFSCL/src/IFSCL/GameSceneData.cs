@@ -16,7 +16,7 @@ namespace IFSCL
 		public GameObject battleZonePrefab;
 		public GameObject battleZonePrefabSea;
 		public GameObject battleZonePrefabTranslated;
-		public GameObject cgPrefabLoad;
+		public Programs.CarteGraph cgPrefabLoad;
 		public GameObject lightSyncFeedbackPrefab;
 		public GameObject virtualShell_UpperBar;
 		public Sprite iconGreenPlus;

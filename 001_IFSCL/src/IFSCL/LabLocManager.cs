@@ -21,7 +21,7 @@ namespace IFSCL
 			throw new NotImplementedException("LabLocManager.SetupDamagedLook");
 		}
 
-		public void SetMatrixColor(Color color, bool direct)
+		public void SetMatrixColor(RvColorType color, bool direct)
 		{
 			throw new NotImplementedException("LabLocManager.SetMatrixColor");
 		}

@@ -9,9 +9,8 @@ namespace IFSCL
 	/// A vehicle of the virtual world (overbike, overboard, overwing) that a warrior drives once
 	/// materialized.
 	/// </summary>
-	public class OverVehicle
+	public class OverVehicle : VirtualBuild
 	{
-		public string nom;
 		public bool canMaterialize;
 		public bool nextMaterBuggued;
 		public TimeUnitDateManager time_TillReuse;
@@ -26,13 +25,6 @@ namespace IFSCL
 			return GetByName(_nom) != null;
 		}
 
-		public string GetNom()
-		{
-			return nom;
-		}
-
-		public VirtualBuildStatus GetStatus() => throw new NotImplementedException("OverVehicle.GetStatus");
-		public void SetStatus(VirtualBuildStatus _status) => throw new NotImplementedException("OverVehicle.SetStatus");
 		public bool IsMater() => throw new NotImplementedException("OverVehicle.IsMater");
 		public bool IsUsed() => throw new NotImplementedException("OverVehicle.IsUsed");
 		public bool IsThereDriver() => throw new NotImplementedException("OverVehicle.IsThereDriver");

@@ -11,6 +11,9 @@ namespace IFSCL
 	{
 		static readonly List<RealObjectif> objectifs = new List<RealObjectif>();
 
+		public string nom;
+		public string nomTraduit;
+
 		void Awake()
 		{
 			objectifs.Add(this);

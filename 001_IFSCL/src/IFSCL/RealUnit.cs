@@ -18,6 +18,7 @@ namespace IFSCL
 		public bool isPlayer;
 		public RealGuide realGuide;
 		public RealMapItem realMapItemLink;
+		public RealObjectif objectif;
 		public RealObjectif objectifLastReached;
 
 		public RealUnit()

@@ -574,7 +574,7 @@ namespace IFSCL.Programs
                     ProgramsF.GetA_SC<PrgReplikaFactoryMap>(false).graph.UnlockDoors(() =>
                     {
                         popCardManager.HideCurrent();
-                        miniPopCard.Hide();
+                        miniPopCard.Hide(false);
                         tempHider.alpha = 1;
                         Hide();
                     }, _e.GetComponent<ReplikaFactoryTerminalLink>());

@@ -14,10 +14,10 @@ namespace IFSCL.Programs
             string valeur0 = c.cutValeur0;
             string valeur1 = c.cutValeur1;
             string valeur2 = c.cutValeur2;
-            int valeur0_isINT = c.cutValeur0_isINT;
-            int valeur1_isINT = c.cutValeur1_isINT;
-            int valeur2_isINT = c.cutValeur2_isINT;
-            int valeur3_isINT = c.cutValeur3_isINT;
+            bool valeur0_isINT = c.cutValeur0_isINT;
+            bool valeur1_isINT = c.cutValeur1_isINT;
+            bool valeur2_isINT = c.cutValeur2_isINT;
+            bool valeur3_isINT = c.cutValeur3_isINT;
             int valeurX0 = c.cutValeurX0;
             int valeurX1 = c.cutValeurX1;
             int valeurX2 = c.cutValeurX2;

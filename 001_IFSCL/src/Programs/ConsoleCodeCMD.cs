@@ -120,7 +120,7 @@ namespace IFSCL.Programs
 
                             // An unknown type name is still recorded as a parameter before the
                             // alert is printed.
-                            action.AddBlockParameter(cutValeur1, addParamIfIncorrect: true);
+                            action.AddBlockParameter(cutValeur1, failed: true);
                             PrintSentence_OnCurrent("codeBlockTypeNotRecognized", MSGcolor.alert);
                         }
                         return true;

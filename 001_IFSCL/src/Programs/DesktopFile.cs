@@ -47,6 +47,11 @@ namespace IFSCL.Programs
             Debug.Log(folderFileRef.nom);
         }
 
+        public void UpdateVisual()
+        {
+            throw new System.NotImplementedException("DesktopFile.UpdateVisual");
+        }
+
         public void Update()
         {
             if (gridSize > 0.0f)

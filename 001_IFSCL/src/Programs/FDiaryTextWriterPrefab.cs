@@ -201,7 +201,7 @@ namespace IFSCL.Programs {
 				if (Input.GetKeyDown (KeyCode.Return)) {
 					OnClickOnSave ();
 				} else if (Input.GetKeyDown (KeyCode.Delete) || Input.GetKeyDown (KeyCode.Backspace)) {
-					miniWindowSave.Hide ();
+					miniWindowSave.Hide (false);
 				}
 			} else if (miniWindowDate.gameObject.activeSelf) {
 				if (Input.GetKeyDown (KeyCode.Delete) || Input.GetKeyDown (KeyCode.Backspace)) {
@@ -370,7 +370,7 @@ namespace IFSCL.Programs {
 
 		public void OnDiaryExitEnd () {
 			//display filename & save & close
-			miniWindowSave.Show ();
+			miniWindowSave.Show (false);
 			PrgDiaryTextWriter.OnOpenSaveWindow ();
 		}
 

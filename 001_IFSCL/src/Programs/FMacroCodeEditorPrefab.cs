@@ -369,7 +369,7 @@ namespace IFSCL.Programs
                 // Locked blocks and User blocks are shown as locked. OnAccessClick refuses to open
                 // the same two cases.
                 if (software.codeBlocks[currentMainBlockLine_listID].isLocked ||
-                    software.codeBlocks[currentMainBlockLine_listID].blockType == ECodeBlockType.User)
+                    software.codeBlocks[currentMainBlockLine_listID].blockType == CodeBlockType.User)
                 {
                     _line.SetLockedMode();
                 }
@@ -561,7 +561,7 @@ namespace IFSCL.Programs
         public void OnAccessClick()
         {
             // Locked blocks and User blocks cannot be opened. The key press or click does nothing.
-            if (!software.codeBlocks[currentMainBlockLine_listID].isLocked && software.codeBlocks[currentMainBlockLine_listID].blockType != ECodeBlockType.User)
+            if (!software.codeBlocks[currentMainBlockLine_listID].isLocked && software.codeBlocks[currentMainBlockLine_listID].blockType != CodeBlockType.User)
             {
                 if (Application.isPlaying)
                 {
@@ -1055,7 +1055,7 @@ namespace IFSCL.Programs
 
                 yield return new WaitForSeconds(0.25f);
 
-                editOverlay.macroCodeLineSim.DoSimAnim();
+                editOverlay.macroCodeLineSim.DoSimAnim(false);
                 PlayOneShot(Singleton<BanqueSonore>.Instance.data.macro_simLine);
                 editOverlay.upBar.fillBar.DOKill();
                 editOverlay.upBar.fillBar.DOFillAmount(testedTotal / (float)beforeEditCount, 1.5f);

@@ -278,7 +278,7 @@ namespace IFSCL.Programs
         {
             foreach (ReplikaFactoryMapPortrait port in portraits)
             {
-                port.UpdatePointsDisplay();
+                port.UpdatePointsDisplay(false);
             }
         }
 
@@ -529,7 +529,7 @@ namespace IFSCL.Programs
                     popCardManager.Call(door, false);
                     yield return new WaitForSeconds(1);
                     Debug.Log("LaunchResolve of door " + door.transform.parent.name + "/" + door.gameObject.name);
-                    popCardManager.LaunchResolve();
+                    popCardManager.LaunchResolve(null, false, RkInteractionType.UnlockDoor);
                     // Waits for the resolve to open the door, checking on physics steps; a door
                     // that never unlocks keeps the loop here.
                     while (door.IsLocked())

@@ -147,7 +147,7 @@ namespace IFSCL.Programs
         }
         #endregion
 
-        public void TryScrollPlan(int _factoryLevel, bool fromElementSelect)
+        public void TryScrollPlan(int _factoryLevel, bool fromElementSelect = false)
         {
             // Floor changes are refused while doors unlock or a scroll tween runs, so the tween
             // and the unlock camera cannot fight.

@@ -633,7 +633,7 @@ namespace IFSCL.Programs
 			}
 
 			// With none, the label keeps its previous text.
-			if (transMode != SkidTransMode.none)
+			if (transMode != SkidTransMode.nothing)
 				currentModeTXT.text = MSG.GetWord(transMode.ToString()).ToUpper() + " [<color=white>" + layman_transMode + "</color>]";
 		}
 

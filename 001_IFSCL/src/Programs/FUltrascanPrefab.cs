@@ -51,7 +51,7 @@ namespace IFSCL.Programs
 			counterFill.enabled = false;
 			xanaSigle.SetActive(value: false);
 			sectorIcon.enabled = false;
-			DisplayComputingPowerBoost(p: false, direct: false);
+			DisplayComputingPowerBoost(onOff: false);
 		}
 
 		public override void OnOpenStarted(bool direct)
@@ -103,7 +103,7 @@ namespace IFSCL.Programs
 			SetCrdTXT(0, 0);
 			SetWorldTXT(0, 0, 0);
 			SetSectorIcon("");
-			DisplayComputingPowerBoost(p: false, direct: false);
+			DisplayComputingPowerBoost(onOff: false);
 			sectorIcon.enabled = false;
 		}
 

@@ -91,7 +91,7 @@ namespace IFSCL.Programs
 
         public void OnChipChange()
         {
-            chipReconnexionOverlay.Show("vmaploc");
+            chipReconnexionOverlay.Show("vmaploc", false);
             rawLocator.UpdateChipStates();
         }
 

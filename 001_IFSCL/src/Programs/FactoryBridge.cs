@@ -179,7 +179,7 @@ namespace IFSCL.Programs
 			current = _pc;
 
 			if(withBtnActions){
-				prg.callToAction.SetBtnActions(_e);
+				prg.callToAction.SetBtnActions(_e, true);
 			}
 		}
 		

@@ -9,5 +9,7 @@ namespace IFSCL.Programs
 		OSTarget osTarget { get; }
 		RemoteFeatureType remoteFeature { get; }
 		void PrintWord(string _wordToTranslate, MSGcolor _msc);
+		bool IsOpen(bool exclusivelyCompleteOpening = false, bool showOnOtherWorld = true);
+		void OnFdRemoved();
 	}
 }

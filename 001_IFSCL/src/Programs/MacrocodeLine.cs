@@ -81,19 +81,19 @@ namespace IFSCL.Programs
             return "<color=" + c.ColorHexFromUnityColor() + ">";
         }
 
-        public void SetLineAt_Y(float posY, int lineNumber, string content)
+        public void SetLineAt_Y(float y, int lineID, string content)
         {
-            transform.localPosition = new Vector2(transform.localPosition.x, posY);
+            transform.localPosition = new Vector2(transform.localPosition.x, y);
             if (this.lineType == MacroLineType.main)
             {
                 // Main rows reuse the numbering already built in the main view's gutter, so
-                // lineNumber must be within its line count or the index throws.
-                this.lineTXT.text = this.link.macroCodeMain.linesTXT.text.Split('\n')[lineNumber];
+                // lineID must be within its line count or the index throws.
+                this.lineTXT.text = this.link.macroCodeMain.linesTXT.text.Split('\n')[lineID];
             }
             else
             {
                 // Other rows show a zero-padded local index, e.g. 7 becomes "007".
-                this.lineTXT.text = string.Format("{0:000}", lineNumber);
+                this.lineTXT.text = string.Format("{0:000}", lineID);
             }
 
             if (contentTXT_inputField != null)
@@ -103,7 +103,7 @@ namespace IFSCL.Programs
             }
 
             this.contentTXT.text = MSG.RemoveRichText(content);
-            this.currentLineNum = lineNumber;
+            this.currentLineNum = lineID;
             // In play mode the row grows in from zero height; outside play mode it is set at full
             // scale, since no tween runs there.
             if (Application.isPlaying)

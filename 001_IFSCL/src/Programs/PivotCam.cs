@@ -4,5 +4,6 @@ namespace IFSCL.Programs
 {
 	public class PivotCam : MonoBehaviour
 	{
+		public Camera camN;
 	}
 }

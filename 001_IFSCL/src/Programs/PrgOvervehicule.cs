@@ -704,6 +704,11 @@ namespace IFSCL.Programs
             lgCopy = LyokoGuide.Create(lex, VirtOrigin.REPLIKA, CRDManager.C(lg));
         }
 
+        public void MinimizeFentifice()
+        {
+            throw new NotImplementedException("PrgOvervehicule.MinimizeFentifice");
+        }
+
         #endregion
     }
 }

@@ -452,7 +452,7 @@ namespace IFSCL.Programs
 			return RealWorld.Pupitre.GetByOS(OSTarget.scOs).GetProgram<T>(canBeNull);
 		}
 
-		public static T GetAByOS<T>(OSTarget _osTarget, bool canBeNull = false)
+		public static T GetAByOS<T>(OSTarget _osTarget = OSTarget.scOs, bool canBeNull = false)
 		{
 			if(RealWorld.Pupitre.GetByOS(_osTarget) == null)
 			{
@@ -1076,7 +1076,7 @@ namespace IFSCL.Programs
 			return false;
 		}
 
-		public bool AskForEnergyAndSEND(bool withErrorMsg = true)
+		public bool AskForEnergyAndSEND(bool withErrorMsg = true, bool includeExtra = false)
 		{
 			if(!AskForEnergy(withErrorMsg))
 			{
@@ -1166,7 +1166,7 @@ namespace IFSCL.Programs
 			return etat == OpenCloseStatus.fermeture;
 		}
 
-		public bool IsOpen(bool exclusivelyCompleteOpening = false)
+		public bool IsOpen(bool exclusivelyCompleteOpening = false, bool showOnOtherWorld = true)
 		{
 			if(exclusivelyCompleteOpening)
 			{
@@ -1684,9 +1684,9 @@ namespace IFSCL.Programs
 			MSG.PrintWord(_wordToTranslate, GetOsTargetDynamic(), _msc);
 		}
 
-		public void PrintText(string _translatedTxt, MSGcolor _msc = MSGcolor.grey, ReadmeCat readmeCat = ReadmeCat.none)
+		public void PrintText(string _translatedTxt, MSGcolor _msc = MSGcolor.grey, ReadmeCat prg = ReadmeCat.none)
 		{
-			MSG.PrintText(_translatedTxt, GetOsTargetDynamic(), _msc, readmeCat);
+			MSG.PrintText(_translatedTxt, GetOsTargetDynamic(), _msc, prg);
 		}
 
 		public void PrintState(string _state, MSGcolor _msc = MSGcolor.grey, ReadmeCat readmeCat = ReadmeCat.none)
@@ -1741,7 +1741,7 @@ namespace IFSCL.Programs
 			return osTarget;
 		}
 
-		public void CompAnomaly(string _alreadyTranslated, string _alreadyTranslated2,
+		public void CompAnomaly(string _alreadyTranslated, string _alreadyTranslated2 = "",
 			ReadmeCat readmeCat = ReadmeCat.none)
 		{
 			PrgAnomaly.ExecuteComposite(_alreadyTranslated, _alreadyTranslated2, GetOsTargetDynamic(), readmeCat);
@@ -1804,9 +1804,9 @@ namespace IFSCL.Programs
 			PrgAnomaly.ExecuteDetailled(this.osTarget, MSG.GetAnomaly(_anomalyString), this, true, timeSpan, readmeCat);
 		}
 
-		public void CompAnomalySentence(string _sentenceToTranslate, ProgramsF actionF, TimeSpan timeSpan = default, ReadmeCat readmeCat = ReadmeCat.none)
+		public void CompAnomalySentence(string _sentenceToTranslate, ProgramsF actionF, TimeSpan timeSpan = default, ReadmeCat language = ReadmeCat.none)
 		{
-			PrgAnomaly.ExecuteDetailled(this.osTarget, MSG.GetSentence(_sentenceToTranslate), actionF, true, timeSpan, readmeCat);
+			PrgAnomaly.ExecuteDetailled(this.osTarget, MSG.GetSentence(_sentenceToTranslate), actionF, true, timeSpan, language);
 		}
 
 		public void CompAnomalySentence(string _sentenceToTranslate, TimeSpan timeSpan = default, ReadmeCat readmeCat = ReadmeCat.none)

@@ -10,13 +10,12 @@ namespace IFSCL.Programs
 	/// A supercomputer and the virtual world it runs. Every one registers itself in listeSc on
 	/// Awake.
 	/// </summary>
-	public class Supercalculateur : MonoBehaviour
+	public class Supercalculateur : VirtualBuild
 	{
 		public static List<Supercalculateur> listeSc = new List<Supercalculateur>();
 
 		public int listID;
 		public int worldIdentifier;
-		public string nom;
 		public string cryptocode;
 		public int accesClefNumerique;
 		public Continent continent;
@@ -33,6 +32,7 @@ namespace IFSCL.Programs
 		public bool hasHackedTranslationTime;
 		public bool hasLaunchedRebootOnce;
 		public bool hasLocatedEnemySignatures;
+		public bool hasDestroyedTowerGenerator;
 
 		void Awake()
 		{
@@ -64,14 +64,9 @@ namespace IFSCL.Programs
 			throw new NotImplementedException("Supercalculateur.PickUndiscoveredSc");
 		}
 
-		public string GetNom()
+		public Vector2 GetLatitudeLongitude()
 		{
-			return nom;
-		}
-
-		public VirtualBuildStatus GetStatus()
-		{
-			throw new NotImplementedException("Supercalculateur.GetStatus");
+			throw new NotImplementedException("Supercalculateur.GetLatitudeLongitude");
 		}
 
 		public bool IsDiscovered()
@@ -102,11 +97,6 @@ namespace IFSCL.Programs
 		public Territoire GetCoreSector()
 		{
 			throw new NotImplementedException("Supercalculateur.GetCoreSector");
-		}
-
-		public string GetTranslatedName()
-		{
-			throw new NotImplementedException("Supercalculateur.GetTranslatedName");
 		}
 
 		public string GetTranslatedContinent()

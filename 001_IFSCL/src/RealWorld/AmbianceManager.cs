@@ -9,5 +9,10 @@ namespace IFSCL.RealWorld
 		{
 			throw new NotImplementedException("AmbianceManager.SetAmbiance");
 		}
+
+		public WeatherType GetCurrentWeather()
+		{
+			throw new NotImplementedException("AmbianceManager.GetCurrentWeather");
+		}
 	}
 }

@@ -25,6 +25,7 @@ namespace IFSCL.RealWorld
 		public Lecteur fdPlayer;
 		public Lecteur cdPlayer;
 		public bool firewallBlock;
+		public DesktopFolderAndFiles desktop;
 
 		protected virtual void Awake()
 		{

@@ -11,6 +11,7 @@ namespace IFSCL.VirtualWorld
 		public static int[] surfaceDigitalSeaMinMax;
 
 		public TerritoireType tType;
+		public string nomLoaded;
 		public int sectorID;
 		public GameObject graph;
 		public List<Tour> towerList = new List<Tour>();

@@ -27,7 +27,7 @@ namespace RTSCam
         public Transform FollowTarget => _followTarget;
         public bool IsFollowing => _followTarget != null;
         /// <summary>An object kept at the look-at point.</summary>
-        public GameObject CameraTarget => cameraTarget != null ? cameraTarget : (cameraTarget = new GameObject(name + "_CameraTarget"));
+        public Transform CameraTarget => (cameraTarget != null ? cameraTarget : (cameraTarget = new GameObject(name + "_CameraTarget"))).transform;
 
         public void Follow(Transform target, bool snap = false)
         {
@@ -35,7 +35,8 @@ namespace RTSCam
             if (snap && target != null) { LookAt = target.position + Vector3.up * LookAtHeightOffset; Place(1f); }
         }
         public void Follow(GameObject target, bool snap = false) => Follow(target != null ? target.transform : null, snap);
-        public void EndFollow()
+        /// <summary>The flag some callers pass is taken and not used by the stand-in.</summary>
+        public void EndFollow(bool flag = true)
         {
             Transform was = _followTarget;
             _followTarget = null;

@@ -6,5 +6,8 @@ namespace IFSCL.Programs.VPack
 	public class DataSlice
 	{
 		public int colorInPalette;
+		public CodeBlockType codeblockType;
+		public bool extracted;
+		public int ffid;
 	}
 }
