@@ -21,6 +21,12 @@ namespace IFSCL
 		public bool cyphered;
 		public bool needsReading;
 
+		public bool isCyphered
+		{
+			get => cyphered;
+			set => cyphered = value;
+		}
+
 		public static FolderFileREF Create(string _nom, DesktopFileType _fileType, SubFolderType _subFolderType, string _UUID, bool _generatedPostInit, bool _locked)
 		{
 			FolderFileREF fileREF = new FolderFileREF

@@ -26,6 +26,7 @@ namespace IFSCL.RealWorld
 		public Lecteur cdPlayer;
 		public bool firewallBlock;
 		public bool manualShutdownForbidden;
+		public DesktopFolderAndFiles desktop;
 
 		protected virtual void Awake()
 		{
