@@ -27,9 +27,14 @@ namespace IFSCL
 			throw new NotImplementedException("Camera3D_Manager.Show");
 		}
 
-		public void Hide()
+		public void Hide(bool direct = false)
 		{
 			throw new NotImplementedException("Camera3D_Manager.Hide");
+		}
+
+		public void Raz()
+		{
+			throw new NotImplementedException("Camera3D_Manager.Raz");
 		}
 
 		public void SetMouseEnable(bool onOff)

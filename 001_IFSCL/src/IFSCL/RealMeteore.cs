@@ -20,7 +20,7 @@ namespace IFSCL
 			return RealMapItemType.Meteor;
 		}
 
-		public float GetPourcentageRestant()
+		public int GetPourcentageRestant()
 		{
 			throw new System.NotImplementedException("RealMeteore.GetPourcentageRestant");
 		}

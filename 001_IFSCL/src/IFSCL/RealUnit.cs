@@ -19,6 +19,7 @@ namespace IFSCL
 		public RealGuide realGuide;
 		public RealMapItem realMapItemLink;
 		public RealObjectif objectifLastReached;
+		public RealObjectif objectif;
 
 		public RealUnit()
 		{

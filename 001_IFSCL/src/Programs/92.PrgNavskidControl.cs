@@ -107,7 +107,7 @@ namespace IFSCL.Programs
         {
             if (IsOpen() == false) { return; }
 
-            graph.UpdateSonarStatus();
+            graph.UpdateSonarStatus(false);
 
         }
 

@@ -65,7 +65,7 @@ namespace IFSCL.Programs
             {
                 graph.CU_Base.Complete();
 
-                graph.DoConfigure();
+                graph.DoConfigure(false);
             }
         }
 

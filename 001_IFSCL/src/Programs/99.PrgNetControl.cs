@@ -201,7 +201,7 @@ namespace IFSCL.Programs
                 // A missing item, or one with type none, raises an anomaly and adds no target.
                 if (webItem == null || webItem.itemType == RealMapItemType.none)
                 {
-                    _ = PrgAnomaly.ExecuteComposite(AnomalyString.netControlGot2Lists, osTarget);
+                    PrgAnomaly.ExecuteComposite(AnomalyString.netControlGot2Lists, osTarget);
                     return;
                 }
                 else

@@ -7,7 +7,7 @@ namespace IFSCL.Programs
 	{
 		public OpenCloseStatus openCloseStatus;
 
-		public void Open()
+		public void Open(bool _direct = false)
 		{
 			throw new NotImplementedException("CarthageTunnelElement.Open");
 		}

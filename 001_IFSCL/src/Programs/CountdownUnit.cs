@@ -41,6 +41,11 @@ namespace IFSCL.Programs
 			_display.unit = this;
 		}
 
+		public void RemoveDynamicDisplay(CountdownDisplay _display)
+		{
+			displays.Remove(_display);
+		}
+
 		public void SetTimer(float seconds, bool msgToEtat = true, bool direct = false)
 		{
 			throw new NotImplementedException("CountdownUnit.SetTimer");
@@ -59,6 +64,11 @@ namespace IFSCL.Programs
 		public void Complete()
 		{
 			throw new NotImplementedException("CountdownUnit.Complete");
+		}
+
+		public void Reset()
+		{
+			throw new NotImplementedException("CountdownUnit.Reset");
 		}
 
 		public void EndAll(bool a = false, bool b = false)

@@ -13,7 +13,7 @@ namespace IFSCL.Programs
 
 		public OSTarget osTarget;
 		public Animator animator;
-		public RawImage rawImg;
+		public RenderTexture rawImg;
 
 		public override void Awake()
 		{

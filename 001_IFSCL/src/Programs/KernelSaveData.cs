@@ -7,6 +7,6 @@ namespace IFSCL.Programs
 	{
 		public int ocs;
 		public int state;
-		public string time_Ends;
+		public TimeUnitDateSubSaveData time_Ends;
 	}
 }

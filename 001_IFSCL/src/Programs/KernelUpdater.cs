@@ -215,7 +215,7 @@ namespace IFSCL.Programs
                 // Creates virtualization codes only when Carthage exists and has devirt codes but
                 // no virt codes.
                 PrgVirtCodesGen.Instance.SetupMv(VarG.carthage.GetSuperc());
-                PrgVirtCodesGen.Instance.Execution(ordered : true, firstCode : false);
+                PrgVirtCodesGen.Instance.Execution(_withErrorMessage : true, _direct : false);
                 PrgVirtCodesGen.Instance.PushFront(false);
             }
 

@@ -151,7 +151,7 @@ namespace IFSCL.Programs
         /// <summary>
         /// Sends the same string as window text and printed text.
         /// </summary>
-        public static void ExecuteComposite(string _text, OSTarget _osTarget, ReadmeCat readmeCat = ReadmeCat.NONE)
+        public static void ExecuteComposite(string _text, OSTarget _osTarget = OSTarget.scOs, ReadmeCat readmeCat = ReadmeCat.NONE)
         {
             ContinuerComposite(_text, _text, _osTarget, readmeCat);
         }
@@ -161,7 +161,7 @@ namespace IFSCL.Programs
             ContinuerComposite(MSG.GetWord(_word), MSG.GetWord(_word), _osTarget, readmeCat);
         }
 
-        public static void ExecuteComposite(AnomalyString _anomaly, OSTarget _osTarget, ReadmeCat readmeCat = ReadmeCat.NONE)
+        public static void ExecuteComposite(AnomalyString _anomaly, OSTarget _osTarget = OSTarget.scOs, ReadmeCat readmeCat = ReadmeCat.NONE)
         {
             // A category passed in by the caller wins; only NONE is replaced by the default for
             // these anomalies.

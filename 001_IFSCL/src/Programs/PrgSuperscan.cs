@@ -105,7 +105,7 @@ namespace IFSCL.Programs
                 PrgSuperscan _superscan = ProgramsF.GetA_SC<PrgSuperscan>();
                 return _superscan.installed && _superscan.autoSuperscanEnabled;
             };
-            ProgramsBridge.superscanCheckInstallAndAutoSC = () => ProgramsF.CheckInstall<PrgSuperscan>() && ProgramsF.GetA_SC<PrgSuperscan>().autoSuperscanEnabled;
+            ProgramsBridge.superscanCheckInstallAndAutoSC = () => ProgramsF.CheckInstall<PrgSuperscan>(OSTarget.scOs) && ProgramsF.GetA_SC<PrgSuperscan>().autoSuperscanEnabled;
             ProgramsBridge.towerScanClickTower = (_univId) =>
             {
                 // Highlights an open window, redisplays only if the tower differs or the window is

@@ -452,7 +452,7 @@ namespace IFSCL.Programs
 			return RealWorld.Pupitre.GetByOS(OSTarget.scOs).GetProgram<T>(canBeNull);
 		}
 
-		public static T GetAByOS<T>(OSTarget _osTarget, bool canBeNull = false)
+		public static T GetAByOS<T>(OSTarget _osTarget = OSTarget.scOs, bool canBeNull = false)
 		{
 			if(RealWorld.Pupitre.GetByOS(_osTarget) == null)
 			{

@@ -85,6 +85,7 @@ namespace IFSCL.RealWorld
 		}
 
 		public BootStatus GetStatus() => throw new NotImplementedException("Pupitre.GetStatus");
+		public void SetStatus(BootStatus _status) => throw new NotImplementedException("Pupitre.SetStatus");
 		public void Boot(bool instantly = false) => throw new NotImplementedException("Pupitre.Boot");
 		public void Shutdown(bool _direct = false, bool _fromStory = false) => throw new NotImplementedException("Pupitre.Shutdown");
 		public string GetLoginText() => throw new NotImplementedException("Pupitre.GetLoginText");

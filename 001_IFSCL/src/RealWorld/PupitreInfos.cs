@@ -1,4 +1,5 @@
 using System;
+using IFSCL.Programs;
 using UnityEngine;
 
 namespace IFSCL.RealWorld
@@ -14,7 +15,7 @@ namespace IFSCL.RealWorld
 		public bool smallShadowFactor;
 		public bool variantPrefabName;
 		public bool canReceiveScRemote;
-		public GameObject startUpBar;
+		public OsStartupBar startUpBar;
 		public AudioClip startUpSound;
 	}
 }

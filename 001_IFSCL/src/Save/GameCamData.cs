@@ -17,7 +17,7 @@ namespace IFSCL.Save
 		public float lookHeight;
 		public float lookHeightOffset;
 		public float rotation;
-		public float smoothing;
+		public bool smoothing;
 		public float tilt;
 
 		public GameCamData(RtsCamera _rtsCam, Camera _rtCam) => throw new NotImplementedException("GameCamData");

@@ -140,7 +140,7 @@ namespace IFSCL.VirtualWorld
 			throw new NotImplementedException("Territoire.ObtainVirtCodes");
 		}
 
-		public void ObtainDevirtCodes()
+		public void ObtainDevirtCodes(bool _b0 = false, bool _b1 = false)
 		{
 			throw new NotImplementedException("Territoire.ObtainDevirtCodes");
 		}
