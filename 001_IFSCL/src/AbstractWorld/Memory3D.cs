@@ -1,4 +1,5 @@
 using System;
+using IFSCL.Programs;
 using UnityEngine;
 
 namespace IFSCL.AbstractWorld
@@ -18,7 +19,7 @@ namespace IFSCL.AbstractWorld
 			throw new NotImplementedException("Memory3D.SetLg");
 		}
 
-		public void UpdateCamAnim(int _anim)
+		public void UpdateCamAnim(vBrainState _anim)
 		{
 			throw new NotImplementedException("Memory3D.UpdateCamAnim");
 		}

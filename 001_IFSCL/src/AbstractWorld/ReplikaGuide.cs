@@ -43,6 +43,11 @@ namespace IFSCL.AbstractWorld
 			throw new NotImplementedException("ReplikaGuide.SetAsLeaderOrFollower");
 		}
 
+		public void SetAsLeaderOrFollower(bool _b0)
+		{
+			throw new NotImplementedException("ReplikaGuide.SetAsLeaderOrFollower");
+		}
+
 		public void TakeStairsOrElevator(ReplikaFactoryElement _destination)
 		{
 			throw new NotImplementedException("ReplikaGuide.TakeStairsOrElevator");

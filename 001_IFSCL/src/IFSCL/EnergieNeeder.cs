@@ -24,5 +24,7 @@ namespace IFSCL
 		public int GetCamp_energie(Camp _camp) => throw new NotImplementedException("EnergieNeeder.GetCamp_energie");
 		public void RendreEnergieCamp(Camp _camp) => throw new NotImplementedException("EnergieNeeder.RendreEnergieCamp");
 		public void GiveBackEnergy(bool _all = false, bool _direct = false) => throw new NotImplementedException("EnergieNeeder.GiveBackEnergy");
+		public Camp GetCampMineur_name() => throw new NotImplementedException("EnergieNeeder.GetCampMineur_name");
+		public Camp GetCampDominant_name() => throw new NotImplementedException("EnergieNeeder.GetCampDominant_name");
 	}
 }

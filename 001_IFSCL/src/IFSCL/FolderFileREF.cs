@@ -18,6 +18,15 @@ namespace IFSCL
 		public SubFolderType subFolderType;
 		public bool generatedPostInit;
 		public bool locked;
+		public bool cyphered;
+		public bool needsReading;
+		public bool outdated;
+
+		public bool isCyphered
+		{
+			get => cyphered;
+			set => cyphered = value;
+		}
 
 		public static FolderFileREF Create(string _nom, DesktopFileType _fileType, SubFolderType _subFolderType, string _UUID, bool _generatedPostInit, bool _locked)
 		{

@@ -159,7 +159,7 @@ namespace IFSCL
 			throw new NotImplementedException("LyokoGuerrier.GetLyokoCostumeType");
 		}
 
-		public string GetLyokoCostumeName()
+		public string GetLyokoCostumeName(bool _b0 = false)
 		{
 			throw new NotImplementedException("LyokoGuerrier.GetLyokoCostumeName");
 		}

@@ -418,7 +418,7 @@ namespace IFSCL
 		public static System.Action<int> superscanOnTowerDestroyedSC;
 		public static System.Action<AudioClip> superscanPlayOneShot;
 		public static System.Action<float> superscanRemplissageImmediatHP;
-		public static System.Func<string> superscanScannedTowerCampMineur;
+		public static System.Func<Camp> superscanScannedTowerCampMineur;
 		public static System.Func<bool> superscanScannedTowerIsKo;
 		public static System.Action<Texture> superscanSetRawImageTextureSC;
 		public static System.Action<OSTarget> superscanSetupAutoScanOnStartup;

@@ -83,7 +83,7 @@ namespace IFSCL.Programs
             onOpenComplete?.Invoke();
         }
 
-        public void PlayClose(bool direct, Action _onStarted, UnityAction _onComplete)
+        public void PlayClose(bool direct, Action _onStarted = null, UnityAction _onComplete = null)
         {
             _onStarted?.Invoke();
             onCloseComplete = _onComplete;

@@ -12,7 +12,7 @@ namespace IFSCL.Programs
 		public float exchangeQuantity;
 		public float fusionQuantity;
 		public float repairQuantity;
-		public float stabilizedHealthQuantity;
+		public int stabilizedHealthQuantity;
 		public bool analyzed;
 		public bool displayed;
 		public bool destabilizedHealth;

@@ -716,7 +716,7 @@ namespace IFSCL.Programs
         /// <summary>
         /// Sets the deadly devirtualization label with its colour and the tooltip that explains it.
         /// </summary>
-        public void SetDeadlyDevirtInfo(string _word, Color32 _newColor, bool _enableTooltip, string _content, ReadmeCat _readmeCat)
+        public void SetDeadlyDevirtInfo(string _word, Color32 _newColor, bool _enableTooltip = false, string _content = "", ReadmeCat _readmeCat = ReadmeCat.NONE)
         {
             deadlyTXT.text = _word;
             deadlyTXT.color = _newColor;

@@ -134,7 +134,7 @@ namespace IFSCL.Programs
             macroCodeMain.codeContentTXT.text = "";
         }
         
-        public void Configurer(SoftwareCode _software, SoftwareCodeBlock softwareCodeBlock, int forceMainLine = -1)
+        public void Configurer(SoftwareCode _software, SoftwareCodeBlock softwareCodeBlock = null, int forceMainLine = -1)
         {
             EvdevoTools.DebugLogList.LogSoftwareAndChipCode(_software != null ? "MACRO CONFIGURER " + _software.nom + " | forceMainLine = " + forceMainLine : "MACRO CONFIGURER NONE");
 

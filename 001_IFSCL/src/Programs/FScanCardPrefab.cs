@@ -217,7 +217,7 @@ namespace IFSCL.Programs
             anim.Play("carteGraphVirt_appearDevirt", -1, 0.0f);
         }
 
-        public void SetCaracs(int PV, int AP, int SHIELD, int HULL, int TORPEDOS, Dictionary<BattleEffect, int> EFFECTS, bool UNSTABLEVIRT = false)
+        public void SetCaracs(int PV, int AP, int SHIELD = 0, int HULL = 0, int TORPEDOS = 0, Dictionary<BattleEffect, int> EFFECTS = null, bool UNSTABLEVIRT = false)
         {
             carteChoixBase.SetValues(PV, AP, SHIELD, HULL, TORPEDOS, EFFECTS, 0.0f, 0, UNSTABLEVIRT, 100.0f, false);
             carteDechargement.SetValues(PV, AP, SHIELD, HULL, TORPEDOS, EFFECTS, 0.0f, 0, UNSTABLEVIRT, 100.0f, false);

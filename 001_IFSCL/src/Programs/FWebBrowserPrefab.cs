@@ -169,7 +169,7 @@ namespace IFSCL.Programs
         /// runs through the loading page first, with the URL switched to it. Otherwise the page
         /// shows at once. An unknown type or HOME lands on the home page.
         /// </summary>
-        public void CallWebPage(WebPageType _loadPageType, bool fromHome, bool direct = false)
+        public void CallWebPage(WebPageType _loadPageType, bool fromHome = true, bool direct = false)
         {
             HidePasswordPrompt(true);
 

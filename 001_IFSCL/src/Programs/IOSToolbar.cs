@@ -8,5 +8,6 @@ namespace IFSCL.Programs
 	public interface IOSToolbar
 	{
 		GameObject diaryHint { get; }
+		void SetupHintToUseDiary(bool _onOff);
 	}
 }

@@ -79,7 +79,7 @@ namespace IFSCL.Programs
         /// Unlike ContinuerComposite, this skips the restart check and the laptop redirect, so a
         /// SuperComputer target stays there even with the laptop plugged.
         /// </summary>
-        public static void ExecuteSentence(string sentenceToTranslate, bool withIndispo, OSTarget _osTarget, ReadmeCat readmeCat = ReadmeCat.NONE)
+        public static void ExecuteSentence(string sentenceToTranslate, bool withIndispo, OSTarget _osTarget = OSTarget.scOs, ReadmeCat readmeCat = ReadmeCat.NONE)
         {
             Debug.Log("callAnomaly " + sentenceToTranslate);
 

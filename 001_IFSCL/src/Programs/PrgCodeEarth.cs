@@ -85,8 +85,8 @@ namespace IFSCL.Programs
                 return;
             // Restored before target and launch so the graph sees the right first-load state.
             firstLoadCompleted = data.codeEarthFirstLoadComplete;
-            if (data.codeEarthTarget != CharacterBase.None)
-                SetTarget(LyokoGuerrier.GetByCharacter(data.codeEarthTarget), true);
+            if ((CharacterBase)data.codeEarthTarget != CharacterBase.None)
+                SetTarget(LyokoGuerrier.GetByCharacter((CharacterBase)data.codeEarthTarget), true);
             if (data.codeEarthLaunched)
                 graph.Launch(true);
         }

@@ -61,8 +61,8 @@ namespace IFSCL.Programs
                 return;
             // Called without a null check on timeCodeLiberator.
             time_TillReuse.LoadFrom_Savegame(data.timeCodeLiberator);
-            if (data.codeLiberatorTarget != CharacterBase.None)
-                SetTarget(LyokoGuerrier.GetByCharacter(data.codeLiberatorTarget), true);
+            if ((CharacterBase)data.codeLiberatorTarget != CharacterBase.None)
+                SetTarget(LyokoGuerrier.GetByCharacter((CharacterBase)data.codeLiberatorTarget), true);
             if (data.codeLiberatorRunning)
                 graph.Launch(true);
         }

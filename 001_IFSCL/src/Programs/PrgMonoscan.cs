@@ -126,7 +126,7 @@ namespace IFSCL.Programs
 
         public bool CanTimeSkip()
         {
-            return graph.scanningStatus == ScanningStatus.idle || !IsOpen();
+            return graph.scanningStatus == ScanningStatus.isNotScanning || !IsOpen();
         }
 
         public void OnTowerEvent(Tour t)

@@ -38,7 +38,7 @@ namespace IFSCL.Programs {
         /// Returns the first window of the type and ignores _osTarget. It logs an error and returns
         /// null when no window matches.
         /// </summary>
-        public static PrgScannerIndiv GetSpecific(ScannerIndivType _type, OSTarget _osTarget) {
+        public static PrgScannerIndiv GetSpecific(ScannerIndivType _type, OSTarget _osTarget = OSTarget.scOs) {
             using (var enumerator = liste.Where(action => action.scannerIndivType == _type).GetEnumerator()) {
                 while (enumerator.MoveNext()) {
                     return enumerator.Current;

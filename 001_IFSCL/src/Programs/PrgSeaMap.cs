@@ -231,11 +231,11 @@ namespace IFSCL.Programs {
 
 								syncWindow = MiniWindow.CreateInWindow (graph.transform, 
 									audioSourceFenetre,
-									color:  new Color32 (55, 30, 65, 255),
-									textColor: new Color32 (83, 47, 90, 255),
-									lineRendererColor: new Color32 (235, 110, 155, 255),
-									animCompletingDelegate: () => { graph.Sync_SupersonarInfoComplete (); },
-									syncReadyTooltip:  GetA_SC<PrgSupersonar> (false).graph.syncReadyTooltip);
+									_gradientHaut:  new Color32 (55, 30, 65, 255),
+									_gradientBas: new Color32 (83, 47, 90, 255),
+									_fillColorModifier: new Color32 (235, 110, 155, 255),
+									_delegateOnComplete: () => { graph.Sync_SupersonarInfoComplete (); },
+									_syncTooltip:  GetA_SC<PrgSupersonar> (false).graph.syncReadyTooltip);
 							}
 						} else {
 							CompAnomalyText (GetAnomaly("noLocationFoundFromX").Replace ("[X]", GetWindowTitleName(ProgramConfigName.prgSupersonar)).Replace("[SUBJECT]",GetWord("signal")),this);
@@ -255,11 +255,11 @@ namespace IFSCL.Programs {
 
 								syncWindow = MiniWindow.CreateInWindow (graph.transform, 
 									audioSourceFenetre,
-									color:  new Color32 (55, 30, 65, 255),
-									textColor: new Color32 (83, 47, 90, 255),
-									lineRendererColor: new Color32 (235, 110, 155, 255),
-									animCompletingDelegate: () => { graph.Sync_HyperscanInfoComplete (); },
-									syncReadyTooltip:  GetA_SC<PrgHyperscan> (false).graph.syncReadyTooltip);
+									_gradientHaut:  new Color32 (55, 30, 65, 255),
+									_gradientBas: new Color32 (83, 47, 90, 255),
+									_fillColorModifier: new Color32 (235, 110, 155, 255),
+									_delegateOnComplete: () => { graph.Sync_HyperscanInfoComplete (); },
+									_syncTooltip:  GetA_SC<PrgHyperscan> (false).graph.syncReadyTooltip);
 							}
 						} else { //pas de résultat !
 							CompAnomalyText (GetAnomaly (AnomalyString.noResultFoundFromX).Replace ("[X]", GetWindowTitleName(ProgramConfigName.prgHyperscan)).Replace("[SUBJECT]",GetWord("supercomputer")),this);

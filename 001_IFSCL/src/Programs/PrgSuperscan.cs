@@ -561,7 +561,7 @@ namespace IFSCL.Programs
                 if (IDUniv_tour_aff != -1) // Si l'utilisateur a choisi une tour
                 {
                     Tour _tour = GetScannedTower(false);
-                    graph.OnNewInfoString(Helpers.TowerScanInfo.GetInfo(_tour));
+                    graph.OnNewInfoString(Helpers.TowerScanInfo.GetInfo(_tour, false));
                     graph.UpdateTauxHpTXT(fastUpdateHPtext, animEnded, IDUniv_tour_aff);
                     TourSuperscan3D.instance.UpdateRegen(_tour.isRegenerating, GetCampDominant());
                     graph.DisplayComputingPowerBoost(true, _tour.HasComputingBoost());

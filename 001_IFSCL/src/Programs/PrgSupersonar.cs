@@ -197,7 +197,7 @@ namespace IFSCL.Programs
 			if (!IsOpen())
 				return;
 			
-			graph.SetNoSquare();
+			graph.SetNoSquare(false);
 			graph.LoopSquare(false);
 			research.Interrupt();
 		}

@@ -356,7 +356,7 @@ namespace IFSCL.Programs
                             {
                                 if (portLoc.lg == appelLG)
                                 {
-                                    PortraitPhoneLoc.SimulateClick(portLoc.lg);
+                                    PortraitPhoneLoc.SimulateClick(portLoc.lg, false);
                                     break;
                                 }
                             }
@@ -589,7 +589,7 @@ namespace IFSCL.Programs
 					{
 						voiceLoad = false;
 						graph.annexeMvoix.gameObject.SetActive(true);
-						graph.annexeMvoix.PlayOpen(false);
+						graph.annexeMvoix.PlayOpen(false, null, null);
 						mvoiceProc.Start(true, osTarget);
 						DeleteImitation();
 					}

@@ -78,7 +78,7 @@ namespace IFSCL.Programs
 		}
 		public override void OnOpenCall()
 		{
-			OnKillKeyboardFocus(ProgramsF.KillKeyboardFocusOrigin.basic);
+			OnKillKeyboardFocus(KillKeyboardFocusOrigin.basic);
 		}
 
 		public override void OnOpenStarted(bool direct)

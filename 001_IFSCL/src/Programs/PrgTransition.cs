@@ -424,7 +424,7 @@ namespace IFSCL.Programs
             else PrintNotOpened();
         }
 
-        public void ScanExecut(LyokoGuerrier _LG, bool canAutoOpen = false, bool isHealthScan = false)
+        public void ScanExecut(LyokoGuerrier _LG, bool canAutoOpen = false, bool hscan = false)
         {
             if (IsOpen() || canAutoOpen)
             {
@@ -468,7 +468,7 @@ namespace IFSCL.Programs
                 TransLg3D.Instance.lg3dSwap.SetCharacterModel(_LG.character, _LG.GetLyokoCostumeType());
                 TransLg3D.Instance.animator.Play("TransLG_scan");
                 TransLg3D.Instance.StartRotationNoRewind();
-                _LG.DoScanner(isHealthScan);
+                _LG.DoScanner(hscan);
                 
                 TransLg3D.Instance.UpdateMaterials(_LG);
 
@@ -1110,7 +1110,7 @@ namespace IFSCL.Programs
             PrgScanCard.GetSpecific(CarteScannType.Classique).TransitionWindowUpdate(graph.ShouldCardBeReduced());
             graph.virtFond.UpdateCamCases_LG();
 
-            PrgScanCard.GetSpecific(CarteScannType.Classique).ChargeVirt();
+            PrgScanCard.GetSpecific(CarteScannType.Classique).ChargeVirt(PrgScanCard.GetSpecific(CarteScannType.Classique).LGselect);
             PrgScanCard.GetSpecific(CarteScannType.Classique).AffNotFilledBlue();
         }
 
@@ -1171,7 +1171,7 @@ namespace IFSCL.Programs
             OnSetCRD();
         }
 
-        public bool SetVirtCRD_secteurXYZ(string _sectorName, float crdX, float crdY, float crdZ, bool excludeReplikas)
+        public bool SetVirtCRD_secteurXYZ(string _sectorName, float crdX, float crdY, float crdZ, bool excludeReplikas = false)
         {
             ClearPreviousCRD();
 
@@ -1444,7 +1444,7 @@ namespace IFSCL.Programs
                 lastLwDisplayed = _lgTranslated != null ? _lgTranslated.character : CharacterBase.NonDefini;
 
                 graph.UpdateMemoryButtonDisplay(lastLwDisplayed);
-                graph.UpdateMemoryDisplay(hasLwChanged);
+                graph.UpdateMemoryDisplay(hasLwChanged, false);
             }
             else PrintText(MSG.GetWord("selection") + " " + MSG.GetWord("indispo"), MSGcolor.Erreur);
         }

@@ -271,7 +271,7 @@ namespace IFSCL.Programs
                     if (_action.IsOpen(true))
                     {
                         _action.CancelRevirt();
-                        _action.SetUpperTabType(_action.graph.upperTabManager.GetTabByType(UpperTabType.TERRITOIRES), playSounds: false);
+                        _action.SetUpperTabType(_action.graph.upperTabManager.GetTabByType(UpperTabType.TERRITOIRES), boutonouauto: false);
                     }
                     else
                     {
@@ -450,7 +450,7 @@ namespace IFSCL.Programs
                         if (cmdValues.Length == 4 && cutValeur2_isINT && cutValeurX2 >= 1 && cutValeurX2 <= 10)
                         {
                             UnityEngine.Debug.Log("is a tower");
-                            _action.SetVirtCRD_secteurTour(cutValeur1, cutValeur2);
+                            _action.SetVirtCRD_secteurTour(cutValeur1, cutValeur2, false);
                             return true;
                         }
                         else if (cmdValues.Length == 5 && cutValeur2_isINT && cutValeur3_isINT)
@@ -517,7 +517,7 @@ namespace IFSCL.Programs
                     case 1:
                         if (_action.IsOpen())
                         {
-                            _action.SetUpperTabType(_action.graph.upperTabManager.GetTabByType(UpperTabType.NAVIGATION), playSounds: false);
+                            _action.SetUpperTabType(_action.graph.upperTabManager.GetTabByType(UpperTabType.NAVIGATION), boutonouauto: false);
                         }
                         else
                         {
@@ -618,7 +618,7 @@ namespace IFSCL.Programs
                         {
                             // tabs[0] is used directly as the scan tab, so that tab must stay
                             // first in the list.
-                            _action.SetUpperTabType(_action.graph.upperTabManager.tabs[0], playSounds: false);
+                            _action.SetUpperTabType(_action.graph.upperTabManager.tabs[0], boutonouauto: false);
                         }
                         else
                         {
@@ -711,7 +711,7 @@ namespace IFSCL.Programs
                     case 1:
                         if (_action.IsOpen())
                         {
-                            _action.SetUpperTabType(_action.graph.upperTabManager.GetTabByType(UpperTabType.DEVIRTUALISATION), playSounds: false);
+                            _action.SetUpperTabType(_action.graph.upperTabManager.GetTabByType(UpperTabType.DEVIRTUALISATION), boutonouauto: false);
                         }
                         else
                         {
@@ -725,7 +725,7 @@ namespace IFSCL.Programs
                         {
                             if (cutValeur0 == "exe")
                             {
-                                _action.SetUpperTabType(_action.graph.upperTabManager.GetTabByType(UpperTabType.DEVIRTUALISATION), playSounds: false);
+                                _action.SetUpperTabType(_action.graph.upperTabManager.GetTabByType(UpperTabType.DEVIRTUALISATION), boutonouauto: false);
                                 _action.Terminer_devirt(false);
                             }
                             else
@@ -858,7 +858,7 @@ namespace IFSCL.Programs
                                 // "no member selected".
                                 if (VarG.revirtliste.Count > 0)
                                 {
-                                    _action.SetUpperTabType(_action.graph.upperTabManager.GetTabByType(UpperTabType.FRONTREVIRT), playSounds: false);
+                                    _action.SetUpperTabType(_action.graph.upperTabManager.GetTabByType(UpperTabType.FRONTREVIRT), boutonouauto: false);
                                     _action.ReVirtualiser();
                                 }
                                 else
@@ -874,7 +874,7 @@ namespace IFSCL.Programs
                             default:
                                 // The tab switches before validating the name, so even an invalid
                                 // name leaves the front tab shown.
-                                _action.SetUpperTabType(_action.graph.upperTabManager.GetTabByType(UpperTabType.FRONTREVIRT), playSounds: false);
+                                _action.SetUpperTabType(_action.graph.upperTabManager.GetTabByType(UpperTabType.FRONTREVIRT), boutonouauto: false);
 
                                 LyokoGuerrier lg = LyokoGuerrier.GetByName(cutValeur0);
                                 if (IsLgValueOk(cutValeur0) && lg.IsInTeam())

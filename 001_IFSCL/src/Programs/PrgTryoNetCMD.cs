@@ -125,7 +125,7 @@ namespace IFSCL.Programs
                             // command is consumed either way.
                             if (Pupitre.GetCurrentlyUsed().fdPlayer.interactiveElement.openCloseStatus == OpenCloseStatus.Opened)
                             {
-                                prg.Configurer(ProgramsF.GetAByOS<PrgFdPlayer>(prg.osTarget).GetSelectedType());
+                                prg.Configurer(ProgramsF.GetAByOS<PrgFdPlayer>(prg.osTarget).GetSelectedType(), false);
                             }
                             return true;
                         }

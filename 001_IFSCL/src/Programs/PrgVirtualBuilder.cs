@@ -837,7 +837,7 @@ namespace IFSCL.Programs
 							{
 								if (i < VirtualBuild.buildsCalled.Count)
 								{
-									print("infiniteWaitBarSeparated " + i);
+									MonoBehaviour.print("infiniteWaitBarSeparated " + i);
 									graph.infiniteWaitBarSeparated[i].StartTimerAnm();
 								}
 							}

@@ -1146,14 +1146,14 @@ namespace IFSCL.Programs
 		/// Cancels any pending delayed close first, so that a later delayed close cannot fire on a
 		/// window that has since reopened.
 		/// </summary>
-		public void CloseWin(bool _direct = false)
+		public void CloseWin(bool animationBypass = false)
 		{
 			if(closeWinDelayCC != null)
 			{
 				GetGraph().StopCoroutine(closeWinDelayCC);
 			}
 
-			fenetre.CloseWin(_direct);
+			fenetre.CloseWin(animationBypass);
 		}
 
 		public void DoHighlightBorder()
@@ -1741,7 +1741,7 @@ namespace IFSCL.Programs
 			return osTarget;
 		}
 
-		public void CompAnomaly(string _alreadyTranslated, string _alreadyTranslated2,
+		public void CompAnomaly(string _alreadyTranslated, string _alreadyTranslated2 = "",
 			ReadmeCat readmeCat = ReadmeCat.none)
 		{
 			PrgAnomaly.ExecuteComposite(_alreadyTranslated, _alreadyTranslated2, GetOsTargetDynamic(), readmeCat);

@@ -18,8 +18,8 @@ namespace IFSCL.Programs {
             // resets are called without a check.
             ProgramsBridge.kernelUpdaterRazFromRestart = () => { if (KernelUpdater.instance != null) KernelUpdater.instance.RAZ_FromRestart(); };
             ProgramsBridge.pausableVideoRazFromRestart = () => { PausableVideoPlayer.RAZ_FromRestart(); };
-            // On restart, auto scan is enabled on the monitor without returning to the locator.
-            ProgramsBridge.superscanSetupAutoScanSC = () => { PrgSuperscan.SetupAutoScan(autoScan: true, returnToLoc: false, which_re_el: OSTarget.re_monitor); };
+            // On restart, auto scan is enabled on the monitor without a message.
+            ProgramsBridge.superscanSetupAutoScanSC = () => { PrgSuperscan.SetupAutoScan(_activer: true, _withMessage: false, _osTarget: OSTarget.re_monitor); };
             ProgramsBridge.comCardRazAllFromRestart = () => { PrgComCard.RazAll_FromRestart(); };
             ProgramsBridge.comCardRazLock = () => { PrgComCard.RazLock(); };
             ProgramsBridge.scannerIndivRazAllFromRestart = () => { PrgScannerIndiv.RazAll_FromRestart(); };

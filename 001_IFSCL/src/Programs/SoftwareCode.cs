@@ -73,6 +73,11 @@ namespace IFSCL.Programs
 			throw new NotImplementedException("SoftwareCode.OnStructureCompleted");
 		}
 
+		public void OnUploadedToAelita()
+		{
+			throw new NotImplementedException("SoftwareCode.OnUploadedToAelita");
+		}
+
 		public void UpdateCodeContentMarks()
 		{
 			throw new NotImplementedException("SoftwareCode.UpdateCodeContentMarks");

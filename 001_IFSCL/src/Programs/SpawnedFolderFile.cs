@@ -191,7 +191,7 @@ namespace IFSCL.Programs
                             fTarget?.PlayOneShot(Singleton<BanqueSonore>
                                 .Instance
                                 .data.sonJournalFH_openFile);
-                            prgTViewer.SetTextDiaryFile(TextDiaryFile.GetFile(onClickTarget));
+                            prgTViewer.SetTextDiaryFile(TextDiaryFile.GetFile(onClickTarget), false);
                             prgTViewer.Execution(false);
                             if (storyLockConsolDeverrouille)
                             {

@@ -10,20 +10,19 @@ namespace IFSCL.Programs
 	/// A supercomputer and the virtual world it runs. Every one registers itself in listeSc on
 	/// Awake.
 	/// </summary>
-	public class Supercalculateur : MonoBehaviour
+	public class Supercalculateur : VirtualBuild
 	{
 		public static List<Supercalculateur> listeSc = new List<Supercalculateur>();
 
 		public int listID;
 		public int worldIdentifier;
-		public string nom;
 		public string cryptocode;
 		public int accesClefNumerique;
 		public Continent continent;
 		public Vector3 coordinatesSmap;
 		public Vector3 coordinatesVmap;
 		public SMapWorld cached_SmapObject;
-		public Territoire core;
+		public VirtualCore core;
 		public List<Territoire> listeTerritoires = new List<Territoire>();
 		public bool shellAutoConnect;
 		public MazeManager mazeManager;
@@ -64,16 +63,6 @@ namespace IFSCL.Programs
 			throw new NotImplementedException("Supercalculateur.PickUndiscoveredSc");
 		}
 
-		public string GetNom()
-		{
-			return nom;
-		}
-
-		public VirtualBuildStatus GetStatus()
-		{
-			throw new NotImplementedException("Supercalculateur.GetStatus");
-		}
-
 		public bool IsDiscovered()
 		{
 			throw new NotImplementedException("Supercalculateur.IsDiscovered");
@@ -89,6 +78,11 @@ namespace IFSCL.Programs
 			throw new NotImplementedException("Supercalculateur.IsReplika");
 		}
 
+		public bool IsLyoko()
+		{
+			return this == VarG.scLyoko;
+		}
+
 		public bool IsShellConnected()
 		{
 			throw new NotImplementedException("Supercalculateur.IsShellConnected");
@@ -102,11 +96,6 @@ namespace IFSCL.Programs
 		public Territoire GetCoreSector()
 		{
 			throw new NotImplementedException("Supercalculateur.GetCoreSector");
-		}
-
-		public string GetTranslatedName()
-		{
-			throw new NotImplementedException("Supercalculateur.GetTranslatedName");
 		}
 
 		public string GetTranslatedContinent()
@@ -129,7 +118,7 @@ namespace IFSCL.Programs
 			throw new NotImplementedException("Supercalculateur.GetExistingSurfaceSector");
 		}
 
-		public bool IsThereSectorChangingStatus(bool includeCore)
+		public bool IsThereSectorChangingStatus(bool includeCore = true)
 		{
 			throw new NotImplementedException("Supercalculateur.IsThereSectorChangingStatus");
 		}

@@ -50,7 +50,7 @@ namespace IFSCL.Programs
                     // "legend"/"legende" or a voice by name. More arguments print an error.
                     if (s.Length == 1)
                     {
-                        ProgramsF.GetAByOS<PrgTelephone>(Pupitre.GetCurrentlyUsedOS()).CallMvoix(true, _fromCMD: false);
+                        ProgramsF.GetAByOS<PrgTelephone>(Pupitre.GetCurrentlyUsedOS()).CallMvoix(true, onOFF: false);
                         return true;
                     }
                     if (s.Length != 2)

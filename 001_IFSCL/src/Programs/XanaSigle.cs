@@ -10,7 +10,7 @@ namespace IFSCL.Programs
 			throw new NotImplementedException("XanaSigle.Display");
 		}
 
-		public void Hide(bool _direct)
+		public void Hide(bool _direct = false)
 		{
 			throw new NotImplementedException("XanaSigle.Hide");
 		}

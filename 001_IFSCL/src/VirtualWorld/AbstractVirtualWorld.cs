@@ -27,7 +27,7 @@ namespace IFSCL.VirtualWorld
 			throw new NotImplementedException("AbstractVirtualWorld.SetInteractionRingPreview");
 		}
 
-		public void SetComCardDestinationPreview(bool _onOff, LyokoGuide _guide, LyokoElement _destination)
+		public void SetComCardDestinationPreview(bool show, LyokoGuide _guide = null, LyokoElement _destination = null)
 		{
 			throw new NotImplementedException("AbstractVirtualWorld.SetComCardDestinationPreview");
 		}

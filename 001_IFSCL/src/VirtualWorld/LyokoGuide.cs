@@ -132,6 +132,11 @@ namespace IFSCL.VirtualWorld
 			throw new NotImplementedException("LyokoGuide.SetObjectif");
 		}
 
+		public void SetObjectif(LyokoElement _objectif, bool _b0)
+		{
+			throw new NotImplementedException("LyokoGuide.SetObjectif");
+		}
+
 		public void DeleteObjectif()
 		{
 			throw new NotImplementedException("LyokoGuide.DeleteObjectif");
@@ -148,6 +153,11 @@ namespace IFSCL.VirtualWorld
 		}
 
 		public void StopMove()
+		{
+			throw new NotImplementedException("LyokoGuide.StopMove");
+		}
+
+		public void StopMove(bool _b0, bool _b1)
 		{
 			throw new NotImplementedException("LyokoGuide.StopMove");
 		}

@@ -6,5 +6,6 @@ namespace IFSCL.Programs.VPack
 	public class DataSlice
 	{
 		public int colorInPalette;
+		public CodeBlockType codeblockType;
 	}
 }

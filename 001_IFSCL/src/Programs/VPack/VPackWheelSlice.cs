@@ -42,7 +42,7 @@ namespace IFSCL.Programs.VPack
         {
             // Padding is tweened from 80 down to 0 and each step redraws the mesh; the delay
             // staggers slices by index, 0.1 s apart, so slice 3 starts after 0.3 s.
-            DOTween.To(x => (uiCircle.Padding = (int)x), 80, 0, paddingSpeed).SetEase(easeType).SetDelay(index / 10f).OnUpdate(delegate () { this.uiCircle.SetVerticesDirty(); });
+            DOTween.To(x => uiCircle.Padding = (int)x, 80, 0, paddingSpeed).SetEase(easeType).SetDelay(index / 10f).OnUpdate(delegate () { this.uiCircle.SetVerticesDirty(); });
         }
 
         public void OnSelect()

@@ -25,9 +25,19 @@ namespace IFSCL.RealWorld.Inventory
 			throw new NotImplementedException("InventoryItemInstance.GetTranslatedName");
 		}
 
-		public SoftwareCode GetSoftwareCode()
+		public SoftwareCode GetSoftwareCode(bool _canBeNull = false)
 		{
 			throw new NotImplementedException("InventoryItemInstance.GetSoftwareCode");
+		}
+
+		public bool CanBeStructured()
+		{
+			throw new NotImplementedException("InventoryItemInstance.CanBeStructured");
+		}
+
+		public bool CanBeUploaded()
+		{
+			throw new NotImplementedException("InventoryItemInstance.CanBeUploaded");
 		}
 	}
 }

@@ -29,7 +29,7 @@ namespace IFSCL.RealWorld.Inventory
 			throw new NotImplementedException("Lecteur.SetItem");
 		}
 
-		public void CallOpen(bool direct)
+		public void CallOpen(bool direct = false)
 		{
 			throw new NotImplementedException("Lecteur.CallOpen");
 		}
