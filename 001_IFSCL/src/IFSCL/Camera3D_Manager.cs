@@ -32,6 +32,11 @@ namespace IFSCL
 			throw new NotImplementedException("Camera3D_Manager.Hide");
 		}
 
+		public void Raz()
+		{
+			throw new NotImplementedException("Camera3D_Manager.Raz");
+		}
+
 		public void SetMouseEnable(bool onOff)
 		{
 			throw new NotImplementedException("Camera3D_Manager.SetMouseEnable");

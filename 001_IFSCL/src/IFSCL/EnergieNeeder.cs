@@ -26,5 +26,7 @@ namespace IFSCL
 		public void GiveBackEnergy(bool _all = false, bool _direct = false) => throw new NotImplementedException("EnergieNeeder.GiveBackEnergy");
 		public Camp GetCampDominant() => throw new NotImplementedException("EnergieNeeder.GetCampDominant");
 		public Camp GetCampMineur() => throw new NotImplementedException("EnergieNeeder.GetCampMineur");
+		public Camp GetCampMineur_name() => throw new NotImplementedException("EnergieNeeder.GetCampMineur_name");
+		public Camp GetCampDominant_name() => throw new NotImplementedException("EnergieNeeder.GetCampDominant_name");
 	}
 }

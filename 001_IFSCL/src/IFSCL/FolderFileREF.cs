@@ -20,6 +20,7 @@ namespace IFSCL
 		public bool locked;
 		public bool cyphered;
 		public bool needsReading;
+		public bool outdated;
 
 		public bool isCyphered
 		{

@@ -20,6 +20,7 @@ namespace IFSCL
 		public RealMapItem realMapItemLink;
 		public RealObjectif objectif;
 		public RealObjectif objectifLastReached;
+		public RealObjectif objectif;
 
 		public RealUnit()
 		{

@@ -9,5 +9,6 @@ namespace IFSCL.Programs
 	{
 		GameObject diaryHint { get; }
 		void UpdateInteractables();
+		void SetupHintToUseDiary(bool _onOff);
 	}
 }

@@ -105,7 +105,7 @@ namespace IFSCL.Programs
                 PrgSuperscan _superscan = ProgramsF.GetA_SC<PrgSuperscan>();
                 return _superscan.installed && _superscan.autoSuperscanEnabled;
             };
-            ProgramsBridge.superscanCheckInstallAndAutoSC = () => ProgramsF.CheckInstall<PrgSuperscan>() && ProgramsF.GetA_SC<PrgSuperscan>().autoSuperscanEnabled;
+            ProgramsBridge.superscanCheckInstallAndAutoSC = () => ProgramsF.CheckInstall<PrgSuperscan>(OSTarget.scOs) && ProgramsF.GetA_SC<PrgSuperscan>().autoSuperscanEnabled;
             ProgramsBridge.towerScanClickTower = (_univId) =>
             {
                 // Highlights an open window, redisplays only if the tower differs or the window is
@@ -561,7 +561,7 @@ namespace IFSCL.Programs
                 if (IDUniv_tour_aff != -1) // Si l'utilisateur a choisi une tour
                 {
                     Tour _tour = GetScannedTower(false);
-                    graph.OnNewInfoString(Helpers.TowerScanInfo.GetInfo(_tour));
+                    graph.OnNewInfoString(Helpers.TowerScanInfo.GetInfo(_tour, false));
                     graph.UpdateTauxHpTXT(fastUpdateHPtext, animEnded, IDUniv_tour_aff);
                     TourSuperscan3D.instance.UpdateRegen(_tour.isRegenerating, GetCampDominant());
                     graph.DisplayComputingPowerBoost(true, _tour.HasComputingBoost());

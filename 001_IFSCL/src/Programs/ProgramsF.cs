@@ -1146,14 +1146,14 @@ namespace IFSCL.Programs
 		/// Cancels any pending delayed close first, so that a later delayed close cannot fire on a
 		/// window that has since reopened.
 		/// </summary>
-		public void CloseWin(bool _direct = false)
+		public void CloseWin(bool animationBypass = false)
 		{
 			if(closeWinDelayCC != null)
 			{
 				GetGraph().StopCoroutine(closeWinDelayCC);
 			}
 
-			fenetre.CloseWin(_direct);
+			fenetre.CloseWin(animationBypass);
 		}
 
 		public void DoHighlightBorder()

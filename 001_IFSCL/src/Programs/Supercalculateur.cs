@@ -22,7 +22,7 @@ namespace IFSCL.Programs
 		public Vector3 coordinatesSmap;
 		public Vector3 coordinatesVmap;
 		public SMapWorld cached_SmapObject;
-		public Territoire core;
+		public VirtualCore core;
 		public List<Territoire> listeTerritoires = new List<Territoire>();
 		public bool shellAutoConnect;
 		public MazeManager mazeManager;
@@ -84,6 +84,11 @@ namespace IFSCL.Programs
 			throw new NotImplementedException("Supercalculateur.IsReplika");
 		}
 
+		public bool IsLyoko()
+		{
+			return this == VarG.scLyoko;
+		}
+
 		public bool IsShellConnected()
 		{
 			throw new NotImplementedException("Supercalculateur.IsShellConnected");
@@ -119,7 +124,7 @@ namespace IFSCL.Programs
 			throw new NotImplementedException("Supercalculateur.GetExistingSurfaceSector");
 		}
 
-		public bool IsThereSectorChangingStatus(bool includeCore)
+		public bool IsThereSectorChangingStatus(bool includeCore = true)
 		{
 			throw new NotImplementedException("Supercalculateur.IsThereSectorChangingStatus");
 		}
