@@ -20,7 +20,6 @@ namespace IFSCL
 		public RealMapItem realMapItemLink;
 		public RealObjectif objectif;
 		public RealObjectif objectifLastReached;
-		public RealObjectif objectif;
 
 		public RealUnit()
 		{

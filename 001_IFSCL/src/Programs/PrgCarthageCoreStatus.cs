@@ -9,7 +9,7 @@ namespace IFSCL.Programs
 			throw new NotImplementedException("PrgCarthageCoreStatus.Raz_FromFenleren");
 		}
 
-		public void UpdateTimers()
+		public override void UpdateTimers()
 		{
 			throw new NotImplementedException("PrgCarthageCoreStatus.UpdateTimers");
 		}

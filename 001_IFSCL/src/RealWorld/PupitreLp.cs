@@ -9,8 +9,9 @@ namespace IFSCL.RealWorld
 
 		public bool branchedToSc;
 
-		void Awake()
+		protected override void Awake()
 		{
+			base.Awake();
 			instance = this;
 		}
 	}

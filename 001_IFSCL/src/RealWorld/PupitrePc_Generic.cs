@@ -7,8 +7,9 @@ namespace IFSCL.RealWorld
 	{
 		public static PupitrePc_Generic instancePC_J;
 
-		void Awake()
+		protected override void Awake()
 		{
+			base.Awake();
 			instancePC_J = this;
 		}
 	}

@@ -19,8 +19,9 @@ namespace IFSCL.RealWorld
 		public KernelUpdater kernelUpdater;
 		public GameObject transferBar;
 
-		void Awake()
+		protected override void Awake()
 		{
+			base.Awake();
 			instance = this;
 		}
 

@@ -42,8 +42,6 @@ namespace RTSCam
             _followTarget = null;
             if (was != null) OnEndFollow?.Invoke(was);
         }
-        /// <summary>The game's form with a flag; the stand-in ends the follow as <see cref="EndFollow()"/> whatever the flag.</summary>
-        public void EndFollow(bool _flag) => EndFollow();
         /// <summary>Brings the look-at point and the distance back inside the bounds.</summary>
         public void UpdateBounds()
         {
