@@ -11,7 +11,14 @@ namespace Player
         public static int Main(string[] args)
         {
             if (args.Length > 0 && args[0] == "sample") return RunSample();
-            Console.WriteLine("Part 001 is not in the build yet: only the Sample scene starts (`-- sample`).");
+            Desk desk = Desk.Boot();
+            Console.WriteLine(desk.BootText);
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                string changed = desk.Type(line);
+                if (changed != "") Console.WriteLine(changed);
+            }
             return 0;
         }
 

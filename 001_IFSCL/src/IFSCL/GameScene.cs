@@ -1,9 +1,14 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using IFSCL.Programs;
 using UnityEngine;
 
 namespace IFSCL
 {
 	/// <summary>
-	/// The game scene's root manager.
+	/// The game scene's root manager: its start creates every program window, then the frame
+	/// loop ticks the programs' timers and hands the keys to the focused window.
 	/// </summary>
 	public class GameScene : MonoBehaviour
 	{
@@ -15,9 +20,61 @@ namespace IFSCL
 
 		public GameObject vmapDbgTarget;
 
+		IProgramTimers[] loopCacheSC;
+		IProgramTimers[] loopCacheFastSC;
+
 		void Awake()
 		{
 			Instance = this;
+			initEnd = false;
+		}
+
+		IEnumerator Start()
+		{
+			ProgramsBridge.programsCreateAll();
+			while (!ProgramsBridge.allCreated)
+			{
+				yield return null;
+			}
+
+			ProgramsBridge.programsCallPostInit();
+			loopCacheSC = ProgramsBridge.gameSceneLoopCacheSC();
+			// Only the programs with their own fast timers are ticked fast.
+			loopCacheFastSC = loopCacheSC.Where(p => p.GetType().GetMethod(nameof(IProgramTimers.UpdateTimersFast)).DeclaringType != typeof(ProgramsF)).ToArray();
+			initEnd = true;
+		}
+
+		void Update()
+		{
+			if (!initEnd)
+			{
+				return;
+			}
+
+			foreach (IProgramTimers program in loopCacheSC)
+			{
+				program.UpdateTimers();
+			}
+
+			foreach (IProgramTimers program in loopCacheFastSC)
+			{
+				program.UpdateTimersFast();
+			}
+
+			ProgramsBridge.terminalUpdateTimersAllOs();
+			ProgramsBridge.programsRebootReOpenUpdate();
+
+			ProgramsF focused = FenetreFocusManager.GetCurrent();
+			if (focused != null)
+			{
+				focused.KeepKeyboardFocus();
+				focused.DoKeyboardShortcuts();
+			}
+		}
+
+		void OnDestroy()
+		{
+			initEnd = false;
 		}
 	}
 }

@@ -192,7 +192,7 @@ namespace IFSCL.Programs
         public async Task Init(ProgramsF actionF_link, float crdX = 0, float crdY = 0, ProgramConfigName _nomFenetre = ProgramConfigName.AnomalyIdentified, bool LYOKOCONNECTneed = false, KFocusType _keyboardFocusType = KFocusType.none, UnityAction onComplete = null)
         {
             // VERSION ADRESSABLES
-            string REFfcp = actionF_link.ToString().Replace("IFSCL.Programs.Actions", "").Replace("IFSCL.Programs.Prg", "");
+            string REFfcp = actionF_link.GetType().ToString().Replace("IFSCL.Programs.Actions", "").Replace("IFSCL.Programs.Prg", "");
 
             // Virtual com on the terminal uses a large variant; programs with a PC variant use it
             // only when the target console asks for one.

@@ -14,6 +14,7 @@ namespace IFSCL.Programs
 
 		public ProgramConfigName configName;
 		public string nom;
+		public Type programClass;
 		public Vector2 basePos;
 		public int instancesCount;
 		public bool needLyokoConnexion;
@@ -22,7 +23,152 @@ namespace IFSCL.Programs
 		public RemoteFeatureType remoteType;
 		public bool minCornerIcons;
 		public bool hasPcVariant;
+		public bool installedByDefault = true;
 		public List<OSTarget> osRestriction = new List<OSTarget>();
+
+		static readonly OSTarget[] SC = { OSTarget.scOs };
+		static readonly OSTarget[] ALL = { OSTarget.all };
+		static readonly OSTarget[] PC = { OSTarget.scOs, OSTarget.aelitaOs, OSTarget.franzOs, OSTarget.codeLyokoOs, OSTarget.jeremieOs };
+		static readonly OSTarget[] TOOLBAR = { OSTarget.aelitaOs, OSTarget.jeremieOs };
+		static readonly OSTarget[] CD = { OSTarget.scOs, OSTarget.aelitaOs, OSTarget.jeremieOs };
+
+		static ProgramConfigREF()
+		{
+			Add(ProgramConfigName.AnomalyIdentified, typeof(PrgAnomaly), ALL, 3);
+			Add(ProgramConfigName.CRYPTOSMASHER, typeof(PrgCryptosmasher), SC);
+			Add(ProgramConfigName.CdPlayer, typeof(PrgCdPlayer), CD);
+			Add(ProgramConfigName.CodeLiberator, typeof(PrgCodeLiberator), SC);
+			Add(ProgramConfigName.Codesolver, typeof(PrgMasterCodeSolver), SC);
+			Add(ProgramConfigName.OVERBIKE, typeof(PrgOvervehicule), SC);
+			Add(ProgramConfigName.OVERBOARD, typeof(PrgOvervehicule), SC);
+			Add(ProgramConfigName.OVERWING, typeof(PrgOvervehicule), SC);
+			Add(ProgramConfigName.RESOLVE, typeof(PrgResolve), SC, 2);
+			Add(ProgramConfigName.Scann_Devirt, typeof(PrgScanCard), SC, 3);
+			Add(ProgramConfigName.Scann_DiffVirt, typeof(PrgScanCard), SC, 3);
+			Add(ProgramConfigName.Scann_transition, typeof(PrgScanCard), SC);
+			Add(ProgramConfigName.SuperScan, typeof(PrgSuperscan), SC, remote: RemoteFeatureType.fullRemote, installed: false);
+			Add(ProgramConfigName.agenda, null, SC);
+			Add(ProgramConfigName.analyseurs, typeof(PrgScanners), SC);
+			Add(ProgramConfigName.connexionLyoko, typeof(PrgLyokoConnect), PC);
+			Add(ProgramConfigName.consoleCodeMCodeStruct, typeof(PrgConsoleCode), PC);
+			Add(ProgramConfigName.fdPlayer, typeof(PrgFdPlayer), TOOLBAR);
+			Add(ProgramConfigName.fenetre_de_code_Terre, typeof(PrgCodeEarth), SC);
+			Add(ProgramConfigName.fenleren, typeof(PrgFenleren), PC);
+			Add(ProgramConfigName.fenlerenAbstention, null, SC);
+			Add(ProgramConfigName.fenlerenConfig, null, SC);
+			Add(ProgramConfigName.mapParamTour, typeof(PrgInhibitors), SC);
+			Add(ProgramConfigName.netControl, typeof(PrgNetControl), SC);
+			Add(ProgramConfigName.phone, typeof(PrgTelephone), PC);
+			Add(ProgramConfigName.prgHyperscan, typeof(PrgHyperscan), SC, remote: RemoteFeatureType.fullRemote);
+			Add(ProgramConfigName.prgSupersonar, typeof(PrgSupersonar), SC);
+			Add(ProgramConfigName.progConfig_VirtualBuilder, typeof(PrgVirtualBuilder), SC);
+			Add(ProgramConfigName.progGestionProceduresWeb, null, SC);
+			Add(ProgramConfigName.reboot, typeof(PrgReboot), SC);
+			Add(ProgramConfigName.sanseche, null, SC);
+			Add(ProgramConfigName.scanClonageSimulation, typeof(PrgScannerIndiv), SC);
+			Add(ProgramConfigName.scanMulti, typeof(PrgScannerIndiv), SC);
+			Add(ProgramConfigName.scanVirtualBuildSimulation, typeof(PrgScannerIndiv), SC);
+			Add(ProgramConfigName.transition, typeof(PrgTransition), new[] { OSTarget.scOs, OSTarget.aelitaOs });
+			Add(ProgramConfigName.audioPlayer, typeof(PrgAudioPlayer), PC);
+			Add(ProgramConfigName.bubbleFranz, typeof(PrgBubbleFranz), SC);
+			Add(ProgramConfigName.bubbleGuardian, typeof(PrgBubbleGuardian), SC);
+			Add(ProgramConfigName.bubbleJeremy, typeof(PrgBubbleJeremy), SC);
+			Add(ProgramConfigName.bubbleSimulation, typeof(PrgBubbleSimulation), SC);
+			Add(ProgramConfigName.camUsine, typeof(PrgCamUsine), SC);
+			Add(ProgramConfigName.carthageCoreStatus, typeof(PrgCarthageCoreStatus), SC);
+			Add(ProgramConfigName.carthageCountdown, typeof(PrgCarthageCountdown), SC);
+			Add(ProgramConfigName.carthageDataInterface, typeof(PrgCarthageDataInterface), SC);
+			Add(ProgramConfigName.carthageSensors, typeof(PrgCarthageSensors), SC);
+			Add(ProgramConfigName.carthageTransporter, typeof(PrgCarthageTransporter), SC);
+			Add(ProgramConfigName.carthageTunnel, typeof(PrgCarthageTunnel), SC);
+			Add(ProgramConfigName.chat, typeof(PrgChat), SC);
+			Add(ProgramConfigName.comCard, typeof(PrgComCard), SC, 6);
+			Add(ProgramConfigName.combat, typeof(PrgCombat), SC, 3);
+			Add(ProgramConfigName.corruptedCode, typeof(PrgCorruptedCode), SC);
+			Add(ProgramConfigName.costumeExtrapolator, typeof(PrgCostumeExtrapolator), SC);
+			Add(ProgramConfigName.costumeUpdater, typeof(PrgCostumeUpdater), SC);
+			Add(ProgramConfigName.diaryTextViewer, typeof(PrgDiaryTextViewer), TOOLBAR);
+			Add(ProgramConfigName.diaryTextWriter, typeof(PrgDiaryTextWriter), TOOLBAR, focus: KFocusType.free);
+			Add(ProgramConfigName.elevator, typeof(PrgElevator), SC);
+			Add(ProgramConfigName.emergentCode, typeof(PrgEmergentCode), SC);
+			Add(ProgramConfigName.energyStat, typeof(PrgEnergyStat), PC);
+			Add(ProgramConfigName.energyTransm, typeof(PrgEnergyTransm), SC);
+			Add(ProgramConfigName.ephemeralCreation, typeof(PrgEphemeralCreation), SC);
+			Add(ProgramConfigName.equipment, typeof(PrgEquipment), SC);
+			Add(ProgramConfigName.firewall, typeof(PrgFirewall), ALL);
+			Add(ProgramConfigName.folder, typeof(PrgFolder), PC, 2);
+			Add(ProgramConfigName.frontierExpress, typeof(PrgFrontierExpress), SC);
+			Add(ProgramConfigName.gMap, typeof(PrgGMap), SC, remote: RemoteFeatureType.fullRemote);
+			Add(ProgramConfigName.history, typeof(PrgHistory), SC);
+			Add(ProgramConfigName.holo, typeof(PrgHolo), SC);
+			Add(ProgramConfigName.horloge, typeof(PrgHorloge), PC);
+			Add(ProgramConfigName.jeremification, typeof(PrgJeremification), SC);
+			Add(ProgramConfigName.journalDecrypt, typeof(PrgJournalDecrypt), SC);
+			Add(ProgramConfigName.journalFranz, typeof(PrgJournalFranz), PC);
+			Add(ProgramConfigName.legend, typeof(PrgLegend), SC);
+			Add(ProgramConfigName.legendRMap, typeof(PrgLegendRMap), SC);
+			Add(ProgramConfigName.macroCodeCompiler, typeof(PrgMacroCodeCompiler), PC);
+			Add(ProgramConfigName.macroCodeDebugger, typeof(PrgMacroCodeDebugger), SC);
+			Add(ProgramConfigName.macroCodeEditor, typeof(PrgMacroCodeEditor), PC, focus: KFocusType.free);
+			Add(ProgramConfigName.megascan, typeof(PrgMegascan), SC);
+			Add(ProgramConfigName.monoscan, typeof(PrgMonoscan), SC, remote: RemoteFeatureType.fullRemote, installed: false);
+			Add(ProgramConfigName.multiagent, typeof(PrgMultiagent), SC);
+			Add(ProgramConfigName.navskidControl, typeof(PrgNavskidControl), SC, 4);
+			Add(ProgramConfigName.netHack, typeof(PrgNetHack), new[] { OSTarget.jeremieOs });
+			Add(ProgramConfigName.pictureViewer, typeof(PrgPictureViewer), PC, 2);
+			Add(ProgramConfigName.remoteStatus, typeof(PrgRemoteStatus), PC, installed: false);
+			Add(ProgramConfigName.replikaFactoryMap, typeof(PrgReplikaFactoryMap), SC);
+			Add(ProgramConfigName.replikaFactoryPlan, typeof(PrgReplikaFactoryPlan), SC);
+			Add(ProgramConfigName.satControl, typeof(PrgSatControl), SC);
+			Add(ProgramConfigName.satHack, typeof(PrgSatHack), SC);
+			Add(ProgramConfigName.scStatus, typeof(PrgScStatus), SC);
+			Add(ProgramConfigName.seaMap, typeof(PrgSeaMap), SC);
+			Add(ProgramConfigName.seaSensors, typeof(PrgSeaSensors), SC);
+			Add(ProgramConfigName.skidControl, typeof(PrgSkidControl), SC);
+			Add(ProgramConfigName.skidDockingField, typeof(PrgSkidDockingField), SC);
+			Add(ProgramConfigName.skidTrans, typeof(PrgSkidTrans), SC);
+			Add(ProgramConfigName.structureCompiler, typeof(PrgStructureCompiler), SC);
+			Add(ProgramConfigName.surveillance, typeof(PrgSurveillance), SC);
+			Add(ProgramConfigName.systemInfo, typeof(PrgSystemInfo), SC);
+			Add(ProgramConfigName.television, typeof(PrgTelevision), CD);
+			Add(ProgramConfigName.terminal, typeof(PrgTerminal), ALL, focus: KFocusType.openByDefault);
+			Add(ProgramConfigName.towerDataInterface, typeof(PrgTowerDataInterface), SC, focus: KFocusType.free);
+			Add(ProgramConfigName.transferProtocols, typeof(PrgTransferProtocols), PC);
+			Add(ProgramConfigName.tryoNet, typeof(PrgTryoNet), PC);
+			Add(ProgramConfigName.ultrascan, typeof(PrgUltrascan), SC, remote: RemoteFeatureType.fullRemote, installed: false);
+			Add(ProgramConfigName.unixFsn, typeof(PrgUnixFsn), SC);
+			Add(ProgramConfigName.vBrainAnalyzer, typeof(PrgVBrainAnalyzer), SC);
+			Add(ProgramConfigName.vehicleCompiler, typeof(PrgVehicleCompiler), SC);
+			Add(ProgramConfigName.vehicleConceptor, typeof(PrgVehicleConceptor), SC);
+			Add(ProgramConfigName.videoPlayer, typeof(PrgVideoPlayer), SC, focus: KFocusType.free);
+			Add(ProgramConfigName.videoRecorder, typeof(PrgVideoRecorder), SC, focus: KFocusType.free);
+			Add(ProgramConfigName.videoWebmPlayer, typeof(PrgVideoWebmPlayer), SC, focus: KFocusType.free);
+			Add(ProgramConfigName.virtCodesGen, typeof(PrgVirtCodesGen), SC);
+			Add(ProgramConfigName.virtualCloning, typeof(PrgVirtualCloning), SC);
+			Add(ProgramConfigName.virtualCom, typeof(PrgVirtualCom), SC);
+			Add(ProgramConfigName.virtualMap, typeof(PrgVirtualMap), SC);
+			Add(ProgramConfigName.virtualPacker, typeof(PrgVirtualPacker), SC);
+			Add(ProgramConfigName.virtualShell, typeof(PrgVirtualShell), SC, 3, KFocusType.virtualShell);
+			Add(ProgramConfigName.visuelAelita, typeof(PrgVisuelAelita), SC);
+			Add(ProgramConfigName.vocalSynthetizer, typeof(PrgVocalSynthetizer), SC);
+			Add(ProgramConfigName.voiceDoc, typeof(PrgVoiceDoc), PC);
+			Add(ProgramConfigName.warning, typeof(PrgWarning), PC, 2);
+			Add(ProgramConfigName.wayTowerInfo, typeof(PrgWayTowerInfo), SC);
+			Add(ProgramConfigName.weaponReload, typeof(PrgWeaponReload), SC);
+			Add(ProgramConfigName.webBrowser, typeof(PrgWebBrowser), PC, focus: KFocusType.free);
+			Add(ProgramConfigName.whiteboard, typeof(PrgWhiteboard), SC);
+			Add(ProgramConfigName.xanaEarthLink, typeof(PrgXanaEarthLink), SC);
+		}
+
+		static void Add(ProgramConfigName _name, Type _class, OSTarget[] _os, int _instances = 1, KFocusType focus = KFocusType.none,
+			RemoteFeatureType remote = RemoteFeatureType.localOnly, bool installed = true)
+		{
+			liste.Add(new ProgramConfigREF
+			{
+				configName = _name, nom = _name.ToString(), programClass = _class, instancesCount = _instances, kFocusType = focus,
+				remoteType = remote, installedByDefault = installed, osRestriction = new List<OSTarget>(_os)
+			});
+		}
 
 		public static ProgramConfigREF GetByEnum(ProgramConfigName _name)
 		{
@@ -34,6 +180,9 @@ namespace IFSCL.Programs
 			return osRestriction.ToArray();
 		}
 
-		public Type GetProgramClassType() => throw new NotImplementedException("ProgramConfigREF.GetProgramClassType");
+		public Type GetProgramClassType()
+		{
+			return programClass;
+		}
 	}
 }

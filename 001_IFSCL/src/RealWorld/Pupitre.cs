@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using IFSCL.Programs;
 using IFSCL.RealWorld.Inventory;
+using IFSCL.UI;
 using UnityEngine;
 
 namespace IFSCL.RealWorld
@@ -28,9 +29,20 @@ namespace IFSCL.RealWorld
 		public bool manualShutdownForbidden;
 		public DesktopFolderAndFiles desktop;
 
+		BootStatus status = BootStatus.Off;
+		CharacterBase login = CharacterBase.none;
+		OsStartupBar startUpBarInstance;
+
 		protected virtual void Awake()
 		{
 			liste.Add(this);
+		}
+
+		protected virtual void OnDestroy()
+		{
+			liste.Remove(this);
+			if (currentlyUsed == this) currentlyUsed = null;
+			if (closest == this) closest = null;
 		}
 
 		public static Pupitre GetByOS(OSTarget _os)
@@ -38,13 +50,78 @@ namespace IFSCL.RealWorld
 			return liste.FirstOrDefault(p => p.infos.osTarget == _os);
 		}
 
-		public static Pupitre GetByType(PupitreType _type, bool _canBeNull = false) => throw new NotImplementedException("Pupitre.GetByType");
-		public static Pupitre GetClosest() => throw new NotImplementedException("Pupitre.GetClosest");
-		public static OSTarget GetClosestOs() => throw new NotImplementedException("Pupitre.GetClosestOs");
-		public static Pupitre GetCurrentlyUsed() => throw new NotImplementedException("Pupitre.GetCurrentlyUsed");
-		public static OSTarget GetCurrentlyUsedOS() => throw new NotImplementedException("Pupitre.GetCurrentlyUsedOS");
-		public static bool IsThereBootingOrShuttingDown() => throw new NotImplementedException("Pupitre.IsThereBootingOrShuttingDown");
-		public static bool IsUsingInterfaceCam(PupitreType _type = default) => throw new NotImplementedException("Pupitre.IsUsingInterfaceCam");
+		static Pupitre currentlyUsed;
+		static Pupitre closest;
+
+		public static Pupitre GetByType(PupitreType _type, bool _canBeNull = false)
+		{
+			Pupitre pupitre = GetByOS(GetOsOfType(_type));
+			if (pupitre == null && !_canBeNull) Debug.LogError("no pupitre of type " + _type);
+			return pupitre;
+		}
+
+		static OSTarget GetOsOfType(PupitreType _type)
+		{
+			switch (_type)
+			{
+				case PupitreType.MainPC: return OSTarget.MainPC_1;
+				case PupitreType.Mac: return OSTarget.Mac;
+				case PupitreType.Pupitre3: return OSTarget.LP;
+				default: return OSTarget.SC;
+			}
+		}
+
+		public static Pupitre GetClosest()
+		{
+			return closest;
+		}
+
+		public static OSTarget GetClosestOs()
+		{
+			return closest != null ? closest.infos.osTarget : OSTarget.none;
+		}
+
+		public static Pupitre GetCurrentlyUsed()
+		{
+			return currentlyUsed;
+		}
+
+		public static OSTarget GetCurrentlyUsedOS()
+		{
+			return currentlyUsed != null ? currentlyUsed.infos.osTarget : OSTarget.none;
+		}
+
+		/// <summary>
+		/// The player sits at _pupitre (its interface camera is in use), or leaves the desk with
+		/// null; the desk used is also the closest one.
+		/// </summary>
+		public static void SetCurrentlyUsed(Pupitre _pupitre)
+		{
+			currentlyUsed = _pupitre;
+			if (_pupitre != null) SetClosest(_pupitre);
+		}
+
+		/// <summary>
+		/// The desk nearest the player changed: the remote windows move to it and the window
+		/// sounds follow it.
+		/// </summary>
+		public static void SetClosest(Pupitre _pupitre)
+		{
+			if (closest == _pupitre) return;
+			closest = _pupitre;
+			if (_pupitre != null) ProgramsBridge.onClosestChangedMoveFenetres?.Invoke(_pupitre);
+			ProgramsBridge.fenetreUpdateAllSoundMuting?.Invoke();
+		}
+
+		public static bool IsThereBootingOrShuttingDown()
+		{
+			return liste.Any(p => p != null && (p.status == BootStatus.Booting || p.status == BootStatus.reboot));
+		}
+
+		public static bool IsUsingInterfaceCam(PupitreType _type = default)
+		{
+			return currentlyUsed != null && currentlyUsed == GetByType(_type, true);
+		}
 
 		public void AddProgram(IProgram _program)
 		{
@@ -75,24 +152,109 @@ namespace IFSCL.RealWorld
 			return program;
 		}
 
-		public IProgram GetProgramByName(ProgramConfigName _name) => throw new NotImplementedException("Pupitre.GetProgramByName");
+		public IProgram GetProgramByName(ProgramConfigName _name)
+		{
+			return programs.OfType<ProgramsF>().FirstOrDefault(p => p.GetFenetreConfig() == _name);
+		}
 
 		public bool CanHaveProgramOfType_AndInstalled<T>()
 		{
 			return programs.Any(p => p is T && p.installed);
 		}
 
+		/// <summary>
+		/// Every window exists: the programs this desk holds from the start are installed.
+		/// </summary>
 		public virtual void OnAllPrgCreated()
 		{
+			foreach (ProgramsF program in programs.OfType<ProgramsF>())
+			{
+				ProgramConfigREF pref = ProgramConfigREF.GetByEnum(program.GetFenetreConfig());
+				if (pref != null && pref.installedByDefault && program.CanInstallManually()) program.Install(true);
+			}
 		}
 
-		public BootStatus GetStatus() => throw new NotImplementedException("Pupitre.GetStatus");
-		public void SetStatus(BootStatus _status) => throw new NotImplementedException("Pupitre.SetStatus");
-		public void Boot(bool instantly = false) => throw new NotImplementedException("Pupitre.Boot");
-		public void Shutdown(bool _direct = false, bool _fromStory = false) => throw new NotImplementedException("Pupitre.Shutdown");
-		public string GetLoginText() => throw new NotImplementedException("Pupitre.GetLoginText");
-		public void SetLogin(CharacterBase _login) => throw new NotImplementedException("Pupitre.SetLogin");
-		public void LogOut() => throw new NotImplementedException("Pupitre.LogOut");
+		public BootStatus GetStatus()
+		{
+			return status;
+		}
+
+		public void SetStatus(BootStatus _status)
+		{
+			status = _status;
+			foreach (ProgramsF program in programs.OfType<ProgramsF>()) program.OnPupitreStatusChanged();
+		}
+
+		/// <summary>
+		/// Instantly: the desk is on at once. Else the start-up bar runs (its object deactivates
+		/// when it ends) with the start-up sound, then the desk is on. Then the login is checked
+		/// and the terminal opens.
+		/// </summary>
+		public void Boot(bool instantly = false)
+		{
+			if (status == BootStatus.On || status == BootStatus.Booting) return;
+			if (instantly)
+			{
+				SetStatus(BootStatus.On);
+				OnBootEnded(true);
+				return;
+			}
+
+			SetStatus(BootStatus.Booting);
+			if (infos.startUpBar != null) startUpBarInstance = Instantiate(infos.startUpBar, transform);
+			BanqueSonore.PlayOneShot_Interface(infos.startUpSound, infos.osTarget);
+			StartCoroutine(WaitBootEnd());
+		}
+
+		System.Collections.IEnumerator WaitBootEnd()
+		{
+			while (startUpBarInstance != null && startUpBarInstance.gameObject.activeSelf) yield return null;
+			if (startUpBarInstance != null) Destroy(startUpBarInstance.gameObject);
+			SetStatus(BootStatus.On);
+			OnBootEnded(false);
+		}
+
+		void OnBootEnded(bool _direct)
+		{
+			if (firstBootScreen != null) firstBootScreen.CheckLogin(_direct);
+			GetProgram<PrgTerminal>(true)?.Execution(false, _direct);
+			ProgramsBridge.lyokoConnectOnBootUpSequenceFinished?.Invoke(infos.osTarget);
+		}
+
+		/// <summary>
+		/// Closes every window of the desk and turns it off; a desk whose manual shutdown is
+		/// forbidden stays on unless the story asks.
+		/// </summary>
+		public void Shutdown(bool _direct = false, bool _fromStory = false)
+		{
+			if (status == BootStatus.Off) return;
+			if (manualShutdownForbidden && !_fromStory)
+			{
+				BubbleThoughtManager.Call(BubbleT.cannotCloseYet);
+				return;
+			}
+
+			StopAllCoroutines();
+			if (startUpBarInstance != null) Destroy(startUpBarInstance.gameObject);
+			ProgramsBridge.closeAllWindowsByShutdown(infos.osTarget);
+			SetStatus(BootStatus.Off);
+		}
+
+		public string GetLoginText()
+		{
+			return login == CharacterBase.none ? "" : MSG.GetCharacter(login.ToString().ToLower());
+		}
+
+		public void SetLogin(CharacterBase _login)
+		{
+			login = _login;
+			ProgramsBridge.terminalOnLoginChangedIfInstalled?.Invoke(infos.osTarget);
+		}
+
+		public void LogOut()
+		{
+			SetLogin(CharacterBase.none);
+		}
 
 		public void SetFirewallBlock(bool _block)
 		{

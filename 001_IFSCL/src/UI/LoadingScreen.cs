@@ -1,4 +1,5 @@
 using System;
+using TMPro;
 using UnityEngine;
 
 namespace IFSCL.UI
@@ -8,19 +9,32 @@ namespace IFSCL.UI
 	/// </summary>
 	public class LoadingScreen : MonoBehaviour
 	{
+		public TextMeshProUGUI loadingTXT;
+		public Animator animator;
+
+		static LoadingScreen Current => SystemWorldCanvas.instance != null ? SystemWorldCanvas.instance._loadingScreen : null;
+
 		public static void SetTextFromGameScene(string _text)
 		{
-			throw new NotImplementedException("LoadingScreen.SetTextFromGameScene");
+			LoadingScreen screen = Current;
+			if (screen != null)
+			{
+				screen.loadingTXT.text = _text;
+			}
 		}
 
 		public static void SetTextFromGameSceneOk(string _text, TimeSpan _duration = default)
 		{
-			throw new NotImplementedException("LoadingScreen.SetTextFromGameSceneOk");
+			SetTextFromGameScene(_text + " OK " + (int) _duration.TotalMilliseconds + " ms");
 		}
 
+		/// <summary>
+		/// The end of the game hands over to the loading screen, which plays the XANA transition.
+		/// </summary>
 		public void EndXana(TransitionType _type)
 		{
-			throw new NotImplementedException("LoadingScreen.EndXana");
+			gameObject.SetActive(true);
+			animator.Play(_type.ToString());
 		}
 	}
 }

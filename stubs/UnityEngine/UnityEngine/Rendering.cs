@@ -169,6 +169,7 @@ namespace UnityEngine
     public class RenderTexture : Texture
     {
         public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; }
+        RenderTexture() : this(0, 0, 0) { } // a blank placeholder asset
         public static RenderTexture active { get; set; }
         public bool Create() => true;
         public void Release() { }
