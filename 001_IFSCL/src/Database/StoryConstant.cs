@@ -33,12 +33,17 @@ namespace IFSCL.Database
 
 		public void Set(bool _on, bool _direct = false)
 		{
-			runtimeValue = _on ? 1 : 0;
+			Set(_on ? 1 : 0, _direct);
 		}
 
+		/// <summary>
+		/// A change is told to the terminals, which show or hide their input; a direct change is not.
+		/// </summary>
 		public void Set(int _value, bool _direct = false)
 		{
+			if (runtimeValue == _value) return;
 			runtimeValue = _value;
+			if (!_direct) ProgramsBridge.terminalOnStoryConstantChangedAllOs?.Invoke();
 		}
 	}
 }

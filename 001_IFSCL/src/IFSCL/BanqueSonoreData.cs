@@ -1,3 +1,4 @@
+using System.Reflection;
 using UnityEngine;
 
 namespace IFSCL
@@ -7,6 +8,14 @@ namespace IFSCL
 	/// </summary>
 	public class BanqueSonoreData
 	{
+		public BanqueSonoreData()
+		{
+			foreach (FieldInfo f in GetType().GetFields())
+			{
+				if (f.FieldType == typeof(AudioClip) && f.GetValue(this) == null) f.SetValue(this, new AudioClip { name = f.Name });
+			}
+		}
+
 		public AudioClip DIARY_DECYPHERED;
 		public AudioClip annexe;
 		public AudioClip bipReseauElectrique;

@@ -41,14 +41,33 @@ namespace IFSCL
 
 		public static string TranslateYesNo(bool _yes) => GetWord(_yes ? "yes" : "no");
 		public static string TranslateEnabDisab(bool _enabled) => GetWord(_enabled ? "enabled" : "disabled");
-		public static string TranslateOnOff(bool _on) => throw new NotImplementedException("MSG.TranslateOnOff");
+		public static string TranslateOnOff(bool _on) => TranslateEnabDisab(_on);
 
 		public static string RemoveRichText(string _s) => Regex.Replace(_s, "<.*?>", string.Empty);
 
 		public static void PrintText(string _txt, OSTarget _os = OSTarget.none, MSGcolor _color = MSGcolor.normal, ReadmeCat _readmeCat = default)
 		{
 			if (_os == OSTarget.none) _os = Pupitre.GetCurrentlyUsedOS();
-			ProgramsBridge.terminalAddHistory(_os, _txt);
+			ProgramsBridge.terminalAddHistory(_os, Colored(_txt, _color));
+		}
+
+		/// <summary>
+		/// The line in its colour, as rich text; a normal line keeps the terminal's colour.
+		/// </summary>
+		static string Colored(string _txt, MSGcolor _color)
+		{
+			switch (_color)
+			{
+				case MSGcolor.normal: return _txt;
+				case MSGcolor.grey: return "<color=#A0A0A0>" + _txt + "</color>";
+				case MSGcolor.info: return "<color=#7F98A9>" + _txt + "</color>";
+				case MSGcolor.important: return "<color=#FF8000>" + _txt + "</color>";
+				case MSGcolor.bonus: return "<color=#3A9F6C>" + _txt + "</color>";
+				case MSGcolor.start: return "<color=#82AFD9>" + _txt + "</color>";
+				case MSGcolor.CRYPTO: return "<color=#A35066>" + _txt + "</color>";
+				case MSGcolor.ForceField: return "<color=#269EFF>" + _txt + "</color>";
+				default: return "<color=" + _color + ">" + _txt + "</color>";
+			}
 		}
 
 		public static void PrintText_OnCurrent(string _txt, MSGcolor _color = MSGcolor.normal, OSTarget _os = OSTarget.none, ReadmeCat _readmeCat = default)
@@ -62,8 +81,8 @@ namespace IFSCL
 		public static void PrintSentence(string _key, OSTarget _os = OSTarget.none, MSGcolor _color = MSGcolor.normal, ReadmeCat _readmeCat = default) => PrintText(GetSentence(_key), _os, _color, _readmeCat);
 		public static void PrintSentence_OnCurrent(string _key, MSGcolor _color = MSGcolor.normal) => PrintText_OnCurrent(GetSentence(_key), _color);
 		public static void PrintState(string _key, OSTarget _os = OSTarget.none, MSGcolor _color = MSGcolor.normal, ReadmeCat _readmeCat = default) => PrintText(GetState(_key), _os, _color, _readmeCat);
-		public static void PrintAlreadyOpened(string _name, OSTarget _os = OSTarget.none, MSGcolor _color = MSGcolor.normal) => throw new NotImplementedException("MSG.PrintAlreadyOpened");
-		public static void PrintIncorrect() => throw new NotImplementedException("MSG.PrintIncorrect");
+		public static void PrintAlreadyOpened(string _name, OSTarget _os = OSTarget.none, MSGcolor _color = MSGcolor.normal) => PrintText((_name != "" ? _name + VarG.twoPoints : "") + GetWord("deja") + " " + GetWord("opened"), _os, _color);
+		public static void PrintIncorrect() => PrintWord("incorrectValue", OSTarget.none, ERROR);
 
 		public static void AffCriticalInfo(string _info, GameObject _context = null, bool _pause = false) => Debug.LogError(_info, _context);
 

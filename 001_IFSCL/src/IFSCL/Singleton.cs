@@ -3,7 +3,7 @@ using UnityEngine;
 namespace IFSCL
 {
 	/// <summary>
-	/// A scene component reached through Instance: the one in the scene.
+	/// A scene component reached through Instance: the one in the scene, else one made on first use.
 	/// </summary>
 	public class Singleton<T> : MonoBehaviour where T : MonoBehaviour
 	{
@@ -14,6 +14,7 @@ namespace IFSCL
 			get
 			{
 				if (instance == null) instance = FindObjectOfType<T>();
+				if (instance == null) instance = new GameObject(typeof(T).Name).AddComponent<T>();
 				return instance;
 			}
 		}

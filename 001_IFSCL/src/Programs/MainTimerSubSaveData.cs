@@ -8,5 +8,8 @@ namespace IFSCL.Programs
 	[Serializable]
 	public class MainTimerSubSaveData
 	{
+		public float remaining;
+		public bool running;
+		public bool paused;
 	}
 }

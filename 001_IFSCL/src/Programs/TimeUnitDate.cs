@@ -9,9 +9,22 @@ namespace IFSCL.Programs
 	{
 		public DateTime dateTime;
 		public bool hasBeenSetOnce;
+		internal TimeUnitType unit;
 
-		public static TimeUnitDate CreateFromABSTRACT(int _unitsOffset) => throw new NotImplementedException("TimeUnitDate.CreateFromABSTRACT");
+		/// <summary>
+		/// The calendar's date moved by that many of its current time units.
+		/// </summary>
+		public static TimeUnitDate CreateFromABSTRACT(int _unitsOffset)
+		{
+			TimeUnitType unit = TimeManager.ABSTRACT_TIME.GetCurrentUnit();
+			return new TimeUnitDate
+			{
+				dateTime = TimeManager.AddUnits(TimeManager.ABSTRACT_TIME.dateTime, unit, _unitsOffset),
+				unit = unit,
+				hasBeenSetOnce = true
+			};
+		}
 
-		public TimeUnitType GetCurrentUnit() => throw new NotImplementedException("TimeUnitDate.GetCurrentUnit");
+		public TimeUnitType GetCurrentUnit() => unit;
 	}
 }

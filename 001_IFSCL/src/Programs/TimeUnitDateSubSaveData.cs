@@ -1,4 +1,5 @@
 using System;
+using IFSCL.UI;
 
 namespace IFSCL.Programs
 {
@@ -8,5 +9,11 @@ namespace IFSCL.Programs
 	[Serializable]
 	public class TimeUnitDateSubSaveData
 	{
+		public long dateTicks;
+		public TimeUnitType unit;
+		public bool hasBeenSetOnce;
+		public AgendaTimeMarkerType marker;
+		public string info;
+		public bool active;
 	}
 }
