@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 namespace IFSCL.Database
@@ -8,6 +7,6 @@ namespace IFSCL.Database
 	/// </summary>
 	public static class LayerMaskParameterList
 	{
-		public static LayerMask GetVmapTerritoireMask() => throw new NotImplementedException("LayerMaskParameterList.GetVmapTerritoireMask");
+		public static LayerMask GetVmapTerritoireMask() => 1 << LayerMask.NameToLayer("VmapTerritoire");
 	}
 }

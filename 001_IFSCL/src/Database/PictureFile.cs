@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -20,6 +19,6 @@ namespace IFSCL.Database
 			return liste.Find(f => f.UUID == _uuid);
 		}
 
-		public FolderFileREF GetFileRef() => throw new NotImplementedException("PictureFile.GetFileRef");
+		public FolderFileREF GetFileRef() => FolderFileREF.GetByUUID(UUID);
 	}
 }

@@ -1,8 +1,10 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using IFSCL.Programs;
 using IFSCL.Skid;
 using IFSCL.VirtualWorld;
+using UnityEngine;
 
 namespace IFSCL
 {
@@ -67,9 +69,9 @@ namespace IFSCL
 		public static Scanner scanner0;
 		public static Scanner scanner1;
 		public static Scanner scanner2;
-		public static Transporter transporter;
-		public static GardienFonction gardienFonction;
-		public static MeduseFonction meduseFonction;
+		public static Transporter transporter = new Transporter();
+		public static GardienFonction gardienFonction = new GardienFonction();
+		public static MeduseFonction meduseFonction = new MeduseFonction();
 
 		public static OtherData otherData = new OtherData();
 		public static Persistant persistant = new Persistant();
@@ -94,15 +96,37 @@ namespace IFSCL
 		}
 
 		/// <summary>
-		/// The transporter that carries warriors across Carthage.
+		/// The transporter that carries warriors across Carthage: a move lands after moveDuration
+		/// seconds, a stop departs again after waitOnFieldDuration seconds.
 		/// </summary>
 		public class Transporter
 		{
 			public TransporterStatus status;
+			public float moveDuration = 5f;
+			public float waitOnFieldDuration = 3f;
+			Coroutine pending;
 
-			public void StartCoroutineMove() => throw new NotImplementedException("VarG.Transporter.StartCoroutineMove");
-			public void StartCoroutineWaitOnField() => throw new NotImplementedException("VarG.Transporter.StartCoroutineWaitOnField");
-			public void CancelAll() => throw new NotImplementedException("VarG.Transporter.CancelAll");
+			public void StartCoroutineMove() => Start(moveDuration, ProgramsBridge.carthageTransporterLandingSC);
+			public void StartCoroutineWaitOnField() => Start(waitOnFieldDuration, ProgramsBridge.carthageTransporterDepartureSC);
+
+			public void CancelAll()
+			{
+				if (pending != null) GameSceneTime.instance.StopCoroutine(pending);
+				pending = null;
+			}
+
+			void Start(float _duration, Action _then)
+			{
+				CancelAll();
+				pending = GameSceneTime.instance.StartCoroutine(After(_duration, _then));
+			}
+
+			IEnumerator After(float _duration, Action _then)
+			{
+				yield return new WaitForSeconds(_duration);
+				pending = null;
+				_then();
+			}
 		}
 
 		/// <summary>
@@ -121,7 +145,7 @@ namespace IFSCL
 			public LyokoGuerrier capturedLw;
 			public ScyphozoaSkill skillMode;
 
-			public bool IsUsingItsPower() => throw new NotImplementedException("VarG.MeduseFonction.IsUsingItsPower");
+			public bool IsUsingItsPower() => capturedLw != null;
 		}
 
 		/// <summary>
@@ -144,8 +168,9 @@ namespace IFSCL
 			public bool toolbarLecteurFD_available;
 			public bool toolbarTelevision_available;
 			public bool toolbarWeb_available;
+			public int energyBoost;
 
-			public void SetEnergyBoost(int _value) => throw new NotImplementedException("VarG.OtherData.SetEnergyBoost");
+			public void SetEnergyBoost(int _value) => energyBoost = _value;
 		}
 
 		/// <summary>

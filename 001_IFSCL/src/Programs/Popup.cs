@@ -1,4 +1,4 @@
-using System;
+using IFSCL.UI;
 
 namespace IFSCL.Programs
 {
@@ -7,6 +7,12 @@ namespace IFSCL.Programs
 	/// </summary>
 	public static class Popup
 	{
-		public static void OnFenlerenWhiteScreenEnd() => throw new NotImplementedException("Popup.OnFenlerenWhiteScreenEnd");
+		/// <summary>
+		/// After a return to the past, no popup of the time left behind stays on screen.
+		/// </summary>
+		public static void OnFenlerenWhiteScreenEnd()
+		{
+			while (PopupManager.IsTherePopupActivated()) PopupManager.Close();
+		}
 	}
 }
