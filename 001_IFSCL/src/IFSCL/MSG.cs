@@ -59,14 +59,20 @@ namespace IFSCL
 			switch (_color)
 			{
 				case MSGcolor.normal: return _txt;
+				case MSGcolor.red: return "<color=red>" + _txt + "</color>";
+				case MSGcolor.orange: return "<color=orange>" + _txt + "</color>";
+				case MSGcolor.green: return "<color=green>" + _txt + "</color>";
+				case MSGcolor.white: return "<color=white>" + _txt + "</color>";
+				case MSGcolor.black: return "<color=black>" + _txt + "</color>";
+				case MSGcolor.blue: return "<color=blue>" + _txt + "</color>";
+				case MSGcolor.yellow: return "<color=yellow>" + _txt + "</color>";
 				case MSGcolor.grey: return "<color=#A0A0A0>" + _txt + "</color>";
 				case MSGcolor.info: return "<color=#7F98A9>" + _txt + "</color>";
 				case MSGcolor.important: return "<color=#FF8000>" + _txt + "</color>";
 				case MSGcolor.bonus: return "<color=#3A9F6C>" + _txt + "</color>";
 				case MSGcolor.start: return "<color=#82AFD9>" + _txt + "</color>";
 				case MSGcolor.CRYPTO: return "<color=#A35066>" + _txt + "</color>";
-				case MSGcolor.ForceField: return "<color=#269EFF>" + _txt + "</color>";
-				default: return "<color=" + _color + ">" + _txt + "</color>";
+				default: return "<color=#269EFF>" + _txt + "</color>";
 			}
 		}
 
