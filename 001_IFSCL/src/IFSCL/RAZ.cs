@@ -38,10 +38,10 @@ namespace IFSCL
 			try
 			{
 				ResetInPlace();
-				ProgramsBridge.transferBarRaz(true);
-				ProgramsBridge.carthageCoreStatusRazFromFenlerenSC();
 				ProgramsBridge.rebootRazFromFenlerenSC();
 				ProgramsBridge.megascanRazFromFenlerenSC();
+				ProgramsBridge.transferBarRaz(true);
+				ProgramsBridge.carthageCoreStatusRazFromFenlerenSC();
 			}
 			finally
 			{
