@@ -19,6 +19,8 @@ namespace IFSCL
 		public static RenderTexture[] targetTextureBattleCARDSCam;
 
 		public GameObject vmapDbgTarget;
+		public GameObject combatScenes;
+		public RenderTexture[] battleCardsCamTextures;
 
 		IProgramTimers[] loopCacheSC;
 		IProgramTimers[] loopCacheFastSC;
@@ -27,6 +29,8 @@ namespace IFSCL
 		{
 			Instance = this;
 			initEnd = false;
+			combatScenesContainer = combatScenes;
+			targetTextureBattleCARDSCam = battleCardsCamTextures;
 		}
 
 		IEnumerator Start()

@@ -11,20 +11,29 @@ namespace IFSCL.Programs
 	{
 		public JaugesEnergie jauges;
 		public int decalageBarres;
+		public GameObject blocNames;
+		public GameObject cross;
 
-		public void Initialiser(int a, int b)
+		/// <summary>
+		/// The block's bars start at _decalage percent of the energy and hold _capacity percent.
+		/// </summary>
+		public void Initialiser(int _decalage, int _capacity)
 		{
-			throw new NotImplementedException("BlocEnergie.Initialiser");
+			decalageBarres = _decalage;
+			jauges.capacity = _capacity;
 		}
 
 		public void DisplayEnergyBlocNames(bool onOff)
 		{
-			throw new NotImplementedException("BlocEnergie.DisplayEnergyBlocNames");
+			blocNames.SetActive(onOff);
 		}
 
+		/// <summary>
+		/// A block whose bars are all empty is crossed out.
+		/// </summary>
 		public void CheckCrossDisplay()
 		{
-			throw new NotImplementedException("BlocEnergie.CheckCrossDisplay");
+			cross.SetActive(jauges.value <= 0);
 		}
 	}
 }

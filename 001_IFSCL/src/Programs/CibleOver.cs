@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 namespace IFSCL.Programs
@@ -8,14 +7,23 @@ namespace IFSCL.Programs
 	/// </summary>
 	public class CibleOver : MonoBehaviour
 	{
+		LyokoElement target;
+
 		public void SetPoint(LyokoElement le)
 		{
-			throw new NotImplementedException("CibleOver.SetPoint");
+			target = le;
+			transform.position = le.transform.position;
+			gameObject.SetActive(true);
 		}
 
+		/// <summary>
+		/// Hides the marker if it points at le; null hides it whatever it points at.
+		/// </summary>
 		public void Hide(LyokoElement le)
 		{
-			throw new NotImplementedException("CibleOver.Hide");
+			if (le != null && le != target) return;
+			target = null;
+			gameObject.SetActive(false);
 		}
 	}
 }

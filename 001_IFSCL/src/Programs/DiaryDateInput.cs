@@ -25,7 +25,7 @@ namespace IFSCL.Programs
 
 		public void SetField(string text)
 		{
-			throw new NotImplementedException("DiaryDateInput.SetField");
+			inputField.text = text;
 		}
 	}
 }

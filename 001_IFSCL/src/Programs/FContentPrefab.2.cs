@@ -70,19 +70,27 @@ namespace IFSCL.Programs
 			visible = false;
 		}
 
+		/// <summary>
+		/// The window is open: its content is shown.
+		/// </summary>
 		public void Activer()
 		{
-			throw new NotImplementedException("FContentPrefab.Activer");
+			gameObject.SetActive(true);
+			visible = true;
 		}
 
+		/// <summary>
+		/// The window unfolds: its content is there but not shown whole yet.
+		/// </summary>
 		public void ActiverPartiellement()
 		{
-			throw new NotImplementedException("FContentPrefab.ActiverPartiellement");
+			gameObject.SetActive(true);
 		}
 
 		public void Desactiver()
 		{
-			throw new NotImplementedException("FContentPrefab.Desactiver");
+			visible = false;
+			gameObject.SetActive(false);
 		}
 
 		public virtual void OnVarGLoaded()

@@ -1,4 +1,5 @@
 using System;
+using TMPro;
 using UnityEngine;
 
 namespace IFSCL.Programs
@@ -8,9 +9,13 @@ namespace IFSCL.Programs
 	/// </summary>
 	public class LegendBloc : MonoBehaviour
 	{
+		public TextMeshProUGUI nameTXT;
+		public TextMeshProUGUI descriptionTXT;
+
 		public void SetValues(string a, string b)
 		{
-			throw new NotImplementedException("LegendBloc.SetValues");
+			nameTXT.text = a;
+			descriptionTXT.text = b;
 		}
 	}
 }

@@ -16,12 +16,12 @@ namespace IFSCL.Programs
 
 		public void Show(bool direct)
 		{
-			throw new NotImplementedException("VisuelAelita3D.Show");
+			gameObject.SetActive(true);
 		}
 
 		public void Hide(bool direct)
 		{
-			throw new NotImplementedException("VisuelAelita3D.Hide");
+			gameObject.SetActive(false);
 		}
 	}
 }

@@ -16,12 +16,12 @@ namespace IFSCL.Programs
 
 		public void Show(bool direct)
 		{
-			throw new NotImplementedException("WeaponReload3D.Show");
+			gameObject.SetActive(true);
 		}
 
 		public void Hide(bool direct)
 		{
-			throw new NotImplementedException("WeaponReload3D.Hide");
+			gameObject.SetActive(false);
 		}
 
 		public void SwapLw(CharacterBase character)

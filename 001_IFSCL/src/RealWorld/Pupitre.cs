@@ -29,7 +29,11 @@ namespace IFSCL.RealWorld
 		public bool manualShutdownForbidden;
 		public DesktopFolderAndFiles desktop;
 
-		BootStatus status = BootStatus.Off;
+		/// <summary>
+		/// While the scene builds the programs' windows the desk is booting, so no window opens;
+		/// once they all exist it is off until booted.
+		/// </summary>
+		BootStatus status = BootStatus.Booting;
 		CharacterBase login = CharacterBase.none;
 		OsStartupBar startUpBarInstance;
 
@@ -172,6 +176,8 @@ namespace IFSCL.RealWorld
 				ProgramConfigREF pref = ProgramConfigREF.GetByEnum(program.GetFenetreConfig());
 				if (pref != null && pref.installedByDefault && program.CanInstallManually()) program.Install(true);
 			}
+
+			SetStatus(BootStatus.Off);
 		}
 
 		public BootStatus GetStatus()
@@ -192,7 +198,7 @@ namespace IFSCL.RealWorld
 		/// </summary>
 		public void Boot(bool instantly = false)
 		{
-			if (status == BootStatus.On || status == BootStatus.Booting) return;
+			if (status == BootStatus.On) return;
 			if (instantly)
 			{
 				SetStatus(BootStatus.On);

@@ -1,0 +1,176 @@
+// Stand-in for the game's prefab assets (the Addressables catalog): the blank placeholders get what the program windows' prefabs hold.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using IFSCL;
+using IFSCL.Programs;
+using TMPro;
+using UnityEngine;
+using UnityEngine.AddressableAssets;
+using UnityEngine.ResourceManagement.AsyncOperations;
+using UnityEngine.UI;
+
+namespace Player
+{
+    /// <summary>
+    /// The window frames and the F*Prefab views: each address gets its placeholder, then the placeholder is
+    /// given what the asset holds: UI objects (a rect, an image, an animator, a canvas group on each), the
+    /// game's own sub-components its fields point at, blank palettes.
+    /// </summary>
+    static class Catalog
+    {
+        public const string ContentFolder = "Assets/AddressableAssets/FContentPrefab/";
+        public static readonly string[] Frames = { "WindowFrame_SC", "WindowFrame_SC_Min", "WindowFrame_PC", "WindowFrame_SansEchec" };
+        /// <summary>The arrays of colours, sprites and sounds a prefab sets up (a skin's colours, a state's icons) hold this many blank entries.</summary>
+        const int PaletteSize = 8;
+        static readonly Type[] Palette = { typeof(Color), typeof(Color32), typeof(Sprite), typeof(AudioClip) };
+        static readonly Assembly Game = typeof(GameScene).Assembly;
+
+        /// <summary>What the objects of a view's fields carry besides the UI (a text, the view's link to its program).</summary>
+        static readonly (Type view, string field, Type component)[] Carried =
+        {
+            (typeof(FOvervehiculePrefab), nameof(FOvervehiculePrefab.overvAnm), typeof(CurrentActionLink)),
+            (typeof(FSeaMapPrefab), nameof(FSeaMapPrefab.skidOutOfBoundsWarning), typeof(TextMeshProUGUI)),
+        };
+
+        /// <summary>The components a prefab holds on its root object (a window's border hover check).</summary>
+        static readonly Type[] OnRoot = { typeof(OverCheck) };
+
+        /// <summary>The assets the code loads by name in place of Resources loads.</summary>
+        public static readonly (string name, Type component)[] ByName =
+        {
+            ("PhoneGuidePrefab", typeof(IFSCL.UI.PhoneGuide)), ("LegendBlocPrefab", typeof(LegendBloc)), ("PortraitPhonePrefab", typeof(PortraitPhoneLoc)),
+            ("MiniWindow_ReceiveInfoPrefab", typeof(MiniWindow)), ("LegendFactoryElementBlocPrefab", typeof(LegendFactoryElementBloc)),
+        };
+
+        public static GameObject Named((string name, Type component) asset)
+        {
+            GameObject prefab = Placeholders.CreatePrefab(asset.name, asset.component);
+            CompleteGameComponents(prefab, prefab, 0);
+            CompleteUi(prefab);
+            return prefab;
+        }
+
+        /// <summary>Loads every window asset once (the loads complete on the next frame) and completes it; later loads get the same asset.</summary>
+        public static void Load()
+        {
+            var handles = new List<AsyncOperationHandle<GameObject>>();
+            foreach (Type program in Game.GetTypes().Where(t => typeof(ProgramsF).IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters))
+            {
+                Type view = ViewType(program);
+                if (view == null) continue;
+                string name = program.FullName.Replace("IFSCL.Programs.Prg", "");
+                foreach (string variant in new[] { "F" + name + "Prefab", "F" + name + "_LargePrefab", "F" + name + "_PcVariantPrefab" })
+                {
+                    Addressables.keyComponents[ContentFolder + variant + ".prefab"] = view;
+                    handles.Add(Addressables.LoadAssetAsync<GameObject>(ContentFolder + variant + ".prefab"));
+                }
+            }
+            foreach (string frame in Frames)
+            {
+                Addressables.keyComponents[frame] = typeof(Fenetre);
+                handles.Add(Addressables.LoadAssetAsync<GameObject>(frame));
+            }
+            EngineLoop.Step();
+            foreach (AsyncOperationHandle<GameObject> handle in handles)
+            {
+                GameObject prefab = handle.Result;
+                if (prefab.GetComponent<Fenetre>() is Fenetre frame)
+                {
+                    prefab.AddComponent<AudioSource>();
+                    prefab.AddComponent<UnityEngine.EventSystems.EventTrigger>();
+                    frame.maskContent.gameObject.AddComponent<Mask>();
+                }
+                foreach (var (view, field, component) in Carried)
+                    foreach (Component c in prefab.GetComponentsInChildren(view, true))
+                    {
+                        object value = view.GetField(field).GetValue(c);
+                        GameObject go = value as GameObject ?? (value as Component)?.gameObject;
+                        if (go != null && go.GetComponent(component) == null) go.AddComponent(component);
+                    }
+                CompleteGameComponents(prefab, prefab, 0);
+                CompleteUi(prefab);
+                foreach (FTerminalPrefab terminal in prefab.GetComponentsInChildren<FTerminalPrefab>(true)) terminal.inputField.characterLimit = 35;
+            }
+        }
+
+        /// <summary>The view a program's window shows: the view type its generic base names.</summary>
+        static Type ViewType(Type program)
+        {
+            for (Type t = program; t != null; t = t.BaseType)
+                if (t.IsGenericType && t.GetGenericArguments()[0] is Type g && typeof(FContentPrefab).IsAssignableFrom(g)) return g;
+            return null;
+        }
+
+        /// <summary>Every object of a window prefab is a UI object: a rect, an image (unless it shows text), an animator, a canvas group.</summary>
+        public static void CompleteUi(GameObject prefab)
+        {
+            foreach (Transform t in prefab.GetComponentsInChildren<Transform>(true))
+            {
+                GameObject go = t.gameObject;
+                if (!(go.transform is RectTransform)) go.AddComponent<RectTransform>();
+                if (go.GetComponent<Graphic>() == null && go.GetComponent<TMP_Text>() == null) go.AddComponent<Image>();
+                if ((go.GetComponent<Text>() != null || go.GetComponent<TMP_Text>() != null) && go.GetComponent<Outline>() == null) go.AddComponent<Outline>();
+                if (go.GetComponent<Animator>() == null) go.AddComponent<Animator>();
+                if (go.GetComponent<CanvasGroup>() == null) go.AddComponent<CanvasGroup>();
+            }
+        }
+
+        /// <summary>
+        /// A prefab holds the game's own components its fields point at (a view's sub-panels, a frame's drag
+        /// handle...): a field pointing at a type the prefab already holds points at that one, a field named as a
+        /// prefab gets a prefab of its own, else the placeholder gets a child carrying it. Scene managers (a type with a static instance of itself) are never part
+        /// of a prefab. Empty palettes get blank entries.
+        /// </summary>
+        public static void CompleteGameComponents(GameObject go, GameObject root, int depth)
+        {
+            if (depth > 2) return;
+            foreach (Component c in go.GetComponents<Component>())
+            {
+                if (c is Transform) continue;
+                for (Type t = c.GetType(); t != null && t.Assembly == Game; t = t.BaseType)
+                    foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    {
+                        Type ft = f.FieldType;
+                        if (f.IsInitOnly || f.IsNotSerialized || !(f.IsPublic || f.IsDefined(typeof(SerializeField), true)) || f.IsDefined(typeof(HideInInspector), true)) continue;
+                        if (ft.IsArray && Palette.Contains(ft.GetElementType()) && f.GetValue(c) is Array { Length: 0 })
+                        {
+                            Array filled = Array.CreateInstance(ft.GetElementType(), PaletteSize);
+                            if (!ft.GetElementType().IsValueType)
+                                for (int i = 0; i < PaletteSize; i++) filled.SetValue(Placeholders.Blank(ft.GetElementType(), f.Name + i), i);
+                            f.SetValue(c, filled);
+                            continue;
+                        }
+                        if (ft.IsInterface && ft.Assembly == Game && f.GetValue(c) == null)
+                        {
+                            // A scene or prefab wires an interface field (as its serializer does) with the one component that implements it.
+                            Type[] implementors = Game.GetTypes().Where(i => ft.IsAssignableFrom(i) && typeof(MonoBehaviour).IsAssignableFrom(i) && !i.IsAbstract && !i.ContainsGenericParameters).ToArray();
+                            if (implementors.Length != 1) continue;
+                            ft = implementors[0];
+                        }
+                        else if (!typeof(MonoBehaviour).IsAssignableFrom(ft) || ft.ContainsGenericParameters || ft.Assembly != Game) continue;
+                        if (f.GetValue(c) as UnityEngine.Object) continue;
+                        Component held = root.GetComponentsInChildren(ft, true).FirstOrDefault();
+                        if (held == null && OnRoot.Contains(ft)) held = root.AddComponent(ft);
+                        if (held != null) { f.SetValue(c, held); continue; }
+                        if (typeof(FContentPrefab).IsAssignableFrom(ft)) continue; // a link to the view the window loads, set when it loads
+                        bool asPrefab = f.Name.IndexOf("prefab", StringComparison.OrdinalIgnoreCase) >= 0;
+                        if (ft.IsAbstract || Scene.IsManager(ft)) continue;
+                        GameObject child;
+                        try { child = Placeholders.CreatePrefab(f.Name, typeof(RectTransform), ft); }
+                        catch (MissingMethodException) { continue; } // a blank of an asset type the stand-in cannot make
+                        f.SetValue(c, child.GetComponent(ft));
+                        if (asPrefab)
+                        {
+                            CompleteGameComponents(child, child, depth + 1);
+                            CompleteUi(child);
+                            continue;
+                        }
+                        child.transform.SetParent(go.transform, false);
+                        CompleteGameComponents(child, root, depth + 1);
+                    }
+            }
+        }
+    }
+}

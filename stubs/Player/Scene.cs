@@ -1,0 +1,118 @@
+// Stand-in for the game scene file: the scene's root objects (the managers, the desks with their OS screens), as the scene holds them.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using IFSCL;
+using IFSCL.AbstractWorld;
+using IFSCL.Programs;
+using IFSCL.RealWorld;
+using IFSCL.RealWorld.Inventory;
+using UnityEngine;
+
+namespace Player
+{
+    /// <summary>
+    /// The game scene: seven desks (the supercomputer's, the PC and the laptop with their drives and toolbars,
+    /// and the other OS screens), every manager the code reaches as X.instance, the objects the code finds by
+    /// name, and last the GameScene whose start builds the program windows.
+    /// </summary>
+    static class Scene
+    {
+        static readonly Assembly Game = typeof(GameScene).Assembly;
+
+        public static void Build()
+        {
+            Catalog.Load();
+
+            Desk(OSTarget.scOs, typeof(PupitreSc), "Pupitre_SC");
+            Desk(OSTarget.aelitaOs, typeof(PupitrePc_Generic), "Pupitre_PC_J");
+            Desk(OSTarget.jeremieOs, typeof(PupitreLp), "Pupitre_LP");
+            Desk(OSTarget.franzOs, typeof(Pupitre), "Pupitre_Franz");
+            Desk(OSTarget.codeLyokoOs, typeof(Pupitre), "Pupitre_CodeLyoko");
+            Desk(OSTarget.xana, typeof(Pupitre), "Pupitre_Xana");
+            Desk(OSTarget.game, typeof(Pupitre), "Pupitre_Game");
+
+            foreach (Type manager in Managers()) Root(manager, manager.Name);
+            foreach (Holo3D.Placement placement in Enum.GetValues(typeof(Holo3D.Placement)))
+                Root(typeof(Holo3D), "Holo3D_" + placement, c => ((Holo3D)c).placement = placement);
+            Root(typeof(Navskid3D), "Navskid3D_grey", c => ((Navskid3D)c).isGreyInstance = true);
+            Root(typeof(Navskid3D), "Navskid3D_base");
+            foreach (OSTarget os in new[] { OSTarget.scOs, OSTarget.aelitaOs, OSTarget.franzOs, OSTarget.codeLyokoOs, OSTarget.jeremieOs })
+                Root(typeof(GrilleConnexion3D), "GrilleConnexion3D_" + os, c => ((GrilleConnexion3D)c).osTarget = os);
+            Root(typeof(CibleOver), "CibleOver");
+            var targetCrd = new GameObject("TargetCRD", typeof(RectTransform));
+            Root(typeof(MiniCarteCrd), "MiniCarteCrd", null, targetCrd).gameObject.AddComponent<MeshRenderer>();
+            GameSceneData.instance.loadReplacements.AddRange(Catalog.ByName.Select(Catalog.Named));
+            foreach (GameObject zone in new[] { GameSceneData.instance.battleZonePrefabSea, GameSceneData.instance.battleZonePrefabTranslated })
+                zone.AddComponent<BattleZone>();
+            AbstractWorldStage.instance.RTCam_Locator.AddComponent<Camera>();
+            AbstractWorldStage.instance.RTCam_LyokoMap.AddComponent<Camera>();
+            AbstractWorldStage.instance.RTCamParent_Locator.AddComponent<Animator>();
+            AbstractWorldStage.instance.RTCamParent_Transporter.AddComponent<Animator>();
+
+            Root(typeof(GameScene), "GameScene", c => ((GameScene)c).battleCardsCamTextures =
+                Enumerable.Range(0, ProgramConfigREF.GetByEnum(ProgramConfigName.combat).instancesCount).Select(i => new RenderTexture(256, 256, 0)).ToArray());
+        }
+
+        /// <summary>The scene's managers: each component the code reaches through a static instance of its own type.</summary>
+        static IEnumerable<Type> Managers() => Game.GetTypes()
+            .Where(t => IsManager(t) && !t.IsAbstract && !t.ContainsGenericParameters
+                && !typeof(Pupitre).IsAssignableFrom(t) && t != typeof(GameScene) && t != typeof(KernelUpdater))
+            .OrderBy(t => t.FullName);
+
+        public static bool IsManager(Type t) => typeof(MonoBehaviour).IsAssignableFrom(t)
+            && t.GetFields(BindingFlags.Static | BindingFlags.Public).Any(f => f.FieldType == t && (f.Name == "instance" || f.Name == "Instance"));
+
+        /// <summary>A scene object: created inactive, wired as the scene file holds it, then activated (Awake runs on it wired).</summary>
+        static Component Root(Type type, string name, Action<Component> setup = null, GameObject parent = null)
+        {
+            var go = new GameObject(name, typeof(RectTransform));
+            go.SetActive(false);
+            if (parent != null) go.transform.SetParent(parent.transform, false);
+            Component c = go.AddComponent(type);
+            Placeholders.Wire(go);
+            Catalog.CompleteGameComponents(go, go, 0);
+            foreach (RTSCam.RtsCamera rts in go.GetComponentsInChildren<RTSCam.RtsCamera>(true))
+                if (rts.GetComponent<Camera>() == null) rts.gameObject.AddComponent<Camera>();
+            setup?.Invoke(c);
+            go.SetActive(true);
+            return c;
+        }
+
+        static T Child<T>(GameObject parent, string name) where T : Component => (T)Root(typeof(T), name, null, parent);
+
+        static void Desk(OSTarget os, Type type, string name)
+        {
+            var go = new GameObject(name, typeof(RectTransform));
+            go.SetActive(false);
+            var pupitre = (Pupitre)go.AddComponent(type);
+            Placeholders.Wire(go);
+            pupitre.infos.osTarget = os;
+            pupitre.infos.osType = os.ToString().ToUpperInvariant();
+            pupitre.infos.startUpBar = Placeholders.CreatePrefab("OsStartupBar", typeof(OsStartupBar)).GetComponent<OsStartupBar>();
+            pupitre.firstBootScreen = Child<FirstBootScreen>(go, "FirstBootScreen");
+            if (pupitre is PupitreSc sc)
+            {
+                sc.kernelUpdater = Child<KernelUpdater>(go, "KernelUpdater");
+                sc.interfaceHaute = Child<TerminalShortcutContainer>(go, "InterfaceHaute");
+                sc.cdPlayer = Child<Lecteur>(go, "CdPlayer");
+            }
+            if (pupitre is PupitrePc_Generic || pupitre is PupitreLp)
+            {
+                pupitre.cdPlayer = Child<Lecteur>(go, "CdPlayer");
+                pupitre.fdPlayer = Child<Lecteur>(go, "FdPlayer");
+                var toolbar = Child<OSToolbar>(go, "OSToolbar");
+                toolbar.btnArray = Enumerable.Range(0, 7).Select(id => Child<ToolbarBtn>(toolbar.gameObject, "ToolbarBtn_" + id)).ToArray();
+                foreach (ToolbarBtn btn in toolbar.btnArray)
+                {
+                    btn.id = Array.IndexOf(toolbar.btnArray, btn);
+                    btn.toolbarLink = toolbar;
+                    btn.gameObject.AddComponent<UnityEngine.UI.Button>();
+                }
+                pupitre.toolbar = toolbar;
+            }
+            go.SetActive(true);
+        }
+    }
+}
