@@ -34,6 +34,9 @@ namespace Player
             (typeof(FSeaMapPrefab), nameof(FSeaMapPrefab.skidOutOfBoundsWarning), typeof(TextMeshProUGUI)),
         };
 
+        /// <summary>A panel the code shows when asked (it has a Show, Display or IsDisplayed) starts hidden.</summary>
+        static bool ShownOnDemand(Type t) => t.GetMethods().Any(m => m.Name == "Show" || m.Name == "Display" || m.Name == "IsDisplayed");
+
         /// <summary>The components a prefab holds on its root object (a window's border hover check).</summary>
         static readonly Type[] OnRoot = { typeof(OverCheck) };
 
@@ -106,7 +109,7 @@ namespace Player
         /// <summary>Every object of a window prefab is a UI object: a rect, an image (unless it shows text), an animator, a canvas group.</summary>
         public static void CompleteUi(GameObject prefab)
         {
-            foreach (Transform t in prefab.GetComponentsInChildren<Transform>(true))
+            foreach (Transform t in prefab.GetComponentsInChildren<Transform>(true).ToList())
             {
                 GameObject go = t.gameObject;
                 if (!(go.transform is RectTransform)) go.AddComponent<RectTransform>();
@@ -115,12 +118,18 @@ namespace Player
                 if (go.GetComponent<Animator>() == null) go.AddComponent<Animator>();
                 if (go.GetComponent<CanvasGroup>() == null) go.AddComponent<CanvasGroup>();
             }
+            // A field that held an object's transform holds its rect now.
+            foreach (Component c in prefab.GetComponentsInChildren<Component>(true))
+                for (Type t = c.GetType(); t != null && t != typeof(Component); t = t.BaseType)
+                    foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                        if (typeof(Transform).IsAssignableFrom(f.FieldType) && f.GetValue(c) is Transform old && old.gameObject.transform != old && f.FieldType.IsInstanceOfType(old.gameObject.transform))
+                            f.SetValue(c, old.gameObject.transform);
         }
 
         /// <summary>
         /// A prefab holds the game's own components its fields point at (a view's sub-panels, a frame's drag
         /// handle...): a field pointing at a type the prefab already holds points at that one, a field named as a
-        /// prefab gets a prefab of its own, else the placeholder gets a child carrying it. Scene managers (a type with a static instance of itself) are never part
+        /// prefab gets a prefab of its own, else the placeholder gets a child carrying it (hidden if it is a panel shown on demand). Scene managers (a type with a static instance of itself) are never part
         /// of a prefab. Empty palettes get blank entries.
         /// </summary>
         public static void CompleteGameComponents(GameObject go, GameObject root, int depth)
@@ -167,6 +176,7 @@ namespace Player
                             CompleteUi(child);
                             continue;
                         }
+                        if (ShownOnDemand(ft)) child.SetActive(false);
                         child.transform.SetParent(go.transform, false);
                         CompleteGameComponents(child, root, depth + 1);
                     }

@@ -1,4 +1,4 @@
-// Stand-in for the engine's player and the game scene file: builds the scene's root objects, boots the desk the player sits at and types lines into its terminal.
+// Stand-in for the engine's player: starts the game scene, boots the desk the player sits at and types lines into its terminal, as a player does.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,77 +7,98 @@ using System.Text;
 using IFSCL;
 using IFSCL.Programs;
 using IFSCL.RealWorld;
-using IFSCL.RealWorld.Inventory;
+using IFSCL.UI;
 using UnityEngine;
-using UnityEngine.AddressableAssets;
 
 namespace Player
 {
     /// <summary>
-    /// The game started as the engine's player would start it, with the scene a scene file would hold:
-    /// the managers reached as X.instance, the desks with their OS screens, and the player at the SC desk.
+    /// The game started as the engine's player starts it: the load registrations, the scene (<see cref="Scene"/>),
+    /// the game scene's start that builds every program window, then the player at the supercomputer's desk,
+    /// which boots and opens its terminal. <see cref="Type"/> types a line there and tells what changed on screen.
     /// </summary>
     public sealed class Desk
     {
-        /// <summary>Seconds of frames a typed line is given to settle.</summary>
+        /// <summary>Seconds of frames a typed line or a key is given to settle.</summary>
         public const float SettleSeconds = 1.5f;
-        const float BootTimeout = 30f;
+        const float ReadyTimeout = 30f;
 
-        readonly List<string> logs = new List<string>();
         /// <summary>What the boot put on screen.</summary>
         public string BootText { get; private set; }
-        readonly Dictionary<ProgramsF, (OpenCloseStatus state, bool minimized)> windows = new Dictionary<ProgramsF, (OpenCloseStatus, bool)>();
-        readonly Dictionary<OSTarget, string> histories = new Dictionary<OSTarget, string>();
 
+        readonly List<string> logs = new List<string>();
+        readonly Dictionary<ProgramsF, (OpenCloseStatus state, bool minimized)> windows = new Dictionary<ProgramsF, (OpenCloseStatus, bool)>();
+        readonly Dictionary<Pupitre, string> histories = new Dictionary<Pupitre, string>();
+        int popups, bubbles;
+        bool readme;
+        static Application.LogCallback listener;
+
+        /// <summary>
+        /// Starts the game afresh: the previous game (if any) is wiped by the game's restart hooks, the engine loop is
+        /// emptied, the load registrations run in the engine's order, the scene is built, the game scene creates the
+        /// windows, the player sits at the supercomputer's desk, which boots and opens its terminal.
+        /// </summary>
         public static Desk Boot()
         {
             var desk = new Desk();
             Application.printLogs = false;
-            Application.logMessageReceived -= current;
-            current = desk.OnLog;
-            Application.logMessageReceived += current;
+            Application.logMessageReceived -= listener;
+            listener = desk.OnLog;
+            Application.logMessageReceived += listener;
 
+            if (GameScene.Instance) Restart();
             EngineLoop.Reset();
-            GameScene.initEnd = false;
-            ProgramsBridge.allCreated = false;
-            ProgramsBridge.allPrgLoaded = false;
             Assembly game = typeof(GameScene).Assembly;
             Program.RunRegistrations(game, RuntimeInitializeLoadType.SubsystemRegistration, RuntimeInitializeLoadType.AfterAssembliesLoaded,
                 RuntimeInitializeLoadType.BeforeSplashScreen, RuntimeInitializeLoadType.BeforeSceneLoad);
             Scene.Build();
             Program.RunRegistrations(game, RuntimeInitializeLoadType.AfterSceneLoad);
-
             desk.RunUntil(() => GameScene.initEnd, "the programs' windows");
+
             desk.Snapshot();
-            Pupitre.SetCurrentlyUsed(PupitreSc.instance);
-            PupitreSc.instance.Boot();
-            desk.RunUntil(() => ProgramsF.GetAByOS<PrgTerminal>(Pupitre.GetCurrentlyUsedOS()).IsOpen(true), "the terminal");
+            CameraBrain.instance.SwitchPupitreCam(PupitreType.SC, true);
+            Pupitre.GetCurrentlyUsed().Boot();
+            desk.RunUntil(() => desk.Terminal != null && desk.Terminal.IsOpen(true), "the terminal");
             desk.Frames(0.5f);
-            desk.BootText = "desk booted: " + PupitreSc.instance.infos.osType + "\n" + desk.Changes(false);
-            desk.Snapshot();
-            desk.logs.Clear();
+            desk.BootText = "desk booted: " + Pupitre.GetCurrentlyUsed().infos.osType + "\n" + desk.Changes(false);
             return desk;
         }
 
-        static Application.LogCallback current;
+        /// <summary>The game's restart wipe: every restart hook the programs registered empties its lists.</summary>
+        static void Restart()
+        {
+            foreach (FieldInfo hook in typeof(ProgramsBridge).GetFields(BindingFlags.Static | BindingFlags.Public)
+                         .Where(f => f.Name.Contains("Raz") || f.Name.Contains("RAZ") || f.Name.Contains("Clear")))
+            {
+                try
+                {
+                    if (hook.GetValue(null) is Action action) action();
+                    else if (hook.GetValue(null) is Action<bool> withFlag) withFlag(true);
+                }
+                catch (Exception) { } // a hook of a window the scene never finished: nothing of it to wipe
+            }
+            PopupManager.displayed.Clear();
+            BubbleThoughtManager.displayed.Clear();
+            ReadmeOverlay.isDisplayed = false;
+            FenetreFocusManager.SetCurrent(null);
+        }
+
         void OnLog(string condition, string stackTrace, LogType type)
         {
             logs.Add(type == LogType.Log ? condition : "[" + type + "] " + condition);
-            if (Environment.GetEnvironmentVariable("DESK_TRACE") == "1" && type == LogType.Exception) logs.Add(stackTrace);
+            if (type == LogType.Exception && Environment.GetEnvironmentVariable("DESK_TRACE") == "1") logs.Add(stackTrace);
         }
 
         void RunUntil(Func<bool> ready, string what)
         {
             for (float t = 0; !ready(); t += EngineLoop.DefaultStep)
             {
-                if (t > BootTimeout && Environment.GetEnvironmentVariable("DESK_LOG") is string file)
+                if (t > ReadyTimeout)
                 {
-                    logs.AddRange(UnityEngine.Object.FindObjectsOfType<Fenetre>().Select(f => "STILL ACTIVE: " + f.name + " " + f.programLink));
-                    if (ProgramsF.createTasks != null)
-                        logs.AddRange(ProgramsF.createTasks.Where(k => k.IsFaulted).Select(k => "FAULT: " + k.Exception.InnerException.GetType().Name + " " + k.Exception.InnerException.Message + "\n" + k.Exception.InnerException.StackTrace.Split('\n').Take(4).Aggregate((a, b) => a + "\n" + b)));
-                    System.IO.File.WriteAllLines(file, logs);
+                    IEnumerable<string> faults = (ProgramsF.createTasks ?? new List<System.Threading.Tasks.Task>()).Where(k => k.IsFaulted)
+                        .Select(k => k.Exception.InnerException).Select(e => e.GetType().Name + ": " + e.Message + "\n" + e.StackTrace);
+                    throw new TimeoutException("the boot never readied " + what + ":\n" + string.Join("\n", faults.Concat(logs.TakeLast(20))));
                 }
-                if (t > BootTimeout) throw new TimeoutException("the boot never readied " + what + ":\n" + string.Join("\n", logs.TakeLast(20)));
                 EngineLoop.Step();
             }
         }
@@ -85,13 +106,12 @@ namespace Player
         public void Frames(float seconds) => EngineLoop.Run(seconds);
 
         /// <summary>The terminal the player types into: the one of the desk in use.</summary>
-        public PrgTerminal Terminal => ProgramsF.GetAByOS<PrgTerminal>(Pupitre.GetCurrentlyUsedOS(), true);
+        public PrgTerminal Terminal => Pupitre.GetCurrentlyUsed()?.GetProgram<PrgTerminal>(true);
 
         /// <summary>Types the line into the terminal's field and presses Enter, as a player does; returns what changed on screen.</summary>
         public string Type(string line)
         {
             Snapshot();
-            logs.Clear();
             Input.TypeText(line);
             EngineLoop.Step();
             Press(KeyCode.Return);
@@ -99,11 +119,10 @@ namespace Player
             return Changes();
         }
 
-        /// <summary>Presses and releases a key (with held modifiers), runs frames, returns what changed.</summary>
+        /// <summary>Presses a key with the held ones (Ctrl, ...), runs frames; returns what changed on screen.</summary>
         public string Key(KeyCode key, params KeyCode[] held)
         {
             Snapshot();
-            logs.Clear();
             foreach (KeyCode k in held) Input.PressKey(k);
             Press(key);
             foreach (KeyCode k in held) Input.ReleaseKey(k);
@@ -121,44 +140,58 @@ namespace Player
 
         void Snapshot()
         {
+            logs.Clear();
             windows.Clear();
-            foreach (ProgramsF p in ProgramsF.GetListForLoadSave()) windows[p] = (Norm(p.etat), p.GetGraph() != null && p.IsMinimized());
+            foreach (ProgramsF p in ProgramsF.GetListForLoadSave()) windows[p] = (Shown(p.etat), p.GetGraph() != null && p.IsMinimized());
             histories.Clear();
             foreach (Pupitre p in Pupitre.liste)
-            {
-                PrgTerminal t = p.GetProgram<PrgTerminal>(true);
-                if (t?.graph != null) histories[p.infos.osTarget] = t.graph.history.text;
-            }
+                if (p.GetProgram<PrgTerminal>(true)?.graph is FTerminalPrefab t) histories[p] = t.history.text;
+            popups = PopupManager.displayed.Count;
+            bubbles = BubbleThoughtManager.displayed.Count;
+            readme = ReadmeOverlay.isDisplayed;
         }
 
-        static OpenCloseStatus Norm(OpenCloseStatus s) => s == OpenCloseStatus.opening ? OpenCloseStatus.opened : s == OpenCloseStatus.closing ? OpenCloseStatus.closed : s;
+        /// <summary>A window is on screen from its opening on, and off from its closing on.</summary>
+        static OpenCloseStatus Shown(OpenCloseStatus s) => s == OpenCloseStatus.opening ? OpenCloseStatus.opened : s == OpenCloseStatus.closing ? OpenCloseStatus.closed : s;
 
-        /// <summary>The new terminal history lines, the windows that changed state, the popups, bubbles and log lines since the last snapshot.</summary>
+        /// <summary>
+        /// The new terminal history lines (another desk's prefixed with its OS), the windows opened, closed, minimised or
+        /// maximised, the popups, bubbles and help shown, then the log lines (each once, with its count).
+        /// </summary>
         string Changes(bool withLogs = true)
         {
-            var sb = new StringBuilder();
+            var lines = new List<string>();
             foreach (Pupitre p in Pupitre.liste)
             {
-                PrgTerminal t = p.GetProgram<PrgTerminal>(true);
-                if (t?.graph == null) continue;
-                string before = histories.TryGetValue(p.infos.osTarget, out string h) ? h : "";
-                string now = t.graph.history.text;
-                if (now == before) continue;
-                string added = now.EndsWith(before) ? now.Substring(0, now.Length - before.Length) : now;
-                string prefix = p == Pupitre.GetCurrentlyUsed() ? "" : "[" + p.infos.osTarget + "] ";
-                foreach (string l in added.Split('\n').Reverse().Where(l => l != "")) sb.AppendLine(prefix + l);
+                if (!(p.GetProgram<PrgTerminal>(true)?.graph is FTerminalPrefab t)) continue;
+                string before = histories.TryGetValue(p, out string h) ? h : "";
+                if (t.history.text == before) continue;
+                string added = t.history.text.EndsWith(before) ? t.history.text.Substring(0, t.history.text.Length - before.Length) : t.history.text;
+                string prefix = p == Pupitre.GetCurrentlyUsed() ? "" : "[" + p.infos.osType + "] ";
+                lines.AddRange(added.Split('\n').Reverse().Where(l => l != "").Select(l => prefix + l));
             }
+            int historyLines = lines.Count;
             foreach (ProgramsF p in ProgramsF.GetListForLoadSave())
             {
                 if (!windows.TryGetValue(p, out var was)) continue;
-                OpenCloseStatus now = Norm(p.etat);
+                OpenCloseStatus now = Shown(p.etat);
                 bool minimized = p.GetGraph() != null && p.IsMinimized();
-                string where = p.osTarget == Pupitre.GetCurrentlyUsedOS() ? "" : " [" + p.osTarget + "]";
-                if (now != was.state) sb.AppendLine((now == OpenCloseStatus.opened ? "window opened: " : "window closed: ") + p.GetFenetre_TranslatedName() + where);
-                else if (minimized != was.minimized) sb.AppendLine((minimized ? "window minimised: " : "window maximised: ") + p.GetFenetre_TranslatedName() + where);
+                string title = p.GetFenetre_TranslatedName() + (p.osTarget == Pupitre.GetCurrentlyUsedOS() ? "" : " [" + Pupitre.GetByOS(p.osTarget).infos.osType + "]");
+                if (now != was.state && (now == OpenCloseStatus.opened || was.state == OpenCloseStatus.opened))
+                    lines.Add((now == OpenCloseStatus.opened ? "window opened: " : "window closed: ") + title);
+                else if (minimized != was.minimized) lines.Add((minimized ? "window minimised: " : "window maximised: ") + title);
             }
-            if (withLogs) foreach (string l in logs) sb.AppendLine(l);
-            return sb.ToString().TrimEnd('\n', '\r');
+            lines.AddRange(PopupManager.displayed.Skip(popups).Select(p => "popup (" + p.type + "): " + p.text));
+            lines.AddRange(BubbleThoughtManager.displayed.Skip(bubbles).Select(b => "bubble (" + b.type + "): " + b.text));
+            if (ReadmeOverlay.isDisplayed && !readme) lines.Add("help shown: " + ReadmeOverlay.displayedCat);
+            if (withLogs)
+            {
+                var history = new HashSet<string>(lines.Take(historyLines));
+                foreach (var g in logs.Where(l => !history.Contains(l)).GroupBy(l => l))
+                    lines.Add(g.Count() == 1 ? g.Key : g.Key + " (x" + g.Count() + ")");
+            }
+            Snapshot();
+            return string.Join("\n", lines);
         }
     }
 }

@@ -21,6 +21,13 @@ namespace Player
     {
         static readonly Assembly Game = typeof(GameScene).Assembly;
 
+        /// <summary>The OS names the desks' screens show.</summary>
+        static readonly Dictionary<OSTarget, string> OsTypes = new Dictionary<OSTarget, string>
+        {
+            [OSTarget.scOs] = "KADIC OS", [OSTarget.aelitaOs] = "AELITA OS", [OSTarget.jeremieOs] = "JEREMIE OS", [OSTarget.franzOs] = "FRANZ OS",
+            [OSTarget.codeLyokoOs] = "CODE LYOKO OS", [OSTarget.xana] = "XANA OS", [OSTarget.game] = "GAME OS",
+        };
+
         public static void Build()
         {
             Catalog.Load();
@@ -33,7 +40,9 @@ namespace Player
             Desk(OSTarget.xana, typeof(Pupitre), "Pupitre_Xana");
             Desk(OSTarget.game, typeof(Pupitre), "Pupitre_Game");
 
-            foreach (Type manager in Managers()) Root(manager, manager.Name);
+            // The virtual world (camps, team, sectors, vehicles and their 3D views) as the game builds it.
+            Game.GetType("IFSCL.VirtualWorld.VirtualWorldScene")?.GetMethod("Build")?.Invoke(null, null);
+            foreach (Type manager in Managers().Where(m => InstanceOf(m) == null)) Root(manager, manager.Name);
             foreach (Holo3D.Placement placement in Enum.GetValues(typeof(Holo3D.Placement)))
                 Root(typeof(Holo3D), "Holo3D_" + placement, c => ((Holo3D)c).placement = placement);
             Root(typeof(Navskid3D), "Navskid3D_grey", c => ((Navskid3D)c).isGreyInstance = true);
@@ -60,6 +69,9 @@ namespace Player
             .Where(t => IsManager(t) && !t.IsAbstract && !t.ContainsGenericParameters
                 && !typeof(Pupitre).IsAssignableFrom(t) && t != typeof(GameScene) && t != typeof(KernelUpdater))
             .OrderBy(t => t.FullName);
+
+        static object InstanceOf(Type manager) => manager.GetFields(BindingFlags.Static | BindingFlags.Public)
+            .First(f => f.FieldType == manager && (f.Name == "instance" || f.Name == "Instance")).GetValue(null) as UnityEngine.Object;
 
         public static bool IsManager(Type t) => typeof(MonoBehaviour).IsAssignableFrom(t)
             && t.GetFields(BindingFlags.Static | BindingFlags.Public).Any(f => f.FieldType == t && (f.Name == "instance" || f.Name == "Instance"));
@@ -89,8 +101,9 @@ namespace Player
             var pupitre = (Pupitre)go.AddComponent(type);
             Placeholders.Wire(go);
             pupitre.infos.osTarget = os;
-            pupitre.infos.osType = os.ToString().ToUpperInvariant();
+            pupitre.infos.osType = OsTypes[os];
             pupitre.infos.startUpBar = Placeholders.CreatePrefab("OsStartupBar", typeof(OsStartupBar)).GetComponent<OsStartupBar>();
+            pupitre.infos.startUpBar.duration = 1f;
             pupitre.firstBootScreen = Child<FirstBootScreen>(go, "FirstBootScreen");
             if (pupitre is PupitreSc sc)
             {

@@ -37,9 +37,23 @@ namespace IFSCL
 		public Sprite[] folderVPackSprites;
 		public Sprite[] tryoIcons;
 
+		public Sprite[] camScanPortraits;
+		public Sprite[] cryptoNumbers;
+		public Sprite[] phoneLocPortraits;
+		public Sprite[] superscanLocalisateur;
+		public Sprite[] territoiresLogosGrey;
+
+		/// <summary>
+		/// The scene's sprite sheets are the ones the code finds loaded in DataLoader.
+		/// </summary>
 		void Awake()
 		{
 			instance = this;
+			DataLoader.camScanPortraits_sp = camScanPortraits;
+			DataLoader.cryptoNumber_sp = cryptoNumbers;
+			DataLoader.phoneLocPortraits_sp = phoneLocPortraits;
+			DataLoader.superscanLocalisateur_sp = superscanLocalisateur;
+			DataLoader.territoiresLogosGrey_sp = territoiresLogosGrey;
 		}
 
 		/// <summary>

@@ -1,20 +1,23 @@
-using System;
-
 namespace IFSCL.Programs
 {
 	/// <summary>
-	/// Screen fades.
+	/// Screen fades: the fade running now, None when the screen is not fading.
 	/// </summary>
 	public static class FadeManager
 	{
+		public static FadeType currentFade = FadeType.None;
+
 		public static bool IsFadingScreen()
 		{
-			throw new NotImplementedException("FadeManager.IsFadingScreen");
+			return currentFade != FadeType.None;
 		}
 
+		/// <summary>
+		/// The screen is fading in to a colour (to black, white or blind), not back from it.
+		/// </summary>
 		public static bool IsFadingScreen_In()
 		{
-			throw new NotImplementedException("FadeManager.IsFadingScreen_In");
+			return currentFade != FadeType.None && currentFade != FadeType.FromBlack;
 		}
 	}
 }

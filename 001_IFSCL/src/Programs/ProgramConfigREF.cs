@@ -145,7 +145,7 @@ namespace IFSCL.Programs
 			Add(ProgramConfigName.videoWebmPlayer, typeof(PrgVideoWebmPlayer), SC, focus: KFocusType.free);
 			Add(ProgramConfigName.virtCodesGen, typeof(PrgVirtCodesGen), SC);
 			Add(ProgramConfigName.virtualCloning, typeof(PrgVirtualCloning), SC);
-			Add(ProgramConfigName.virtualCom, typeof(PrgVirtualCom), SC);
+			Add(ProgramConfigName.virtualCom, typeof(PrgVirtualCom), PC);
 			Add(ProgramConfigName.virtualMap, typeof(PrgVirtualMap), SC);
 			Add(ProgramConfigName.virtualPacker, typeof(PrgVirtualPacker), SC);
 			Add(ProgramConfigName.virtualShell, typeof(PrgVirtualShell), SC, 3, KFocusType.virtualShell);

@@ -1,18 +1,55 @@
-using System;
+using System.Linq;
 using IFSCL.Save;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// The help overlay: its panels of a readme category, opened by the help words typed in a
+	/// terminal or by a tutorial shown once.
+	/// </summary>
 	public static class ReadmeOverlay
 	{
+		/// <summary>
+		/// "help" in the game's languages, and "readme".
+		/// </summary>
+		static readonly string[] helpWords = { "help", "aide", "aiuto", "ayuda", "pomoc", "ajuda", "readme" };
+
+		public static bool isDisplayed;
+		public static ReadmeCat displayedCat = ReadmeCat.NONE;
+
+		/// <summary>
+		/// A help word opens the overlay on the manual of the commands.
+		/// </summary>
 		public static bool CheckCMD(string cutDebut)
 		{
-			throw new NotImplementedException("ReadmeOverlay.CheckCMD");
+			if (!helpWords.Contains(cutDebut))
+			{
+				return false;
+			}
+
+			Show(ReadmeCat.Manual);
+			return true;
 		}
 
+		/// <summary>
+		/// Shows the tutorial panel of readmeCat, once only when displayedOnce is given (the option
+		/// records that it was shown).
+		/// </summary>
 		public static void TryShowTuto(ReadmeCat readmeCat, SavedOption displayedOnce = null)
 		{
-			throw new NotImplementedException("ReadmeOverlay.TryShowTuto");
+			if (displayedOnce != null && displayedOnce.ToBool())
+			{
+				return;
+			}
+
+			Show(readmeCat);
+			displayedOnce?.SetValue(1);
+		}
+
+		static void Show(ReadmeCat readmeCat)
+		{
+			displayedCat = readmeCat;
+			isDisplayed = true;
 		}
 	}
 }

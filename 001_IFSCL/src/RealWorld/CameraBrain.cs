@@ -16,9 +16,12 @@ namespace IFSCL.RealWorld
 			instance = this;
 		}
 
+		/// <summary>
+		/// The camera goes onto the interface of the desk of that type: the player uses that desk.
+		/// </summary>
 		public void SwitchPupitreCam(PupitreType pupitreType, bool forceSwitch = false)
 		{
-			throw new NotImplementedException("CameraBrain.SwitchPupitreCam");
+			Pupitre.SetCurrentlyUsed(Pupitre.GetByType(pupitreType));
 		}
 
 		public void DisplayPP_Blur(bool onOff)

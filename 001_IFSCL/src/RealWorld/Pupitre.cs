@@ -254,6 +254,7 @@ namespace IFSCL.RealWorld
 		public void SetLogin(CharacterBase _login)
 		{
 			login = _login;
+			if (status == BootStatus.On && firstBootScreen != null) firstBootScreen.CheckLogin(false);
 			ProgramsBridge.terminalOnLoginChangedIfInstalled?.Invoke(infos.osTarget);
 		}
 

@@ -24,7 +24,7 @@ namespace IFSCL.UI
 
 		public static bool IsDisplayed()
 		{
-			throw new NotImplementedException("RadialMenu.IsDisplayed");
+			return instanceInGame != null && instanceInGame.gameObject.activeInHierarchy;
 		}
 
 		public void DisableButton(RadialButton button)
