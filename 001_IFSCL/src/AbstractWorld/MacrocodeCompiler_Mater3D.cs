@@ -8,6 +8,9 @@ namespace IFSCL.AbstractWorld
 		public static MacrocodeCompiler_Mater3D Instance;
 		public Lg3dSwap lgSwapper;
 		public Material[] mats;
+		public CdContentType contentType;
+		public OSTarget osTarget;
+		public bool animating;
 
 		public override void Awake()
 		{
@@ -17,12 +20,13 @@ namespace IFSCL.AbstractWorld
 
 		public void SetupContentType(CdContentType _type, OSTarget _osTarget)
 		{
-			throw new NotImplementedException("MacrocodeCompiler_Mater3D.SetupContentType");
+			contentType = _type;
+			osTarget = _osTarget;
 		}
 
 		public void DoAnim()
 		{
-			throw new NotImplementedException("MacrocodeCompiler_Mater3D.DoAnim");
+			animating = true;
 		}
 	}
 }

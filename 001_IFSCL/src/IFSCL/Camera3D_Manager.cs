@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using IFSCL.Programs;
 using RTSCam;
 using UnityEngine;
@@ -19,27 +20,35 @@ namespace IFSCL
 
 		public static void LoadInScene(string sceneName)
 		{
-			throw new NotImplementedException("Camera3D_Manager.LoadInScene");
+			Type type = typeof(Camera3D_Manager).Assembly.GetTypes().FirstOrDefault(t => t.Name == sceneName && typeof(Component).IsAssignableFrom(t));
+			GameObject go = new GameObject(sceneName);
+			if (type != null)
+			{
+				go.AddComponent(type);
+			}
 		}
 
 		public void Show(bool instant = false)
 		{
-			throw new NotImplementedException("Camera3D_Manager.Show");
+			gameObject.SetActive(true);
 		}
 
 		public void Hide(bool instant = false)
 		{
-			throw new NotImplementedException("Camera3D_Manager.Hide");
+			gameObject.SetActive(false);
 		}
 
 		public void Raz()
 		{
-			throw new NotImplementedException("Camera3D_Manager.Raz");
+			Hide(true);
 		}
 
 		public void SetMouseEnable(bool onOff)
 		{
-			throw new NotImplementedException("Camera3D_Manager.SetMouseEnable");
+			if (rtsCamMouse != null)
+			{
+				rtsCamMouse.enabled = onOff;
+			}
 		}
 	}
 }

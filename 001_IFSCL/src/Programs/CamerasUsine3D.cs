@@ -16,17 +16,17 @@ namespace IFSCL.Programs
 
 		public void Show()
 		{
-			throw new NotImplementedException("CamerasUsine3D.Show");
+			gameObject.SetActive(true);
 		}
 
 		public void Hide()
 		{
-			throw new NotImplementedException("CamerasUsine3D.Hide");
+			gameObject.SetActive(false);
 		}
 
 		public void SetCamID(int id)
 		{
-			throw new NotImplementedException("CamerasUsine3D.SetCamID");
+			currentID = id;
 		}
 	}
 }

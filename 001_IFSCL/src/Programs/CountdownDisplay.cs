@@ -22,7 +22,24 @@ namespace IFSCL.Programs
 
 		public void StartTimerAnm()
 		{
-			throw new NotImplementedException("CountdownDisplay.StartTimerAnm");
+			Refresh();
+		}
+
+		public void Refresh()
+		{
+			if (unit == null)
+			{
+				return;
+			}
+			bool empty = displayEmptyAsDashes && !unit.IsRunning() && !unit.pauseStillRunning && unit.timer == Vector3.zero;
+			if (timer_TXT != null)
+			{
+				timer_TXT.text = empty ? "--:--" : $"{unit.timer.x:00}:{unit.timer.y:00}";
+			}
+			if (timerRandom_TXT != null)
+			{
+				timerRandom_TXT.text = empty ? "--" : $"{unit.timer.z:00}";
+			}
 		}
 	}
 }

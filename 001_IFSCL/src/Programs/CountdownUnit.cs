@@ -46,59 +46,148 @@ namespace IFSCL.Programs
 			displays.Remove(_display);
 		}
 
+		float duration;
+		float left;
+		bool running;
+		static CountdownTicker ticker;
+
 		public void SetTimer(float seconds, bool msgToEtat = true, bool direct = false)
 		{
-			throw new NotImplementedException("CountdownUnit.SetTimer");
+			duration = seconds;
+			left = seconds;
+			UpdateTimer();
+			if (!direct)
+			{
+				foreach (CountdownDisplay d in displays)
+				{
+					d.StartTimerAnm();
+				}
+			}
 		}
 
 		public void Launch()
 		{
-			throw new NotImplementedException("CountdownUnit.Launch");
+			running = true;
+			pauseStillRunning = false;
+			if (ticker == null)
+			{
+				ticker = new GameObject("CountdownTicker").AddComponent<CountdownTicker>();
+			}
+			onLaunch?.Invoke();
+			UpdateTimer();
 		}
 
 		public void Stop()
 		{
-			throw new NotImplementedException("CountdownUnit.Stop");
+			running = false;
+			pauseStillRunning = false;
+			onStop?.Invoke();
+			UpdateTimer();
 		}
 
 		public void Complete()
 		{
-			throw new NotImplementedException("CountdownUnit.Complete");
+			running = false;
+			pauseStillRunning = false;
+			left = 0;
+			UpdateTimer();
+			onComplete?.Invoke();
 		}
 
 		public void Reset()
 		{
-			throw new NotImplementedException("CountdownUnit.Reset");
+			running = false;
+			pauseStillRunning = false;
+			left = duration;
+			UpdateTimer();
 		}
 
 		public void EndAll(bool a = false, bool b = false)
 		{
-			throw new NotImplementedException("CountdownUnit.EndAll");
+			running = false;
+			pauseStillRunning = false;
+			if (a)
+			{
+				left = 0;
+			}
+			if (b)
+			{
+				UpdateTimer();
+			}
 		}
 
 		public bool IsRunning()
 		{
-			throw new NotImplementedException("CountdownUnit.IsRunning");
+			return running;
 		}
 
 		public void PauseButStillRunning()
 		{
-			throw new NotImplementedException("CountdownUnit.PauseButStillRunning");
+			if (!running)
+			{
+				return;
+			}
+			running = false;
+			pauseStillRunning = true;
+			onPause?.Invoke();
 		}
 
 		public void UnPauseButStillRunning()
 		{
-			throw new NotImplementedException("CountdownUnit.UnPauseButStillRunning");
+			if (!pauseStillRunning)
+			{
+				return;
+			}
+			pauseStillRunning = false;
+			running = true;
 		}
 
 		public void AfterManualDecrement(float seconds)
 		{
-			throw new NotImplementedException("CountdownUnit.AfterManualDecrement");
+			left = seconds;
+			UpdateTimer();
 		}
 
+		/// <summary> Share of the set time already spent, from 0 at launch to 1 at the end. </summary>
 		public float GetSpanTimeSinceStartupPoint()
 		{
-			throw new NotImplementedException("CountdownUnit.GetSpanTimeSinceStartupPoint");
+			return duration > 0 ? Mathf.Clamp01(1f - left / duration) : 0f;
+		}
+
+		void Tick(float deltaTime)
+		{
+			left -= deltaTime;
+			if (left <= 0)
+			{
+				Complete();
+				return;
+			}
+			UpdateTimer();
+		}
+
+		void UpdateTimer()
+		{
+			float l = Mathf.Max(0, left);
+			timer = new Vector3(Mathf.Floor(l / 60f), Mathf.Floor(l % 60f), Mathf.Floor(l * 100f % 100f));
+			foreach (CountdownDisplay d in displays)
+			{
+				d.Refresh();
+			}
+		}
+
+		/// <summary> Steps the running countdowns once a frame. </summary>
+		public class CountdownTicker : MonoBehaviour
+		{
+			void Update()
+			{
+				foreach (CountdownUnit unit in liste.ToArray())
+				{
+					if (unit.running)
+					{
+						unit.Tick(Time.deltaTime);
+					}
+				}
+			}
 		}
 	}
 }

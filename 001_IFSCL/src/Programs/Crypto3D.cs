@@ -19,12 +19,12 @@ namespace IFSCL.Programs
 
 		public void OnBoost()
 		{
-			throw new NotImplementedException("Crypto3D.OnBoost");
+			animator.Play("cryptoBoostAnm", -1, 0f);
 		}
 
 		public void OnUnboost()
 		{
-			throw new NotImplementedException("Crypto3D.OnUnboost");
+			animator.Play("cryptoIdle");
 		}
 	}
 }

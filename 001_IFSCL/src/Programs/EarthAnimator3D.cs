@@ -6,15 +6,17 @@ namespace IFSCL.Programs
 	public class EarthAnimator3D : MonoBehaviour
 	{
 		public Animator animator;
+		public Continent continent;
 
 		public void SetOnContinent(Continent _continent)
 		{
-			throw new NotImplementedException("EarthAnimator3D.SetOnContinent");
+			continent = _continent;
+			animator.SetInteger("continent", (int)_continent);
 		}
 
 		public void SetLatitudeLongitude(Vector2 _latitudeLongitude)
 		{
-			throw new NotImplementedException("EarthAnimator3D.SetLatitudeLongitude");
+			transform.localRotation = Quaternion.Euler(_latitudeLongitude.x, -_latitudeLongitude.y, 0f);
 		}
 	}
 }

@@ -15,30 +15,36 @@ namespace IFSCL.Programs
 		public Color boostNumberColor;
 		public Color unboostNumberColor;
 		public bool boosted;
+		public bool txtPlaying;
 
 		public void OnBoost()
 		{
-			throw new NotImplementedException("FCryptosmasherPrefab.OnBoost");
+			boosted = true;
+			UpdateColor();
 		}
 
 		public void OnUnboost()
 		{
-			throw new NotImplementedException("FCryptosmasherPrefab.OnUnboost");
+			boosted = false;
+			UpdateColor();
 		}
 
 		public void PlayTxt()
 		{
-			throw new NotImplementedException("FCryptosmasherPrefab.PlayTxt");
+			txtPlaying = true;
 		}
 
 		public void StopTxt()
 		{
-			throw new NotImplementedException("FCryptosmasherPrefab.StopTxt");
+			txtPlaying = false;
 		}
 
 		public void UpdateColor()
 		{
-			throw new NotImplementedException("FCryptosmasherPrefab.UpdateColor");
+			foreach (Image img in listeChiffres)
+			{
+				img.color = boosted ? boostNumberColor : unboostNumberColor;
+			}
 		}
 	}
 }

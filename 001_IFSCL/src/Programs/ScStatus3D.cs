@@ -6,6 +6,8 @@ namespace IFSCL.Programs
 	public class ScStatus3D : MonoBehaviour
 	{
 		public static ScStatus3D Instance;
+		bool lumOn;
+		bool circuitsShown;
 
 		private void Awake()
 		{
@@ -14,27 +16,27 @@ namespace IFSCL.Programs
 
 		public void Show(bool direct)
 		{
-			throw new NotImplementedException("ScStatus3D.Show");
+			gameObject.SetActive(true);
 		}
 
 		public void Hide()
 		{
-			throw new NotImplementedException("ScStatus3D.Hide");
+			gameObject.SetActive(false);
 		}
 
 		public void EnableLum(bool onOff, bool direct = true)
 		{
-			throw new NotImplementedException("ScStatus3D.EnableLum");
+			lumOn = onOff;
 		}
 
 		public void ShowScCircuits()
 		{
-			throw new NotImplementedException("ScStatus3D.ShowScCircuits");
+			circuitsShown = true;
 		}
 
 		public void HideScCircuits()
 		{
-			throw new NotImplementedException("ScStatus3D.HideScCircuits");
+			circuitsShown = false;
 		}
 	}
 }

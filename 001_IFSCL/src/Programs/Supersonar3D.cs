@@ -1,4 +1,5 @@
 using System;
+using DG.Tweening;
 using UnityEngine;
 
 namespace IFSCL.Programs
@@ -14,32 +15,36 @@ namespace IFSCL.Programs
 
 		public void Show(bool direct)
 		{
-			throw new NotImplementedException("Supersonar3D.Show");
+			gameObject.SetActive(true);
 		}
 
 		public void Hide(bool direct)
 		{
-			throw new NotImplementedException("Supersonar3D.Hide");
+			gameObject.SetActive(false);
 		}
 
 		public void StartMoveZoom(float duration)
 		{
-			throw new NotImplementedException("Supersonar3D.StartMoveZoom");
+			transform.localScale = Vector3.one;
+			transform.DOScale(Vector3.one * 2f, duration);
 		}
 
 		public void MovePositionRandom()
 		{
-			throw new NotImplementedException("Supersonar3D.MovePositionRandom");
+			transform.localPosition = new Vector3(UnityEngine.Random.Range(-1f, 1f), 0f, UnityEngine.Random.Range(-1f, 1f));
 		}
 
 		public void CallIdleLoop()
 		{
-			throw new NotImplementedException("Supersonar3D.CallIdleLoop");
+			transform.DOKill();
+			transform.localScale = Vector3.one;
 		}
 
 		public void ZoomResult()
 		{
-			throw new NotImplementedException("Supersonar3D.ZoomResult");
+			transform.DOKill();
+			transform.localPosition = Vector3.zero;
+			transform.DOScale(Vector3.one * 3f, 0.4f);
 		}
 	}
 }
