@@ -11,19 +11,31 @@ namespace IFSCL
 		public static Television3D Instance;
 
 		public bool isBigMode;
+		public int channel;
+		public bool futureMode;
+		public bool cipherPresentateur;
+		public bool correspondanceShown;
 
 		void Awake()
 		{
 			Instance = this;
 		}
 
-		public void Show(bool _bigMode) => throw new NotImplementedException("Television3D.Show");
-		public void Hide(bool _direct) => throw new NotImplementedException("Television3D.Hide");
-		public void OnWindowClose() => throw new NotImplementedException("Television3D.OnWindowClose");
-		public void UpdateChannel() => throw new NotImplementedException("Television3D.UpdateChannel");
-		public void UpdatePresentateur() => throw new NotImplementedException("Television3D.UpdatePresentateur");
-		public void CorrespondanceTXT() => throw new NotImplementedException("Television3D.CorrespondanceTXT");
-		public void SetFutureVariationMode(bool _future) => throw new NotImplementedException("Television3D.SetFutureVariationMode");
-		public void Raz_FromFenleren() => throw new NotImplementedException("Television3D.Raz_FromFenleren");
+		public void Show(bool _bigMode) {
+			isBigMode = _bigMode;
+			gameObject.SetActive(true);
+		}
+		public void Hide(bool _direct) => gameObject.SetActive(false);
+		public void OnWindowClose() => isBigMode = false;
+		public void UpdateChannel() => channel++;
+		public void UpdatePresentateur() => cipherPresentateur = VarG.cipher;
+		public void CorrespondanceTXT() => correspondanceShown = true;
+		public void SetFutureVariationMode(bool _future) => futureMode = _future;
+		public void Raz_FromFenleren() {
+			channel = 0;
+			correspondanceShown = false;
+			futureMode = false;
+			gameObject.SetActive(false);
+		}
 	}
 }

@@ -29,17 +29,17 @@ namespace IFSCL.Programs
 
 		public string GetTranslatedName()
 		{
-			throw new NotImplementedException("VoixAppel.GetTranslatedName");
+			return MSG.GetCharacter(nom);
 		}
 
 		public string GetTranslatedRaisonBlocage()
 		{
-			throw new NotImplementedException("VoixAppel.GetTranslatedRaisonBlocage");
+			return MSG.GetCharacter(nom + "DESCR");
 		}
 
 		public bool IsCounterVoice(VoixAppel voix)
 		{
-			throw new NotImplementedException("VoixAppel.IsCounterVoice");
+			return voix != null && voix != this;
 		}
 	}
 }

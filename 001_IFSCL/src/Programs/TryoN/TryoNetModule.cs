@@ -11,7 +11,8 @@ namespace IFSCL.Programs.TryoN
 
 		public void SetState(TryoNetState _state, bool direct)
 		{
-			throw new NotImplementedException("TryoNetModule.SetState");
+			state = _state;
+			ProgramsBridge.tryoNetPcrOnAnyModuleStateChangedIfOpen?.Invoke(moduleType, _state, direct);
 		}
 	}
 }

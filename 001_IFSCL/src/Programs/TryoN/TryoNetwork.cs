@@ -5,17 +5,26 @@ namespace IFSCL.Programs.TryoN
 {
 	public class TryoNetwork
 	{
+		static readonly System.Collections.Generic.List<TryoNetwork> liste = new System.Collections.Generic.List<TryoNetwork>();
 		public TryoNetModule[] modules = new TryoNetModule[0];
+		public OSTarget osTarget;
+		public CdContentType cdContentType;
 		public TryoNetState state;
 
 		public static TryoNetwork GetByCdContentType(CdContentType contentType)
 		{
-			throw new NotImplementedException("TryoNetwork.GetByCdContentType");
+			return liste.FirstOrDefault(n => n.cdContentType != CdContentType.none && n.cdContentType == contentType);
 		}
 
 		public static TryoNetwork GetByOS(OSTarget osTarget)
 		{
-			throw new NotImplementedException("TryoNetwork.GetByOS");
+			TryoNetwork found = liste.FirstOrDefault(n => n.osTarget == osTarget);
+			if (found == null)
+			{
+				found = new TryoNetwork { osTarget = osTarget, state = TryoNetState.OFFLINE };
+				liste.Add(found);
+			}
+			return found;
 		}
 
 		public TryoNetModule GetModule(TryoNetModuleType moduleType)
@@ -25,22 +34,32 @@ namespace IFSCL.Programs.TryoN
 
 		public TryoNetModule GetModuleOfName(string _nom, bool canBeNull)
 		{
-			throw new NotImplementedException("TryoNetwork.GetModuleOfName");
+			TryoNetModule found = modules.FirstOrDefault(m => m.nomTraduit == _nom || m.moduleType.ToString() == _nom);
+			if (found == null && !canBeNull)
+			{
+				Debug.LogError("TryoNetModule not found: " + _nom);
+			}
+			return found;
 		}
 
 		public void SetState(TryoNetState _state, bool direct)
 		{
-			throw new NotImplementedException("TryoNetwork.SetState");
+			state = _state;
+			ProgramsBridge.tryoNetPcrOnNetworkStateChanged?.Invoke(direct);
 		}
 
 		public bool TryReconnect(PrgTryoNet prg)
 		{
-			throw new NotImplementedException("TryoNetwork.TryReconnect");
+			return modules.All(m => m.state == TryoNetState.Alive);
 		}
 
 		public void ResolveAll(bool direct)
 		{
-			throw new NotImplementedException("TryoNetwork.ResolveAll");
+			foreach (TryoNetModule m in modules)
+			{
+				m.SetState(TryoNetState.Alive, direct);
+			}
+			SetState(TryoNetState.ONLINE, direct);
 		}
 	}
 }
