@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using UnityEngine;
 
 namespace IFSCL
@@ -15,49 +16,122 @@ namespace IFSCL
 		public bool underXanaHack;
 		public bool underXanaPressure;
 
+		int targetIndex;
+		Coroutine moveCC;
+
 		void Awake()
 		{
 			instance = this;
+			// Without a scene file, the cabin and its door are made here.
+			if (dc == null)
+			{
+				dc = gameObject.AddComponent<ElevatorDoor>();
+			}
+			if (elevatorExtBox == null)
+			{
+				elevatorExtBox = new GameObject("elevatorExtBox");
+				elevatorExtBox.transform.SetParent(transform, false);
+			}
 		}
+
+		IEnumerator Move(bool direct)
+		{
+			if (!IsClosed())
+			{
+				TryCloseDoor(direct);
+				yield return new WaitForSeconds(1f);
+			}
+			isMoving = true;
+			ProgramsBridge.elevatorStartMoveFrom3D?.Invoke(this, direct);
+			while (positionIndex != targetIndex)
+			{
+				yield return new WaitForSeconds(1f);
+				positionIndex += IsGoingDown() ? 1 : -1;
+				elevatorExtBox.transform.localPosition = new Vector3(0f, -positionIndex * levelHeight, 0f);
+				ProgramsBridge.elevatorMoveUpdateFrom3D?.Invoke();
+				ProgramsBridge.elevatorOnLevelNumUpdateFrom3D?.Invoke(positionIndex);
+			}
+			isMoving = false;
+			moveCC = null;
+			ProgramsBridge.elevatorOnEndMoveFrom3D?.Invoke(this);
+			TryOpenDoor();
+		}
+
+		const float levelHeight = 10f;
 
 		public void SetDirectAt(int level)
 		{
-			throw new NotImplementedException("Elevator3D.SetDirectAt");
+			if (moveCC != null)
+			{
+				StopCoroutine(moveCC);
+				moveCC = null;
+			}
+			isMoving = false;
+			positionIndex = level;
+			targetIndex = level;
+			elevatorExtBox.transform.localPosition = new Vector3(0f, -positionIndex * levelHeight, 0f);
+			ProgramsBridge.elevatorMoveUpdateFrom3D?.Invoke();
+			ProgramsBridge.elevatorOnLevelNumUpdateFrom3D?.Invoke(positionIndex);
 		}
 
 		public void StackNewMoveCall(int level, bool direct, bool fromCommand)
 		{
-			throw new NotImplementedException("Elevator3D.StackNewMoveCall");
+			if (direct)
+			{
+				SetDirectAt(level);
+				return;
+			}
+			targetIndex = level;
+			if (moveCC == null)
+			{
+				moveCC = StartCoroutine(Move(direct));
+			}
 		}
 
 		public void TryOpenDoor()
 		{
-			throw new NotImplementedException("Elevator3D.TryOpenDoor");
+			dc.TryOpenDoor(false, true);
 		}
 
 		public void TryCloseDoor(bool instantMove)
 		{
-			throw new NotImplementedException("Elevator3D.TryCloseDoor");
+			if (dc.currentStatus == OpenCloseStatus.CLOSED)
+			{
+				return;
+			}
+			dc.currentStatus = OpenCloseStatus.CLOSED;
+			ProgramsBridge.elevatorOnCloseDoorCoulissanteFrom3D?.Invoke(positionIndex);
 		}
 
 		public bool IsClosed()
 		{
-			throw new NotImplementedException("Elevator3D.IsClosed");
+			return dc.currentStatus == OpenCloseStatus.CLOSED;
 		}
 
 		public bool IsGoingDown()
 		{
-			throw new NotImplementedException("Elevator3D.IsGoingDown");
+			return targetIndex > positionIndex;
 		}
 
 		public bool DoLock()
 		{
-			throw new NotImplementedException("Elevator3D.DoLock");
+			if (locked)
+			{
+				return false;
+			}
+			locked = true;
+			ProgramsBridge.elevatorOnLockDoorFrom3D?.Invoke();
+			return true;
 		}
 
 		public void DoTryUnLock(bool direct)
 		{
-			throw new NotImplementedException("Elevator3D.DoTryUnLock");
+			if (!locked || underXanaHack)
+			{
+				return;
+			}
+			locked = false;
+			ProgramsBridge.elevatorOnUnlockDoorFrom3D?.Invoke();
 		}
 	}
 }

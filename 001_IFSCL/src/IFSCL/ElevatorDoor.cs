@@ -12,7 +12,12 @@ namespace IFSCL
 
 		public void TryOpenDoor(bool instant, bool withSound)
 		{
-			throw new NotImplementedException("ElevatorDoor.TryOpenDoor");
+			if (currentStatus != OpenCloseStatus.CLOSED)
+			{
+				return;
+			}
+			currentStatus = OpenCloseStatus.OPENED;
+			ProgramsBridge.elevatorOnOpenDoorCoulissanteFrom3D?.Invoke(Elevator3D.instance ? Elevator3D.instance.positionIndex : 0);
 		}
 	}
 }

@@ -9,12 +9,12 @@ namespace IFSCL.Programs
 
 		public void Open(bool _direct = false)
 		{
-			throw new NotImplementedException("CarthageTunnelElement.Open");
+			openCloseStatus = OpenCloseStatus.OPENED;
 		}
 
 		public void Close()
 		{
-			throw new NotImplementedException("CarthageTunnelElement.Close");
+			openCloseStatus = OpenCloseStatus.CLOSED;
 		}
 	}
 }

@@ -9,6 +9,9 @@ namespace IFSCL.Programs
 
 		public Animator miniBoxAnimator;
 		public Animator[] doors2D;
+		public bool focused;
+		public bool mode3D;
+		public bool underXanaPressure;
 
 		void Awake()
 		{
@@ -17,47 +20,47 @@ namespace IFSCL.Programs
 
 		public static void OnLockDoor_From3DElement(bool direct)
 		{
-			throw new NotImplementedException("ElevatorMap3D.OnLockDoor_From3DElement");
+			instance.miniBoxAnimator.Play("elevator2D_locking", -1, direct ? 1 : 0);
 		}
 
 		public static void OnUnlockDoor_From3DElement(bool direct)
 		{
-			throw new NotImplementedException("ElevatorMap3D.OnUnlockDoor_From3DElement");
+			instance.miniBoxAnimator.Play("elevator2D_unlocking", -1, direct ? 1 : 0);
 		}
 
 		public void InitFromWindow()
 		{
-			throw new NotImplementedException("ElevatorMap3D.InitFromWindow");
+			gameObject.SetActive(false);
 		}
 
 		public void Show(bool direct)
 		{
-			throw new NotImplementedException("ElevatorMap3D.Show");
+			gameObject.SetActive(true);
 		}
 
 		public void Hide(bool direct)
 		{
-			throw new NotImplementedException("ElevatorMap3D.Hide");
+			gameObject.SetActive(false);
 		}
 
 		public void FocusCam(bool direct)
 		{
-			throw new NotImplementedException("ElevatorMap3D.FocusCam");
+			focused = true;
 		}
 
 		public void UnfocusCam(bool direct)
 		{
-			throw new NotImplementedException("ElevatorMap3D.UnfocusCam");
+			focused = false;
 		}
 
 		public void Switch_2D_3D()
 		{
-			throw new NotImplementedException("ElevatorMap3D.Switch_2D_3D");
+			mode3D = !mode3D;
 		}
 
 		public void UpdateXanaPressureStatus(bool onOff)
 		{
-			throw new NotImplementedException("ElevatorMap3D.UpdateXanaPressureStatus");
+			underXanaPressure = onOff;
 		}
 	}
 }

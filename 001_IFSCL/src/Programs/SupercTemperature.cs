@@ -8,6 +8,7 @@ namespace IFSCL.Programs
 		public static SupercTemperature instance;
 
 		public int currentTemp;
+		bool workingCooldown = true;
 
 		private void Awake()
 		{
@@ -16,12 +17,17 @@ namespace IFSCL.Programs
 
 		public bool GetWorkingCooldown()
 		{
-			throw new NotImplementedException("SupercTemperature.GetWorkingCooldown");
+			return workingCooldown;
 		}
 
 		public bool SetWorkingCooldown(bool onOff)
 		{
-			throw new NotImplementedException("SupercTemperature.SetWorkingCooldown");
+			if (workingCooldown == onOff)
+			{
+				return false;
+			}
+			workingCooldown = onOff;
+			return true;
 		}
 	}
 }

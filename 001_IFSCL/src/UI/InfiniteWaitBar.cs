@@ -12,22 +12,25 @@ namespace IFSCL.UI
 
 		public void StartTimerAnm()
 		{
-			throw new NotImplementedException("InfiniteWaitBar.StartTimerAnm");
+			isLooping = true;
 		}
 
 		public void EndAll(bool direct = false)
 		{
-			throw new NotImplementedException("InfiniteWaitBar.EndAll");
+			isLooping = false;
 		}
 
 		public void Raz()
 		{
-			throw new NotImplementedException("InfiniteWaitBar.Raz");
+			isLooping = false;
 		}
 
 		public void SetFillColorByCode(Color color)
 		{
-			throw new NotImplementedException("InfiniteWaitBar.SetFillColorByCode");
+			foreach (UnityEngine.UI.Image img in GetComponentsInChildren<UnityEngine.UI.Image>(true))
+			{
+				img.color = color;
+			}
 		}
 	}
 }
