@@ -12,6 +12,7 @@ namespace IFSCL.AbstractWorld
 		public PlayableDirector playableDirector;
 		public PlaybackActions currentPlaybackValue;
 		public VideoDiaryFile latestDiaryFileRead;
+		public DiarySource currentSource;
 
 		public override void Awake()
 		{
@@ -21,22 +22,50 @@ namespace IFSCL.AbstractWorld
 
 		public void SetVideoSource(DiarySource _source)
 		{
-			throw new NotImplementedException("VideoPlayer3D.SetVideoSource");
+			currentSource = _source;
 		}
 
 		public void PlayFile(VideoDiaryFile _file)
 		{
-			throw new NotImplementedException("VideoPlayer3D.PlayFile");
+			latestDiaryFileRead = _file;
+			playableDirector.time = 0;
+			OnPlaybackCall(PlaybackActions.play);
 		}
 
 		public void OnPlaybackCall(PlaybackActions _playbackValue)
 		{
-			throw new NotImplementedException("VideoPlayer3D.OnPlaybackCall");
+			currentPlaybackValue = _playbackValue;
+			switch (_playbackValue)
+			{
+				case PlaybackActions.play:
+				case PlaybackActions.playOrResume:
+				case PlaybackActions.resume:
+					playableDirector.Play();
+					break;
+				case PlaybackActions.pause:
+					playableDirector.Pause();
+					break;
+				case PlaybackActions.stop:
+					playableDirector.Stop();
+					break;
+				case PlaybackActions.forward:
+					playableDirector.time += 5;
+					break;
+				case PlaybackActions.Backward:
+					playableDirector.time = Math.Max(0, playableDirector.time - 5);
+					break;
+				case PlaybackActions.fastforward:
+					playableDirector.time += 30;
+					break;
+				case PlaybackActions.fastbackward:
+					playableDirector.time = Math.Max(0, playableDirector.time - 30);
+					break;
+			}
 		}
 
 		public void LoadFromGameSave_Param(ProgramsFData _data)
 		{
-			throw new NotImplementedException("VideoPlayer3D.LoadFromGameSave_Param");
+			playableDirector.time = _data.videoPlayer_playbackHead;
 		}
 	}
 }

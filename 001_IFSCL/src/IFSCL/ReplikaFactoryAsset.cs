@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using IFSCL.Programs;
 
@@ -15,29 +16,37 @@ namespace IFSCL
 			instance = this;
 		}
 
+		static bool IsDestroyed(ReplikaFactoryElement _e)
+		{
+			ReplikaFactoryDestructibleLink link = _e.GetComponent<ReplikaFactoryDestructibleLink>();
+			return link != null && link.destroyed;
+		}
+
 		public ReplikaFactoryElement[] GetAllElementsOfType(ElementTypes _type)
 		{
-			throw new NotImplementedException("ReplikaFactoryAsset.GetAllElementsOfType");
+			return GetComponentsInChildren<ReplikaFactoryElement>(true).Where(e => e.elementType == _type).ToArray();
 		}
 
 		public ReplikaFactoryElement[] GetAllElementsOfType_OnlyDestroyed(ElementTypes _type)
 		{
-			throw new NotImplementedException("ReplikaFactoryAsset.GetAllElementsOfType_OnlyDestroyed");
+			return GetAllElementsOfType(_type).Where(IsDestroyed).ToArray();
 		}
 
 		public ReplikaFactoryElement[] GetAllElementsOfType_OnlyNonDestroyed(ElementTypes _type)
 		{
-			throw new NotImplementedException("ReplikaFactoryAsset.GetAllElementsOfType_OnlyNonDestroyed");
+			return GetAllElementsOfType(_type).Where(e => !IsDestroyed(e)).ToArray();
 		}
 
 		public ReplikaFactoryElement[] GetAllTerminalsFromLevel_Plan()
 		{
-			throw new NotImplementedException("ReplikaFactoryAsset.GetAllTerminalsFromLevel_Plan");
+			int level = ProgramsF.GetA_SC<PrgReplikaFactoryPlan>().graph.currentFactoryLevel;
+			return GetAllElementsOfType(ElementTypes.ReplikaFactoryTerminal).Where(e => e.factoryLevel == level).ToArray();
 		}
 
 		public ReplikaFactoryElement GetElementByType(ElementTypes _type, int _factoryLevel)
 		{
-			throw new NotImplementedException("ReplikaFactoryAsset.GetElementByType");
+			// A level of -99 stands for any floor.
+			return GetAllElementsOfType(_type).FirstOrDefault(e => _factoryLevel == -99 || e.factoryLevel == _factoryLevel);
 		}
 	}
 }

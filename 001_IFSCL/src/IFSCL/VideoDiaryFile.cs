@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using IFSCL.Programs;
 using UnityEngine;
 
@@ -9,35 +10,38 @@ namespace IFSCL
 		public static VideoDiaryFile[] liste = new VideoDiaryFile[0];
 
 		public DiarySource source;
+		public string UUID;
+		public int dayNumber;
+		public DateTime date;
 
 		public static VideoDiaryFile GetFile(string nom)
 		{
-			throw new NotImplementedException("VideoDiaryFile.GetFile");
+			return liste.FirstOrDefault(f => f.name == nom);
 		}
 
 		public FolderFileREF GetFileRef()
 		{
-			throw new NotImplementedException("VideoDiaryFile.GetFileRef");
+			return FolderFileREF.GetByUUID(UUID);
 		}
 
 		public string GetDate()
 		{
-			throw new NotImplementedException("VideoDiaryFile.GetDate");
+			return date.ToString("dd/MM/yyyy");
 		}
 
 		public string GetDate2()
 		{
-			throw new NotImplementedException("VideoDiaryFile.GetDate2");
+			return date.ToString("yyyy-MM-dd");
 		}
 
 		public int GetDayNumber()
 		{
-			throw new NotImplementedException("VideoDiaryFile.GetDayNumber");
+			return dayNumber;
 		}
 
 		public void Decypher()
 		{
-			throw new NotImplementedException("VideoDiaryFile.Decypher");
+			GetFileRef().cyphered = false;
 		}
 	}
 }

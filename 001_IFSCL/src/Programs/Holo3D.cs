@@ -20,6 +20,7 @@ namespace IFSCL.Programs
 
 		public Placement placement;
 		public HoloTargetType holoTarget;
+		public RealUnit holoLG;
 
 		void Awake()
 		{
@@ -35,22 +36,28 @@ namespace IFSCL.Programs
 
 		public static void UpdateLab_FromVmap(HoloTargetType target)
 		{
-			throw new NotImplementedException("Holo3D.UpdateLab_FromVmap");
+			if (InstanceLab != null)
+			{
+				InstanceLab.SetTarget(target);
+			}
 		}
 
 		public void SetTarget(HoloTargetType target)
 		{
-			throw new NotImplementedException("Holo3D.SetTarget");
+			holoTarget = target;
+			gameObject.SetActive(target != HoloTargetType.NONE);
 		}
 
 		public void SetLG(RealUnit lg)
 		{
-			throw new NotImplementedException("Holo3D.SetLG");
+			holoLG = lg;
 		}
 
 		public void Hide3D_Element()
 		{
-			throw new NotImplementedException("Holo3D.Hide3D_Element");
+			holoTarget = HoloTargetType.NONE;
+			holoLG = null;
+			gameObject.SetActive(false);
 		}
 	}
 }

@@ -7,6 +7,7 @@ namespace IFSCL.Programs
 	{
 		public static ReplikaFactoryMap3D instance;
 		public PathDrawer pathDrawer;
+		public bool prevFloorSnapshot;
 
 		public override void Awake()
 		{
@@ -16,17 +17,20 @@ namespace IFSCL.Programs
 
 		public void EnableRtsCamera(bool _onOff)
 		{
-			throw new NotImplementedException("ReplikaFactoryMap3D.EnableRtsCamera");
+			if (rtsCam != null)
+			{
+				rtsCam.enabled = _onOff;
+			}
 		}
 
 		public void CapturePrevFloorSnapshot()
 		{
-			throw new NotImplementedException("ReplikaFactoryMap3D.CapturePrevFloorSnapshot");
+			prevFloorSnapshot = true;
 		}
 
 		public void OnLevelChanged()
 		{
-			throw new NotImplementedException("ReplikaFactoryMap3D.OnLevelChanged");
+			prevFloorSnapshot = false;
 		}
 	}
 }

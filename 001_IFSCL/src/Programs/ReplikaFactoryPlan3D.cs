@@ -11,6 +11,8 @@ namespace IFSCL.Programs
 		public IRkHoverFeedback rkFeedbackI;
 		public ReplikaFactoryElement lastHovered;
 		public ReplikaFactoryElement lastSelectedElement;
+		public bool prevFloorSnapshot;
+		public bool darkLayerDisplayed;
 
 		public override void Awake()
 		{
@@ -20,17 +22,17 @@ namespace IFSCL.Programs
 
 		public void CapturePrevFloorSnapshot()
 		{
-			throw new NotImplementedException("ReplikaFactoryPlan3D.CapturePrevFloorSnapshot");
+			prevFloorSnapshot = true;
 		}
 
 		public void OnLevelChanged()
 		{
-			throw new NotImplementedException("ReplikaFactoryPlan3D.OnLevelChanged");
+			prevFloorSnapshot = false;
 		}
 
 		public void DisplayDarkLayer(bool _onOff)
 		{
-			throw new NotImplementedException("ReplikaFactoryPlan3D.DisplayDarkLayer");
+			darkLayerDisplayed = _onOff;
 		}
 	}
 }

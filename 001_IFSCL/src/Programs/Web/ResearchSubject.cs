@@ -7,24 +7,36 @@ namespace IFSCL.Programs.Web
 	{
 		public static List<ResearchSubject> currentGameListe = new List<ResearchSubject>();
 
+		public string underSubjectName;
+		public WebPageType leadWebPage;
+		public ResearchSubject leadWeb;
+
 		public bool IsAddedToCurrentGame()
 		{
-			throw new NotImplementedException("ResearchSubject.IsAddedToCurrentGame");
+			return currentGameListe.Contains(this);
 		}
 
 		public WebPageType GetLeadWebPage(bool canBeNull)
 		{
-			throw new NotImplementedException("ResearchSubject.GetLeadWebPage");
+			if (leadWebPage == 0 && !canBeNull)
+			{
+				Debug.LogError("ResearchSubject " + underSubjectName + " has no lead web page");
+			}
+			return leadWebPage;
 		}
 
 		public ResearchSubject GetLeadWeb(bool canBeNull)
 		{
-			throw new NotImplementedException("ResearchSubject.GetLeadWeb");
+			if (leadWeb == null && leadWebPage == 0 && !canBeNull)
+			{
+				Debug.LogError("ResearchSubject " + underSubjectName + " has no lead");
+			}
+			return leadWeb ?? this;
 		}
 
 		public string GetUnderSubjectName_Translated()
 		{
-			throw new NotImplementedException("ResearchSubject.GetUnderSubjectName_Translated");
+			return MSG.GetWord(underSubjectName);
 		}
 	}
 }
