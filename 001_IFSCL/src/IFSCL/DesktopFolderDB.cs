@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using IFSCL.Programs;
 
 namespace IFSCL
@@ -24,7 +25,13 @@ namespace IFSCL
 
 		public static List<FolderFileREF> GetFilesByFolderType(FolderType _folderType, SubFolderType _subFolderType, bool a = false)
 		{
-			throw new NotImplementedException("DesktopFolderDB.GetFilesByFolderType");
+			List<DesktopFolderDB> folders = listeFolders.FindAll(f => f.folderType == _folderType);
+			if (folders.Count == 0)
+			{
+				return null;
+			}
+			// With a, no subfolder stands for every subfolder.
+			return folders.SelectMany(f => f.filesList).Where(f => (a && _subFolderType == SubFolderType.NULL) || f.subFolderType == _subFolderType).ToList();
 		}
 
 		public void AddFile(FolderFileREF _file, bool a = true)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using IFSCL.Programs;
 using UnityEngine;
 
@@ -14,6 +15,7 @@ namespace IFSCL
 		public static SupercCircuitsManager Instance;
 
 		public bool initEnd;
+		public bool panelsLocked;
 		public CircuitsConfig config_sc_CURRENT;
 		public CircuitsConfig requiredConfig;
 		public CircuitsConfig config_sc_normal;
@@ -25,16 +27,23 @@ namespace IFSCL
 			Instance = this;
 		}
 
-		public static void SpawnRequiredConfig() => throw new NotImplementedException("SupercCircuitsManager.SpawnRequiredConfig");
-		public static void SpawnCircuitConfig_static(CircuitsConfig _config) => throw new NotImplementedException("SupercCircuitsManager.SpawnCircuitConfig_static");
+		public static void SpawnRequiredConfig() => SpawnCircuitConfig_static(Instance.requiredConfig);
+		public static void SpawnCircuitConfig_static(CircuitsConfig _config) {
+			Instance.config_sc_CURRENT = new CircuitsConfig
+			{
+				enabled = _config.enabled,
+				circuits = new List<ScConfigNames>(_config.circuits),
+				damagedStatus = new List<bool>(_config.damagedStatus)
+			};
+		}
 
 		public void SetRequiredConfig(CircuitsConfig _config)
 		{
 			requiredConfig = _config;
 		}
 
-		public void LockAllPanels() => throw new NotImplementedException("SupercCircuitsManager.LockAllPanels");
-		public void UnlockAllPanels() => throw new NotImplementedException("SupercCircuitsManager.UnlockAllPanels");
+		public void LockAllPanels() => panelsLocked = true;
+		public void UnlockAllPanels() => panelsLocked = false;
 
 		/// <summary>
 		/// A set of circuits placed in the panels, with the damage of each slot.
@@ -46,7 +55,7 @@ namespace IFSCL
 			public List<ScConfigNames> circuits = new List<ScConfigNames>();
 			public List<bool> damagedStatus = new List<bool>();
 
-			public bool IsEqualTo(CircuitsConfig _other) => throw new NotImplementedException("SupercCircuitsManager.CircuitsConfig.IsEqualTo");
+			public bool IsEqualTo(CircuitsConfig _other) => _other != null && circuits.SequenceEqual(_other.circuits) && damagedStatus.SequenceEqual(_other.damagedStatus);
 		}
 	}
 }

@@ -18,12 +18,12 @@ namespace IFSCL.Programs
 
 		public void SetSprite(Sprite _sprite)
 		{
-			throw new NotImplementedException("FranzFileButton.SetSprite");
+			image.sprite = _sprite;
 		}
 
 		public void SetLockedStatus(bool locked)
 		{
-			throw new NotImplementedException("FranzFileButton.SetLockedStatus");
+			interactable = !locked;
 		}
 	}
 }

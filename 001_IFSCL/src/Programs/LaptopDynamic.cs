@@ -9,6 +9,7 @@ namespace IFSCL.Programs
 	public class LaptopDynamic : MonoBehaviour
 	{
 		public static LaptopDynamic instance;
+		public bool pluggedToAntenna;
 
 		void Awake()
 		{
@@ -17,7 +18,7 @@ namespace IFSCL.Programs
 
 		public bool IsPluggedToAntenna()
 		{
-			throw new NotImplementedException("LaptopDynamic.IsPluggedToAntenna");
+			return pluggedToAntenna;
 		}
 	}
 }

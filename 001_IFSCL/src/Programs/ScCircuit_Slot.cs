@@ -5,9 +5,13 @@ namespace IFSCL.Programs
 {
 	public class ScCircuit_Slot : MonoBehaviour
 	{
+		public ScConfigNames item;
+		public bool isDamaged;
+
 		public void SetItem(ScConfigNames circuit, bool damaged)
 		{
-			throw new NotImplementedException("ScCircuit_Slot.SetItem");
+			item = circuit;
+			isDamaged = damaged;
 		}
 	}
 }
