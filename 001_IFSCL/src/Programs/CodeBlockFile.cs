@@ -27,7 +27,7 @@ namespace IFSCL.Programs
 
 		public static string GetLogicalName(CodeBlockType _type)
 		{
-			throw new NotImplementedException("CodeBlockFile.GetLogicalName");
+			return _type.ToString();
 		}
 	}
 }

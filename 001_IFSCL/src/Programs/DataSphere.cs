@@ -12,7 +12,8 @@ namespace IFSCL.Programs
 
 		public void RetrieveData(bool a)
 		{
-			throw new NotImplementedException("DataSphere.RetrieveData");
+			DataSphereManager.instance.liste.Remove(this);
+			Destroy(gameObject);
 		}
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace IFSCL.Programs
 {
@@ -14,12 +15,18 @@ namespace IFSCL.Programs
 
 		public static int GetCodeBlockSize(CodeBlockType block)
 		{
-			throw new NotImplementedException("SoftwareCodeBlock.GetCodeBlockSize");
+			switch (block)
+			{
+				case CodeBlockType.EMPTY: return 0;
+				case CodeBlockType.LyokoWorld: return 45;
+				case CodeBlockType.User: return 20;
+				default: return 30;
+			}
 		}
 
 		public static bool IsForgettableBlock(CodeBlockType block)
 		{
-			throw new NotImplementedException("SoftwareCodeBlock.IsForgettableBlock");
+			return block == CodeBlockType.EMPTY;
 		}
 
 		public int GetTotalLines()
@@ -34,17 +41,33 @@ namespace IFSCL.Programs
 
 		public int GetIssueLine_Num(int issueIndex)
 		{
-			throw new NotImplementedException("SoftwareCodeBlock.GetIssueLine_Num");
+			// Issues are ordered by their text, as the editor's simulation orders them.
+			List<KeyValuePair<int, string>> sorted = allLinesWithIssues.ToList();
+			sorted.Sort((x, y) => string.Compare(x.Value, y.Value, StringComparison.Ordinal));
+			return issueIndex >= 0 && issueIndex < sorted.Count ? sorted[issueIndex].Key : -1;
 		}
 
 		public string GetMethodOfLine(int lineNumber)
 		{
-			throw new NotImplementedException("SoftwareCodeBlock.GetMethodOfLine");
+			for (int i = Math.Min(lineNumber, codeContent.Length - 1); i >= 0; i--)
+			{
+				string line = MSG.RemoveRichText(codeContent[i]).Trim();
+				if (line.EndsWith("{") && line.Contains("("))
+				{
+					return line.TrimEnd('{').Trim();
+				}
+			}
+			return "";
 		}
 
 		public bool HasLineIssue(int lineNumber, string lineContent)
 		{
-			throw new NotImplementedException("SoftwareCodeBlock.HasLineIssue");
+			if (!allLinesWithIssues.ContainsKey(lineNumber))
+			{
+				return false;
+			}
+			allLinesNoIssue.TryGetValue(lineNumber, out string noIssue);
+			return MSG.RemoveRichText(lineContent).Trim() != MSG.RemoveRichText(noIssue ?? "").Trim();
 		}
 
 		public int GetMissingDataMerge()
@@ -54,12 +77,21 @@ namespace IFSCL.Programs
 
 		public void AutoFixOneLineIssue()
 		{
-			throw new NotImplementedException("SoftwareCodeBlock.AutoFixOneLineIssue");
+			int line = GetIssueLine_Num(0);
+			if (line < 0)
+			{
+				return;
+			}
+			if (allLinesNoIssue.TryGetValue(line, out string noIssue))
+			{
+				codeContent[line] = noIssue;
+			}
+			allLinesWithIssues.Remove(line);
 		}
 
 		public void AutoFixDataMerge()
 		{
-			throw new NotImplementedException("SoftwareCodeBlock.AutoFixDataMerge");
+			missingDataMerge = 0;
 		}
 	}
 }
