@@ -212,6 +212,9 @@ namespace IFSCL.Programs
             if(PrgReplikaFactoryMapCMD.CheckCMDmultiple(c)){                                                            return true;}
             if(PrgReplikaFactoryPlanCMD.CheckCMDmultiple(c)){                                                           return true;}
             if(CarthageCMD.CheckCMD(c)){																				return true;}
+            if(PrgHoloCMD.CheckCMDmultiple(c)){                                                                        return true;}
+            if(PrgCamUsineCMD.CheckCMDmultiple(c)){                                                                    return true;}
+            if(PrgAudioPlayerCMD.CheckCMD(c)){                                                                         return true;}
 			switch(c.cutDebut){
 				case "energystat":
 				case "energiestat":
