@@ -16,7 +16,7 @@ namespace IFSCL.Programs
 
 		public void DoUpdate(RtsCamera rtsCam, bool isActive)
 		{
-			throw new NotImplementedException("ArrowsMapDisplay.DoUpdate");
+			Display(isActive && rtsCam != null && rtsCam.enabled);
 		}
 	}
 }

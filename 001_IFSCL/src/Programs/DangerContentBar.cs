@@ -8,14 +8,18 @@ namespace IFSCL.Programs
 	/// </summary>
 	public class DangerContentBar : MonoBehaviour
 	{
+		public string iconName;
+		public float fill;
+
 		public void Init(string _iconName)
 		{
-			throw new NotImplementedException("DangerContentBar.Init");
+			iconName = _iconName;
 		}
 
 		public void UpdateDisplay(bool display, float defconLerp, float minimumCap)
 		{
-			throw new NotImplementedException("DangerContentBar.UpdateDisplay");
+			gameObject.SetActive(display);
+			fill = Mathf.Max(defconLerp, minimumCap);
 		}
 	}
 }

@@ -13,7 +13,8 @@ namespace IFSCL.Programs
 
 		public virtual void SetGrey(bool _onOff, BattleActionCostType costType)
 		{
-			throw new NotImplementedException("SharedActionButton.SetGrey");
+			btn.interactable = !_onOff;
+			costTXT.color = _onOff ? Color.grey : Color.white;
 		}
 	}
 }

@@ -7,7 +7,11 @@ namespace IFSCL.Programs
 	{
 		public void UpdateDisplay(int points, bool direct)
 		{
-			throw new NotImplementedException("TranslationPointsCounter.UpdateDisplay");
+			TMPro.TextMeshProUGUI txt = GetComponentInChildren<TMPro.TextMeshProUGUI>(true);
+			if (txt != null)
+			{
+				txt.text = points.ToString();
+			}
 		}
 	}
 }

@@ -24,7 +24,16 @@ namespace IFSCL.Programs
 
 		public VPackFile(string _nom, int _version, VPackFileType _type, string _description)
 		{
-			throw new NotImplementedException("VPackFile.VPackFile");
+			nom = _nom;
+			UUID = Guid.NewGuid().ToString();
+			colorPaletteID = (int)_type;
+			history = new HistoryData(_nom, _version);
+			// One data slice a version, each holding the next kind of code block.
+			for (int i = 0; i < _version; i++)
+			{
+				dataSlices.Add(new DataSlice { colorInPalette = i, codeblockType = (CodeBlockType)(1 + i % 4), ffid = i });
+			}
+			liste.Add(this);
 		}
 
 		public static VPackFile GetByName(string _nom)

@@ -5,24 +5,37 @@ namespace IFSCL.Programs.Monitor
 {
 	public class TracePoints : MonoBehaviour
 	{
+		static void SetColor(Transform _point, Color _color)
+		{
+			UnityEngine.UI.Graphic g = _point.GetComponent<UnityEngine.UI.Graphic>();
+			if (g != null)
+			{
+				g.color = _color;
+			}
+		}
+
 		public Transform GetPoint(int pourcent)
 		{
-			throw new NotImplementedException("TracePoints.GetPoint");
+			int count = transform.childCount;
+			return count == 0 ? transform : transform.GetChild(Mathf.Clamp(pourcent * count / 100, 0, count - 1));
 		}
 
 		public void UpdateColors(int pourcent)
 		{
-			throw new NotImplementedException("TracePoints.UpdateColors");
+			for (int i = 0; i < transform.childCount; i++)
+			{
+				SetColor(transform.GetChild(i), i * 100 < pourcent * transform.childCount ? Color.red : Color.white);
+			}
 		}
 
 		public void SetAllRed()
 		{
-			throw new NotImplementedException("TracePoints.SetAllRed");
+			UpdateColors(100);
 		}
 
 		public void SetAllWhite()
 		{
-			throw new NotImplementedException("TracePoints.SetAllWhite");
+			UpdateColors(0);
 		}
 	}
 }
