@@ -1,20 +1,27 @@
 using System;
+using System.Linq;
 using UnityEngine;
 
 namespace IFSCL
 {
 	public class TextDiaryFile : ScriptableObject
 	{
+		public static TextDiaryFile[] liste = new TextDiaryFile[0];
 		public string UUID;
 
 		public static TextDiaryFile GetFile(string nom, bool canBeNull = false)
 		{
-			throw new NotImplementedException("TextDiaryFile.GetFile");
+			TextDiaryFile found = liste.FirstOrDefault(f => f.name == nom);
+			if (found == null && !canBeNull)
+			{
+				Debug.LogError("cannot find TextDiaryFile " + nom);
+			}
+			return found;
 		}
 
 		public static TextDiaryFile GetFileByUUID(string uuid)
 		{
-			throw new NotImplementedException("TextDiaryFile.GetFileByUUID");
+			return liste.FirstOrDefault(f => f.UUID == uuid);
 		}
 
 		public static string GetMonthFirstThreeLetters(int month)
