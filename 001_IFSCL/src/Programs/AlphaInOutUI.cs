@@ -1,4 +1,5 @@
 using System;
+using DG.Tweening;
 using UnityEngine;
 
 namespace IFSCL.Programs
@@ -10,7 +11,13 @@ namespace IFSCL.Programs
 	{
 		public void Reset()
 		{
-			throw new NotImplementedException("AlphaInOutUI.Reset");
+			foreach (UnityEngine.UI.Graphic g in GetComponentsInChildren<UnityEngine.UI.Graphic>(true))
+			{
+				g.DOKill();
+				Color c = g.color;
+				c.a = 1f;
+				g.color = c;
+			}
 		}
 	}
 }

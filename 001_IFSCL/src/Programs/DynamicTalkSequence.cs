@@ -7,9 +7,11 @@ namespace IFSCL.Programs
 	/// </summary>
 	public static class DynamicTalkSequence
 	{
+		public static bool isPlaying;
+
 		public static bool IsPlaying()
 		{
-			throw new NotImplementedException("DynamicTalkSequence.IsPlaying");
+			return isPlaying;
 		}
 	}
 }

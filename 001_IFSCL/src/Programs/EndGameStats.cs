@@ -8,10 +8,11 @@ namespace IFSCL.Programs
 	public static class EndGameStats
 	{
 		public static EndGameStatsData localStats = new EndGameStatsData();
+		public static DateTime energyConsumptionStamp;
 
 		public static void PrepareStampEnergyConsumption()
 		{
-			throw new NotImplementedException("EndGameStats.PrepareStampEnergyConsumption");
+			energyConsumptionStamp = TimeManager.ABSTRACT_TIME.dateTime;
 		}
 	}
 }

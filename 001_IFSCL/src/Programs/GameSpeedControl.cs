@@ -9,7 +9,7 @@ namespace IFSCL.Programs
 	{
 		public static void AdjustSpeedFromCode(float speed)
 		{
-			throw new NotImplementedException("GameSpeedControl.AdjustSpeedFromCode");
+			UnityEngine.Time.timeScale = speed;
 		}
 	}
 }

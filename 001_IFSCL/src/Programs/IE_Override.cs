@@ -8,9 +8,12 @@ namespace IFSCL.Programs
 	/// </summary>
 	public static class IE_Override
 	{
+		/// <summary> The interactive elements whose program commands the story overrides. </summary>
+		public static readonly System.Collections.Generic.HashSet<string> blockingUUIDs = new System.Collections.Generic.HashSet<string>();
+
 		public static bool CancelIfProgramCommandsBlock(string _uuid, InteractiveElement _ie)
 		{
-			throw new NotImplementedException("IE_Override.CancelIfProgramCommandsBlock");
+			return blockingUUIDs.Contains(_uuid);
 		}
 	}
 }

@@ -4,9 +4,11 @@ namespace IFSCL.Programs
 {
 	public static class RewindableState
 	{
+		public static DateTime lastRewind;
+
 		public static void RewindAll(DateTime dateTime)
 		{
-			throw new NotImplementedException("RewindableState.RewindAll");
+			lastRewind = dateTime;
 		}
 	}
 }

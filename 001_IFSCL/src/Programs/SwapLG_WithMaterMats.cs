@@ -8,7 +8,7 @@ namespace IFSCL.Programs
 	{
 		public static void DO(Lg3dSwap lgSwapper, CharacterBase character, CostumeType costume, Material materialA, Material materialB, Material[] mats)
 		{
-			throw new NotImplementedException("SwapLG_WithMaterMats.DO");
+			lgSwapper.SetCharacterModel(character, costume, materialA ?? (mats.Length > 0 ? mats[0] : null), materialB ?? (mats.Length > 1 ? mats[1] : null));
 		}
 	}
 }
