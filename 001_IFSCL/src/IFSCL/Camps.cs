@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using IFSCL.Programs;
@@ -6,6 +7,10 @@ using IFSCL.VirtualWorld;
 
 namespace IFSCL
 {
+	/// <summary>
+	/// A camp that can hold towers (XANA, the player's side, Franz Hopper), with its energy and
+	/// XANA's attack state.
+	/// </summary>
 	public class Camps
 	{
 		public static Camps xana;
@@ -19,6 +24,15 @@ namespace IFSCL
 		public int tauxEnergieInitial;
 		public XanaUtils utils;
 
+		internal bool enabled;
+		internal float nextAttackTime;
+
+		static readonly TowerAttackType[] attackTypes =
+		{
+			TowerAttackType.DESTABILIZE_1, TowerAttackType.DIGITAL_SEA, TowerAttackType.HYDRO_ANNIHILATION,
+			TowerAttackType.MANAGMENT, TowerAttackType.SCANNER
+		};
+
 		public static implicit operator Camp(Camps _camps)
 		{
 			return _camps.nom;
@@ -29,14 +43,57 @@ namespace IFSCL
 			return new[] { xana, jeremie, franz }.FirstOrDefault(_c => _c != null && _c.nom == _camp);
 		}
 
-		public void ActiverTour(int _univID, bool _b = false, TowerAttackType _attackType = default, ProgramsF _caller = null)
+		/// <summary>
+		/// Activates the tower of that universe id for this camp, if it can be: the tower must be
+		/// there and not already held by this camp.
+		/// </summary>
+		public void ActiverTour(int _univID, bool _direct = false, TowerAttackType _attackType = default, ProgramsF _caller = null)
 		{
-			throw new NotImplementedException("Camps.ActiverTour");
+			Tour _tour = Tour.GetByUnivID(_univID, typeof(Camps), true);
+			if (_tour == null || !_tour.IsAvailable())
+			{
+				if (_caller != null) _caller.PrintText(MSG.GetWord("tour") + " " + MSG.GetWord("indispo"), MSGcolor.red);
+				return;
+			}
+			if (_tour.IsActivatedBy(nom))
+			{
+				if (_caller != null) _caller.PrintText(MSG.GetWord("doubleActivationImpo"), MSGcolor.red);
+				return;
+			}
+			ActiverTourFinal(_tour, _direct, _attackType, _caller);
 		}
 
-		public void ActiverTourFinal(Tour _tour, bool _b, TowerAttackType _attackType, ProgramsF _caller = null)
+		/// <summary>
+		/// The tower goes to this camp, taking it over from another camp if need be; a tower XANA
+		/// takes carries an attack of the given kind.
+		/// </summary>
+		public void ActiverTourFinal(Tour _tour, bool _direct, TowerAttackType _attackType, ProgramsF _caller = null)
 		{
-			throw new NotImplementedException("Camps.ActiverTourFinal");
+			if (_tour == null) return;
+			Camp _previous = _tour.activation;
+			if (_previous != Camp.neutre && _previous != nom)
+			{
+				_tour.energyProfile.GiveBackEnergy(true, true);
+				TowerAttack.liste.RemoveAll(_a => _a.tourLink == _tour);
+			}
+			_tour.activation = nom;
+			_tour.takingControlBlipVFX = _previous != Camp.neutre && _previous != nom;
+			_tour.hp = 100f;
+			_tour.isRegenerating = false;
+			if (_tour.status != VirtualBuildStatus.AVAILABLE) _tour.status = VirtualBuildStatus.AVAILABLE;
+			if (energyProvider != null) energyProvider.SendTo(_tour.energyProfile, 1, true, _direct);
+			else _tour.energyProfile.Receive(nom, 1);
+			if (nom == Camp.xana)
+			{
+				enabled = true;
+				var _atk = new TowerAttack { typeAttaque = _attackType, tourLink = _tour, T_lastChance = new MainTimer("lastChance_" + _tour.inUniverseID) };
+				TowerAttack.liste.Add(_atk);
+				if (_attackType != TowerAttackType.none) ProgramsBridge.xanaEarthLinkTick?.Invoke(_atk);
+			}
+			ProgramsBridge.superscanDisplayTowerIfActiveSC?.Invoke(_tour.inUniverseID, _tour);
+			ProgramsBridge.monoscanOnTowerEventSC?.Invoke(_tour);
+			ProgramsBridge.wayTowerInfoOnTowerStatusChangedSC?.Invoke();
+			TourFOW.UpdateFows();
 		}
 
 		public Tour[] GetActivatedTowers()
@@ -46,7 +103,7 @@ namespace IFSCL
 
 		public bool HasActivatedTower_In(Supercalculateur _sc)
 		{
-			throw new NotImplementedException("Camps.HasActivatedTower_In");
+			return Tour.liste.Any(_t => _t.IsActivatedBy(nom) && _t.GetSuperc() == _sc);
 		}
 
 		public bool HasActivatedTower_Anywhere()
@@ -56,27 +113,40 @@ namespace IFSCL
 
 		public void DisableAllTowers(bool _direct)
 		{
-			throw new NotImplementedException("Camps.DisableAllTowers");
+			foreach (Tour _t in GetActivatedTowers()) _t.Desactiver(nom);
 		}
 
 		public void EnableXana()
 		{
-			throw new NotImplementedException("Camps.EnableXana");
+			enabled = true;
+			ResetAttackTime(false, false);
 		}
 
-		public void ResetAttackTime(bool _b0, bool _b1)
+		public void ResetAttackTime(bool _now, bool _fromFenleren)
 		{
-			throw new NotImplementedException("Camps.ResetAttackTime");
+			nextAttackTime = _now ? Time.time : Time.time + TowerAttack.assaultDelay;
+			if (_fromFenleren) TowerAttack.liste.Clear();
 		}
 
+		/// <summary>
+		/// XANA activates a free tower of one of that world's surface sectors and launches an
+		/// attack from it.
+		/// </summary>
 		public void DoAttack(Supercalculateur _sc)
 		{
-			throw new NotImplementedException("Camps.DoAttack");
+			List<Tour> _free = Tour.liste.Where(_t => _t.GetSuperc() == _sc && _t.GetTerritoire().tType == TerritoireType.Surface
+				&& _t.IsAvailable() && _t.activation == Camp.neutre).ToList();
+			if (_free.Count == 0) return;
+			ActiverTourFinal(_free[UnityEngine.Random.Range(0, _free.Count)], false, attackTypes[UnityEngine.Random.Range(0, attackTypes.Length)]);
+			ResetAttackTime(false, false);
 		}
 
+		/// <summary>
+		/// A diary decryption stopped: a tower Franz took during it goes back to XANA.
+		/// </summary>
 		public void OnDecryptageCancelled(Tour _tour)
 		{
-			throw new NotImplementedException("Camps.OnDecryptageCancelled");
+			if (_tour != null && _tour.IsActivatedBy(Camp.franz)) ActiverTourFinal(_tour, true, TowerAttackType.none);
 		}
 	}
 }

@@ -2,18 +2,28 @@ using System;
 
 namespace IFSCL
 {
+	/// <summary>
+	/// The energy a camp has left to give.
+	/// </summary>
 	public class EnergyProvider
 	{
 		public int tauxACTUEL;
+
+		internal Camp camp;
 
 		public bool HasEnoughEnergy(int _amount)
 		{
 			return tauxACTUEL >= _amount;
 		}
 
-		public void SendTo(EnergieNeeder _needer, int _amount, bool _b0, bool _b1)
+		/// <summary>
+		/// Gives that much energy to the expense, if there is enough (or anyway when forced).
+		/// </summary>
+		public void SendTo(EnergieNeeder _needer, int _amount, bool _forced, bool _direct)
 		{
-			throw new NotImplementedException("EnergyProvider.SendTo");
+			if (!_forced && !HasEnoughEnergy(_amount)) return;
+			tauxACTUEL -= _amount;
+			_needer.Receive(camp, _amount);
 		}
 	}
 }

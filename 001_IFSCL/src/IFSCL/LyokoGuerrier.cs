@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using IFSCL.Programs;
 using IFSCL.VirtualWorld;
 using IFSCL.AbstractWorld;
@@ -7,6 +8,12 @@ using IFSCL.UI;
 
 namespace IFSCL
 {
+	/// <summary>
+	/// A member of the team (or someone the story may send to the virtual world). Where they are
+	/// is read from the transfer lists of VarG and from their guide in the virtual world: wanting
+	/// a transfer, transferred into a scanner, scanned, virtualized, on the frontier, being
+	/// devirtualized.
+	/// </summary>
 	public class LyokoGuerrier : RealUnit
 	{
 		public static List<LyokoGuerrier> listeLG = new List<LyokoGuerrier>();
@@ -37,6 +44,10 @@ namespace IFSCL
 		public bool storyLock_extrap;
 		public bool storyLock_virt;
 
+		internal string nameKey;
+		internal bool inTeam;
+		internal bool unconscious;
+
 		public static LyokoGuerrier GetByCharacter(CharacterBase _character)
 		{
 			return listeLG.Find(_lg => _lg.character == _character);
@@ -61,242 +72,306 @@ namespace IFSCL
 
 		public LyokoGuide GetGuide(bool _nullable = false)
 		{
-			return LyokoGuide.GetByName(Lex);
+			return Lex == Lex.NONE ? null : LyokoGuide.GetByName(Lex);
 		}
 
 		public void SetObjectif(RealObjectif _objectif, bool _forced)
 		{
-			throw new NotImplementedException("LyokoGuerrier.SetObjectif");
+			if (_forced) objectifLastReached = null;
+			objectif = _objectif;
 		}
 
 		public bool IsInTeam()
 		{
-			throw new NotImplementedException("LyokoGuerrier.IsInTeam");
+			return inTeam;
 		}
 
 		public bool IsFront()
 		{
-			throw new NotImplementedException("LyokoGuerrier.IsFront");
+			return VarG.frontiereliste.Contains(character.ToString());
 		}
 
 		public bool IsTransf()
 		{
-			throw new NotImplementedException("LyokoGuerrier.IsTransf");
+			return VarG.transfertliste.Contains(character);
 		}
 
 		public bool IsWanabeTransf()
 		{
-			throw new NotImplementedException("LyokoGuerrier.IsWanabeTransf");
+			return VarG.wanabeTransfListe.Contains(character.ToString());
 		}
 
 		public bool IsScan()
 		{
-			throw new NotImplementedException("LyokoGuerrier.IsScan");
+			return VarG.scanliste.Contains(character);
 		}
 
 		public bool IsHealthScan()
 		{
-			throw new NotImplementedException("LyokoGuerrier.IsHealthScan");
+			Scanner _scanner = Scanner.GetScannerByName(character);
+			return IsScan() && _scanner != null && _scanner.healthScanMode;
 		}
 
 		public bool IsInScanner()
 		{
-			throw new NotImplementedException("LyokoGuerrier.IsInScanner");
+			return Scanner.GetScannerByName(character) != null && !IsWanabeTransf();
 		}
 
 		public bool IsUnconscious()
 		{
-			throw new NotImplementedException("LyokoGuerrier.IsUnconscious");
+			return unconscious;
 		}
 
 		public bool IsPlayer()
 		{
-			throw new NotImplementedException("LyokoGuerrier.IsPlayer");
+			return isPlayer;
 		}
 
 		public bool IsInTransporteur()
 		{
-			throw new NotImplementedException("LyokoGuerrier.IsInTransporteur");
+			LyokoGuide _g = GetGuide(true);
+			return _g != null && _g.vehicleProfile.inTransporteur;
 		}
 
 		public bool IsInDevirt()
 		{
-			throw new NotImplementedException("LyokoGuerrier.IsInDevirt");
+			return VarG.devirtliste.Contains(character);
 		}
 
+		/// <summary>
+		/// Free to come to the scanners: on Earth, not held back, awake and not on the way already.
+		/// </summary>
 		public bool IsDisponible()
 		{
-			throw new NotImplementedException("LyokoGuerrier.IsDisponible");
+			return !IsVirt() && !IsInDevirt() && !IsUnconscious() && blockingProfile.GetBloqueur() == null;
 		}
 
 		public bool IsAvailableForCall()
 		{
-			throw new NotImplementedException("LyokoGuerrier.IsAvailableForCall");
+			return !IsPerdu() && !IsVirt() && !IsInScanner() && !IsUnconscious();
 		}
 
 		public bool IsInSkidbladnirOrNavskid(bool _onlyInside = false)
 		{
-			throw new NotImplementedException("LyokoGuerrier.IsInSkidbladnirOrNavskid");
+			LyokoGuide _g = GetGuide(true);
+			if (_g == null || _g.vehicleProfile.current == null || _g.vehicleProfile.current.lgType != LgTypes.NAVSKID) return false;
+			return !_onlyInside || _g.nestedIN == _g.vehicleProfile.current;
 		}
 
 		public bool CanVirt_ConsideringFatigue()
 		{
-			throw new NotImplementedException("LyokoGuerrier.CanVirt_ConsideringFatigue");
+			return revirtStatus != RevirtStatus.Exhausted;
 		}
 
 		public bool HasUnstableVirt()
 		{
-			throw new NotImplementedException("LyokoGuerrier.HasUnstableVirt");
+			LyokoGuide _g = GetGuide(true);
+			return _g != null && _g.hasUnstableVirt;
 		}
 
 		public bool HasDevirtMortelle()
 		{
-			throw new NotImplementedException("LyokoGuerrier.HasDevirtMortelle");
+			return dnaProtocols.GetState() == DnaModes.Stolen || dnaProtocols.GetState() == DnaModes.ABSENT;
 		}
 
 		public CostumeType GetLyokoCostumeType()
 		{
-			throw new NotImplementedException("LyokoGuerrier.GetLyokoCostumeType");
+			return lyokoCostume;
 		}
 
-		public string GetLyokoCostumeName(bool _b0 = false)
+		public string GetLyokoCostumeName(bool _withSeason = false)
 		{
-			throw new NotImplementedException("LyokoGuerrier.GetLyokoCostumeName");
+			string _name = nameKey;
+			if (lyokoCostume != CostumeType.virtualized && lyokoCostume != CostumeType.none) _name += "_" + lyokoCostume;
+			return _name;
 		}
 
 		public CdContentType GetMaterKeyCD()
 		{
-			throw new NotImplementedException("LyokoGuerrier.GetMaterKeyCD");
+			return CdContentType.cd_WriterMateria;
 		}
 
 		public string GetMaterCdName()
 		{
-			throw new NotImplementedException("LyokoGuerrier.GetMaterCdName");
+			return GetMaterKeyCD().ToString();
 		}
 
 		public SeaVehicle GetCurrentSeaV()
 		{
-			throw new NotImplementedException("LyokoGuerrier.GetCurrentSeaV");
+			LyokoGuide _g = GetGuide(true);
+			if (_g == null || _g.vehicleProfile.current == null) return null;
+			return SeaVehicle.listeSeaVehicles.FirstOrDefault(_sv => _sv.linkedLGuide == _g.vehicleProfile.current);
 		}
 
-		public void SetInDevirt(bool _inDevirt, DematerOriginType _origin = default)
+		/// <summary>
+		/// Sends the warrior to devirtualization. A virtualized warrior leaves the virtual world
+		/// (direct or not); one still in the scanners (scanned, waiting to be sent) is kept in its
+		/// scanner for the devirtualization to end.
+		/// </summary>
+		public void SetInDevirt(bool _direct, DematerOriginType _origin = default)
 		{
-			throw new NotImplementedException("LyokoGuerrier.SetInDevirt");
+			LyokoGuide _g = GetGuide(true);
+			if (_g != null)
+			{
+				_g.Devirtualiser(_direct ? PreLw_DevirtType.force : default(PreLw_DevirtType), _origin);
+				return;
+			}
+			VarG.scanliste.Remove(character);
+			VarG.virtingliste.Remove(character);
+			OnGuideDevirtualized(_origin);
+		}
+
+		internal void OnGuideDevirtualized(DematerOriginType _origin)
+		{
+			if (!VarG.devirtliste.Contains(character)) VarG.devirtliste.Add(character);
+			VarG.revirtliste.Remove(character);
+			if (Scanner.GetScannerByName(character) == null)
+			{
+				Scanner _free = Scanner.liste.FirstOrDefault(_s => _s.IsWorkingAndAvailable()) ?? Scanner.liste.FirstOrDefault(_s => _s.id_int == CharacterBase.NonDefini);
+				if (_free != null) _free.id_int = character;
+			}
+			revirtStatus = _origin == DematerOriginType.diffVirtFail || _origin == DematerOriginType.killProc ? RevirtStatus.Recovery : RevirtStatus.Tired;
+			dnaProtocols.CancelOperations();
+			ProgramsBridge.transitionUpdateCamCasesLG?.Invoke();
+			ProgramsBridge.scanCardExecuteDevirtFor?.Invoke(this);
 		}
 
 		public void DoScanner(bool _isHealthScan)
 		{
-			throw new NotImplementedException("LyokoGuerrier.DoScanner");
+			VarG.transfertliste.Remove(character);
+			VarG.wanabeTransfListe.Remove(character.ToString());
+			if (!VarG.scanliste.Contains(character)) VarG.scanliste.Add(character);
+			Scanner _scanner = Scanner.GetScannerByName(character);
+			if (_scanner != null)
+			{
+				_scanner.healthScanMode = _isHealthScan;
+				ProgramsBridge.scannersUpdateHealth?.Invoke(_scanner.id);
+			}
 		}
 
 		public void DoHScanToScan()
 		{
-			throw new NotImplementedException("LyokoGuerrier.DoHScanToScan");
+			Scanner _scanner = Scanner.GetScannerByName(character);
+			if (_scanner != null) _scanner.healthScanMode = false;
 		}
 
 		public void Translater()
 		{
-			throw new NotImplementedException("LyokoGuerrier.Translater");
+			if (!VarG.translatedList.Contains(character)) VarG.translatedList.Add(character);
+			virtualProtocols.translatedOnceDuringTimeUnit = true;
 		}
 
 		public void Detranslater(DetranslationType _dType)
 		{
-			throw new NotImplementedException("LyokoGuerrier.Detranslater");
+			VarG.translatedList.Remove(character);
 		}
 
 		public void CallToHelp()
 		{
-			throw new NotImplementedException("LyokoGuerrier.CallToHelp");
+			SetObjectif(RealObjectif.GetByName(LocationProperty.scannersNeeded.ToString()), true);
 		}
 
 		public bool CanBeDiffVirtTarget()
 		{
-			throw new NotImplementedException("LyokoGuerrier.CanBeDiffVirtTarget");
+			LyokoGuide _g = GetGuide(true);
+			return _g != null && !IsTranslatedOnReplika() && !_g.inTour && !_g.IsNested() && !_g.IsInTransition();
 		}
 
 		public void Jeremifier()
 		{
-			throw new NotImplementedException("LyokoGuerrier.Jeremifier");
+			controle = XanaControlStatus.LWcontrol;
 		}
 
 		public void WakeUp()
 		{
-			throw new NotImplementedException("LyokoGuerrier.WakeUp");
+			unconscious = false;
+			ProgramsBridge.vbrainOnLwWakeUpSC?.Invoke(this);
 		}
 
 		public bool CanAccelerateLoc()
 		{
-			throw new NotImplementedException("LyokoGuerrier.CanAccelerateLoc");
+			LyokoGuide _g = GetGuide(true);
+			return _g != null && _g.HasComCard();
 		}
 
 		public bool CanDisplayInTransfBar()
 		{
-			throw new NotImplementedException("LyokoGuerrier.CanDisplayInTransfBar");
+			return isKnownFromSC || isBypassKnownFromSC;
 		}
 
 		public bool IsInSeavOrReplikaOrSea()
 		{
-			throw new NotImplementedException("LyokoGuerrier.IsInSeavOrReplikaOrSea");
+			LyokoGuide _g = GetGuide(true);
+			return IsInSkidbladnirOrNavskid() || IsTranslatedOnReplika() || (_g != null && _g.GetTerritoire().tType == TerritoireType.NETWORK);
 		}
 
 		public bool IsOnTerritoireDeSurface()
 		{
-			throw new NotImplementedException("LyokoGuerrier.IsOnTerritoireDeSurface");
+			LyokoGuide _g = GetGuide(true);
+			return _g != null && _g.GetTerritoire().tType == TerritoireType.Surface;
 		}
 
 		public bool IsReadyForTransporteur()
 		{
-			throw new NotImplementedException("LyokoGuerrier.IsReadyForTransporteur");
+			LyokoGuide _g = GetGuide(true);
+			return _g != null && _g.vehicleProfile.inTransporteur && !_g.IsInTransition();
 		}
 
 		public bool IsTempAlly()
 		{
-			throw new NotImplementedException("LyokoGuerrier.IsTempAlly");
+			return isBypassKnownFromSC && !isKnownFromSC;
 		}
 
 		public void SetLyokoCostume(CostumeType _costume)
 		{
-			throw new NotImplementedException("LyokoGuerrier.SetLyokoCostume");
+			lyokoCostume = _costume;
 		}
 
 		public void SetInTeam(bool _inTeam)
 		{
-			throw new NotImplementedException("LyokoGuerrier.SetInTeam");
+			inTeam = _inTeam;
 		}
 
 		public void Rename()
 		{
-			throw new NotImplementedException("LyokoGuerrier.Rename");
+			nomTraduit = MSG.GetCharacter(nameKey);
 		}
 
 		public void RenameWithOverride(string _name)
 		{
-			throw new NotImplementedException("LyokoGuerrier.RenameWithOverride");
+			nomTraduit = _name;
 		}
 
 		public void ResetRevirtTime()
 		{
-			throw new NotImplementedException("LyokoGuerrier.ResetRevirtTime");
+			revirtStatus = RevirtStatus.Normal;
 		}
 
 		public void LureXanaOut()
 		{
-			throw new NotImplementedException("LyokoGuerrier.LureXanaOut");
+			controle = XanaControlStatus.none;
 		}
 
-		public bool IsAloneInTower(bool _b)
+		public bool IsAloneInTower(bool _countMonsters)
 		{
-			throw new NotImplementedException("LyokoGuerrier.IsAloneInTower");
+			LyokoGuide _g = GetGuide(true);
+			if (_g == null || !_g.inTour) return false;
+			return !LyokoGuide.liste.Any(_o => _o != null && _o != _g && _o.inTour && _o.UnivIDAccessibleTower == _g.UnivIDAccessibleTower
+				&& (_o.lgType == LgTypes.LW || _countMonsters));
 		}
 
-		public bool IsAloneOnSector(bool _b0, bool _b1)
+		public bool IsAloneOnSector(bool _countMonsters, bool _countVehicles)
 		{
-			throw new NotImplementedException("LyokoGuerrier.IsAloneOnSector");
+			LyokoGuide _g = GetGuide(true);
+			if (_g == null) return false;
+			return !LyokoGuide.liste.Any(_o => _o != null && _o != _g && _o.GetTerritoire() == _g.GetTerritoire()
+				&& (_o.lgType == LgTypes.LW || (_countMonsters && (_o.lgType == LgTypes.MONSTER || _o.lgType == LgTypes.kankrelat))
+					|| (_countVehicles && (_o.lgType == LgTypes.OVERV || _o.lgType == LgTypes.NAVSKID) && _o.nestedLG.Count > 0)));
 		}
 
 		public bool IsSoleVirtualized_JeremieWarrior()
 		{
-			throw new NotImplementedException("LyokoGuerrier.IsSoleVirtualized_JeremieWarrior");
+			return IsVirt() && !listeLG.Any(_lg => _lg != this && _lg.IsVirt());
 		}
 	}
 }

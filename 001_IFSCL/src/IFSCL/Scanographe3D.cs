@@ -4,8 +4,7 @@ using UnityEngine;
 namespace IFSCL
 {
 	/// <summary>
-	/// The 3D scanner cabin in the factory: its door, its entrance and inside points, and its
-	/// command box.
+	/// A scanner's cabin in the factory: its doors, open or closed.
 	/// </summary>
 	public class Scanographe3D : MonoBehaviour
 	{
@@ -13,19 +12,24 @@ namespace IFSCL
 		public Transform entree;
 		public Transform inside;
 
+		internal bool opened = true;
+		internal ScannerEnergyAction lastEnergyAction;
+		internal int separateVirtSounds;
+
 		public void Open(bool instant, bool withSound = true, ScannerEnergyAction energyAction = ScannerEnergyAction.full)
 		{
-			throw new NotImplementedException("Scanographe3D.Open");
+			opened = true;
+			lastEnergyAction = energyAction;
 		}
 
 		public void Close(bool instant)
 		{
-			throw new NotImplementedException("Scanographe3D.Close");
+			opened = false;
 		}
 
 		public void DoSeparateVirtSound()
 		{
-			throw new NotImplementedException("Scanographe3D.DoSeparateVirtSound");
+			separateVirtSounds++;
 		}
 	}
 }

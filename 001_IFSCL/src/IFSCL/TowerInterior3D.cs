@@ -3,26 +3,34 @@ using IFSCL.VirtualWorld;
 
 namespace IFSCL
 {
+	/// <summary>
+	/// The inside of the tower shown by Aelita's visual: which tower, and whether the view is on
+	/// the upper platform.
+	/// </summary>
 	public static class TowerInterior3D
 	{
+		internal static Tour tour;
+		internal static bool up;
+		internal static bool programsFalling;
+
 		public static void SetTo(Tour _tour)
 		{
-			throw new NotImplementedException("TowerInterior3D.SetTo");
+			tour = _tour;
 		}
 
 		public static void SetUp(bool _direct)
 		{
-			throw new NotImplementedException("TowerInterior3D.SetUp");
+			up = true;
 		}
 
 		public static void SetDown(bool _direct)
 		{
-			throw new NotImplementedException("TowerInterior3D.SetDown");
+			up = false;
 		}
 
 		public static void ChuteProgsTower()
 		{
-			throw new NotImplementedException("TowerInterior3D.ChuteProgsTower");
+			programsFalling = true;
 		}
 	}
 }

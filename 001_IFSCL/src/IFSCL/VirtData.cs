@@ -28,14 +28,21 @@ namespace IFSCL
 			skid = _skid;
 		}
 
-		public void SetAll_FromLG(LyokoGuide _guide) => throw new NotImplementedException("VirtData.SetAll_FromLG");
+		public void SetAll_FromLG(LyokoGuide _guide)
+		{
+			if (_guide == null) return;
+			SetAll(_guide.GetPosToVirt(), _guide.GetTerritoire());
+		}
 
 		public Vector3 GetCrdLocal()
 		{
 			return new Vector3(coordonneesX, coordonneesY, coordonneesZ);
 		}
 
-		public Vector3 GetCrdWorld() => throw new NotImplementedException("VirtData.GetCrdWorld");
+		public Vector3 GetCrdWorld()
+		{
+			return territoire != null ? territoire.transform.TransformPoint(GetCrdLocal()) : GetCrdLocal();
+		}
 
 		public void raz()
 		{

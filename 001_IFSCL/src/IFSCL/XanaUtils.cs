@@ -4,6 +4,9 @@ using IFSCL.VirtualWorld;
 
 namespace IFSCL
 {
+	/// <summary>
+	/// XANA's habits: the towers it keeps feeding with energy, the clones it may make.
+	/// </summary>
 	public class XanaUtils
 	{
 		public Tour sendEnergyRegularlyTo;
@@ -14,12 +17,13 @@ namespace IFSCL
 
 		public Tour GetSendEnergyRegularlyTo(Supercalculateur _sc)
 		{
-			throw new NotImplementedException("XanaUtils.GetSendEnergyRegularlyTo");
+			if (_sc == null) return null;
+			return _sc.IsReplika() ? sendEnergyReplikaRegularlyTo : sendEnergyRegularlyTo;
 		}
 
 		public void ResetClonePolyUsage()
 		{
-			throw new NotImplementedException("XanaUtils.ResetClonePolyUsage");
+			used_clonePoly_ParDecryptage = false;
 		}
 	}
 }

@@ -3,11 +3,17 @@ using UnityEngine;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// The spots of Carthage where a vehicle appears: on the dome walkway, or in the core room.
+	/// </summary>
 	public static class CarthageAppearPointElement
 	{
-		public static GameObject Get_VehicleAppearPoint(bool _b)
+		internal static GameObject domeWalkway;
+		internal static GameObject coreRoom;
+
+		public static GameObject Get_VehicleAppearPoint(bool _inCoreRoom)
 		{
-			throw new NotImplementedException("CarthageAppearPointElement.Get_VehicleAppearPoint");
+			return _inCoreRoom ? coreRoom : domeWalkway;
 		}
 	}
 }

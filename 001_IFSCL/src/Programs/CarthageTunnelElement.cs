@@ -3,18 +3,21 @@ using UnityEngine;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// A tunnel from Carthage to a surface sector, open or closed.
+	/// </summary>
 	public class CarthageTunnelElement : MonoBehaviour
 	{
 		public OpenCloseStatus openCloseStatus;
 
 		public void Open(bool _direct = false)
 		{
-			throw new NotImplementedException("CarthageTunnelElement.Open");
+			openCloseStatus = OpenCloseStatus.open;
 		}
 
 		public void Close()
 		{
-			throw new NotImplementedException("CarthageTunnelElement.Close");
+			openCloseStatus = OpenCloseStatus.closed;
 		}
 	}
 }

@@ -1,9 +1,14 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using IFSCL.VirtualWorld;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// Anything placed in a sector: towers, beings, vehicles, named places. The virtual map follows
+	/// one element at a time.
+	/// </summary>
 	public class LyokoElement : MonoBehaviour
 	{
 		public string nom;
@@ -11,9 +16,12 @@ namespace IFSCL.Programs
 		public ElementTypes elementType;
 		public Territoire territoire;
 
+		internal bool selected;
+
 		public static void DeselectAll(Territoire _territoire)
 		{
-			throw new NotImplementedException("LyokoElement.DeselectAll");
+			foreach (LyokoElement _e in UnityEngine.Object.FindObjectsOfType<LyokoElement>().Where(_e => _territoire == null || _e.territoire == _territoire))
+				_e.selected = false;
 		}
 
 		public Territoire GetTerritoire()
@@ -28,12 +36,16 @@ namespace IFSCL.Programs
 
 		public void OnFollowStart()
 		{
-			throw new NotImplementedException("LyokoElement.OnFollowStart");
+			DeselectAll(territoire);
+			selected = true;
+			VmapCam.DoFollow(transform);
 		}
 
 		public void OnFollowContinue()
 		{
-			throw new NotImplementedException("LyokoElement.OnFollowContinue");
+			selected = true;
+			if (VmapCam.instance != null && VmapCam.instance.rtsCam != null && VmapCam.instance.rtsCam.FollowTarget != transform)
+				VmapCam.DoFollow(transform);
 		}
 	}
 }

@@ -1,9 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using IFSCL.VirtualWorld;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// A vehicle of the digital sea (the Skidbladnir, the navskids): its guide once materialized,
+	/// its driver, where it docks.
+	/// </summary>
 	public class SeaVehicle : VirtualBuild
 	{
 		public static List<SeaVehicle> listeSeaVehicles = new List<SeaVehicle>();
@@ -25,12 +30,12 @@ namespace IFSCL.Programs
 
 		public bool IsMater()
 		{
-			throw new NotImplementedException("SeaVehicle.IsMater");
+			return linkedLGuide != null && (GetStatus() == VirtualBuildStatus.MATERIALIZED || GetStatus() == VirtualBuildStatus.Active);
 		}
 
 		public bool IsDocked()
 		{
-			throw new NotImplementedException("SeaVehicle.IsDocked");
+			return IsMater() && dockedType != SeaVehicleDockType.undocked;
 		}
 
 		public bool IsThereDriver()
@@ -40,22 +45,33 @@ namespace IFSCL.Programs
 
 		public float GetHull_Hp_FillAmount()
 		{
-			throw new NotImplementedException("SeaVehicle.GetHull_Hp_FillAmount");
+			return linkedLGuide != null ? linkedLGuide.HULL / 100f : 0f;
 		}
 
 		public float GetShield_Hp_FillAmount()
 		{
-			throw new NotImplementedException("SeaVehicle.GetShield_Hp_FillAmount");
+			return linkedLGuide != null ? linkedLGuide.SEA_SHIELD / 100f : 0f;
 		}
 
+		/// <summary>
+		/// Dematerializes the vehicle; those aboard are left where it was.
+		/// </summary>
 		public void Devirtualiser(DematerOriginType _origin)
 		{
-			throw new NotImplementedException("SeaVehicle.Devirtualiser");
+			if (linkedLGuide == null) return;
+			foreach (LyokoGuerrier _lg in LyokoGuerrier.listeLG.Where(_lg => _lg.IsVirt() && _lg.GetGuide().vehicleProfile.current == linkedLGuide).ToList())
+				_lg.GetGuide().vehicleProfile.GetOut_SeaVehicle(true, false, nom);
+			seaDriver = null;
+			utilisateurListe.Clear();
+			dockedType = SeaVehicleDockType.undocked;
+			linkedLGuide.Devirtualiser(PreLw_DevirtType.force, _origin);
+			linkedLGuide = null;
+			SetStatus(VirtualBuildStatus.devirtualized);
 		}
 
 		public CharacterBase GetConducteur()
 		{
-			throw new NotImplementedException("SeaVehicle.GetConducteur");
+			return seaDriver != null ? seaDriver.character : CharacterBase.NONE;
 		}
 	}
 }

@@ -2,6 +2,7 @@ namespace IFSCL.Programs
 {
 	public enum SkidAlignState
 	{
+		none,
 		aligned
 	}
 }

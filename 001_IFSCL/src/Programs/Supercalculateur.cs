@@ -8,7 +8,7 @@ namespace IFSCL.Programs
 {
 	/// <summary>
 	/// A supercomputer and the virtual world it runs. Every one registers itself in listeSc on
-	/// Awake.
+	/// Awake. Lyoko's is VarG.scLyoko; the others are replikas, found on the digital sea.
 	/// </summary>
 	public class Supercalculateur : VirtualBuild
 	{
@@ -34,6 +34,11 @@ namespace IFSCL.Programs
 		public bool hasLocatedEnemySignatures;
 		public bool hasDestroyedTowerGenerator;
 
+		internal bool discovered;
+		internal bool shellConnected;
+		internal string country = "";
+		internal Vector2 latitudeLongitude;
+
 		void Awake()
 		{
 			listeSc.Add(this);
@@ -56,32 +61,36 @@ namespace IFSCL.Programs
 
 		public static bool AreYetScToDiscover(Continent continent)
 		{
-			throw new NotImplementedException("Supercalculateur.AreYetScToDiscover");
+			return listeSc.Any(sc => !sc.IsDiscovered() && (continent == Continent.all || sc.continent == continent));
 		}
 
 		public static Supercalculateur PickUndiscoveredSc(Continent continent, bool markDiscovered)
 		{
-			throw new NotImplementedException("Supercalculateur.PickUndiscoveredSc");
+			List<Supercalculateur> candidates = listeSc.Where(sc => !sc.IsDiscovered() && (continent == Continent.all || sc.continent == continent)).ToList();
+			if (candidates.Count == 0) return null;
+			Supercalculateur picked = candidates[UnityEngine.Random.Range(0, candidates.Count)];
+			if (markDiscovered) picked.ConfirmScDiscovery();
+			return picked;
 		}
 
 		public Vector2 GetLatitudeLongitude()
 		{
-			throw new NotImplementedException("Supercalculateur.GetLatitudeLongitude");
+			return latitudeLongitude;
 		}
 
 		public bool IsDiscovered()
 		{
-			throw new NotImplementedException("Supercalculateur.IsDiscovered");
+			return discovered || IsLyoko();
 		}
 
 		public void ConfirmScDiscovery()
 		{
-			throw new NotImplementedException("Supercalculateur.ConfirmScDiscovery");
+			discovered = true;
 		}
 
 		public bool IsReplika()
 		{
-			throw new NotImplementedException("Supercalculateur.IsReplika");
+			return !IsLyoko();
 		}
 
 		public bool IsLyoko()
@@ -91,52 +100,65 @@ namespace IFSCL.Programs
 
 		public bool IsShellConnected()
 		{
-			throw new NotImplementedException("Supercalculateur.IsShellConnected");
+			return shellConnected;
 		}
 
 		public void ConnectShell(bool onOff)
 		{
-			throw new NotImplementedException("Supercalculateur.ConnectShell");
+			shellConnected = onOff;
 		}
 
 		public Territoire GetCoreSector()
 		{
-			throw new NotImplementedException("Supercalculateur.GetCoreSector");
+			return listeTerritoires.FirstOrDefault(t => t != null && t.isCoreSector);
 		}
 
 		public string GetTranslatedContinent()
 		{
-			throw new NotImplementedException("Supercalculateur.GetTranslatedContinent");
+			return MSG.GetContinent(continent.ToString());
 		}
 
 		public string GetTranslatedCountry()
 		{
-			throw new NotImplementedException("Supercalculateur.GetTranslatedCountry");
+			return MSG.GetCountry(GetCountryEnumString());
 		}
 
 		public string GetCountryEnumString()
 		{
-			throw new NotImplementedException("Supercalculateur.GetCountryEnumString");
+			return country;
 		}
 
 		public List<Territoire> GetExistingSurfaceSector()
 		{
-			throw new NotImplementedException("Supercalculateur.GetExistingSurfaceSector");
+			return listeTerritoires.Where(t => t != null && t.tType == TerritoireType.Surface && t.IsCreated()).ToList();
 		}
 
 		public bool IsThereSectorChangingStatus(bool includeCore = true)
 		{
-			throw new NotImplementedException("Supercalculateur.IsThereSectorChangingStatus");
+			return listeTerritoires.Any(t => t != null && (includeCore || !t.isCoreSector)
+				&& (t.GetStatus() == VirtualBuildStatus.destroyingWorldSector || t.GetStatus() == VirtualBuildStatus.Building || t.GetStatus() == VirtualBuildStatus.a_waitForConfirm));
 		}
 
 		public void OnRebootStarted()
 		{
-			throw new NotImplementedException("Supercalculateur.OnRebootStarted");
+			isRebooting = true;
+			waitSecondWave_ToEnd = false;
+			hasLaunchedRebootOnce = true;
 		}
 
+		/// <summary>
+		/// A wave of the reboot: every being XANA sent into this world is deleted and its towers
+		/// go neutral; the second wave ends the reboot.
+		/// </summary>
 		public void CallRebootWave(bool direct)
 		{
-			throw new NotImplementedException("Supercalculateur.CallRebootWave");
+			foreach (LyokoGuide g in LyokoGuide.liste.Where(g => g != null && g.GetSuperc() == this && g.camp == Camp.xana).ToList())
+				g.Devirtualiser(PreLw_DevirtType.force, DematerOriginType.SC);
+			foreach (Tour t in Tour.liste.Where(t => t.GetSuperc() == this && t.IsActivatedBy(Camp.xana)))
+				t.Desactiver(Camp.xana);
+			hasLaunchedRebootOnce = true;
+			if (waitSecondWave_ToEnd) isRebooting = false;
+			waitSecondWave_ToEnd = !waitSecondWave_ToEnd;
 		}
 	}
 }

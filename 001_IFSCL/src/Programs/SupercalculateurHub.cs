@@ -17,6 +17,8 @@ namespace IFSCL.Programs
 		public Vector3 coordinatesVmap;
 		public SMapHub cached_SmapObject;
 
+		internal bool discovered;
+
 		public SupercalculateurHub()
 		{
 			hubs.Add(this);
@@ -29,12 +31,12 @@ namespace IFSCL.Programs
 
 		public static int GetTotalDiscovered()
 		{
-			throw new NotImplementedException("SupercalculateurHub.GetTotalDiscovered");
+			return hubs.Count(hub => hub.IsDiscovered());
 		}
 
 		public bool IsDiscovered()
 		{
-			throw new NotImplementedException("SupercalculateurHub.IsDiscovered");
+			return discovered;
 		}
 	}
 }

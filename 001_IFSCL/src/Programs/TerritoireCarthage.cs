@@ -1,9 +1,14 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using IFSCL.VirtualWorld;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// Carthage, the fifth sector: its places, its embarking pods and its tunnels to the surface
+	/// sectors.
+	/// </summary>
 	public class TerritoireCarthage : Territoire
 	{
 		public GameObject arena;
@@ -25,19 +30,37 @@ namespace IFSCL.Programs
 		public CarthageTunnelElement tunnelForest;
 		public DataInterface dataInterface;
 
+		/// <summary>
+		/// Whether nobody stands on the pod of that vehicle.
+		/// </summary>
 		public bool IsPodEmpty(string _nom)
 		{
-			throw new NotImplementedException("TerritoireCarthage.IsPodEmpty");
+			CarthageElement _pod = new[] { embarkingPod_skidbladnir, embarkingPod_navskidP, embarkingPod_navskidR, embarkingPod_navskidY, embarkingPod_navskidS }
+				.FirstOrDefault(_p => _p != null && _p.name.Contains(_nom));
+			return _pod == null || !LyokoGuide.liste.Any(_g => _g != null && _g.skidPodProfile.currentPod == _pod);
 		}
 
 		public void EnableMaze(bool _onOff = true)
 		{
-			throw new NotImplementedException("TerritoireCarthage.EnableMaze");
+			MazeManager _maze = GetMaze();
+			if (_maze == null) return;
+			_maze.SetStatus(_onOff ? VirtualBuildStatus.b_isDone : VirtualBuildStatus.Disabled);
+			_maze.statusM = _onOff ? MazeStatus.opening : MazeStatus.review;
 		}
 
 		public void EnableGarageSkid()
 		{
-			throw new NotImplementedException("TerritoireCarthage.EnableGarageSkid");
+			VarG.garageSkid.SetStatus(VirtualBuildStatus.AVAILABLE);
+			if (garageSkid != null) garageSkid.SetActive(true);
+		}
+
+		internal Territoire TunnelSector(CarthageTunnelElement _tunnel)
+		{
+			if (_tunnel == tunnelDesert) return VarG.desert;
+			if (_tunnel == tunnelMountain) return VarG.mountain;
+			if (_tunnel == tunnelIce) return VarG.ice;
+			if (_tunnel == tunnelForest) return VarG.forest;
+			return null;
 		}
 	}
 }

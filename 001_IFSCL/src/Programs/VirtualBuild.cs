@@ -2,10 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
+using IFSCL.UI;
 using IFSCL.VirtualWorld;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// Something the virtual builder can build (a sector, the maze, the garage, the Skidbladnir, a
+	/// navskid), with the values it needs and the values submitted; buildsCalled is the list being
+	/// built.
+	/// </summary>
 	public class VirtualBuild : MonoBehaviour
 	{
 		public static List<VirtualBuild> buildsCalled = new List<VirtualBuild>();
@@ -25,14 +31,28 @@ namespace IFSCL.Programs
 		public int energyAllocation;
 		VirtualBuildStatus status;
 
+		internal int buildTimeUnits = 1;
+		string savedBuildCode;
+		Vector2Int savedBuildBipolarCrd;
+		int savedEnergy;
+
+		static bool IsBuildable(VirtualBuild _vb)
+		{
+			if (_vb is Territoire _t) return _t.GetSuperc() == VarG.scLyoko && _t.tType != TerritoireType.NETWORK;
+			return _vb is Skid.Skidbladnir || _vb is Skid.Navskid || _vb is GarageSkidState || _vb is MazeManager;
+		}
+
 		public static VirtualBuild GetBuildableByName(string _name)
 		{
-			throw new NotImplementedException("VirtualBuild.GetBuildableByName");
+			if (string.IsNullOrEmpty(_name)) return null;
+			return FindObjectsOfType<VirtualBuild>().Where(IsBuildable)
+				.FirstOrDefault(_vb => string.Equals(_vb.nom, _name, StringComparison.OrdinalIgnoreCase)
+					|| string.Equals(_vb.GetTranslatedName(), _name, StringComparison.OrdinalIgnoreCase));
 		}
 
 		public static bool NeedLyokoWindow()
 		{
-			throw new NotImplementedException("VirtualBuild.NeedLyokoWindow");
+			return buildsCalled.Any(_vb => _vb is Territoire || _vb is MazeManager || _vb is GarageSkidState);
 		}
 
 		public static bool NeedSkidWindow()
@@ -47,17 +67,32 @@ namespace IFSCL.Programs
 
 		public static bool AreAllBuildFinished()
 		{
-			throw new NotImplementedException("VirtualBuild.AreAllBuildFinished");
+			return buildsCalled.All(_vb => _vb.time_BuildEnds != null && !_vb.time_BuildEnds.IsRUNNING() && _vb.time_BuildEnds.IsOVER());
 		}
 
+		/// <summary>
+		/// Each build of the list ends after its own time, counted from now.
+		/// </summary>
 		public static void SetupReadyTimes()
 		{
-			throw new NotImplementedException("VirtualBuild.SetupReadyTimes");
+			int _units = 0;
+			foreach (VirtualBuild _vb in buildsCalled)
+			{
+				_units += _vb.buildTimeUnits;
+				_vb.time_BuildEnds = new TimeUnitDateManager();
+				_vb.time_BuildEnds.Set(_units, AgendaTimeMarkerType.EventOnce, _vb.GetTranslatedName());
+			}
 		}
 
 		public static void RAZ_AllVb(bool _full)
 		{
-			throw new NotImplementedException("VirtualBuild.RAZ_AllVb");
+			foreach (VirtualBuild _vb in buildsCalled)
+			{
+				if (_vb.time_BuildEnds != null && _vb.time_BuildEnds.IsRUNNING()) _vb.time_BuildEnds.DESACTIVER();
+				_vb.time_BuildEnds = null;
+			}
+			buildsCalled.Clear();
+			if (_full) buildsCalled_Save.Clear();
 		}
 
 		public string GetNom()
@@ -67,7 +102,7 @@ namespace IFSCL.Programs
 
 		public string GetTranslatedName()
 		{
-			throw new NotImplementedException("VirtualBuild.GetTranslatedName");
+			return MSG.GetName(nom);
 		}
 
 		public VirtualBuildStatus GetStatus()
@@ -82,17 +117,21 @@ namespace IFSCL.Programs
 
 		public void AddToBuildList()
 		{
-			throw new NotImplementedException("VirtualBuild.AddToBuildList");
+			if (!buildsCalled.Contains(this)) buildsCalled.Add(this);
 		}
 
 		public void SaveSubmits()
 		{
-			throw new NotImplementedException("VirtualBuild.SaveSubmits");
+			savedBuildCode = submittedBuildCode;
+			savedBuildBipolarCrd = submittedBuildBipolarCrd;
+			savedEnergy = submittedEnergy;
 		}
 
 		public void RestoreSubmits()
 		{
-			throw new NotImplementedException("VirtualBuild.RestoreSubmits");
+			submittedBuildCode = savedBuildCode;
+			submittedBuildBipolarCrd = savedBuildBipolarCrd;
+			submittedEnergy = savedEnergy;
 		}
 	}
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using IFSCL.Programs;
 using IFSCL.Programs.SkidContent;
@@ -6,10 +8,17 @@ using IFSCL.VirtualWorld;
 
 namespace IFSCL.Skid
 {
+	/// <summary>
+	/// The Skidbladnir: built by the virtual builder (with its module commands in order),
+	/// materialized in Carthage's garage, it goes through the sectors and the digital sea, docks
+	/// at towers and enters replikas.
+	/// </summary>
 	public class Skidbladnir : SeaVehicle
 	{
 		public static Skidbladnir instance;
-		public static float maxDockingFieldLife;
+		public static float maxDockingFieldLife = 450f;
+
+		internal const float hubOrWorldRange = 300f;
 
 		public RawPowerState rawPowerState;
 		public SkidAlignState alignState;
@@ -20,199 +29,305 @@ namespace IFSCL.Skid
 		public bool startingBattle;
 		public bool gotDamagedSinceLastReceiveTransm;
 
+		internal readonly List<SkModule> commandsOrdered = new List<SkModule>();
+		internal float dockingField;
+		internal int dockedTowerID = -1;
+		internal int capTarget;
+
 		public void Awake()
 		{
 			instance = this;
 		}
 
+		/// <summary>
+		/// A module command for the build: 0 if it names no module (or one already ordered), 1 if
+		/// it is not the next module in order, 2 when it is added.
+		/// </summary>
 		public int TestAddNewCommand(string _command)
 		{
-			throw new NotImplementedException("Skidbladnir.TestAddNewCommand");
+			SkidModule _m = moduleManager.GetByNameOrShortcut(_command);
+			if (_m == null || commandsOrdered.Contains(_m.module)) return 0;
+			if (moduleManager.GetOrder(_m.module) != commandsOrdered.Count) return 1;
+			commandsOrdered.Add(_m.module);
+			return 2;
 		}
 
 		public int GetTotalCommandsOrdered()
 		{
-			throw new NotImplementedException("Skidbladnir.GetTotalCommandsOrdered");
+			return commandsOrdered.Count;
 		}
 
 		public bool AreAllCommandsReady()
 		{
-			throw new NotImplementedException("Skidbladnir.AreAllCommandsReady");
+			return commandsOrdered.Count == moduleManager.list.Length;
 		}
 
+		/// <summary>
+		/// Materializes the ship in Carthage's garage, docked, with full hull, shield and field.
+		/// </summary>
 		public void StartMaterialisation(bool _direct)
 		{
-			throw new NotImplementedException("Skidbladnir.StartMaterialisation");
+			if (IsMater()) return;
+			SetStatus(VirtualBuildStatus.Building);
+			LyokoGuide _g = LyokoGuide.Create(Lex.SKIDBLADNIR, VirtOrigin.BtnLand, CRDManager.C(VarG.carthage, "garageSkid"));
+			if (_g == null) return;
+			_g.camp = Camp.SKID_BLADNIR;
+			SetStatus(VirtualBuildStatus.Active);
+			rawPowerState = RawPowerState.on;
+			dockedType = SeaVehicleDockType.hangarD;
+			dockedTowerID = -1;
+			dockingField = maxDockingFieldLife;
+			foreach (SkidModule _m in moduleManager.list) _m.damaged = false;
 		}
 
 		public void DoOverallCheckup()
 		{
-			throw new NotImplementedException("Skidbladnir.DoOverallCheckup");
+			foreach (SkidModule _m in moduleManager.list)
+				MSG.PrintText(_m.GetDescription(), OSTarget.SC, _m.damaged ? MSGcolor.red : MSGcolor.green);
 		}
 
 		public bool IsDockedToTower()
 		{
-			throw new NotImplementedException("Skidbladnir.IsDockedToTower");
+			return IsMater() && dockedType == SeaVehicleDockType.onDock && dockedTowerID != -1;
 		}
 
 		public bool IsKindaDockedToGarage()
 		{
-			throw new NotImplementedException("Skidbladnir.IsKindaDockedToGarage");
+			return IsMater() && dockedType == SeaVehicleDockType.hangarD;
 		}
 
 		public int GetDockedTower()
 		{
-			throw new NotImplementedException("Skidbladnir.GetDockedTower");
+			return IsDockedToTower() ? dockedTowerID : -1;
 		}
 
+		/// <summary>
+		/// Whether the ship is at the tower of that number (1 to 10) of its sector.
+		/// </summary>
 		public bool IsNearTower(int _towerID)
 		{
-			throw new NotImplementedException("Skidbladnir.IsNearTower");
+			if (!IsMater()) return false;
+			Territoire _t = linkedLGuide.GetTerritoire();
+			if (_towerID < 1 || _towerID > _t.towerList.Count) return false;
+			return linkedLGuide.UnivIDAccessibleTower == _t.towerList[_towerID - 1].inUniverseID
+				&& Vector3.Distance(linkedLGuide.transform.position, _t.towerList[_towerID - 1].transform.position) <= TowerProfile.proximity;
 		}
 
 		public bool IsInReplika()
 		{
-			throw new NotImplementedException("Skidbladnir.IsInReplika");
+			return IsMater() && linkedLGuide.GetSuperc() != null && linkedLGuide.GetSuperc().IsReplika();
 		}
 
 		public bool IsInConnectedReplika()
 		{
-			throw new NotImplementedException("Skidbladnir.IsInConnectedReplika");
+			return IsInReplika() && linkedLGuide.GetSuperc().IsShellConnected();
 		}
 
 		public bool IsReadyToEnterHubOrWorld()
 		{
-			throw new NotImplementedException("Skidbladnir.IsReadyToEnterHubOrWorld");
+			return IsMater() && linkedLGuide.GetTerritoire().tType == TerritoireType.NETWORK && linkedLGuide.HasHubOrWorldInRange() && !linkedLGuide.IsInTransition();
 		}
 
+		/// <summary>
+		/// The ship is linked to the computer through Carthage's core (Lyoko) or through the
+		/// replika's shell.
+		/// </summary>
 		public bool HasCoreOrShellConnexion()
 		{
-			throw new NotImplementedException("Skidbladnir.HasCoreOrShellConnexion");
+			if (lastRegisteredSector == null || lastRegisteredSector.GetSuperc() == null) return false;
+			return lastRegisteredSector.GetSuperc().IsLyoko() || lastRegisteredSector.GetSuperc().IsShellConnected();
 		}
 
 		public bool IsSkidbladnirDrained()
 		{
-			throw new NotImplementedException("Skidbladnir.IsSkidbladnirDrained");
+			return dockingField <= 0f;
 		}
 
 		public bool CanAutoPilot()
 		{
-			throw new NotImplementedException("Skidbladnir.CanAutoPilot");
+			return IsMater() && IsThereDriver() && !linkedLGuide.battleProfile.inBattle
+				&& (linkedLGuide.GetTerritoire().tType == TerritoireType.WorldG || linkedLGuide.GetTerritoire().tType == TerritoireType.NETWORK);
 		}
 
 		public float GetDockingFieldNormalized()
 		{
-			throw new NotImplementedException("Skidbladnir.GetDockingFieldNormalized");
+			return dockingField / maxDockingFieldLife;
 		}
 
 		public float GetDockingFieldNormalized_CompareGARAGE()
 		{
-			throw new NotImplementedException("Skidbladnir.GetDockingFieldNormalized_CompareGARAGE");
+			return IsKindaDockedToGarage() ? 1f : GetDockingFieldNormalized();
 		}
 
 		public bool IsDockingFieldFull()
 		{
-			throw new NotImplementedException("Skidbladnir.IsDockingFieldFull");
+			return dockingField >= maxDockingFieldLife;
 		}
 
 		public void SetDockingField(float _value, bool _direct)
 		{
-			throw new NotImplementedException("Skidbladnir.SetDockingField");
+			dockingField = Mathf.Clamp(_value, 0f, maxDockingFieldLife);
 		}
 
 		public void SetHull_Hp(int _value, bool _direct)
 		{
-			throw new NotImplementedException("Skidbladnir.SetHull_Hp");
+			if (linkedLGuide != null) linkedLGuide.HULL = Mathf.Clamp(_value, 0, 100);
 		}
 
 		public void SetShield_Hp(int _value, bool _direct)
 		{
-			throw new NotImplementedException("Skidbladnir.SetShield_Hp");
+			if (linkedLGuide != null) linkedLGuide.SEA_SHIELD = Mathf.Clamp(_value, 0, 100);
 		}
 
 		public void SetCapTarget(int _cap, bool _direct)
 		{
-			throw new NotImplementedException("Skidbladnir.SetCapTarget");
+			capTarget = ((_cap % 360) + 360) % 360;
 		}
 
+		/// <summary>
+		/// Takes the combined power of the towers; true when it fails (the ship is not docked at a
+		/// tower to take it).
+		/// </summary>
 		public bool ReceiveCombinedRawPower()
 		{
-			throw new NotImplementedException("Skidbladnir.ReceiveCombinedRawPower");
+			if (!IsDockedToTower()) return true;
+			rawPowerState = RawPowerState.on;
+			gotDamagedSinceLastReceiveTransm = false;
+			return false;
 		}
 
 		public void OnCryptoSmashStarted()
 		{
-			throw new NotImplementedException("Skidbladnir.OnCryptoSmashStarted");
+			rawPowerState = RawPowerState.Stabilized;
 		}
 
 		public void OnCryptoSmashEnded(Supercalculateur _sc)
 		{
-			throw new NotImplementedException("Skidbladnir.OnCryptoSmashEnded");
+			rawPowerState = RawPowerState.on;
+			if (_sc != null) _sc.ConfirmScDiscovery();
 		}
 
 		public bool TrySpecialMove()
 		{
-			throw new NotImplementedException("Skidbladnir.TrySpecialMove");
+			return IsMater() && IsThereDriver() && !linkedLGuide.IsInTransition() && !linkedLGuide.battleProfile.inBattle;
 		}
 
+		/// <summary>
+		/// Docks at the tower within reach, or in the garage when in Carthage.
+		/// </summary>
 		public bool TryDock()
 		{
-			throw new NotImplementedException("Skidbladnir.TryDock");
+			if (!IsMater() || IsDocked()) return false;
+			if (linkedLGuide.GetTerritoire() == VarG.carthage)
+			{
+				dockedType = SeaVehicleDockType.hangarD;
+				return true;
+			}
+			Tour _t = linkedLGuide.GetClosestTower(true, TowerProfile.proximity);
+			if (_t == null) return false;
+			dockedType = SeaVehicleDockType.onDock;
+			dockedTowerID = _t.inUniverseID;
+			linkedLGuide.UnivIDAccessibleTower = _t.inUniverseID;
+			ProgramsBridge.superscanCheckSkidDockingStatusSC?.Invoke();
+			return true;
 		}
 
-		public bool UnDock(bool _b0, bool _b1)
+		public bool UnDock(bool _withMessage, bool _direct)
 		{
-			throw new NotImplementedException("Skidbladnir.UnDock");
+			if (!IsDocked()) return false;
+			dockedType = SeaVehicleDockType.undocked;
+			dockedTowerID = -1;
+			ProgramsBridge.superscanCheckSkidDockingStatusSC?.Invoke();
+			return true;
 		}
 
+		/// <summary>
+		/// Enters the replika world in range, into its first sector.
+		/// </summary>
 		public bool TryEnterCurrent()
 		{
-			throw new NotImplementedException("Skidbladnir.TryEnterCurrent");
+			if (!IsReadyToEnterHubOrWorld()) return false;
+			Supercalculateur _sc = linkedLGuide.GetClosestWorldSea(false);
+			if (_sc == null || _sc.listeTerritoires.Count == 0) return false;
+			MoveTo(CRDManager.C(_sc.listeTerritoires[0], Vector3.zero));
+			return true;
 		}
 
 		public bool TryLeaveCurrent()
 		{
-			throw new NotImplementedException("Skidbladnir.TryLeaveCurrent");
+			if (!IsMater() || !IsInReplika() || IsDocked()) return false;
+			MoveTo(CRDManager.C(VarG.reseau, linkedLGuide.GetSuperc().coordinatesVmap));
+			alignState = SkidAlignState.none;
+			return true;
 		}
 
 		public bool TryAlignCurrent()
 		{
-			throw new NotImplementedException("Skidbladnir.TryAlignCurrent");
+			if (!IsReadyToEnterHubOrWorld()) return false;
+			alignState = SkidAlignState.aligned;
+			return true;
 		}
 
 		public bool TryDive()
 		{
-			throw new NotImplementedException("Skidbladnir.TryDive");
+			if (!IsMater() || IsDocked() || linkedLGuide.GetTerritoire().tType == TerritoireType.NETWORK) return false;
+			Tour _t = linkedLGuide.GetClosestTower(true, TowerProfile.proximity);
+			if (_t == null || !_t.passage) return false;
+			TryGoToSea();
+			return true;
 		}
 
 		public void TryGoToTower(int _towerID)
 		{
-			throw new NotImplementedException("Skidbladnir.TryGoToTower");
+			if (!IsMater() || IsDocked()) return;
+			Territoire _t = linkedLGuide.GetTerritoire();
+			if (_towerID < 1 || _towerID > _t.towerList.Count)
+			{
+				MSG.PrintWord("failedOperation", OSTarget.SC, MSGcolor.red);
+				return;
+			}
+			MoveTo(CRDManager.C(_t.towerList[_towerID - 1]));
+			MSG.PrintWord("skidGoingToTower", OSTarget.SC);
 		}
 
 		public void TryGoToTunnel(Territoire _territoire)
 		{
-			throw new NotImplementedException("Skidbladnir.TryGoToTunnel");
+			if (!IsMater() || IsDocked() || _territoire == null || !_territoire.IsCreated()) return;
+			MoveTo(_territoire.towerList.Count > 0 ? CRDManager.C(_territoire.towerList[0]) : CRDManager.C(_territoire, Vector3.zero));
+			MSG.PrintWord("skidGoingToTunnel", OSTarget.SC);
 		}
 
 		public void TryGoToPassage()
 		{
-			throw new NotImplementedException("Skidbladnir.TryGoToPassage");
+			if (!IsMater() || IsDocked()) return;
+			MoveTo(CRDManager.C(VarG.carthage, "garageSkid"));
+			MSG.PrintWord("skidGoingToPassage", OSTarget.SC);
 		}
 
 		public void TryGoToSea()
 		{
-			throw new NotImplementedException("Skidbladnir.TryGoToSea");
+			if (!IsMater() || IsDocked() || VarG.reseau == null) return;
+			MoveTo(CRDManager.C(VarG.reseau, Vector3.zero));
+			MSG.PrintWord("skidGoingToSea", OSTarget.SC);
 		}
 
 		public void TryGoToGarage()
 		{
-			throw new NotImplementedException("Skidbladnir.TryGoToGarage");
+			if (!IsMater() || IsDocked()) return;
+			MoveTo(CRDManager.C(VarG.carthage, "garageSkid"));
+			MSG.PrintWord("skidGoingToGarage", OSTarget.SC);
+		}
+
+		void MoveTo(CRDManager _crd)
+		{
+			linkedLGuide.PlaceAt(_crd, false);
+			lastRegisteredSector = _crd.GetTerritoire();
 		}
 
 		public void OnCryptoSmashEnded(SupercalculateurHub _hub)
 		{
-			throw new NotImplementedException("Skidbladnir.OnCryptoSmashEnded");
+			rawPowerState = RawPowerState.on;
+			if (_hub != null) _hub.discovered = true;
 		}
 	}
 }

@@ -4,6 +4,10 @@ using IFSCL.Programs;
 
 namespace IFSCL.VirtualWorld
 {
+	/// <summary>
+	/// The virtual map's scene helpers: the com card line, the objective line, the effect marker
+	/// and the previews shown over the map.
+	/// </summary>
 	public class AbstractVirtualWorld : MonoBehaviour
 	{
 		public static AbstractVirtualWorld instance;
@@ -12,6 +16,10 @@ namespace IFSCL.VirtualWorld
 		public ObjectiveLine objectiveLine;
 		public FxTarget fxTarget;
 
+		internal LyokoGuide interactionRingGuide;
+		internal LyokoGuide previewGuide;
+		internal LyokoElement previewDestination;
+
 		void Awake()
 		{
 			instance = this;
@@ -19,17 +27,20 @@ namespace IFSCL.VirtualWorld
 
 		public static void OnVmapCleanFollow()
 		{
-			throw new NotImplementedException("AbstractVirtualWorld.OnVmapCleanFollow");
+			if (instance == null) return;
+			if (instance.objectiveLine != null) instance.objectiveLine.SetNull();
+			instance.SetComCardDestinationPreview(false);
 		}
 
 		public void SetInteractionRingPreview(bool _onOff, LyokoGuide _guide)
 		{
-			throw new NotImplementedException("AbstractVirtualWorld.SetInteractionRingPreview");
+			interactionRingGuide = _onOff ? _guide : null;
 		}
 
 		public void SetComCardDestinationPreview(bool show, LyokoGuide _guide = null, LyokoElement _destination = null)
 		{
-			throw new NotImplementedException("AbstractVirtualWorld.SetComCardDestinationPreview");
+			previewGuide = show ? _guide : null;
+			previewDestination = show ? _destination : null;
 		}
 	}
 }

@@ -1,9 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using IFSCL.Programs;
 
 namespace IFSCL.VirtualWorld
 {
+	/// <summary>
+	/// A being's fighting state: action points, effects, the battle it is in.
+	/// </summary>
 	public class BattleProfile
 	{
 		public int AP;
@@ -15,24 +19,30 @@ namespace IFSCL.VirtualWorld
 		public bool underFutureFlash;
 		public CombatScene currentCombatScene;
 
+		internal LyokoGuide guide;
+		internal const int maxAP = 10;
+
 		public CombatScene GetCurrentBattle()
 		{
-			throw new NotImplementedException("BattleProfile.GetCurrentBattle");
+			return inBattle ? currentCombatScene : null;
 		}
 
 		public bool CanAddToBattle()
 		{
-			throw new NotImplementedException("BattleProfile.CanAddToBattle");
+			return guide != null && !inBattle && !guide.IsInTransition() && !guide.inTour && guide.PV > 0;
 		}
 
+		/// <summary>
+		/// Torpedoes a sea vehicle carries, one a ten hull points.
+		/// </summary>
 		public int GetTorpedosCount()
 		{
-			throw new NotImplementedException("BattleProfile.GetTorpedosCount");
+			return guide != null && guide.lgType == LgTypes.NAVSKID ? guide.HULL / 10 : 0;
 		}
 
 		public void AjouterAP(int _ap)
 		{
-			throw new NotImplementedException("BattleProfile.AjouterAP");
+			AP = Math.Min(maxAP, AP + _ap);
 		}
 	}
 }

@@ -3,18 +3,25 @@ using IFSCL.Programs;
 
 namespace IFSCL.VirtualWorld
 {
+	/// <summary>
+	/// Someone who holds a character back on Earth (a phone call that keeps them), and how far
+	/// their freeing has gone.
+	/// </summary>
 	public class BlockingProfile
 	{
 		public float liberationProgress;
 
+		internal VoixAppel bloqueur;
+
 		public VoixAppel GetBloqueur()
 		{
-			throw new NotImplementedException("BlockingProfile.GetBloqueur");
+			return bloqueur;
 		}
 
 		public void Debloquer(bool _direct)
 		{
-			throw new NotImplementedException("BlockingProfile.Debloquer");
+			bloqueur = null;
+			liberationProgress = _direct ? 0f : liberationProgress;
 		}
 	}
 }

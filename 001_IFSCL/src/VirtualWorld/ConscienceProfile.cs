@@ -2,11 +2,16 @@ using System;
 
 namespace IFSCL.VirtualWorld
 {
+	/// <summary>
+	/// What an unconscious warrior's com card says about them.
+	/// </summary>
 	public class ConscienceProfile
 	{
+		internal LyokoGuerrier lg;
+
 		public string GetComCardMsg()
 		{
-			throw new NotImplementedException("ConscienceProfile.GetComCardMsg");
+			return lg != null && lg.IsUnconscious() ? MSG.GetWord("state_inconscient") : "";
 		}
 	}
 }

@@ -2,28 +2,37 @@ using System;
 
 namespace IFSCL.VirtualWorld
 {
+	/// <summary>
+	/// A being at a tower's (or Carthage's) data interface, and what it does there.
+	/// </summary>
 	public class DataInterfaceProfile
 	{
 		public ActionInterface currentAction;
 
+		internal LyokoGuide guide;
+		internal bool atInterface;
+
 		public void AgirInterface(ActionInterface _action)
 		{
-			throw new NotImplementedException("DataInterfaceProfile.AgirInterface");
+			if (!atInterface) ApproachInterface();
+			currentAction = _action;
 		}
 
 		public void ApproachInterface()
 		{
-			throw new NotImplementedException("DataInterfaceProfile.ApproachInterface");
+			atInterface = true;
+			if (guide != null && !guide.inTour && guide.GetTerritoire() != VarG.carthage) guide.towerProfile.GetInside(true);
 		}
 
-		public void ReculerInterface(bool _b0 = false, bool _b1 = false)
+		public void ReculerInterface(bool _direct = false, bool _manual = false)
 		{
-			throw new NotImplementedException("DataInterfaceProfile.ReculerInterface");
+			CancelAction(_direct, _manual);
+			atInterface = false;
 		}
 
-		public void CancelAction(bool _direct = false, bool _b1 = false)
+		public void CancelAction(bool _direct = false, bool _manual = false)
 		{
-			throw new NotImplementedException("DataInterfaceProfile.CancelAction");
+			currentAction = default(ActionInterface);
 		}
 	}
 }

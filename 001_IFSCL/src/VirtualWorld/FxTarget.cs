@@ -4,11 +4,16 @@ using IFSCL.Programs;
 
 namespace IFSCL.VirtualWorld
 {
+	/// <summary>
+	/// The effect shown on the virtual map over an element.
+	/// </summary>
 	public class FxTarget : MonoBehaviour
 	{
 		public void FX_at(LyokoElement _element)
 		{
-			throw new NotImplementedException("FxTarget.FX_at");
+			if (_element == null) return;
+			transform.position = _element.transform.position;
+			gameObject.SetActive(true);
 		}
 	}
 }

@@ -2,11 +2,16 @@ using System;
 
 namespace IFSCL.VirtualWorld
 {
+	/// <summary>
+	/// A character kneeling (down on Earth, hurt or sick) until helped up.
+	/// </summary>
 	public class KneelProfile
 	{
+		internal bool kneeling;
+
 		public void UnKneel()
 		{
-			throw new NotImplementedException("KneelProfile.UnKneel");
+			kneeling = false;
 		}
 	}
 }

@@ -2,11 +2,18 @@ using System;
 
 namespace IFSCL.VirtualWorld
 {
+	/// <summary>
+	/// Whether a being may move on its own.
+	/// </summary>
 	public class LyokoGuideAI
 	{
+		internal LyokoGuide guide;
+		internal bool canMove = true;
+
 		public void SetCanMove(bool _canMove)
 		{
-			throw new NotImplementedException("LyokoGuideAI.SetCanMove");
+			canMove = _canMove;
+			if (!_canMove && guide != null) guide.StopMove();
 		}
 	}
 }

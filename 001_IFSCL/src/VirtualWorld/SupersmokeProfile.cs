@@ -2,11 +2,17 @@ using System;
 
 namespace IFSCL.VirtualWorld
 {
+	/// <summary>
+	/// Whether the being is XANA's super smoke.
+	/// </summary>
 	public class SupersmokeProfile
 	{
+		internal LyokoGuide guide;
+		internal bool isSmoke;
+
 		public bool IsIt()
 		{
-			throw new NotImplementedException("SupersmokeProfile.IsIt");
+			return isSmoke;
 		}
 	}
 }

@@ -1,14 +1,19 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using IFSCL.Programs;
 
 namespace IFSCL.VirtualWorld
 {
+	/// <summary>
+	/// A sector of a virtual world (Lyoko's surface sectors, Carthage, the network, a replika's
+	/// sectors), child of its supercomputer, holding its towers and its named places.
+	/// </summary>
 	public class Territoire : VirtualBuild
 	{
 		public static float carthageAdditionalSeaValue;
-		public static int[] surfaceDigitalSeaMinMax;
+		public static int[] surfaceDigitalSeaMinMax = { -300, -50 };
 
 		public TerritoireType tType;
 		public string nomLoaded;
@@ -26,9 +31,20 @@ namespace IFSCL.VirtualWorld
 		public Supercalculateur superc;
 		public Color BgVisuelColor;
 
+		internal bool virtCodes = true;
+		internal bool devirtCodes = true;
+		int seaLevel = -150;
+		bool seaDisplayed;
+
+		static IEnumerable<Territoire> All()
+		{
+			return Supercalculateur.listeSc.Where(_sc => _sc != null).SelectMany(_sc => _sc.listeTerritoires).Where(_t => _t != null);
+		}
+
 		public static Territoire GetByName(string _name)
 		{
-			throw new NotImplementedException("Territoire.GetByName");
+			if (string.IsNullOrEmpty(_name)) return null;
+			return All().FirstOrDefault(_t => _t.IsNamed(_name));
 		}
 
 		public static Territoire GetByName(TerritoireChoix _choix)
@@ -38,12 +54,19 @@ namespace IFSCL.VirtualWorld
 
 		public static bool IsATerritoire(string _name, bool _includeCarthage = true, bool _excludeReplikas = false)
 		{
-			throw new NotImplementedException("Territoire.IsATerritoire");
+			Territoire _t = GetByName(_name);
+			if (_t == null) return false;
+			if (!_includeCarthage && _t.IsCarthageOrReplikaCarthage()) return false;
+			if (_excludeReplikas && _t.IsReplikaOrReplikaCarthage()) return false;
+			return true;
 		}
 
 		public static Territoire GetRandomTerritoire(bool _onlyCreated = false, TerritoireType _type = TerritoireType.NULL)
 		{
-			throw new NotImplementedException("Territoire.GetRandomTerritoire");
+			var _candidates = VarG.scLyoko.listeTerritoires.Where(_t => (!_onlyCreated || _t.IsCreated())
+				&& (_type == TerritoireType.NULL ? _t.tType == TerritoireType.Surface : _t.tType == _type)).ToList();
+			if (_candidates.Count == 0) return null;
+			return _candidates[UnityEngine.Random.Range(0, _candidates.Count)];
 		}
 
 		public Supercalculateur GetSuperc()
@@ -53,7 +76,7 @@ namespace IFSCL.VirtualWorld
 
 		public MazeManager GetMaze()
 		{
-			throw new NotImplementedException("Territoire.GetMaze");
+			return superc != null ? superc.mazeManager : null;
 		}
 
 		public Tour GetRandomTower()
@@ -68,92 +91,112 @@ namespace IFSCL.VirtualWorld
 
 		public LyokoElement GetExtremity()
 		{
-			throw new NotImplementedException("Territoire.GetExtremity");
+			return GetEmplacementByName("extremity");
 		}
 
 		public Sprite GetLogoSprite()
 		{
-			throw new NotImplementedException("Territoire.GetLogoSprite");
+			return DataLoader.GetByKey(DataDictionaryLabel.symboles_interface_data, "sigle_" + nom, true);
 		}
 
 		public float GetDigitalSeaLevel(bool _withCarthageAdditional)
 		{
-			throw new NotImplementedException("Territoire.GetDigitalSeaLevel");
+			return seaLevel + (_withCarthageAdditional ? carthageAdditionalSeaValue : 0f);
 		}
 
 		public void SetupSeaLevel(int _seaLevel)
 		{
-			throw new NotImplementedException("Territoire.SetupSeaLevel");
+			seaLevel = _seaLevel;
+			submittedSeaLevel = _seaLevel;
 		}
 
 		public void DisplaySea(bool _onOff)
 		{
-			throw new NotImplementedException("Territoire.DisplaySea");
+			seaDisplayed = _onOff;
+			if (graph != null) graph.SetActive(_onOff || IsCreated());
 		}
 
 		public bool IsCreated()
 		{
-			throw new NotImplementedException("Territoire.IsCreated");
+			VirtualBuildStatus _s = GetStatus();
+			return _s == VirtualBuildStatus.b_isDone || _s == VirtualBuildStatus.Created || _s == VirtualBuildStatus.repaired;
 		}
 
 		public bool IsCarthageOrReplikaCarthage()
 		{
-			throw new NotImplementedException("Territoire.IsCarthageOrReplikaCarthage");
+			return this == VarG.carthage || (tType == TerritoireType.extraterreCarthage);
 		}
 
 		public bool IsBridgeInterface()
 		{
-			throw new NotImplementedException("Territoire.IsBridgeInterface");
+			return tType == TerritoireType.interieur;
 		}
 
 		public bool HasVirtCodes()
 		{
-			throw new NotImplementedException("Territoire.HasVirtCodes");
+			return virtCodes;
 		}
 
 		public bool HasDevirtCodes()
 		{
-			throw new NotImplementedException("Territoire.HasDevirtCodes");
+			return devirtCodes;
 		}
 
 		public bool IsReplikaOrReplikaCarthage()
 		{
-			throw new NotImplementedException("Territoire.IsReplikaOrReplikaCarthage");
+			return superc != null && superc.IsReplika();
 		}
 
 		public bool CanBeTargetedForVirt()
 		{
-			throw new NotImplementedException("Territoire.CanBeTargetedForVirt");
+			return IsCreated() && tType != TerritoireType.NETWORK && (this != VarG.carthage || VarG.otherData.carthageDiscovered);
 		}
 
 		public void Creer()
 		{
-			throw new NotImplementedException("Territoire.Creer");
+			SetStatus(VirtualBuildStatus.b_isDone);
+			if (graph != null) graph.SetActive(true);
+			ProgramsBridge.wayTowerInfoOnSectorCreatedSC?.Invoke();
+			ProgramsBridge.transitionUpdateSectorStatusIfExists?.Invoke();
 		}
 
-		public void Detruire(bool _b0, Tour _tour, Camp _camp, bool _b1)
+		/// <summary>
+		/// Deletes the sector: its towers go neutral, every being on it is devirtualized.
+		/// </summary>
+		public void Detruire(bool _direct, Tour _fromTower, Camp _byCamp, bool _withMessage)
 		{
-			throw new NotImplementedException("Territoire.Detruire");
+			if (GetStatus() == VirtualBuildStatus.Destroyed) return;
+			SetStatus(VirtualBuildStatus.Destroyed);
+			foreach (Tour _t in towerList) _t.Desactiver(_t.activation);
+			foreach (LyokoGuide _g in LyokoGuide.liste.Where(_g => _g != null && _g.GetTerritoire() == this).ToList())
+				_g.Devirtualiser(PreLw_DevirtType.force, DematerOriginType.SC);
+			if (graph != null) graph.SetActive(false);
+			if (_withMessage) MSG.PrintText(GetTranslatedName() + VarG.twoPoints + MSG.GetWord("stateDestroyed"), OSTarget.Player, MSGcolor.red);
+			DestroyedDelegate?.Invoke();
+			ProgramsBridge.transitionUpdateSectorStatusIfExists?.Invoke();
 		}
 
 		public void ObtainVirtCodes()
 		{
-			throw new NotImplementedException("Territoire.ObtainVirtCodes");
+			virtCodes = true;
 		}
 
-		public void ObtainDevirtCodes(bool _b0 = false, bool _b1 = false)
+		public void ObtainDevirtCodes(bool _withMessage = false, bool _direct = false)
 		{
-			throw new NotImplementedException("Territoire.ObtainDevirtCodes");
+			devirtCodes = true;
+			if (_withMessage) MSG.PrintText(GetTranslatedName() + VarG.twoPoints + MSG.GetWord("devirtCodes") + " " + MSG.GetWord("found"), OSTarget.Player);
 		}
 
 		public bool IsNamed(string _name)
 		{
-			throw new NotImplementedException("Territoire.IsNamed");
+			if (string.IsNullOrEmpty(_name)) return false;
+			return string.Equals(nom, _name, StringComparison.OrdinalIgnoreCase)
+				|| string.Equals(GetTranslatedName(), _name, StringComparison.OrdinalIgnoreCase);
 		}
 
 		public void OnSectorChange(bool _isNetwork)
 		{
-			throw new NotImplementedException("Territoire.OnSectorChange");
+			DisplaySea(_isNetwork && seaDisplayed);
 		}
 	}
 }

@@ -6,6 +6,10 @@ using IFSCL.Programs;
 
 namespace IFSCL.VirtualWorld
 {
+	/// <summary>
+	/// A tower of a sector. inUniverseID is unique among all towers, inTerritoireID is its index in
+	/// its sector's list; activation is the camp that holds it.
+	/// </summary>
 	public class Tour : LyokoElement
 	{
 		public static List<Tour> liste = new List<Tour>();
@@ -27,14 +31,23 @@ namespace IFSCL.VirtualWorld
 		public GameObject longDistanceTrigger;
 		public CrdUtils crdUtils;
 
+		internal Tour passageTo;
+
 		public static Tour GetByUnivID(int _univID, Type _caller = null, bool _nullable = false, string _context = null, bool showWarning = true)
 		{
-			return liste.Find(_t => _t.inUniverseID == _univID);
+			Tour _t = liste.Find(_tw => _tw.inUniverseID == _univID);
+			if (_t == null && !_nullable && showWarning)
+				Debug.LogWarning("no tower of universe id " + _univID + (_caller != null ? " asked by " + _caller.Name : "") + (_context != null ? " (" + _context + ")" : ""));
+			return _t;
 		}
 
+		/// <summary>
+		/// The tower the virtual map's camera follows, if any.
+		/// </summary>
 		public static Tour GetVmapTower()
 		{
-			throw new NotImplementedException("Tour.GetVmapTower");
+			if (VmapCam.instance == null || VmapCam.instance.rtsCam == null || VmapCam.instance.rtsCam.FollowTarget == null) return null;
+			return VmapCam.instance.rtsCam.FollowTarget.GetComponent<Tour>();
 		}
 
 		public static List<Tour> ReturnActiveTowers(Camp _camp)
@@ -47,39 +60,47 @@ namespace IFSCL.VirtualWorld
 			return liste.Any(_t => _t.IsActivatedBy(_camp));
 		}
 
+		/// <summary>
+		/// Whether a tower held by that camp has been taken over from another camp.
+		/// </summary>
 		public static bool IsActiveTowerTakenByXana(Camp _camp)
 		{
-			throw new NotImplementedException("Tour.IsActiveTowerTakenByXana");
+			return liste.Any(_t => _t.IsActivatedBy(_camp) && _t.takingControlBlipVFX);
 		}
 
 		public static void FowALL_StoryReset()
 		{
-			throw new NotImplementedException("Tour.FowALL_StoryReset");
+			foreach (Tour _t in liste) _t.fow.analyzed = false;
+			TourFOW.UpdateFows();
 		}
 
 		public static void OnTimeSkipFromClock_ALL()
 		{
-			throw new NotImplementedException("Tour.OnTimeSkipFromClock_ALL");
+			foreach (Tour _t in liste.Where(_t => _t.isRegenerating))
+			{
+				_t.hp = 100f;
+				_t.isRegenerating = false;
+			}
 		}
 
 		public Supercalculateur GetSuperc()
 		{
-			throw new NotImplementedException("Tour.GetSuperc");
+			return territoire != null ? territoire.GetSuperc() : null;
 		}
 
 		public Tour GetPassage()
 		{
-			throw new NotImplementedException("Tour.GetPassage");
+			return passage ? passageTo : null;
 		}
 
 		public string GetDisplayableID_perSector()
 		{
-			throw new NotImplementedException("Tour.GetDisplayableID_perSector");
+			return GetDisplayableID_perSector_INT().ToString();
 		}
 
 		public int GetDisplayableID_perSector_INT()
 		{
-			throw new NotImplementedException("Tour.GetDisplayableID_perSector_INT");
+			return inTerritoireID + 1;
 		}
 
 		public bool IsActivatedBy(Camp _camp)
@@ -89,62 +110,86 @@ namespace IFSCL.VirtualWorld
 
 		public bool IsActivatedByPlayerOrAlly()
 		{
-			throw new NotImplementedException("Tour.IsActivatedByPlayerOrAlly");
+			return activation == Camp.jeremie || activation == Camp.franz || activation == Camp.Ally;
 		}
 
 		public bool IsKo()
 		{
-			throw new NotImplementedException("Tour.IsKo");
+			return hp <= 0f || status == VirtualBuildStatus.Broken;
 		}
 
 		public bool IsAvailable()
 		{
-			throw new NotImplementedException("Tour.IsAvailable");
+			return status != VirtualBuildStatus.Destroyed && status != VirtualBuildStatus.desactive && status != VirtualBuildStatus.displayError
+				&& territoire != null && territoire.IsCreated();
 		}
 
 		public bool IsScanDetectable()
 		{
-			throw new NotImplementedException("Tour.IsScanDetectable");
+			return IsAvailable() && (!territoire.isCoreSector || GetSuperc().IsShellConnected());
 		}
 
 		public bool HasComputingBoost()
 		{
-			throw new NotImplementedException("Tour.HasComputingBoost");
+			return LyokoGuide.liste.Any(_g => _g != null && _g.lgType == LgTypes.LW && _g.inTour && _g.UnivIDAccessibleTower == inUniverseID);
 		}
 
 		public bool AcceptsCodeEarth()
 		{
-			throw new NotImplementedException("Tour.AcceptsCodeEarth");
+			return IsAvailable() && !IsActivatedBy(Camp.xana) && !territoire.IsReplikaOrReplikaCarthage();
 		}
 
 		public void Damage(float _damage)
 		{
-			throw new NotImplementedException("Tour.Damage");
+			hp = Mathf.Max(0f, hp - _damage);
+			if (hp <= 0f && activation != Camp.neutre) Desactiver();
 		}
 
+		/// <summary>
+		/// Turns the tower back to neutral, the camp given being the one that causes it; the
+		/// energy it took goes back to its owner and the attack it carried ends.
+		/// </summary>
 		public void Desactiver(Camp _camp = Camp.neutre)
 		{
-			throw new NotImplementedException("Tour.Desactiver");
+			Camp _previous = activation;
+			activation = Camp.neutre;
+			takingControlBlipVFX = false;
+			inhibitorsActivated = false;
+			energyProfile.GiveBackEnergy(true, true);
+			TowerAttack.liste.RemoveAll(_a => _a.tourLink == this);
+			if (_previous == Camp.neutre) return;
+			ProgramsBridge.superscanAlerteDesactivationSC?.Invoke(inUniverseID, _previous);
+			ProgramsBridge.monoscanOnTowerEventSC?.Invoke(this);
+			ProgramsBridge.energyTransmOnAnyTowerDeactivatedSC?.Invoke();
+			ProgramsBridge.wayTowerInfoOnTowerStatusChangedSC?.Invoke();
 		}
 
 		public void DesactiverInhibiteurs()
 		{
-			throw new NotImplementedException("Tour.DesactiverInhibiteurs");
+			inhibitorsActivated = false;
 		}
 
 		public float GetScDamage()
 		{
-			throw new NotImplementedException("Tour.GetScDamage");
+			TowerAttack _atk = TowerAttack.liste.FirstOrDefault(_a => _a.tourLink == this);
+			return _atk != null && _atk.IsDirectAttack() ? GetSuperc().seuilDegats * (100f - hp) / 100f : 0f;
 		}
 
 		public bool IsReplikaSc()
 		{
-			throw new NotImplementedException("Tour.IsReplikaSc");
+			return GetSuperc() != null && GetSuperc().IsReplika();
 		}
 
+		/// <summary>
+		/// The code Earth sent from this tower materializes the warriors inside it on Earth.
+		/// </summary>
 		public void SendEarthCode()
 		{
-			throw new NotImplementedException("Tour.SendEarthCode");
+			foreach (LyokoGuerrier _lg in LyokoGuerrier.listeLG.Where(_lg => _lg.IsVirt() && _lg.GetGuide().inTour && _lg.GetGuide().UnivIDAccessibleTower == inUniverseID).ToList())
+			{
+				_lg.boundToEarth = true;
+				_lg.SetInDevirt(false);
+			}
 		}
 	}
 }

@@ -1,34 +1,50 @@
 using System;
+using UnityEngine;
 
 namespace IFSCL.VirtualWorld
 {
+	/// <summary>
+	/// A being and the towers: the one within reach, going in, climbing up to the platform.
+	/// </summary>
 	public class TowerProfile
 	{
-		public int univID_accessible;
+		internal const float proximity = 30f;
+
+		public int univID_accessible = -1;
+
+		internal LyokoGuide guide;
 
 		public bool HasProximity()
 		{
-			throw new NotImplementedException("TowerProfile.HasProximity");
+			Tour _t = guide.GetClosestTower(false, proximity);
+			univID_accessible = _t != null ? _t.inUniverseID : -1;
+			guide.UnivIDAccessibleTower = univID_accessible;
+			return _t != null;
 		}
 
 		public void GetInside(bool _direct)
 		{
-			throw new NotImplementedException("TowerProfile.GetInside");
+			if (univID_accessible == -1 && !HasProximity()) return;
+			guide.inTour = true;
+			guide.upTour = false;
+			guide.UnivIDAccessibleTower = univID_accessible;
 		}
 
-		public void GetOutside(bool _direct = false, bool _b = false)
+		public void GetOutside(bool _direct = false, bool _keepAccess = false)
 		{
-			throw new NotImplementedException("TowerProfile.GetOutside");
+			guide.inTour = false;
+			guide.upTour = false;
+			if (!_keepAccess) HasProximity();
 		}
 
 		public void Climb(bool _direct)
 		{
-			throw new NotImplementedException("TowerProfile.Climb");
+			if (guide.inTour) guide.upTour = true;
 		}
 
-		public void ClimbDown(bool _direct, bool _b)
+		public void ClimbDown(bool _direct, bool _toGround)
 		{
-			throw new NotImplementedException("TowerProfile.ClimbDown");
+			guide.upTour = false;
 		}
 	}
 }

@@ -4,10 +4,16 @@ using IFSCL.Save;
 
 namespace IFSCL.VirtualWorld
 {
+	/// <summary>
+	/// The virtual map's camera: what it follows, its field of view and sensitivity.
+	/// </summary>
 	public class VmapCam : Camera3D_Manager
 	{
 		public static VmapCam instance;
 		public Camera rtCam;
+
+		internal float sensibility = 1f;
+		internal VirtualBuildStatus sectorState;
 
 		public override void Awake()
 		{
@@ -17,42 +23,55 @@ namespace IFSCL.VirtualWorld
 
 		public static void DoFollow(Transform _target)
 		{
-			throw new NotImplementedException("VmapCam.DoFollow");
+			if (instance == null || instance.rtsCam == null || _target == null) return;
+			instance.rtsCam.Follow(_target);
 		}
 
 		public void Init()
 		{
-			throw new NotImplementedException("VmapCam.Init");
+			if (rtsCam != null) rtsCam.EndFollow(false);
+			SetSensibility();
 		}
 
 		public void LoadFromGameSave(GameCamData _data)
 		{
-			throw new NotImplementedException("VmapCam.LoadFromGameSave");
+			if (_data == null || rtsCam == null) return;
+			rtsCam.LookAt = _data.lookAt;
+			rtsCam.Distance = _data.distance;
+			rtsCam.Rotation = _data.rotation;
+			rtsCam.Tilt = _data.tilt;
+			rtsCam.lookHeight = _data.lookHeight;
+			rtsCam.LookAtHeightOffset = _data.lookHeightOffset;
+			rtsCam.Smoothing = _data.smoothing;
+			if (rtCam != null) rtCam.fieldOfView = _data.fov;
 		}
 
 		public void SetFieldOfView(float _fov, float _duration)
 		{
-			throw new NotImplementedException("VmapCam.SetFieldOfView");
+			if (rtCam != null) rtCam.fieldOfView = _fov;
 		}
 
 		public void SetSensibility()
 		{
-			throw new NotImplementedException("VmapCam.SetSensibility");
+			if (rtsCamMouse != null) rtsCamMouse.ZoomSpeed = 10f * sensibility;
 		}
 
-		public void UpdateBase(bool _b0, bool _b1, bool _behindLockCam)
+		public void UpdateBase(bool _instant, bool _withFollow, bool _behindLockCam)
 		{
-			throw new NotImplementedException("VmapCam.UpdateBase");
+			if (rtsCam == null) return;
+			rtsCam.Smoothing = !_instant;
+			rtsCam.Tilt = _behindLockCam ? 15f : 45f;
+			if (_withFollow && rtsCam.FollowTarget != null) rtsCam.LookAt = rtsCam.FollowTarget.position;
 		}
 
-		public void UpdateBaseFast(bool _b0, bool _behindLockCam)
+		public void UpdateBaseFast(bool _instant, bool _behindLockCam)
 		{
-			throw new NotImplementedException("VmapCam.UpdateBaseFast");
+			UpdateBase(_instant, true, _behindLockCam);
 		}
 
 		public void UpdateOnSectorState(VirtualBuildStatus _status)
 		{
-			throw new NotImplementedException("VmapCam.UpdateOnSectorState");
+			sectorState = _status;
 		}
 	}
 }

@@ -2,6 +2,9 @@ using System;
 
 namespace IFSCL.Programs.SkidContent
 {
+	/// <summary>
+	/// A module of the Skidbladnir, working or damaged.
+	/// </summary>
 	public class SkidModule
 	{
 		public SkModule module;
@@ -9,17 +12,17 @@ namespace IFSCL.Programs.SkidContent
 
 		public string GetTranslatedName()
 		{
-			throw new NotImplementedException("SkidModule.GetTranslatedName");
+			return MSG.GetName(module.ToString());
 		}
 
 		public string GetDescription()
 		{
-			throw new NotImplementedException("SkidModule.GetDescription");
+			return GetTranslatedName() + VarG.twoPoints + MSG.GetWord(damaged ? "damagedState" : "functionalState");
 		}
 
 		public string GetDmgDescription()
 		{
-			throw new NotImplementedException("SkidModule.GetDmgDescription");
+			return damaged ? GetTranslatedName() + VarG.twoPoints + MSG.GetWord("damagedState") : "";
 		}
 	}
 }
