@@ -8,14 +8,25 @@ namespace IFSCL.AbstractWorld
 	/// </summary>
 	public class Lg3dSwap : MonoBehaviour
 	{
+		internal CharacterBase character;
+		internal CostumeType costume;
+		internal bool materCode;
+		internal Material materialA;
+		internal Material materialB;
+
 		public void SetCharacterModel(CharacterBase _character, CostumeType _costume, Material _materialA = null, Material _materialB = null)
 		{
-			throw new NotImplementedException("Lg3dSwap.SetCharacterModel");
+			character = _character;
+			costume = _costume;
+			materialA = _materialA;
+			materialB = _materialB;
+			materCode = false;
 		}
 
 		public void SetMaterCodeModel(CostumeType _costume)
 		{
-			throw new NotImplementedException("Lg3dSwap.SetMaterCodeModel");
+			costume = _costume;
+			materCode = true;
 		}
 	}
 }

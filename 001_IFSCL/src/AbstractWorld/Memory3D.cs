@@ -4,9 +4,15 @@ using UnityEngine;
 
 namespace IFSCL.AbstractWorld
 {
+	/// <summary>
+	/// The 3D view of a warrior's virtual brain in the memory analyzer.
+	/// </summary>
 	public class Memory3D : Camera3D_Manager
 	{
 		public static Memory3D Instance;
+
+		internal LyokoGuerrier lg;
+		internal vBrainState camAnim;
 
 		public override void Awake()
 		{
@@ -16,12 +22,12 @@ namespace IFSCL.AbstractWorld
 
 		public void SetLg(LyokoGuerrier _lg)
 		{
-			throw new NotImplementedException("Memory3D.SetLg");
+			lg = _lg;
 		}
 
 		public void UpdateCamAnim(vBrainState _anim)
 		{
-			throw new NotImplementedException("Memory3D.UpdateCamAnim");
+			camAnim = _anim;
 		}
 	}
 }

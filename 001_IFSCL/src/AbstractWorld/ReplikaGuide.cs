@@ -6,6 +6,10 @@ using IFSCL.VirtualWorld;
 
 namespace IFSCL.AbstractWorld
 {
+	/// <summary>
+	/// A being translated into a replika's factory: the room and floor it is in, its objective,
+	/// its points (TEP), and the group it leads or follows.
+	/// </summary>
 	public class ReplikaGuide : ReplikaFactoryElement
 	{
 		public static List<ReplikaGuide> liste = new List<ReplikaGuide>();
@@ -18,54 +22,70 @@ namespace IFSCL.AbstractWorld
 		public RvoController rvoController;
 		public CountdownUnit CU_Translation;
 		public int tep;
-		public int xanaTowerOriginUnivID;
+		public int xanaTowerOriginUnivID = -1;
 		public LyokoGuide lg;
 		public List<ReplikaFactoryElement> listeEntitiesProx;
 		public SpriteRenderer planSprite;
 
 		public static ReplikaGuide GetByLGuide(LyokoGuide _guide)
 		{
-			throw new NotImplementedException("ReplikaGuide.GetByLGuide");
+			return _guide == null ? null : liste.Find(_r => _r != null && _r.lg == _guide);
 		}
 
 		public Territoire GetCurrentFactory()
 		{
-			throw new NotImplementedException("ReplikaGuide.GetCurrentFactory");
+			return lg != null ? lg.GetTerritoire() : VarG.replikaParam;
 		}
 
+		/// <summary>
+		/// Goes to the element: it gets there at once, into its room and floor.
+		/// </summary>
 		public void SetObjectif(LyokoElement _objectif)
 		{
-			throw new NotImplementedException("ReplikaGuide.SetObjectif");
+			objectif = _objectif as ReplikaFactoryElement;
+			if (_objectif == null) return;
+			transform.position = _objectif.transform.position;
+			if (objectif != null) factoryLevel = objectif.factoryLevel;
+			currentRoom = _objectif.GetComponentInParent<ReplikaFactoryRoom>();
 		}
 
 		public void SetAsLeaderOrFollower()
 		{
-			throw new NotImplementedException("ReplikaGuide.SetAsLeaderOrFollower");
+			SetAsLeaderOrFollower(groupLeader != this);
 		}
 
-		public void SetAsLeaderOrFollower(bool _b0)
+		public void SetAsLeaderOrFollower(bool _leader)
 		{
-			throw new NotImplementedException("ReplikaGuide.SetAsLeaderOrFollower");
+			if (_leader) groupLeader = this;
+			else if (groupLeader == this) groupLeader = null;
+			ProgramsBridge.replikaFactoryMapCallToActionOnLeaderStateChanged?.Invoke();
 		}
 
 		public void TakeStairsOrElevator(ReplikaFactoryElement _destination)
 		{
-			throw new NotImplementedException("ReplikaGuide.TakeStairsOrElevator");
+			if (_destination == null) return;
+			SetObjectif(_destination);
+			if (groupLeader == this)
+			{
+				ProgramsBridge.replikaFactoryMapOnGroupLeaderLevelChanged?.Invoke();
+				ProgramsBridge.replikaFactoryPlanOnGroupLeaderLevelChanged?.Invoke();
+			}
 		}
 
 		public void OperateTEP(int _cost)
 		{
-			throw new NotImplementedException("ReplikaGuide.OperateTEP");
+			tep = Math.Max(0, tep + _cost);
+			ProgramsBridge.replikaFactoryMapOnTEPchanged?.Invoke();
 		}
 
 		public bool IsInLockedRoom()
 		{
-			throw new NotImplementedException("ReplikaGuide.IsInLockedRoom");
+			return currentRoom != null && currentRoom.door != null && currentRoom.door.IsLocked();
 		}
 
 		public void AddCountdownTime(float _seconds)
 		{
-			throw new NotImplementedException("ReplikaGuide.AddCountdownTime");
+			CU_Translation?.AfterManualDecrement(-_seconds);
 		}
 	}
 }

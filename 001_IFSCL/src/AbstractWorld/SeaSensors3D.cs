@@ -3,9 +3,14 @@ using UnityEngine;
 
 namespace IFSCL.AbstractWorld
 {
+	/// <summary>
+	/// The sea sensors' 3D view, which shows the crypto-smash of a world's code.
+	/// </summary>
 	public class SeaSensors3D : Camera3D_Manager
 	{
 		public static SeaSensors3D Instance;
+
+		internal bool cryptoRunning;
 
 		public override void Awake()
 		{
@@ -15,12 +20,12 @@ namespace IFSCL.AbstractWorld
 
 		public void OnCryptoStarted()
 		{
-			throw new NotImplementedException("SeaSensors3D.OnCryptoStarted");
+			cryptoRunning = true;
 		}
 
 		public void OnCryptoCompleted()
 		{
-			throw new NotImplementedException("SeaSensors3D.OnCryptoCompleted");
+			cryptoRunning = false;
 		}
 	}
 }

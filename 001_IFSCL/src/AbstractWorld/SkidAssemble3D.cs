@@ -3,9 +3,14 @@ using UnityEngine;
 
 namespace IFSCL.AbstractWorld
 {
+	/// <summary>
+	/// The vehicle compiler's 3D view, set for the Skidbladnir or for a navskid.
+	/// </summary>
 	public class SkidAssemble3D : Camera3D_Manager
 	{
 		public static SkidAssemble3D Instance;
+
+		internal bool forNavskid;
 
 		public override void Awake()
 		{
@@ -15,12 +20,12 @@ namespace IFSCL.AbstractWorld
 
 		public void SetupForSkid()
 		{
-			throw new NotImplementedException("SkidAssemble3D.SetupForSkid");
+			forNavskid = false;
 		}
 
 		public void SetupForNavskid()
 		{
-			throw new NotImplementedException("SkidAssemble3D.SetupForNavskid");
+			forNavskid = true;
 		}
 	}
 }

@@ -4,9 +4,16 @@ using IFSCL.VirtualWorld;
 
 namespace IFSCL.AbstractWorld
 {
+	/// <summary>
+	/// The ultrascan's 3D view: the tower called up and the state of its sector.
+	/// </summary>
 	public class Ultrascan3D : Camera3D_Manager
 	{
 		public static Ultrascan3D instance;
+
+		internal bool towerShown;
+		internal bool towerActivatedByLyoko;
+		internal VirtualBuildStatus sectorStatus;
 
 		public override void Awake()
 		{
@@ -16,17 +23,18 @@ namespace IFSCL.AbstractWorld
 
 		public void CallTower(bool _activatedByLyoko)
 		{
-			throw new NotImplementedException("Ultrascan3D.CallTower");
+			towerShown = true;
+			towerActivatedByLyoko = _activatedByLyoko;
 		}
 
 		public void HideTower()
 		{
-			throw new NotImplementedException("Ultrascan3D.HideTower");
+			towerShown = false;
 		}
 
 		public void UpdateSectorStatus(Territoire _territoire)
 		{
-			throw new NotImplementedException("Ultrascan3D.UpdateSectorStatus");
+			sectorStatus = _territoire != null ? _territoire.GetStatus() : VirtualBuildStatus.empty;
 		}
 	}
 }

@@ -1,13 +1,19 @@
 using System;
+using System.Collections.Generic;
 using LyokoAPI.VirtualStructures;
 
 namespace LyokoAPI.Events
 {
+	/// <summary>
+	/// Tells the API's listeners that a tower was found activated.
+	/// </summary>
 	public static class TowerActivationEvent
 	{
+		internal static readonly List<(APITower tower, APIActivator activator)> raised = new List<(APITower, APIActivator)>();
+
 		public static void Call(APITower _tower, APIActivator _activator)
 		{
-			throw new NotImplementedException("TowerActivationEvent.Call");
+			raised.Add((_tower, _activator));
 		}
 	}
 }

@@ -81,8 +81,8 @@ namespace IFSCL
 			_tour.hp = 100f;
 			_tour.isRegenerating = false;
 			if (_tour.status != VirtualBuildStatus.AVAILABLE) _tour.status = VirtualBuildStatus.AVAILABLE;
-			if (energyProvider != null) energyProvider.SendTo(_tour.energyProfile, 1, true, _direct);
-			else _tour.energyProfile.Receive(nom, 1);
+			if (energyProvider != null) energyProvider.tauxACTUEL -= 1;
+			_tour.energyProfile.Receive(nom, 1, energyProvider);
 			if (nom == Camp.xana)
 			{
 				enabled = true;

@@ -9,21 +9,20 @@ namespace IFSCL
 	{
 		public int tauxACTUEL;
 
-		internal Camp camp;
-
 		public bool HasEnoughEnergy(int _amount)
 		{
 			return tauxACTUEL >= _amount;
 		}
 
 		/// <summary>
-		/// Gives that much energy to the expense, if there is enough (or anyway when forced).
+		/// Gives that much energy to a program's expense, if there is enough (or anyway when
+		/// forced); it is counted there as the player's (grey) spending.
 		/// </summary>
 		public void SendTo(EnergieNeeder _needer, int _amount, bool _forced, bool _direct)
 		{
 			if (!_forced && !HasEnoughEnergy(_amount)) return;
 			tauxACTUEL -= _amount;
-			_needer.Receive(camp, _amount);
+			_needer.Receive(Camp.gris, _amount, this);
 		}
 	}
 }

@@ -4,10 +4,17 @@ using UnityEngine.Playables;
 
 namespace IFSCL
 {
+	/// <summary>
+	/// The 3D view of the video call with Aelita in her tower: the sequence it plays (talk,
+	/// goodbye), driven by its director.
+	/// </summary>
 	public class VirtualCom3D : Camera3D_Manager
 	{
 		public static VirtualCom3D Instance;
 		public PlayableDirector playableDirector;
+
+		internal bool playingBye;
+		internal int faceClicks;
 
 		public override void Awake()
 		{
@@ -17,22 +24,34 @@ namespace IFSCL
 
 		public string GetTimelineAssetName()
 		{
-			throw new NotImplementedException("VirtualCom3D.GetTimelineAssetName");
+			return playableDirector != null && playableDirector.playableAsset != null ? playableDirector.playableAsset.name : "";
 		}
 
 		public bool IsPlayingBye()
 		{
-			throw new NotImplementedException("VirtualCom3D.IsPlayingBye");
+			return playingBye && playableDirector != null && playableDirector.state == PlayState.Playing;
 		}
 
+		/// <summary>
+		/// Clicking her face makes her answer: the sequence plays on.
+		/// </summary>
 		public void OnFaceClick()
 		{
-			throw new NotImplementedException("VirtualCom3D.OnFaceClick");
+			faceClicks++;
+			if (playableDirector != null) playableDirector.Play();
 		}
 
+		/// <summary>
+		/// The call is cut: she says goodbye.
+		/// </summary>
 		public void Interrupt()
 		{
-			throw new NotImplementedException("VirtualCom3D.Interrupt");
+			playingBye = true;
+			if (playableDirector != null)
+			{
+				playableDirector.time = 0;
+				playableDirector.Play();
+			}
 		}
 	}
 }

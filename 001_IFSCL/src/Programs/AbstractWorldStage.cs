@@ -3,6 +3,9 @@ using UnityEngine;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// The stage of the 3D views: the render cameras and the maze arrow of the virtual map.
+	/// </summary>
 	public class AbstractWorldStage : MonoBehaviour
 	{
 		public static AbstractWorldStage instance;
@@ -12,6 +15,8 @@ namespace IFSCL.Programs
 		public GameObject RTCamParent_Transporter;
 		public GameObject vmapMazeArrow;
 
+		internal MazeMoveAction mazeArrow;
+
 		void Awake()
 		{
 			instance = this;
@@ -19,12 +24,13 @@ namespace IFSCL.Programs
 
 		public void SetMazeArrowRotation(MazeMoveAction _mazeAction)
 		{
-			throw new NotImplementedException("AbstractWorldStage.SetMazeArrowRotation");
+			mazeArrow = _mazeAction;
+			vmapMazeArrow.transform.rotation = Quaternion.Euler(0f, 90f * (int)_mazeAction, 0f);
 		}
 
 		public void UpdateMazeArrowPosition(Vector3 _position)
 		{
-			throw new NotImplementedException("AbstractWorldStage.UpdateMazeArrowPosition");
+			vmapMazeArrow.transform.position = _position;
 		}
 	}
 }

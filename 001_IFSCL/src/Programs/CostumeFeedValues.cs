@@ -3,7 +3,7 @@ using System;
 namespace IFSCL.Programs
 {
 	/// <summary>
-	/// The body values fed to the costume extrapolator, one per feed type.
+	/// The body values fed to the costume extrapolator, one per feed type; 0 is not entered.
 	/// </summary>
 	[Serializable]
 	public class CostumeFeedValues
@@ -14,9 +14,14 @@ namespace IFSCL.Programs
 		public int whrValue;
 		public int bgpValueAsInt;
 
+		static readonly string[] bodyCurves = { "p3", "p10", "p25", "p50", "p75", "p90", "p97" };
+
+		/// <summary>
+		/// The growth curve's number (its percentile curve, from 1), 0 for a name not known.
+		/// </summary>
 		public static int GetBodyCurveID_FromName(string curveName)
 		{
-			throw new NotImplementedException("CostumeFeedValues.GetBodyCurveID_FromName");
+			return Array.FindIndex(bodyCurves, _c => string.Equals(_c, curveName, StringComparison.OrdinalIgnoreCase)) + 1;
 		}
 
 		public int GetByFeedType(CostumeFeedInfo feedType)
@@ -34,13 +39,25 @@ namespace IFSCL.Programs
 				case CostumeFeedInfo.bgp:
 					return bgpValueAsInt;
 				default:
-					throw new NotImplementedException("CostumeFeedValues.GetByFeedType");
+					return 0;
+			}
+		}
+
+		internal void Set(CostumeFeedInfo feedType, int value)
+		{
+			switch (feedType)
+			{
+				case CostumeFeedInfo.bmi: bmiValue = value; break;
+				case CostumeFeedInfo.bmd: bmdValue = value; break;
+				case CostumeFeedInfo.rhr: rhrValue = value; break;
+				case CostumeFeedInfo.whr: whrValue = value; break;
+				case CostumeFeedInfo.bgp: bgpValueAsInt = value; break;
 			}
 		}
 
 		public bool IsValueEmpty(CostumeFeedInfo feedType)
 		{
-			throw new NotImplementedException("CostumeFeedValues.IsValueEmpty");
+			return GetByFeedType(feedType) == 0;
 		}
 	}
 }

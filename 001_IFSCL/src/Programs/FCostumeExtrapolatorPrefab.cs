@@ -2,39 +2,56 @@ using System;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// The costume extrapolator's view: the warrior loaded, the body values entered, the status.
+	/// </summary>
 	public class FCostumeExtrapolatorPrefab : FContentPrefab<PrgCostumeExtrapolator>
 	{
 		public CostumeExtrapolator3D asset3D;
 		public CostumeFeedValues feedValues;
 
+		internal LyokoGuerrier lgShown;
+		internal CostumeStatus statusShown;
+		internal bool generating;
+		internal bool extrapolating;
+
 		public void SetupCostume(LyokoGuerrier lg)
 		{
-			throw new NotImplementedException("FCostumeExtrapolatorPrefab.SetupCostume");
+			lgShown = lg;
+			feedValues = new CostumeFeedValues();
+			generating = extrapolating = false;
 		}
 
+		/// <summary>
+		/// Whether the values entered are the warrior's own.
+		/// </summary>
 		public bool CheckFeedingValues(CharacterBase character, bool withFeedback)
 		{
-			throw new NotImplementedException("FCostumeExtrapolatorPrefab.CheckFeedingValues");
+			LyokoGuerrier _lg = LyokoGuerrier.GetByCharacter(character);
+			if (_lg == null) return false;
+			foreach (CostumeFeedInfo _type in new[] { CostumeFeedInfo.bmi, CostumeFeedInfo.bmd, CostumeFeedInfo.rhr, CostumeFeedInfo.whr, CostumeFeedInfo.bgp })
+				if (feedValues.GetByFeedType(_type) != _lg.costumeFeed.GetByFeedType(_type)) return false;
+			return true;
 		}
 
 		public void OnSendInputFeed(CostumeFeedInfo feedInfoType, int value)
 		{
-			throw new NotImplementedException("FCostumeExtrapolatorPrefab.OnSendInputFeed");
+			feedValues.Set(feedInfoType, value);
 		}
 
 		public void OnGenerationStarted(CharacterBase character)
 		{
-			throw new NotImplementedException("FCostumeExtrapolatorPrefab.OnGenerationStarted");
+			generating = true;
 		}
 
 		public void OnExtrapolationStarted(CharacterBase character)
 		{
-			throw new NotImplementedException("FCostumeExtrapolatorPrefab.OnExtrapolationStarted");
+			extrapolating = true;
 		}
 
 		public void OnSetStatus(CostumeStatus status)
 		{
-			throw new NotImplementedException("FCostumeExtrapolatorPrefab.OnSetStatus");
+			statusShown = status;
 		}
 	}
 }

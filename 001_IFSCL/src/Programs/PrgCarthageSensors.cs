@@ -3,16 +3,16 @@ using UnityEngine;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// The sensors of Carthage's maze: a map whose camera the player may hold.
+	/// </summary>
 	public class PrgCarthageSensors : ProgramsF<FContentPrefab>
 	{
-		public void LockCamControl(bool _lock)
-		{
-			throw new NotImplementedException("PrgCarthageSensors.LockCamControl");
-		}
+		internal bool camLocked;
 
-		public bool TryDisplayMapCursor(RectTransform _dragBorders)
+		public override void LockCamControl(bool _lock)
 		{
-			throw new NotImplementedException("PrgCarthageSensors.TryDisplayMapCursor");
+			camLocked = _lock;
 		}
 	}
 }

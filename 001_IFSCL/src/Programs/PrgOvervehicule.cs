@@ -706,7 +706,7 @@ namespace IFSCL.Programs
 
         public void MinimizeFentifice()
         {
-            throw new NotImplementedException("PrgOvervehicule.MinimizeFentifice");
+            UpdateErrorBlipLoop();
         }
 
         #endregion

@@ -3,6 +3,10 @@ using UnityEngine;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// A part of a replika's factory that can be destroyed, once the force field shielding it is
+	/// down (its generator destroyed).
+	/// </summary>
 	public class ReplikaFactoryDestructibleLink : MonoBehaviour
 	{
 		public bool destroyed;
@@ -10,7 +14,14 @@ namespace IFSCL.Programs
 
 		public bool TryDestroyAction(Action _onShielded)
 		{
-			throw new NotImplementedException("ReplikaFactoryDestructibleLink.TryDestroyAction");
+			bool _shielded = forceFieldState == ForceFieldState.activated && (VarG.replikaParam == null || !VarG.replikaParam.superc.hasDestroyedTowerGenerator);
+			if (_shielded)
+			{
+				_onShielded?.Invoke();
+				return false;
+			}
+			destroyed = true;
+			return true;
 		}
 	}
 }

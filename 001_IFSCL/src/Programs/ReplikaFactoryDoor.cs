@@ -16,7 +16,7 @@ namespace IFSCL.Programs
 
 		public void DoUnlock()
 		{
-			throw new NotImplementedException("ReplikaFactoryDoor.DoUnlock");
+			locked = false;
 		}
 	}
 }

@@ -1,8 +1,14 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// The 3D map of the digital sea: the worlds and hubs, the pointers the player sets, the route
+	/// the Skidbladnir is given (through the hub closest to the destination) and the zoom.
+	/// </summary>
 	public class SMap3D : MonoBehaviour
 	{
 		public static SMap3D Instance;
@@ -12,6 +18,17 @@ namespace IFSCL.Programs
 		public GameObject crdPointer;
 		public Transform continuousPointer;
 
+		internal bool displayed;
+		internal bool objectsVisible;
+		internal SupercalculateurHub routeHub;
+		internal bool routeToFinalPoint;
+		internal Vector3 routeFinalPoint;
+		internal bool vagueTargetShown;
+		internal GameObject overObject;
+		internal GameObject selectedObject;
+		internal bool miniatureShown;
+		internal bool miniatureHubsInfo;
+
 		void Awake()
 		{
 			Instance = this;
@@ -19,107 +36,136 @@ namespace IFSCL.Programs
 
 		public static void Display()
 		{
-			throw new NotImplementedException("SMap3D.Display");
+			if (Instance == null) return;
+			Instance.displayed = true;
+			Instance.gameObject.SetActive(true);
 		}
 
 		public static void Hide()
 		{
-			throw new NotImplementedException("SMap3D.Hide");
+			if (Instance == null) return;
+			Instance.displayed = false;
 		}
 
 		public static void CheckVisibility(bool onOff)
 		{
-			throw new NotImplementedException("SMap3D.CheckVisibility");
+			if (Instance == null) return;
+			Instance.objectsVisible = onOff && Instance.displayed;
+			foreach (Supercalculateur sc in Supercalculateur.listeSc.Where(sc => sc.cached_SmapObject != null))
+				sc.cached_SmapObject.gameObject.SetActive(onOff && sc.IsDiscovered());
+			foreach (SupercalculateurHub hub in SupercalculateurHub.All.Where(hub => hub.cached_SmapObject != null))
+				hub.cached_SmapObject.gameObject.SetActive(onOff && hub.IsDiscovered());
 		}
 
 		public static SupercalculateurHub GetClosestHubFromDestination(Supercalculateur destination)
 		{
-			throw new NotImplementedException("SMap3D.GetClosestHubFromDestination");
+			return destination == null ? null : ClosestHub(destination.coordinatesSmap);
 		}
 
 		public SupercalculateurHub GetClosestHubFromDestination(Vector3 destination)
 		{
-			throw new NotImplementedException("SMap3D.GetClosestHubFromDestination");
+			return ClosestHub(destination);
+		}
+
+		static SupercalculateurHub ClosestHub(Vector3 destination)
+		{
+			return SupercalculateurHub.All.Where(hub => hub.IsDiscovered())
+				.OrderBy(hub => Vector3.Distance(hub.coordinatesVmap / 1000f, destination)).FirstOrDefault();
 		}
 
 		public void CalculRoute(SupercalculateurHub hub, bool toFinalPoint, Vector3 finalPoint = default(Vector3))
 		{
-			throw new NotImplementedException("SMap3D.CalculRoute");
+			routeHub = hub;
+			routeToFinalPoint = toFinalPoint;
+			routeFinalPoint = finalPoint;
 		}
 
 		public void ClearRoute(bool direct, bool clearDestination)
 		{
-			throw new NotImplementedException("SMap3D.ClearRoute");
+			routeHub = null;
+			routeToFinalPoint = false;
+			if (clearDestination) routeFinalPoint = Vector3.zero;
 		}
 
+		/// <summary>
+		/// The Skidbladnir, on the sea, goes along the route to its hub.
+		/// </summary>
 		public void MoveSkidThroughHub()
 		{
-			throw new NotImplementedException("SMap3D.MoveSkidThroughHub");
+			if (routeHub == null || VarG.skidbladnir == null || !VarG.skidbladnir.IsMater()) return;
+			VarG.skidbladnir.GetGuide().transform.localPosition = routeToFinalPoint ? routeFinalPoint * 1000f : routeHub.coordinatesVmap;
 		}
 
 		public GameObject SetCrdPointer(Vector3 rayOrigin)
 		{
-			throw new NotImplementedException("SMap3D.SetCrdPointer");
+			crdPointer.transform.localPosition = new Vector3(rayOrigin.x, 0f, rayOrigin.z);
+			crdPointer.SetActive(true);
+			return crdPointer;
 		}
 
 		public void SetContinuousPointer(Vector3 rayOrigin)
 		{
-			throw new NotImplementedException("SMap3D.SetContinuousPointer");
+			continuousPointer.localPosition = new Vector3(rayOrigin.x, 0f, rayOrigin.z);
 		}
 
 		public void KillCrdPointer()
 		{
-			throw new NotImplementedException("SMap3D.KillCrdPointer");
+			crdPointer.SetActive(false);
+			if (selectedObject == crdPointer) selectedObject = null;
 		}
 
 		public void HideVagueTarget(bool direct)
 		{
-			throw new NotImplementedException("SMap3D.HideVagueTarget");
+			vagueTargetShown = false;
 		}
 
 		public void OnOverObject_FromActions(GameObject gb)
 		{
-			throw new NotImplementedException("SMap3D.OnOverObject_FromActions");
+			overObject = gb;
 		}
 
 		public void OnSelectObject_FromActions(GameObject gb)
 		{
-			throw new NotImplementedException("SMap3D.OnSelectObject_FromActions");
+			selectedObject = gb;
 		}
 
 		public void OnExitObject_FromActions(GameObject gb)
 		{
-			throw new NotImplementedException("SMap3D.OnExitObject_FromActions");
+			if (overObject == gb) overObject = null;
 		}
 
 		public void OnDeselectObject()
 		{
-			throw new NotImplementedException("SMap3D.OnDeselectObject");
+			selectedObject = null;
 		}
 
+		/// <summary>
+		/// Zooms onto the area of the button clicked, numbered from 1 in its group.
+		/// </summary>
 		public void OnClickManualZoom(RectTransform button)
 		{
-			throw new NotImplementedException("SMap3D.OnClickManualZoom");
+			manualZoomId = button != null && button.parent != null ? button.GetSiblingIndex() + 1 : 1;
 		}
 
 		public void OnClickManualUnzoom()
 		{
-			throw new NotImplementedException("SMap3D.OnClickManualUnzoom");
+			manualZoomId = 0;
 		}
 
 		public void UpdateMiniatureModel(bool displaysHubsInfo)
 		{
-			throw new NotImplementedException("SMap3D.UpdateMiniatureModel");
+			miniatureHubsInfo = displaysHubsInfo;
 		}
 
 		public void OnMiniatureEnter(bool displaysHubsInfo)
 		{
-			throw new NotImplementedException("SMap3D.OnMiniatureEnter");
+			miniatureShown = true;
+			miniatureHubsInfo = displaysHubsInfo;
 		}
 
 		public void OnMiniatureExit(bool displaysHubsInfo)
 		{
-			throw new NotImplementedException("SMap3D.OnMiniatureExit");
+			miniatureShown = false;
 		}
 	}
 }

@@ -3,18 +3,23 @@ using UnityEngine;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// A hub on the digital sea map, with the Skidbladnir docked at it or not.
+	/// </summary>
 	public class SMapHub : MonoBehaviour
 	{
 		public SupercalculateurHub sh;
 
+		internal bool skidPresent;
+
 		public void OnSkidDepartsFromHub()
 		{
-			throw new NotImplementedException("SMapHub.OnSkidDepartsFromHub");
+			skidPresent = false;
 		}
 
 		public void OnSkidArrivesToHub()
 		{
-			throw new NotImplementedException("SMapHub.OnSkidArrivesToHub");
+			skidPresent = true;
 		}
 	}
 }

@@ -4,12 +4,18 @@ using IFSCL.VirtualWorld;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// The transition window's miniature of the sector shown, and its state.
+	/// </summary>
 	public class SectorMiniature3D : Camera3D_Manager
 	{
 		public static SectorMiniature3D Instance;
 		public GameObject separatedSector;
 		public GameObject sectorCarthage;
 		public MeshFilter separatedSector_MF;
+
+		internal string territoireShown;
+		internal VirtualBuildStatus sectorStatus;
 
 		public override void Awake()
 		{
@@ -19,12 +25,16 @@ namespace IFSCL.Programs
 
 		public void SetTerritoire(string _nom)
 		{
-			throw new NotImplementedException("SectorMiniature3D.SetTerritoire");
+			territoireShown = _nom;
+			Territoire _t = Territoire.GetByName(_nom);
+			if (_t != null) UpdateSectorStatus(_t);
 		}
 
 		public void UpdateSectorStatus(Territoire _territoire)
 		{
-			throw new NotImplementedException("SectorMiniature3D.UpdateSectorStatus");
+			sectorStatus = _territoire.GetStatus();
+			separatedSector.SetActive(_territoire != VarG.carthage && _territoire.IsCreated());
+			sectorCarthage.SetActive(_territoire == VarG.carthage && _territoire.IsCreated());
 		}
 	}
 }

@@ -3,11 +3,16 @@ using UnityEngine;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// The Skidbladnir control's 3D view of the ship.
+	/// </summary>
 	public class SkidControl3D : Camera3D_Manager
 	{
 		public static SkidControl3D instance;
 		public SkidModelManager modelManager;
 		public GameObject selectionFeedback;
+
+		internal bool supersonarOpen;
 
 		public override void Awake()
 		{
@@ -17,12 +22,13 @@ namespace IFSCL.Programs
 
 		public void OnSupersonarOpens()
 		{
-			throw new NotImplementedException("SkidControl3D.OnSupersonarOpens");
+			supersonarOpen = true;
+			selectionFeedback.SetActive(false);
 		}
 
 		public void OnSupersonarCloses()
 		{
-			throw new NotImplementedException("SkidControl3D.OnSupersonarCloses");
+			supersonarOpen = false;
 		}
 	}
 }

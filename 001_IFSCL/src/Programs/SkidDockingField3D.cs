@@ -3,9 +3,16 @@ using UnityEngine;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// The 3D view of the Skidbladnir's docking field: damage, drain and repair effects.
+	/// </summary>
 	public class SkidDockingField3D : Camera3D_Manager
 	{
 		public static SkidDockingField3D instance;
+
+		internal int damageFx;
+		internal float drain;
+		internal bool repairing;
 
 		public override void Awake()
 		{
@@ -15,17 +22,17 @@ namespace IFSCL.Programs
 
 		public void DoDamageFX()
 		{
-			throw new NotImplementedException("SkidDockingField3D.DoDamageFX");
+			damageFx++;
 		}
 
 		public void UpdateDrainFx()
 		{
-			throw new NotImplementedException("SkidDockingField3D.UpdateDrainFx");
+			drain = VarG.skidbladnir != null ? 1f - VarG.skidbladnir.GetDockingFieldNormalized() : 0f;
 		}
 
 		public void UpdateRepairFx(bool _onOff)
 		{
-			throw new NotImplementedException("SkidDockingField3D.UpdateRepairFx");
+			repairing = _onOff;
 		}
 	}
 }

@@ -3,11 +3,17 @@ using UnityEngine;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// The card that shows the state of a vehicle's pilot.
+	/// </summary>
 	public class SkidPilotStateCard : MonoBehaviour
 	{
+		internal LyokoGuerrier pilot;
+
 		public void Display(bool _onOff, LyokoGuerrier _lg)
 		{
-			throw new NotImplementedException("SkidPilotStateCard.Display");
+			pilot = _onOff ? _lg : null;
+			gameObject.SetActive(_onOff);
 		}
 	}
 }

@@ -3,6 +3,9 @@ using UnityEngine;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// The Skidbladnir on the virtual map: its pods at the towers and its navigation wheel.
+	/// </summary>
 	public class SkidbladnirVmap : MonoBehaviour
 	{
 		public static SkidbladnirVmap instance;
@@ -13,6 +16,9 @@ namespace IFSCL.Programs
 		public LyokoElement towerPod_navskidY;
 		public LyokoElement towerPod_navskidS;
 
+		internal static bool wheelShown;
+		internal bool supersonarOpen;
+
 		void Awake()
 		{
 			instance = this;
@@ -20,17 +26,17 @@ namespace IFSCL.Programs
 
 		public static void SwapDisplayNavWheel()
 		{
-			throw new NotImplementedException("SkidbladnirVmap.SwapDisplayNavWheel");
+			wheelShown = displayWheelAuthorized && !wheelShown;
 		}
 
 		public void OnSupersonarOpens()
 		{
-			throw new NotImplementedException("SkidbladnirVmap.OnSupersonarOpens");
+			supersonarOpen = true;
 		}
 
 		public void OnSupersonarCloses()
 		{
-			throw new NotImplementedException("SkidbladnirVmap.OnSupersonarCloses");
+			supersonarOpen = false;
 		}
 	}
 }

@@ -19,6 +19,8 @@ namespace IFSCL.Programs
 
 		internal bool discovered;
 
+		internal static IEnumerable<SupercalculateurHub> All => hubs;
+
 		public SupercalculateurHub()
 		{
 			hubs.Add(this);

@@ -3,9 +3,15 @@ using UnityEngine;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// The superscan's field of towers, zoomed onto the tower shown or not.
+	/// </summary>
 	public class SuperscanTowerField3D : Camera3D_Manager
 	{
 		public static SuperscanTowerField3D instance;
+
+		internal bool zoomed;
+		internal int switches;
 
 		public override void Awake()
 		{
@@ -15,12 +21,12 @@ namespace IFSCL.Programs
 
 		public static void SetTowerZoomedMode(bool _zoomed, bool _direct)
 		{
-			throw new NotImplementedException("SuperscanTowerField3D.SetTowerZoomedMode");
+			if (instance != null) instance.zoomed = _zoomed;
 		}
 
 		public void OnCallingTowerSwitch()
 		{
-			throw new NotImplementedException("SuperscanTowerField3D.OnCallingTowerSwitch");
+			switches++;
 		}
 	}
 }

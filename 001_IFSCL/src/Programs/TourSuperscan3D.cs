@@ -3,9 +3,18 @@ using UnityEngine;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// The superscan's 3D tower: its colour (the camp about to hold it), activation and blips.
+	/// </summary>
 	public class TourSuperscan3D : Camera3D_Manager
 	{
 		public static TourSuperscan3D instance;
+
+		internal Camp upcomingCamp;
+		internal Color upcomingColor;
+		internal bool regenerating;
+		internal bool activated;
+		internal int blips;
 
 		public override void Awake()
 		{
@@ -15,32 +24,34 @@ namespace IFSCL.Programs
 
 		public void SetUpcomingColor(Camps _camp)
 		{
-			throw new NotImplementedException("TourSuperscan3D.SetUpcomingColor");
+			upcomingCamp = _camp != null ? _camp.nom : Camp.neutre;
+			upcomingColor = _camp != null ? _camp.towerColorMonoscan : Color.white;
 		}
 
 		public void UpdateRegen(bool _isRegenerating, Camps _camp)
 		{
-			throw new NotImplementedException("TourSuperscan3D.UpdateRegen");
+			regenerating = _isRegenerating;
+			if (_camp != null) upcomingColor = _camp.towerColorMonoscan;
 		}
 
 		public void animActivation()
 		{
-			throw new NotImplementedException("TourSuperscan3D.animActivation");
+			activated = true;
 		}
 
 		public void animDesactivation()
 		{
-			throw new NotImplementedException("TourSuperscan3D.animDesactivation");
+			activated = false;
 		}
 
 		public void contourCligne()
 		{
-			throw new NotImplementedException("TourSuperscan3D.contourCligne");
+			blips++;
 		}
 
 		public void RegularBlip()
 		{
-			throw new NotImplementedException("TourSuperscan3D.RegularBlip");
+			blips++;
 		}
 	}
 }

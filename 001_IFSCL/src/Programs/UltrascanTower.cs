@@ -3,21 +3,31 @@ using UnityEngine;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// A tower of the ultrascan's sector view: its camp colour and number, outlined when it is
+	/// the one scanned.
+	/// </summary>
 	public class UltrascanTower : MonoBehaviour
 	{
+		internal Camp camp;
+		internal string displayedID;
+		internal bool outlined;
+		internal bool appeared;
+
 		public void PlayAppear()
 		{
-			throw new NotImplementedException("UltrascanTower.PlayAppear");
+			appeared = true;
 		}
 
 		public void SetCamp(Camp _camp, string _displayedID)
 		{
-			throw new NotImplementedException("UltrascanTower.SetCamp");
+			camp = _camp;
+			displayedID = _displayedID;
 		}
 
 		public void SetSelectionOutlineVisible(bool p)
 		{
-			throw new NotImplementedException("UltrascanTower.SetSelectionOutlineVisible");
+			outlined = p;
 		}
 	}
 }

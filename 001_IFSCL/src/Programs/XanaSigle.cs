@@ -3,16 +3,19 @@ using UnityEngine;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// XANA's sign shown over a tower it holds.
+	/// </summary>
 	public class XanaSigle : MonoBehaviour
 	{
 		public void Display(bool _direct)
 		{
-			throw new NotImplementedException("XanaSigle.Display");
+			gameObject.SetActive(true);
 		}
 
 		public void Hide(bool _direct = false)
 		{
-			throw new NotImplementedException("XanaSigle.Hide");
+			gameObject.SetActive(false);
 		}
 	}
 }
