@@ -12,6 +12,7 @@ namespace Game.Tests
         static void NewWorld()
         {
             EngineLoop.Reset();
+            new GameObject("GameSceneTime").AddComponent<GameSceneTime>();
             VirtualWorldScene.Build();
             EngineLoop.Step();
         }
@@ -35,6 +36,8 @@ namespace Game.Tests
             ChapterLyokoAction.Call("removeTowers", 6);
             ChapterLyokoAction.Call("setupWayTowerDefense", 7);
             ChapterLyokoAction.Call("megatanksToTower", 7);
+            ChapterLyokoAction.Call("setupAfterCocoon", 7);
+            EngineLoop.Run(45f);
             ChapterLyokoAction.Call("guardianTP", 5);
             ChapterLyokoAction.Call("accueilUlrich", 5);
         }
