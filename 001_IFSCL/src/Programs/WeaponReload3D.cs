@@ -3,11 +3,17 @@ using UnityEngine;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// The 3D view of the weapon reload: the warrior shown and the action points still to give.
+	/// </summary>
 	public class WeaponReload3D : MonoBehaviour
 	{
 		public static WeaponReload3D Instance;
 
 		public int apLeftToGive;
+
+		internal bool shown;
+		internal CharacterBase character;
 
 		private void Awake()
 		{
@@ -16,17 +22,22 @@ namespace IFSCL.Programs
 
 		public void Show(bool direct)
 		{
-			throw new NotImplementedException("WeaponReload3D.Show");
+			shown = true;
 		}
 
 		public void Hide(bool direct)
 		{
-			throw new NotImplementedException("WeaponReload3D.Hide");
+			shown = false;
 		}
 
+		/// <summary>
+		/// A new warrior to reload: the points to give start again from what its weapon lacks.
+		/// </summary>
 		public void SwapLw(CharacterBase character)
 		{
-			throw new NotImplementedException("WeaponReload3D.SwapLw");
+			this.character = character;
+			LyokoGuerrier _lg = LyokoGuerrier.GetByCharacter(character);
+			apLeftToGive = _lg != null && _lg.IsVirt() ? Math.Max(0, VirtualWorld.BattleProfile.maxAP - _lg.GetGuide().battleProfile.AP) : 0;
 		}
 	}
 }

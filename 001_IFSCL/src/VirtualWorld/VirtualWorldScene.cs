@@ -559,6 +559,7 @@ namespace IFSCL.VirtualWorld
 				}
 				_go.SetActive(true);
 			}
+			if (WeaponReload3D.Instance == null) new GameObject("WeaponReload3D").AddComponent<WeaponReload3D>();
 			if (SMap3D.Instance == null)
 			{
 				var _go = new GameObject("SMap3D");
