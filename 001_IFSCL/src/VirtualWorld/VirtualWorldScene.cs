@@ -349,6 +349,9 @@ namespace IFSCL.VirtualWorld
 			CarthageAppearPointElement.domeWalkway = ChildObject(_c.transform, "appearPoint_domeWalkway", new Vector3(0f, 50f, 80f));
 			CarthageAppearPointElement.coreRoom = ChildObject(_c.transform, "appearPoint_coreRoom", new Vector3(0f, 0f, 280f));
 			CarthageAscenseur.ascenseurDome = ChildObject(_c.transform, "ascenseurDome", new Vector3(0f, 30f, 60f));
+			CarthageElement _elevator = Child<CarthageElement>(CarthageAscenseur.ascenseurDome.transform, "elevator");
+			_elevator.nom = "elevator";
+			_elevator.SetTerritoire(_c);
 			return _c;
 		}
 
