@@ -2,6 +2,9 @@ using System;
 
 namespace IFSCL
 {
+	/// <summary>
+	/// The energy a camp has left to give.
+	/// </summary>
 	public class EnergyProvider
 	{
 		public int tauxACTUEL;
@@ -11,9 +14,15 @@ namespace IFSCL
 			return tauxACTUEL >= _amount;
 		}
 
-		public void SendTo(EnergieNeeder _needer, int _amount, bool _b0, bool _b1)
+		/// <summary>
+		/// Gives that much energy to a program's expense, if there is enough (or anyway when
+		/// forced); it is counted there as the player's (grey) spending.
+		/// </summary>
+		public void SendTo(EnergieNeeder _needer, int _amount, bool _forced, bool _direct)
 		{
-			throw new NotImplementedException("EnergyProvider.SendTo");
+			if (!_forced && !HasEnoughEnergy(_amount)) return;
+			tauxACTUEL -= _amount;
+			_needer.Receive(Camp.gris, _amount, this);
 		}
 	}
 }

@@ -17,6 +17,10 @@ namespace IFSCL.Programs
 		public Vector3 coordinatesVmap;
 		public SMapHub cached_SmapObject;
 
+		internal bool discovered;
+
+		internal static IEnumerable<SupercalculateurHub> All => hubs;
+
 		public SupercalculateurHub()
 		{
 			hubs.Add(this);
@@ -29,12 +33,12 @@ namespace IFSCL.Programs
 
 		public static int GetTotalDiscovered()
 		{
-			throw new NotImplementedException("SupercalculateurHub.GetTotalDiscovered");
+			return hubs.Count(hub => hub.IsDiscovered());
 		}
 
 		public bool IsDiscovered()
 		{
-			throw new NotImplementedException("SupercalculateurHub.IsDiscovered");
+			return discovered;
 		}
 	}
 }
