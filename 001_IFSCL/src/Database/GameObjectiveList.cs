@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace IFSCL.Database
 {
@@ -7,6 +8,8 @@ namespace IFSCL.Database
 	/// </summary>
 	public static class GameObjectiveList
 	{
-		public static void RemoveAllObjectives() => throw new NotImplementedException("GameObjectiveList.RemoveAllObjectives");
+		internal static readonly List<GameObjective> objectives = new List<GameObjective>();
+
+		public static void RemoveAllObjectives() => objectives.Clear();
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using IFSCL.Programs;
 using RTSCam;
 using UnityEngine;
@@ -17,29 +18,44 @@ namespace IFSCL
 		{
 		}
 
+		/// <summary>
+		/// Brings in the view of that name: its root object with the manager of the same name.
+		/// </summary>
 		public static void LoadInScene(string sceneName)
 		{
-			throw new NotImplementedException("Camera3D_Manager.LoadInScene");
+			Type manager = typeof(Camera3D_Manager).Assembly.GetTypes()
+				.First(t => t.Name == sceneName && typeof(Camera3D_Manager).IsAssignableFrom(t));
+			new GameObject(sceneName).AddComponent(manager);
 		}
 
+		/// <summary>
+		/// The view's cameras render again.
+		/// </summary>
 		public void Show(bool instant = false)
 		{
-			throw new NotImplementedException("Camera3D_Manager.Show");
+			foreach (Camera cam in GetComponentsInChildren<Camera>(true))
+				cam.enabled = true;
 		}
 
 		public void Hide(bool instant = false)
 		{
-			throw new NotImplementedException("Camera3D_Manager.Hide");
+			foreach (Camera cam in GetComponentsInChildren<Camera>(true))
+				cam.enabled = false;
 		}
 
+		/// <summary>
+		/// The camera stops following what it followed.
+		/// </summary>
 		public void Raz()
 		{
-			throw new NotImplementedException("Camera3D_Manager.Raz");
+			if (rtsCam != null && rtsCam.IsFollowing)
+				rtsCam.EndFollow();
 		}
 
 		public void SetMouseEnable(bool onOff)
 		{
-			throw new NotImplementedException("Camera3D_Manager.SetMouseEnable");
+			if (rtsCamMouse != null)
+				rtsCamMouse.enabled = onOff;
 		}
 	}
 }

@@ -14,6 +14,6 @@ namespace IFSCL
 		public int maintien;
 		public bool sucker;
 
-		public string GetTranslatedName() => throw new NotImplementedException("Depense.GetTranslatedName");
+		public string GetTranslatedName() => MSG.GetWord(depenseType.ToString());
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using IFSCL.Database;
 
 namespace IFSCL
 {
@@ -6,7 +7,7 @@ namespace IFSCL
 	{
 		public static bool IsAddedToCurrentGame(GameObjective objective)
 		{
-			throw new NotImplementedException("GameObjectiveInstance.IsAddedToCurrentGame");
+			return GameObjectiveList.objectives.Contains(objective);
 		}
 	}
 }

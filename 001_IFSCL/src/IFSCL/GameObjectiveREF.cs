@@ -1,17 +1,25 @@
 using System;
+using IFSCL.Database;
+using IFSCL.UI;
 
 namespace IFSCL
 {
 	public static class GameObjectiveREF
 	{
+		/// <summary>
+		/// Adds the objective to the running game once, with the thought bubble when asked.
+		/// </summary>
 		public static void AddNew(GameObjective objective, bool withBubble = false, BubbleT bubble = default(BubbleT))
 		{
-			throw new NotImplementedException("GameObjectiveREF.AddNew");
+			if (GameObjectiveList.objectives.Contains(objective)) return;
+			GameObjectiveList.objectives.Add(objective);
+			if (withBubble)
+				BubbleThoughtManager.Call(bubble);
 		}
 
 		public static void RemoveIfAdded(GameObjective objective)
 		{
-			throw new NotImplementedException("GameObjectiveREF.RemoveIfAdded");
+			GameObjectiveList.objectives.Remove(objective);
 		}
 	}
 }

@@ -7,6 +7,11 @@ namespace IFSCL
 	/// </summary>
 	public static class InteractiveGeneric
 	{
-		public static void Remove(string _name) => throw new NotImplementedException("InteractiveGeneric.Remove");
+		public static void Remove(string _name)
+		{
+			UnityEngine.GameObject interactive = UnityEngine.GameObject.Find(_name);
+			if (interactive != null)
+				UnityEngine.Object.Destroy(interactive);
+		}
 	}
 }

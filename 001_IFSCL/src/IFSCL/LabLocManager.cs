@@ -11,19 +11,22 @@ namespace IFSCL
 		public LabHoloManager holoManager;
 		public Renderer upperScreen;
 
+		bool damagedLook;
+		RvColorType matrixColor;
+
 		void Awake()
 		{
 			instance = this;
 		}
 
-		public void SetupDamagedLook(bool instant)
+		public void SetupDamagedLook(bool onOff)
 		{
-			throw new NotImplementedException("LabLocManager.SetupDamagedLook");
+			damagedLook = onOff;
 		}
 
 		public void SetMatrixColor(RvColorType color, bool direct)
 		{
-			throw new NotImplementedException("LabLocManager.SetMatrixColor");
+			matrixColor = color;
 		}
 	}
 }

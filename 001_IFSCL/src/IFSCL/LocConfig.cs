@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace IFSCL
 {
@@ -7,11 +8,16 @@ namespace IFSCL
 	/// </summary>
 	public class LocConfig
 	{
+		static readonly Dictionary<LocationProperty, LocConfig> configs = new Dictionary<LocationProperty, LocConfig>
+		{
+			{ LocationProperty.Ch00_AJD3, new LocConfig { sceneLink = AdditiveWorld.Ch00_ESCAPE } },
+		};
+
 		public AdditiveWorld sceneLink;
 
 		public static LocConfig Get(LocationProperty location)
 		{
-			throw new NotImplementedException("LocConfig.Get");
+			return configs[location];
 		}
 	}
 }

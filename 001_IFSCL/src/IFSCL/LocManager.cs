@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 namespace IFSCL
@@ -9,19 +11,33 @@ namespace IFSCL
 	/// </summary>
 	public class LocManager : MonoBehaviour
 	{
+		static readonly List<LocManager> loadedList = new List<LocManager>();
+
+		bool playerInside;
+
+		void OnEnable()
+		{
+			if (!loadedList.Contains(this)) loadedList.Add(this);
+		}
+
+		void OnDestroy()
+		{
+			loadedList.Remove(this);
+		}
+
 		public static LocManager GetInLoadedList(LocationProperty location)
 		{
-			throw new NotImplementedException("LocManager.GetInLoadedList");
+			return loadedList.FirstOrDefault(loc => loc != null && loc.name == "LOC_" + location.ToString());
 		}
 
 		public void OnPlayerEnter()
 		{
-			throw new NotImplementedException("LocManager.OnPlayerEnter");
+			playerInside = true;
 		}
 
 		public void OnPlayerExit()
 		{
-			throw new NotImplementedException("LocManager.OnPlayerExit");
+			playerInside = false;
 		}
 	}
 }

@@ -3,11 +3,17 @@ using UnityEngine;
 
 namespace IFSCL
 {
+	/// <summary>
+	/// The glitch animations of the supercomputer room's camera view. While the shutdown glitch
+	/// plays, no other glitch starts.
+	/// </summary>
 	public class RTCamScManager : MonoBehaviour
 	{
 		public static RTCamScManager Instance;
 
 		public bool playShutdownAnim;
+
+		public Animator animator;
 
 		void Awake()
 		{
@@ -16,27 +22,28 @@ namespace IFSCL
 
 		public void AnimCamGlitchShutdown()
 		{
-			throw new NotImplementedException("RTCamScManager.AnimCamGlitchShutdown");
+			playShutdownAnim = true;
+			animator.Play("camGlitchShutdown", -1, 0f);
 		}
 
 		public void OnAnimCamGlitchShutdownEnded()
 		{
-			throw new NotImplementedException("RTCamScManager.OnAnimCamGlitchShutdownEnded");
+			playShutdownAnim = false;
 		}
 
 		public void AnimCamGlitchReboot()
 		{
-			throw new NotImplementedException("RTCamScManager.AnimCamGlitchReboot");
+			animator.Play("camGlitchReboot", -1, 0f);
 		}
 
 		public void AnimCamGlitchFenleren()
 		{
-			throw new NotImplementedException("RTCamScManager.AnimCamGlitchFenleren");
+			animator.Play("camGlitchFenleren", -1, 0f);
 		}
 
 		public void AnimCamGresillement()
 		{
-			throw new NotImplementedException("RTCamScManager.AnimCamGresillement");
+			animator.Play("camGresillement", -1, 0f);
 		}
 	}
 }

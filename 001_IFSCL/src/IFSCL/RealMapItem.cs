@@ -24,9 +24,12 @@ namespace IFSCL
 			items.Add(this);
 		}
 
+		/// <summary>
+		/// Items of no kind the map knows, such as satellites, are of type none.
+		/// </summary>
 		public virtual RealMapItemType GetItemType()
 		{
-			throw new NotImplementedException("RealMapItem.GetItemType");
+			return RealMapItemType.none;
 		}
 
 		public Vector3 GetPosition()

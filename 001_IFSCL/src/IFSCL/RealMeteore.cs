@@ -9,6 +9,8 @@ namespace IFSCL
 		public int cible;
 		public CountdownUnit CU_Base;
 
+		float courseSeconds;
+
 		protected override void Awake()
 		{
 			base.Awake();
@@ -20,9 +22,15 @@ namespace IFSCL
 			return RealMapItemType.Meteor;
 		}
 
+		/// <summary>
+		/// The share of its course left to the meteor, in percent of the longest countdown it had.
+		/// </summary>
 		public int GetPourcentageRestant()
 		{
-			throw new System.NotImplementedException("RealMeteore.GetPourcentageRestant");
+			if (CU_Base == null) return 0;
+			float left = CU_Base.timer.x * 60f + CU_Base.timer.y + CU_Base.timer.z / 100f;
+			if (left > courseSeconds) courseSeconds = left;
+			return courseSeconds > 0f ? (int)(left / courseSeconds * 100f) : 0;
 		}
 	}
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using IFSCL.Programs;
+using IFSCL.VirtualWorld;
 
 namespace IFSCL
 {
@@ -11,7 +12,7 @@ namespace IFSCL
 	/// </summary>
 	public class RealUnit
 	{
-		static readonly List<RealUnit> units = new List<RealUnit>();
+		internal static readonly List<RealUnit> units = new List<RealUnit>();
 
 		public CharacterBase character;
 		public string nomTraduit;
@@ -20,6 +21,9 @@ namespace IFSCL
 		public RealMapItem realMapItemLink;
 		public RealObjectif objectif;
 		public RealObjectif objectifLastReached;
+
+		LocationProperty location;
+		LocationProperty? locationBuffer;
 
 		public RealUnit()
 		{
@@ -36,44 +40,72 @@ namespace IFSCL
 			realMapItemLink = item;
 		}
 
+		/// <summary>
+		/// Where the unit stands; with orBuffer, a place it is sent to whose scene is not loaded
+		/// yet counts as its place.
+		/// </summary>
 		public LocationProperty GetLocation(bool orBuffer = true)
 		{
-			throw new NotImplementedException("RealUnit.GetLocation");
+			if (orBuffer && locationBuffer.HasValue) return locationBuffer.Value;
+			return location;
 		}
 
 		public void SetLocationProperty(LocationProperty location)
 		{
-			throw new NotImplementedException("RealUnit.SetLocationProperty");
+			this.location = location;
+			locationBuffer = null;
 		}
 
+		/// <summary>
+		/// Sends the unit to the place: at once when its scene is loaded, else it waits in the
+		/// buffer until the place is set.
+		/// </summary>
 		public void RealTeleport_LocOrBuffer(LocationProperty location)
 		{
-			throw new NotImplementedException("RealUnit.RealTeleport_LocOrBuffer");
+			if (LocManager.GetInLoadedList(location) != null)
+				SetLocationProperty(location);
+			else
+				locationBuffer = location;
 		}
 
+		/// <summary>
+		/// Lost units are nowhere, virtualized warriors in the world of their sector, the others
+		/// on Earth.
+		/// </summary>
 		public WorldType GetWorld()
 		{
-			throw new NotImplementedException("RealUnit.GetWorld");
+			if (IsPerdu()) return WorldType.INEXISTANT;
+			if (!IsVirt()) return WorldType.EARTH;
+
+			Territoire territoire = ((LyokoGuerrier)this).GetGuide(true).GetTerritoire();
+			if (territoire == VarG.forest) return WorldType.FORET;
+			if (territoire == VarG.mountain) return WorldType.MONTAGNES;
+			if (territoire == VarG.ice) return WorldType.DESERT_GLACE;
+			if (territoire == VarG.carthage) return WorldType.OMEGA;
+			return WorldType.Lyoko;
 		}
 
 		public bool IsOnEarth()
 		{
-			throw new NotImplementedException("RealUnit.IsOnEarth");
+			return GetWorld() == WorldType.EARTH;
 		}
 
 		public bool IsPerdu()
 		{
-			throw new NotImplementedException("RealUnit.IsPerdu");
+			return VarG.perdusliste.Contains(character.ToString());
 		}
 
+		/// <summary>
+		/// Only warriors are virtualized: while their guide is on Lyoko.
+		/// </summary>
 		public bool IsVirt()
 		{
-			throw new NotImplementedException("RealUnit.IsVirt");
+			return this is LyokoGuerrier lg && lg.GetGuide(true) != null;
 		}
 
 		public bool IsTranslatedOnReplika()
 		{
-			throw new NotImplementedException("RealUnit.IsTranslatedOnReplika");
+			return VarG.translatedList.Contains(character) && IsVirt();
 		}
 	}
 }

@@ -17,7 +17,7 @@ namespace IFSCL
 
 		public void ConnectKadicAntenna(bool onOff, bool direct)
 		{
-			throw new NotImplementedException("RealWorldStage.ConnectKadicAntenna");
+			isAntennaConnected = onOff;
 		}
 	}
 }

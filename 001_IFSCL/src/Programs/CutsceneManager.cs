@@ -1,17 +1,28 @@
 using System;
+using UnityEngine.Playables;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// The cutscene being played, if any.
+	/// </summary>
 	public static class CutsceneManager
 	{
+		static PlayableDirector current;
+
 		public static bool IsPlayingCutscene()
 		{
-			throw new NotImplementedException("CutsceneManager.IsPlayingCutscene");
+			return current != null && current.state == PlayState.Playing;
 		}
 
+		/// <summary>
+		/// Stops the cutscene being played.
+		/// </summary>
 		public static void SkipOrEndCurrent(bool direct, bool withFade, bool fromPlayer)
 		{
-			throw new NotImplementedException("CutsceneManager.SkipOrEndCurrent");
+			if (current == null) return;
+			current.Stop();
+			current = null;
 		}
 	}
 }

@@ -6,18 +6,23 @@ using UnityEngine;
 namespace IFSCL.Programs
 {
 	/// <summary>
-	/// Hint shown inside the virtual map window.
+	/// Hint shown inside the virtual map window: how to stop following, shown while the map's
+	/// camera follows something in a displayed territory.
 	/// </summary>
 	public class LearningInsideWindow_VMap : MonoBehaviour
 	{
+		RtsCamera rtsCam;
+
 		public void Init(RtsCamera rtsCam)
 		{
-			throw new NotImplementedException("LearningInsideWindow_VMap.Init");
+			this.rtsCam = rtsCam;
+			gameObject.SetActive(false);
 		}
 
 		public void CheckDisplayedContent(TerritoireType _displayed)
 		{
-			throw new NotImplementedException("LearningInsideWindow_VMap.CheckDisplayedContent");
+			bool territoryShown = _displayed != TerritoireType.NULL && _displayed != TerritoireType.UNKNOWN;
+			gameObject.SetActive(territoryShown && rtsCam != null && rtsCam.IsFollowing);
 		}
 	}
 }

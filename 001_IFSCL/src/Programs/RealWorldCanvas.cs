@@ -14,6 +14,8 @@ namespace IFSCL.Programs
 		public RealGainOverlay realGainOverlay;
 		public AttackAlertNotifier attackAlertNotifier;
 
+		bool diaryStoppedDisplayed;
+
 		void Awake()
 		{
 			instance = this;
@@ -21,12 +23,12 @@ namespace IFSCL.Programs
 
 		public void CheckFpsPointerVisibility()
 		{
-			throw new NotImplementedException("RealWorldCanvas.CheckFpsPointerVisibility");
+			if (tpsPointer != null) tpsPointer.Check();
 		}
 
 		public void DisplayDiaryStopped()
 		{
-			throw new NotImplementedException("RealWorldCanvas.DisplayDiaryStopped");
+			diaryStoppedDisplayed = true;
 		}
 	}
 }

@@ -3,16 +3,23 @@ using UnityEngine;
 
 namespace IFSCL.RealWorld
 {
+	/// <summary>
+	/// The sky and the weather of the real world.
+	/// </summary>
 	public class AmbianceManager : MonoBehaviour
 	{
+		SkyType currentSky;
+		WeatherType currentWeather = WeatherType.clear;
+
 		public void SetAmbiance(SkyType skyType, WeatherType weatherType, bool direct)
 		{
-			throw new NotImplementedException("AmbianceManager.SetAmbiance");
+			currentSky = skyType;
+			currentWeather = weatherType;
 		}
 
 		public WeatherType GetCurrentWeather()
 		{
-			throw new NotImplementedException("AmbianceManager.GetCurrentWeather");
+			return currentWeather;
 		}
 	}
 }

@@ -10,7 +10,7 @@ namespace IFSCL.RealWorld
 	{
 		public bool IsDisplayed()
 		{
-			throw new NotImplementedException("AttackAlertNotifier.IsDisplayed");
+			return gameObject.activeInHierarchy;
 		}
 	}
 }

@@ -11,6 +11,9 @@ namespace IFSCL.RealWorld
 		public RealCameraType realCameraType;
 		public FpsCamPresetType fpsCamPresetType;
 
+		PupitreType pupitreCam;
+		bool blurDisplayed;
+
 		void Awake()
 		{
 			instance = this;
@@ -18,12 +21,13 @@ namespace IFSCL.RealWorld
 
 		public void SwitchPupitreCam(PupitreType pupitreType, bool forceSwitch = false)
 		{
-			throw new NotImplementedException("CameraBrain.SwitchPupitreCam");
+			if (pupitreCam == pupitreType && !forceSwitch) return;
+			pupitreCam = pupitreType;
 		}
 
 		public void DisplayPP_Blur(bool onOff)
 		{
-			throw new NotImplementedException("CameraBrain.DisplayPP_Blur");
+			blurDisplayed = onOff;
 		}
 	}
 }

@@ -8,9 +8,11 @@ namespace IFSCL.RealWorld
 	/// </summary>
 	public class CharacterModel : MonoBehaviour
 	{
+		public CharacterBase character;
+
 		public CharacterBase GetCharaBaseString()
 		{
-			throw new NotImplementedException("CharacterModel.GetCharaBaseString");
+			return character;
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace IFSCL.RealWorld
 	{
 		public static void CallInstance(TextDiaryFile diaryToWrite, OSTarget osTarget)
 		{
-			throw new NotImplementedException("DiaryWritingSequence.CallInstance");
+			ProgramsBridge.diaryWriterOnWritingComplete(osTarget);
 		}
 	}
 }

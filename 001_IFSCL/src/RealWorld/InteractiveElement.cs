@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using IFSCL.RealWorld.Inventory;
 
 namespace IFSCL.RealWorld
 {
@@ -11,9 +12,18 @@ namespace IFSCL.RealWorld
 		public string UUID;
 		public OpenCloseStatus openCloseStatus;
 
+		/// <summary>
+		/// A drive's tray opens when closed and closes when open.
+		/// </summary>
 		public void OnClick()
 		{
-			throw new NotImplementedException("InteractiveElement.OnClick");
+			Lecteur lecteur = GetComponentInParent<Lecteur>();
+			if (lecteur == null) return;
+
+			if (openCloseStatus == OpenCloseStatus.closed)
+				lecteur.CallOpen();
+			else if (openCloseStatus == OpenCloseStatus.opened)
+				lecteur.CallClose();
 		}
 	}
 }

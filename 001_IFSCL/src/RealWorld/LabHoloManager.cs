@@ -8,29 +8,34 @@ namespace IFSCL.RealWorld
 	/// </summary>
 	public class LabHoloManager : MonoBehaviour
 	{
+		bool holomapOn;
+		bool lighterOn;
+
 		public void ActiverHolomap(bool direct)
 		{
-			throw new NotImplementedException("LabHoloManager.ActiverHolomap");
+			holomapOn = true;
 		}
 
 		public void DesactiverHolomap(bool direct)
 		{
-			throw new NotImplementedException("LabHoloManager.DesactiverHolomap");
+			holomapOn = false;
 		}
 
 		public void DesactiverLighter(bool canFadeout)
 		{
-			throw new NotImplementedException("LabHoloManager.DesactiverLighter");
+			lighterOn = false;
 		}
 
 		public void OnLyokoConnexionCompleted(bool direct)
 		{
-			throw new NotImplementedException("LabHoloManager.OnLyokoConnexionCompleted");
+			lighterOn = true;
+			ActiverHolomap(direct);
 		}
 
 		public void OnLyokoDeconnexionCompleted(bool direct)
 		{
-			throw new NotImplementedException("LabHoloManager.OnLyokoDeconnexionCompleted");
+			DesactiverHolomap(direct);
+			DesactiverLighter(!direct);
 		}
 	}
 }

@@ -9,14 +9,17 @@ namespace IFSCL.RealWorld
 	/// </summary>
 	public class RealGainOverlay : MonoBehaviour
 	{
+		ScriptableItem shownItem;
+
 		public void Show(ScriptableItem item)
 		{
-			throw new NotImplementedException("RealGainOverlay.Show");
+			shownItem = item;
+			gameObject.SetActive(true);
 		}
 
 		public bool IsDisplayed()
 		{
-			throw new NotImplementedException("RealGainOverlay.IsDisplayed");
+			return gameObject.activeInHierarchy;
 		}
 	}
 }

@@ -3,12 +3,18 @@ using UnityEngine;
 
 namespace IFSCL.RealWorld
 {
+	/// <summary>
+	/// The player in the real world: where it stands, which unit it plays and how it is dressed.
+	/// </summary>
 	public class RealPlayer : MonoBehaviour
 	{
 		public static RealPlayer instance;
 
 		public RealUnit playedUnit;
 		public bool isInsideElevator;
+
+		LocationProperty location;
+		CostumeType costume;
 
 		void Awake()
 		{
@@ -17,32 +23,43 @@ namespace IFSCL.RealWorld
 
 		public void TeleportTo(LocationProperty location, FadeType fadeType = FadeType.None)
 		{
-			throw new NotImplementedException("RealPlayer.TeleportTo");
+			SetLocationProperties(location);
 		}
 
 		public void TeleportOnPupitre(PupitreType pupitreType)
 		{
-			throw new NotImplementedException("RealPlayer.TeleportOnPupitre");
+			SetLocationProperties(LocationProperty.Pupitre);
+			if (CameraBrain.instance != null)
+				CameraBrain.instance.SwitchPupitreCam(pupitreType);
 		}
 
 		public void SetLocationProperties(LocationProperty location)
 		{
-			throw new NotImplementedException("RealPlayer.SetLocationProperties");
+			this.location = location;
+			isInsideElevator = location == LocationProperty.ELEVATOR;
+			if (playedUnit != null)
+				playedUnit.SetLocationProperty(location);
 		}
 
 		public void OnInsideRoomReloaded()
 		{
-			throw new NotImplementedException("RealPlayer.OnInsideRoomReloaded");
+			LocManager loc = LocManager.GetInLoadedList(location);
+			if (loc != null)
+				loc.OnPlayerEnter();
 		}
 
 		public void SetCostume(CharacterBase character, CostumeType costumeType)
 		{
-			throw new NotImplementedException("RealPlayer.SetCostume");
+			costume = costumeType;
+			GetCharacterModel().character = character;
 		}
 
 		public CharacterModel GetCharacterModel()
 		{
-			throw new NotImplementedException("RealPlayer.GetCharacterModel");
+			CharacterModel model = GetComponentInChildren<CharacterModel>(true);
+			if (model == null)
+				model = gameObject.AddComponent<CharacterModel>();
+			return model;
 		}
 	}
 }

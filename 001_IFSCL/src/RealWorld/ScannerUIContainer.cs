@@ -1,4 +1,5 @@
 using System;
+using IFSCL.Programs;
 using UnityEngine;
 
 namespace IFSCL.RealWorld
@@ -22,14 +23,27 @@ namespace IFSCL.RealWorld
 			scannerMatch = Scanner.GetScanner(scannerId);
 		}
 
+		/// <summary>
+		/// The green bar shows the scanner plugged in, the virtualisation bar a scanner at work.
+		/// </summary>
 		public void UpdateGauges(bool direct)
 		{
-			throw new NotImplementedException("ScannerUIContainer.UpdateGauges");
+			if (scannerMatch == null) return;
+			barre_green.SetBool("on", scannerMatch.branchement);
+			barre_virt.SetBool("on", scannerMatch.etat != ScannerState.IDLE);
 		}
 
+		/// <summary>
+		/// The health panel shows the warrior inside a scanner in health-scan mode, else hides.
+		/// </summary>
 		public void UpdateHealthInfo()
 		{
-			throw new NotImplementedException("ScannerUIContainer.UpdateHealthInfo");
+			ScannerHealthPanel panel = GetComponentInChildren<ScannerHealthPanel>(true);
+			if (panel == null || scannerMatch == null) return;
+			if (scannerMatch.healthScanMode && LyokoGuerrier.IsLyokoGuerrier(scannerMatch.id_int))
+				panel.UpdateHealthInfo(LyokoGuerrier.GetByCharacter(scannerMatch.id_int));
+			else
+				panel.UpdateHealthInfo();
 		}
 	}
 }

@@ -2,11 +2,15 @@ using System;
 
 namespace IFSCL.RealWorld
 {
+	/// <summary>
+	/// Whether the player is sneaking: only in the third-person view, while crouching.
+	/// </summary>
 	public static class SneakingManager
 	{
 		public static bool IsSneaking()
 		{
-			throw new NotImplementedException("SneakingManager.IsSneaking");
+			return CameraBrain.instance != null && CameraBrain.instance.realCameraType == RealCameraType.TPS
+				&& UnityEngine.Input.GetKey(UnityEngine.KeyCode.LeftControl);
 		}
 	}
 }

@@ -10,9 +10,11 @@ namespace IFSCL.RealWorld
 	{
 		public bool irisAutoLockOnClose;
 
+		bool mount2010;
+
 		public void SetMount2010(bool onOff)
 		{
-			throw new NotImplementedException("SupercManager.SetMount2010");
+			mount2010 = onOff;
 		}
 	}
 }

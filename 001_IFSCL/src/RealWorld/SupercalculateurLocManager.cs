@@ -3,6 +3,9 @@ using UnityEngine;
 
 namespace IFSCL.RealWorld
 {
+	/// <summary>
+	/// The supercomputer room: the supercomputer's cover, its lights and its look.
+	/// </summary>
 	public class SupercalculateurLocManager : LocManager
 	{
 		public static SupercalculateurLocManager instance;
@@ -12,6 +15,15 @@ namespace IFSCL.RealWorld
 		public SupercManager supercManager;
 		public bool allumageLumineux;
 
+		bool damagedLook;
+		bool partialBlue;
+		bool scOn;
+		bool subPartsOn;
+		OpenCloseStatus scStatus = OpenCloseStatus.closed;
+		OpenCloseStatus irisStatus = OpenCloseStatus.closed;
+		bool shrinking;
+		float lights = 1f;
+
 		void Awake()
 		{
 			instance = this;
@@ -19,62 +31,78 @@ namespace IFSCL.RealWorld
 
 		public void SetupDamagedLook(bool instant)
 		{
-			throw new NotImplementedException("SupercalculateurLocManager.SetupDamagedLook");
+			damagedLook = true;
 		}
 
 		public void SetScAsPartialBlue(bool onOff)
 		{
-			throw new NotImplementedException("SupercalculateurLocManager.SetScAsPartialBlue");
+			partialBlue = onOff;
 		}
 
+		/// <summary>
+		/// Switches the supercomputer on and opens its cover; the sub-parts light up with it only
+		/// when asked.
+		/// </summary>
 		public void AllumerSc(bool includeSubParts)
 		{
-			throw new NotImplementedException("SupercalculateurLocManager.AllumerSc");
+			scOn = true;
+			subPartsOn = includeSubParts;
+			scStatus = OpenCloseStatus.opening;
+			if (allumageLumineux) Fade_Lights(1f, false);
 		}
 
+		/// <summary>
+		/// Closes the supercomputer's cover, at once or through its animation.
+		/// </summary>
 		public void FermerSc(bool instant)
 		{
-			throw new NotImplementedException("SupercalculateurLocManager.FermerSc");
+			scOn = false;
+			subPartsOn = false;
+			if (instant) Anm_OnEndFermerSc();
+			else scStatus = OpenCloseStatus.closing;
 		}
 
 		public void Fade_Lights(float value, bool direct)
 		{
-			throw new NotImplementedException("SupercalculateurLocManager.Fade_Lights");
+			lights = value;
 		}
 
 		public void OnFenlerenLaunched()
 		{
-			throw new NotImplementedException("SupercalculateurLocManager.OnFenlerenLaunched");
+			Fade_Lights(0f, false);
 		}
 
 		public void Anm_OnEndOuvrirSc()
 		{
-			throw new NotImplementedException("SupercalculateurLocManager.Anm_OnEndOuvrirSc");
+			scStatus = OpenCloseStatus.opened;
+			irisStatus = OpenCloseStatus.opened;
 		}
 
 		public void Anm_OnEndFermerSc()
 		{
-			throw new NotImplementedException("SupercalculateurLocManager.Anm_OnEndFermerSc");
+			scStatus = OpenCloseStatus.closed;
+			if (supercManager != null && supercManager.irisAutoLockOnClose)
+				irisStatus = OpenCloseStatus.closed;
 		}
 
 		public void Anm_OnShrinkStarted()
 		{
-			throw new NotImplementedException("SupercalculateurLocManager.Anm_OnShrinkStarted");
+			shrinking = true;
 		}
 
 		public void Anm_OnShrinkEnded()
 		{
-			throw new NotImplementedException("SupercalculateurLocManager.Anm_OnShrinkEnded");
+			shrinking = false;
 		}
 
 		public void Anm_OnEndIrisOpened()
 		{
-			throw new NotImplementedException("SupercalculateurLocManager.Anm_OnEndIrisOpened");
+			irisStatus = OpenCloseStatus.opened;
 		}
 
 		public void Anm_OnEndIrisClosed()
 		{
-			throw new NotImplementedException("SupercalculateurLocManager.Anm_OnEndIrisClosed");
+			irisStatus = OpenCloseStatus.closed;
 		}
 	}
 }

@@ -10,7 +10,7 @@ namespace IFSCL.RealWorld
 	{
 		public void Check()
 		{
-			throw new NotImplementedException("TpsPointer.Check");
+			gameObject.SetActive(CameraBrain.instance != null && CameraBrain.instance.realCameraType == RealCameraType.TPS);
 		}
 	}
 }

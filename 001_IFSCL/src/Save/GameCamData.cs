@@ -20,6 +20,16 @@ namespace IFSCL.Save
 		public bool smoothing;
 		public float tilt;
 
-		public GameCamData(RtsCamera _rtsCam, Camera _rtCam) => throw new NotImplementedException("GameCamData");
+		public GameCamData(RtsCamera _rtsCam, Camera _rtCam)
+		{
+			distance = _rtsCam.Distance;
+			fov = _rtCam.fieldOfView;
+			lookAt = _rtsCam.LookAt;
+			lookHeight = _rtsCam.lookHeight;
+			lookHeightOffset = _rtsCam.LookAtHeightOffset;
+			rotation = _rtsCam.Rotation;
+			smoothing = _rtsCam.Smoothing;
+			tilt = _rtsCam.Tilt;
+		}
 	}
 }

@@ -1,13 +1,22 @@
 using System;
+using UnityEngine;
 
 namespace IFSCL.Save
 {
 	[Serializable]
 	public class RealMapItemPylonData
 	{
+		public string identifiant;
+		public Vector3 position;
+		public bool ndecelerated;
+		public float decompte;
+
 		public RealMapItemPylonData(RealPylon rmi)
 		{
-			throw new NotImplementedException("RealMapItemPylonData.RealMapItemPylonData");
+			identifiant = rmi.identifiant;
+			position = rmi.GetPosition();
+			ndecelerated = rmi.ndecelerated;
+			decompte = rmi.decompte;
 		}
 	}
 }

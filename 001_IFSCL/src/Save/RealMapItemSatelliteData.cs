@@ -1,13 +1,20 @@
 using System;
+using UnityEngine;
 
 namespace IFSCL.Save
 {
 	[Serializable]
 	public class RealMapItemSatelliteData
 	{
+		public string identifiant;
+		public Vector3 position;
+		public bool ndecelerated;
+
 		public RealMapItemSatelliteData(RealSatellite rmi)
 		{
-			throw new NotImplementedException("RealMapItemSatelliteData.RealMapItemSatelliteData");
+			identifiant = rmi.identifiant;
+			position = rmi.GetPosition();
+			ndecelerated = rmi.ndecelerated;
 		}
 	}
 }

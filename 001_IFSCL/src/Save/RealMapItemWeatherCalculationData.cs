@@ -1,13 +1,20 @@
 using System;
+using UnityEngine;
 
 namespace IFSCL.Save
 {
 	[Serializable]
 	public class RealMapItemWeatherCalculationData
 	{
+		public string identifiant;
+		public Vector3 position;
+		public bool ndecelerated;
+
 		public RealMapItemWeatherCalculationData(RealWeatherCalculation rmi)
 		{
-			throw new NotImplementedException("RealMapItemWeatherCalculationData.RealMapItemWeatherCalculationData");
+			identifiant = rmi.identifiant;
+			position = rmi.GetPosition();
+			ndecelerated = rmi.ndecelerated;
 		}
 	}
 }

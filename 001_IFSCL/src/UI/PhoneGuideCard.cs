@@ -1,43 +1,52 @@
 using System;
+using TMPro;
 using UnityEngine;
+using UnityEngine.UI;
+using IFSCL.RealWorld;
 
 namespace IFSCL.UI
 {
+	/// <summary>
+	/// The name card of a phone marker on the global map, coloured as its marker.
+	/// </summary>
 	public class PhoneGuideCard : MonoBehaviour
 	{
+		public TextMeshProUGUI nameTXT;
+		public Image bg;
+
 		public void SetText(string _text)
 		{
-			throw new NotImplementedException("PhoneGuideCard.SetText");
+			nameTXT.text = _text;
 		}
 
 		public void DoUpdate()
 		{
-			throw new NotImplementedException("PhoneGuideCard.DoUpdate");
+			gameObject.SetActive(true);
 		}
 
 		public void Hide()
 		{
-			throw new NotImplementedException("PhoneGuideCard.Hide");
+			gameObject.SetActive(false);
 		}
 
 		public void SetBlue()
 		{
-			throw new NotImplementedException("PhoneGuideCard.SetBlue");
+			bg.color = ColorParameterList.instance.portraitPhoneBlue;
 		}
 
 		public void SetGreen()
 		{
-			throw new NotImplementedException("PhoneGuideCard.SetGreen");
+			bg.color = ColorParameterList.instance.portraitPhoneGreen;
 		}
 
 		public void SetGrey()
 		{
-			throw new NotImplementedException("PhoneGuideCard.SetGrey");
+			bg.color = ColorParameterList.instance.portraitPhoneGrey;
 		}
 
 		public void SetOrange()
 		{
-			throw new NotImplementedException("PhoneGuideCard.SetOrange");
+			bg.color = ColorParameterList.instance.portraitPhoneOrange;
 		}
 	}
 }

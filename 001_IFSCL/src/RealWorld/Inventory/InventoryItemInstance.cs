@@ -9,35 +9,52 @@ namespace IFSCL.RealWorld.Inventory
 	public class InventoryItemInstance
 	{
 		public ScriptableItem item;
+		public SwapID swapID = SwapID.Missions;
 
 		public static InventoryItemInstance CreateNew(Inv item)
 		{
-			throw new NotImplementedException("InventoryItemInstance.CreateNew");
+			return CreateNew(ScriptableItem.GetByName(item.ToString(), false), false);
 		}
 
 		public static InventoryItemInstance CreateNew(ScriptableItem item, bool addToInventory)
 		{
-			throw new NotImplementedException("InventoryItemInstance.CreateNew");
+			InventoryItemInstance instance = new InventoryItemInstance { item = item };
+			if (addToInventory)
+				InventoryManager.possessed.Add(instance);
+			return instance;
 		}
 
+		/// <summary>
+		/// The item's name in the inventory table of the current language, else its own name.
+		/// </summary>
 		public string GetTranslatedName()
 		{
-			throw new NotImplementedException("InventoryItemInstance.GetTranslatedName");
+			if (!Translations.Inventory.Instance.rowIDs.Contains(item.nom))
+				return item.nom;
+			return Translations.Inventory.Instance.GetRow(item.nom).GetStringData(VarG.langage);
 		}
 
 		public SoftwareCode GetSoftwareCode(bool _canBeNull = false)
 		{
-			throw new NotImplementedException("InventoryItemInstance.GetSoftwareCode");
+			return SoftwareCode.GetByEnum(item.programCodeType, _canBeNull);
 		}
 
+		/// <summary>
+		/// A disk whose software waits for its structure.
+		/// </summary>
 		public bool CanBeStructured()
 		{
-			throw new NotImplementedException("InventoryItemInstance.CanBeStructured");
+			SoftwareCode software = GetSoftwareCode(true);
+			return software != null && software.codingStatus == CodingStatus.STRUCT;
 		}
 
+		/// <summary>
+		/// A disk whose software is coded, ready to be sent.
+		/// </summary>
 		public bool CanBeUploaded()
 		{
-			throw new NotImplementedException("InventoryItemInstance.CanBeUploaded");
+			SoftwareCode software = GetSoftwareCode(true);
+			return software != null && software.codingStatus == CodingStatus.COMPLETED;
 		}
 	}
 }

@@ -4,14 +4,20 @@ namespace IFSCL.RealWorld.Inventory
 {
 	public static class InventoryUtils
 	{
+		/// <summary>
+		/// The CDs that hold a warrior's materialization key (the writer of materia).
+		/// </summary>
 		public static bool IsMaterCd(CdContentType contentType)
 		{
-			throw new NotImplementedException("InventoryUtils.IsMaterCd");
+			return contentType == CdContentType.cd_WriterMateria || contentType == CdContentType.card_WriterMateria;
 		}
 
+		/// <summary>
+		/// The floppy disks that hold plans.
+		/// </summary>
 		public static bool IsPlanFd(CdContentType contentType)
 		{
-			throw new NotImplementedException("InventoryUtils.IsPlanFd");
+			return contentType.ToString().StartsWith("ZoneSample");
 		}
 	}
 }
