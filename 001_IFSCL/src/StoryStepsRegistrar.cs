@@ -28,8 +28,21 @@ namespace IFSCL
                         Ch02_Steps.CallInit();
                         break;
 
+                    case 50:
+                        Ch50_Steps.CallInit();
+                        break;
+
                     case 61:
                         Ch61_Steps.CallInit();
+                        break;
+                    case 90:
+                        Ch90_Steps.CallInit();
+                        break;
+                    case 91:
+                        Ch91_Steps.CallInit();
+                        break;
+                    case 92:
+                        Ch92_Steps.CallInit();
                         break;
                 }
             };
@@ -49,6 +62,15 @@ namespace IFSCL
                         break;
                     case 61:
                         Ch61_Steps.CallStep(_step, _asDebug);
+                        break;
+                    case 90:
+                        Ch90_Steps.CallStep(_step, _asDebug);
+                        break;
+                    case 91:
+                        Ch91_Steps.CallStep(_step, _asDebug);
+                        break;
+                    case 92:
+                        Ch92_Steps.CallStep(_step, _asDebug);
                         break;
                 }
             };

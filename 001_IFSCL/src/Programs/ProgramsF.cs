@@ -2605,7 +2605,7 @@ namespace IFSCL.Programs
 		public void LoadPrgSave(PrgSubData sD, ProgramsFData data)
 		{
 			//autoSaveProps
-			foreach(FieldInfo fieldInfo in typeof(LyokoGuerrier).GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
+			foreach(FieldInfo fieldInfo in GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
 				         .Where(f => f.IsDefined(typeof(InfoSaveAttribute), false)))
 			{
 				if(sD._autoSaved.TryGetValue(fieldInfo.Name, out object result))

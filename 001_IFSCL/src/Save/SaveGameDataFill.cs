@@ -204,10 +204,10 @@ namespace IFSCL.Save
 
             foreach (var prg in ProgramsF.GetListForLoadSave())
             {
-                // The field list depends only on the ProgramsF type, not on prg, so it is the same
-                // on every iteration. Only ProgramsF fields marked InfoSave are captured, keyed by
-                // field name, so renaming such a field changes the key that loading must match.
-                var fields = typeof(IFSCL.Programs.ProgramsF).GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.IsDefined(typeof(IFSCL.InfoSaveAttribute), false));
+                // The fields marked InfoSave on the program's own type (its ProgramsF ones
+                // included) are captured, keyed by field name, so renaming such a field changes
+                // the key that loading must match.
+                var fields = prg.GetType().GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.IsDefined(typeof(IFSCL.InfoSaveAttribute), false));
 
                 Dictionary<string, object> info = new Dictionary<string, object>();
 
