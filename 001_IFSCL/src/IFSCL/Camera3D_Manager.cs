@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using IFSCL.Programs;
 using RTSCam;
 using UnityEngine;
@@ -18,44 +17,29 @@ namespace IFSCL
 		{
 		}
 
-		/// <summary>
-		/// Brings in the view of that name: its root object with the manager of the same name.
-		/// </summary>
 		public static void LoadInScene(string sceneName)
 		{
-			Type manager = typeof(Camera3D_Manager).Assembly.GetTypes()
-				.First(t => t.Name == sceneName && typeof(Camera3D_Manager).IsAssignableFrom(t));
-			new GameObject(sceneName).AddComponent(manager);
+			throw new NotImplementedException("Camera3D_Manager.LoadInScene");
 		}
 
-		/// <summary>
-		/// The view's cameras render again.
-		/// </summary>
 		public void Show(bool instant = false)
 		{
-			foreach (Camera cam in GetComponentsInChildren<Camera>(true))
-				cam.enabled = true;
+			throw new NotImplementedException("Camera3D_Manager.Show");
 		}
 
 		public void Hide(bool instant = false)
 		{
-			foreach (Camera cam in GetComponentsInChildren<Camera>(true))
-				cam.enabled = false;
+			throw new NotImplementedException("Camera3D_Manager.Hide");
 		}
 
-		/// <summary>
-		/// The camera stops following what it followed.
-		/// </summary>
 		public void Raz()
 		{
-			if (rtsCam != null && rtsCam.IsFollowing)
-				rtsCam.EndFollow();
+			throw new NotImplementedException("Camera3D_Manager.Raz");
 		}
 
 		public void SetMouseEnable(bool onOff)
 		{
-			if (rtsCamMouse != null)
-				rtsCamMouse.enabled = onOff;
+			throw new NotImplementedException("Camera3D_Manager.SetMouseEnable");
 		}
 	}
 }
