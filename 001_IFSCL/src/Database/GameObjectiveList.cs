@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 
 namespace IFSCL.Database
@@ -8,7 +7,7 @@ namespace IFSCL.Database
 	/// </summary>
 	public static class GameObjectiveList
 	{
-		internal static readonly List<GameObjective> objectives = new List<GameObjective>();
+		public static readonly List<GameObjective> objectives = new List<GameObjective>();
 
 		public static void RemoveAllObjectives() => objectives.Clear();
 	}
