@@ -1,33 +1,48 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// The data of an item of the real world. The items are the ones the code names: one per
+	/// inventory entry, the notebook, and one CD per software, named "cd_" and its content type.
+	/// </summary>
 	public class ScriptableItem : ScriptableObject
 	{
-		static readonly System.Collections.Generic.List<ScriptableItem> liste = new System.Collections.Generic.List<ScriptableItem>();
+		static readonly Dictionary<string, ScriptableItem> items = new Dictionary<string, ScriptableItem>();
+
 		public string nom;
 		public CdContentType programCodeType;
 		public ProgramPortability programPortability;
 
 		public static ScriptableItem GetByName(string _nom, bool canBeNull)
 		{
-			ScriptableItem found = liste.Find(i => i.nom == _nom);
-			// A disc item ("cd_" or "fd_" and its content) is made the first time it is asked for.
-			if (found == null && (_nom.StartsWith("cd_") || _nom.StartsWith("fd_")) && Enum.TryParse(_nom.Substring(3), out CdContentType content))
+			if (items.Count == 0)
 			{
-				found = CreateInstance<ScriptableItem>();
-				found.name = _nom;
-				found.nom = _nom;
-				found.programCodeType = content;
-				found.programPortability = ProgramPortability.programDisk;
-				liste.Add(found);
+				foreach (Inv inv in Enum.GetValues(typeof(Inv)))
+					Add(inv.ToString(), CdContentType.none);
+				Add("notebook", CdContentType.none);
+				foreach (CdContentType type in Enum.GetValues(typeof(CdContentType)))
+					if (type != CdContentType.none)
+						Add("cd_" + type.ToString(), type);
 			}
-			if (found == null && !canBeNull)
-			{
-				Debug.LogError("cannot find ScriptableItem " + _nom);
-			}
-			return found;
+
+			if (_nom != null && items.TryGetValue(_nom, out ScriptableItem item))
+				return item;
+			if (!canBeNull)
+				MSG.AffCriticalInfo("ScriptableItem " + _nom + " not found");
+			return null;
+		}
+
+		static void Add(string _nom, CdContentType _type)
+		{
+			ScriptableItem item = CreateInstance<ScriptableItem>();
+			item.name = _nom;
+			item.nom = _nom;
+			item.programCodeType = _type;
+			item.programPortability = ProgramPortability.programDisk;
+			items[_nom] = item;
 		}
 	}
 }
