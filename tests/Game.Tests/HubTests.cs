@@ -113,6 +113,8 @@ namespace Game.Tests
         [Fact]
         public void PopupsAndBubblesStayOnScreenUntilClosed()
         {
+            PopupManager.displayed.Clear();
+            BubbleThoughtManager.displayed.Clear();
             PopupManager.DisplayFutureOnlyPopup();
             PopupManager.DisplayImpossible(TypePopup.OnOff);
             Assert.True(PopupManager.IsTherePopupAnimating());
