@@ -11,6 +11,9 @@ namespace IFSCL.RealWorld
 		public RealCameraType realCameraType;
 		public FpsCamPresetType fpsCamPresetType;
 
+		PupitreType pupitreCam;
+		bool blurDisplayed;
+
 		void Awake()
 		{
 			instance = this;
@@ -21,12 +24,14 @@ namespace IFSCL.RealWorld
 		/// </summary>
 		public void SwitchPupitreCam(PupitreType pupitreType, bool forceSwitch = false)
 		{
+			if (pupitreCam == pupitreType && !forceSwitch) return;
+			pupitreCam = pupitreType;
 			Pupitre.SetCurrentlyUsed(Pupitre.GetByType(pupitreType));
 		}
 
 		public void DisplayPP_Blur(bool onOff)
 		{
-			throw new NotImplementedException("CameraBrain.DisplayPP_Blur");
+			blurDisplayed = onOff;
 		}
 	}
 }
