@@ -94,7 +94,12 @@ namespace Player
                     }
                 CompleteGameComponents(prefab, prefab, 0);
                 CompleteUi(prefab);
-                foreach (FTerminalPrefab terminal in prefab.GetComponentsInChildren<FTerminalPrefab>(true)) terminal.inputField.characterLimit = 35;
+                foreach (FTerminalPrefab terminal in prefab.GetComponentsInChildren<FTerminalPrefab>(true))
+                {
+                    terminal.inputField.characterLimit = 35;
+                    terminal.unknownCommandColor = new Color(1f, 0.2f, 0.2f);
+                    terminal.recognizedCommandColor = new Color(0.2f, 1f, 0.4f);
+                }
             }
         }
 

@@ -32,6 +32,7 @@ namespace Player
         int popups, bubbles;
         bool readme;
         static Application.LogCallback listener;
+        static bool booted;
 
         /// <summary>
         /// Starts the game afresh: the previous game (if any) is wiped by the game's restart hooks, the engine loop is
@@ -46,7 +47,8 @@ namespace Player
             listener = desk.OnLog;
             Application.logMessageReceived += listener;
 
-            if (GameScene.Instance) Restart();
+            if (booted) Restart();
+            booted = true;
             EngineLoop.Reset();
             Assembly game = typeof(GameScene).Assembly;
             Program.RunRegistrations(game, RuntimeInitializeLoadType.SubsystemRegistration, RuntimeInitializeLoadType.AfterAssembliesLoaded,
@@ -62,6 +64,21 @@ namespace Player
             desk.Frames(0.5f);
             desk.BootText = "desk booted: " + Pupitre.GetCurrentlyUsed().infos.osType + "\n" + desk.Changes(false);
             return desk;
+        }
+
+        /// <summary>
+        /// Stand-in only: the player quits; the scene is emptied and the load registrations are undone (the bridge's
+        /// hooks are cleared), as before the game was started.
+        /// </summary>
+        public static void Quit()
+        {
+            if (booted) Restart();
+            booted = false;
+            EngineLoop.Reset();
+            foreach (FieldInfo hook in typeof(ProgramsBridge).GetFields(BindingFlags.Static | BindingFlags.Public).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
+                hook.SetValue(null, null);
+            Application.logMessageReceived -= listener;
+            Application.printLogs = true;
         }
 
         /// <summary>The game's restart wipe: every restart hook the programs registered empties its lists.</summary>
@@ -112,12 +129,25 @@ namespace Player
         public string Type(string line)
         {
             Snapshot();
+            if (Terminal?.graph.GetInputFieldText() != "")
+            {
+                // The field still holds a refused command: Ctrl+A selects it and the typing replaces it.
+                Input.PressKey(KeyCode.LeftControl);
+                Press(KeyCode.A);
+                Input.ReleaseKey(KeyCode.LeftControl);
+            }
             Input.TypeText(line);
             EngineLoop.Step();
             Press(KeyCode.Return);
             Frames(SettleSeconds);
-            return Changes();
+            string changes = Changes();
+            FTerminalPrefab view = Terminal?.graph;
+            if (view != null && line.Trim() != "" && SameHue(view.enterFeedback.color, view.unknownCommandColor))
+                changes = (changes + "\ncommand unknown" + (view.GetInputFieldText() != "" ? " (kept in the field: " + view.GetInputFieldText() + ")" : "")).TrimStart('\n');
+            return changes;
         }
+
+        static bool SameHue(Color a, Color b) => Mathf.Approximately(a.r, b.r) && Mathf.Approximately(a.g, b.g) && Mathf.Approximately(a.b, b.b);
 
         /// <summary>Presses a key with the held ones (Ctrl, ...), runs frames; returns what changed on screen.</summary>
         public string Key(KeyCode key, params KeyCode[] held)

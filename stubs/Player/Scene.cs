@@ -6,6 +6,7 @@ using System.Reflection;
 using IFSCL;
 using IFSCL.AbstractWorld;
 using IFSCL.Programs;
+using IFSCL.VirtualWorld;
 using IFSCL.RealWorld;
 using IFSCL.RealWorld.Inventory;
 using UnityEngine;
@@ -41,7 +42,7 @@ namespace Player
             Desk(OSTarget.game, typeof(Pupitre), "Pupitre_Game");
 
             // The virtual world (camps, team, sectors, vehicles and their 3D views) as the game builds it.
-            Game.GetType("IFSCL.VirtualWorld.VirtualWorldScene")?.GetMethod("Build")?.Invoke(null, null);
+            VirtualWorldScene.Build();
             foreach (Type manager in Managers().Where(m => InstanceOf(m) == null)) Root(manager, manager.Name);
             foreach (Holo3D.Placement placement in Enum.GetValues(typeof(Holo3D.Placement)))
                 Root(typeof(Holo3D), "Holo3D_" + placement, c => ((Holo3D)c).placement = placement);
