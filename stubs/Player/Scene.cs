@@ -93,7 +93,7 @@ namespace Player
             return c;
         }
 
-        static T Child<T>(GameObject parent, string name) where T : Component => (T)Root(typeof(T), name, null, parent);
+        static T Child<T>(GameObject parent, string name, Action<Component> setup = null) where T : Component => (T)Root(typeof(T), name, setup, parent);
 
         static void Desk(OSTarget os, Type type, string name)
         {
@@ -125,6 +125,10 @@ namespace Player
                     btn.gameObject.AddComponent<UnityEngine.UI.Button>();
                 }
                 pupitre.toolbar = toolbar;
+                var desktop = Child<DesktopFolderAndFiles>(go, "Desktop");
+                foreach (FolderType folderType in Enum.GetValues(typeof(FolderType)).Cast<FolderType>().Distinct().Where(f => f != FolderType.NULL && f != FolderType.Origin))
+                    desktop.folders.Add(Child<DesktopFolder>(desktop.gameObject, "folder_" + folderType, c => ((DesktopFolder)c).folderType = folderType));
+                pupitre.desktop = desktop;
             }
             go.SetActive(true);
         }

@@ -1,4 +1,5 @@
-using System;
+using IFSCL.RealWorld;
+using TMPro;
 using UnityEngine;
 
 namespace IFSCL.Programs
@@ -8,39 +9,65 @@ namespace IFSCL.Programs
 	/// </summary>
 	public class CommonTooltip : MonoBehaviour
 	{
+		public TextMeshProUGUI contentTXT;
+		public TextMeshProUGUI linkTXT;
+		public GameObject helpButton;
+		public ReadmeCat helpCat = ReadmeCat.none;
+
 		public void Display()
 		{
-			throw new NotImplementedException("CommonTooltip.Display");
+			gameObject.SetActive(true);
+			transform.SetAsLastSibling();
 		}
 
 		public void Display(string _content, ReadmeCat _cat = ReadmeCat.none)
 		{
-			throw new NotImplementedException("CommonTooltip.Display");
+			contentTXT.text = _content;
+			SetupHelp(_cat);
+			Display();
 		}
 
 		public void Display(RectTransform _target, Vector3 _offset, string _content)
 		{
-			throw new NotImplementedException("CommonTooltip.Display");
+			transform.position = _target.position + _offset;
+			Display(_content);
 		}
 
+		/// <summary>
+		/// A one-line tooltip shows its first line only.
+		/// </summary>
 		public void Display(Vector3 _pos, Vector3 _offset, string _content, bool _oneLine)
 		{
-			throw new NotImplementedException("CommonTooltip.Display");
+			transform.position = _pos + _offset;
+			contentTXT.maxVisibleLines = _oneLine ? 1 : 99999;
+			Display(_content);
 		}
 
+		/// <summary>
+		/// The desk's tooltip goes onto the screen of the desk of _os, with its help category and
+		/// its link.
+		/// </summary>
 		public void DisplayForPupître(Vector3 _pos, Vector3 _offset, string _content, OSTarget _os, ReadmeCat _cat, bool _oneLine, string _link)
 		{
-			throw new NotImplementedException("CommonTooltip.DisplayForPupître");
+			transform.SetParent(Pupitre.GetByOS(_os).windowContainer.transform, true);
+			linkTXT.text = _link;
+			linkTXT.gameObject.SetActive(_link != "");
+			Display(_pos, _offset, _content, _oneLine);
+			SetupHelp(_cat);
 		}
 
+		/// <summary>
+		/// The help button shows only when the tooltip links to a readme category.
+		/// </summary>
 		public void SetupHelp(ReadmeCat _cat)
 		{
-			throw new NotImplementedException("CommonTooltip.SetupHelp");
+			helpCat = _cat;
+			helpButton.SetActive(_cat != ReadmeCat.none);
 		}
 
 		public void Hide(bool direct = false)
 		{
-			throw new NotImplementedException("CommonTooltip.Hide");
+			gameObject.SetActive(false);
 		}
 	}
 }

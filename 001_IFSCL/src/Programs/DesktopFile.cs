@@ -47,9 +47,18 @@ namespace IFSCL.Programs
             Debug.Log(folderFileRef.nom);
         }
 
+        public GameObject newIcon;
+        public GameObject corruptedIcon;
+        public GameObject outdatedIcon;
+
+        /// <summary>
+        /// The file's badges show what its reference holds: to read, cyphered, outdated.
+        /// </summary>
         public void UpdateVisual()
         {
-            throw new System.NotImplementedException("DesktopFile.UpdateVisual");
+            newIcon.SetActive(folderFileRef.needsReading);
+            corruptedIcon.SetActive(folderFileRef.cyphered);
+            outdatedIcon.SetActive(folderFileRef.outdated);
         }
 
         public void Update()

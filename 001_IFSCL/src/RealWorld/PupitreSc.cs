@@ -1,4 +1,5 @@
 using System;
+using DG.Tweening;
 using UnityEngine;
 using IFSCL.Programs;
 using UnityEngine.UI;
@@ -25,9 +26,25 @@ namespace IFSCL.RealWorld
 			instance = this;
 		}
 
+		/// <summary>
+		/// The reboot blacks the screens out (in one second, as the upper screen does); once
+		/// black, the windows close to reopen after the reboot.
+		/// </summary>
 		public void OnRebootStarted(Action onBlackScreenComplete)
 		{
-			throw new NotImplementedException("PupitreSc.OnRebootStarted");
+			foreach (Image filter in new[] { filtreRebootMainScreen, filtreRebootSideScreens })
+			{
+				filter.gameObject.SetActive(true);
+				filter.DOKill();
+				filter.SetTransparency(0f);
+			}
+
+			filtreRebootSideScreens.DOFade(1f, 1f);
+			filtreRebootMainScreen.DOFade(1f, 1f).OnComplete(() =>
+			{
+				ProgramsF.CloseAllByReboot();
+				onBlackScreenComplete();
+			});
 		}
 	}
 }
