@@ -25,6 +25,8 @@ namespace Player
         /// <summary>The arrays of colours, sprites and sounds a prefab sets up (a skin's colours, a state's icons) hold this many blank entries.</summary>
         const int PaletteSize = 8;
         static readonly Type[] Palette = { typeof(Color), typeof(Color32), typeof(Sprite), typeof(AudioClip) };
+        static bool IsUiPart(Type t) => t == typeof(GameObject) || typeof(Graphic).IsAssignableFrom(t) || typeof(Selectable).IsAssignableFrom(t)
+            || t == typeof(IFSCL.Programs.Web.WebInputContainer);
         static readonly Assembly Game = typeof(GameScene).Assembly;
 
         /// <summary>What the objects of a view's fields carry besides the UI (a text, the view's link to its program).</summary>
@@ -32,6 +34,18 @@ namespace Player
         {
             (typeof(FOvervehiculePrefab), nameof(FOvervehiculePrefab.overvAnm), typeof(CurrentActionLink)),
             (typeof(FSeaMapPrefab), nameof(FSeaMapPrefab.skidOutOfBoundsWarning), typeof(TextMeshProUGUI)),
+        };
+
+        /// <summary>The rows of UI parts whose length the prefab sets to another than the usual.</summary>
+        static readonly Dictionary<(Type, string), int> Counts = new Dictionary<(Type, string), int>
+        {
+            [(typeof(IFSCL.Programs.Web.WebPageHome), nameof(IFSCL.Programs.Web.WebPageHome.lastVisitedButtons))] = 3,
+        };
+
+        /// <summary>What the objects of some components carry (a web page scrolls).</summary>
+        static readonly (Type holder, Type component)[] CarriedBy =
+        {
+            (typeof(IFSCL.Programs.Web.WebPage), typeof(ScrollRect)),
         };
 
         /// <summary>A panel the code shows when asked (it has a Show, Display or IsDisplayed) starts hidden.</summary>
@@ -93,12 +107,22 @@ namespace Player
                         if (go != null && go.GetComponent(component) == null) go.AddComponent(component);
                     }
                 CompleteGameComponents(prefab, prefab, 0);
+                foreach (var (holder, component) in CarriedBy)
+                    foreach (Component c in prefab.GetComponentsInChildren(holder, true))
+                        if (c.GetComponent(component) == null) c.gameObject.AddComponent(component);
                 CompleteUi(prefab);
                 foreach (FTerminalPrefab terminal in prefab.GetComponentsInChildren<FTerminalPrefab>(true))
                 {
                     terminal.inputField.characterLimit = 35;
                     terminal.unknownCommandColor = new Color(1f, 0.2f, 0.2f);
                     terminal.recognizedCommandColor = new Color(0.2f, 1f, 0.4f);
+                    // The shortcut editor's rows: one a function key, F4 to F12.
+                    for (int f = 4; f <= 12; f++)
+                    {
+                        GameObject row = Placeholders.CreatePrefab("shortcutF" + f, typeof(RectTransform), typeof(IFSCL.TerminalShortcutSetter));
+                        row.transform.SetParent(terminal.shortcutSetterContainer.annexeListeContent.transform, false);
+                        CompleteUi(row);
+                    }
                 }
             }
         }
@@ -148,6 +172,23 @@ namespace Player
                     {
                         Type ft = f.FieldType;
                         if (f.IsInitOnly || f.IsNotSerialized || !(f.IsPublic || f.IsDefined(typeof(SerializeField), true)) || f.IsDefined(typeof(HideInInspector), true)) continue;
+                        if (ft.IsArray && IsUiPart(ft.GetElementType()) && f.GetValue(c) is Array { Length: 0 })
+                        {
+                            // A row of UI parts (bars, icons, labelled buttons) holds a few blank objects.
+                            int count = Counts.TryGetValue((t, f.Name), out int n) ? n : PaletteSize;
+                            Array parts = Array.CreateInstance(ft.GetElementType(), count);
+                            for (int i = 0; i < count; i++)
+                            {
+                                GameObject part = Placeholders.CreatePrefab(f.Name + i, typeof(RectTransform), ft.GetElementType() == typeof(GameObject) ? null : ft.GetElementType());
+                                part.transform.SetParent(go.transform, false);
+                                if (ft.GetElementType() == typeof(GameObject) || typeof(Selectable).IsAssignableFrom(ft.GetElementType()))
+                                    Placeholders.CreatePrefab("label", typeof(TextMeshProUGUI)).transform.SetParent(part.transform, false);
+                                if (ft.GetElementType().Assembly == Game) CompleteGameComponents(part, root, depth + 1);
+                                parts.SetValue(ft.GetElementType() == typeof(GameObject) ? part : (object)part.GetComponent(ft.GetElementType()), i);
+                            }
+                            f.SetValue(c, parts);
+                            continue;
+                        }
                         if (ft.IsArray && Palette.Contains(ft.GetElementType()) && f.GetValue(c) is Array { Length: 0 })
                         {
                             Array filled = Array.CreateInstance(ft.GetElementType(), PaletteSize);

@@ -198,7 +198,7 @@ namespace Player
                 if (t.history.text == before) continue;
                 string added = t.history.text.EndsWith(before) ? t.history.text.Substring(0, t.history.text.Length - before.Length) : t.history.text;
                 string prefix = p == Pupitre.GetCurrentlyUsed() ? "" : "[" + p.infos.osType + "] ";
-                lines.AddRange(added.Split('\n').Reverse().Where(l => l != "").Select(l => prefix + l));
+                lines.AddRange(added.Split('\n').Reverse().Where(l => l != "").Select(l => prefix + MSG.RemoveRichText(l)));
             }
             int historyLines = lines.Count;
             foreach (ProgramsF p in ProgramsF.GetListForLoadSave())

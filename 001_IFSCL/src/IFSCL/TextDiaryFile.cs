@@ -26,7 +26,7 @@ namespace IFSCL
 
 		public static string GetMonthFirstThreeLetters(int month)
 		{
-			throw new NotImplementedException("TextDiaryFile.GetMonthFirstThreeLetters");
+			return System.Globalization.DateTimeFormatInfo.InvariantInfo.GetAbbreviatedMonthName(month).Substring(0, 3);
 		}
 
 		public FolderFileREF GetFileRef()

@@ -1585,7 +1585,7 @@ namespace IFSCL.Programs
                     // Stops the opening coroutine so it can't set Open after the close began.
                     if(EndOpeningCC != null)
                         StopCoroutine(EndOpeningCC);
-                    programLink.etat = OpenCloseStatus.Closed;
+                    programLink.etat = OpenCloseStatus.fermeture;
                     ProgramsF.UpdateTotalOpenedWindows();
                     UpdateSoundMuting();
                     // Masking is turned back on for non-terminal consoles so the content is

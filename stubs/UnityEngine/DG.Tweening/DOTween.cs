@@ -15,7 +15,12 @@ namespace DG.Tweening
         internal static void Remove(Tween t) => tweens.Remove(t);
         static void Update()
         {
-            foreach (Tween t in tweens.ToArray()) t.Update(t.independentUpdate ? Time.unscaledDeltaTime : Time.deltaTime);
+            foreach (Tween t in tweens.ToArray())
+            {
+                // As DOTween's safe mode: an exception in a tween or its callbacks is logged and the other tweens go on.
+                try { t.Update(t.independentUpdate ? Time.unscaledDeltaTime : Time.deltaTime); }
+                catch (System.Exception e) { Debug.LogException(e); }
+            }
         }
 
         /// <summary>A tween that calls the setter with values from <paramref name="startValue"/> to <paramref name="endValue"/>.</summary>

@@ -57,6 +57,7 @@ namespace UnityEngine
                     Stop();
                     return;
                 }
+                if (Done) return; // the routine stopped itself
                 if (!more) { stack.Pop(); continue; }
                 object current = top.Current;
                 if (current is IEnumerator nested) { stack.Push(nested); continue; }
