@@ -116,6 +116,7 @@ namespace Player
                     terminal.inputField.characterLimit = 35;
                     terminal.unknownCommandColor = new Color(1f, 0.2f, 0.2f);
                     terminal.recognizedCommandColor = new Color(0.2f, 1f, 0.4f);
+                    terminal.enterFeedback.gameObject.SetActive(false);
                     // The shortcut editor's rows: one a function key, F4 to F12.
                     for (int f = 4; f <= 12; f++)
                     {

@@ -28,9 +28,12 @@ namespace Player
 
         readonly List<string> logs = new List<string>();
         readonly Dictionary<ProgramsF, (OpenCloseStatus state, bool minimized)> windows = new Dictionary<ProgramsF, (OpenCloseStatus, bool)>();
+        readonly Dictionary<string, bool> panels = new Dictionary<string, bool>();
+        readonly List<string> events = new List<string>();
+        bool enterFeedback;
+        string entered = "";
         readonly Dictionary<Pupitre, string> histories = new Dictionary<Pupitre, string>();
         int popups, bubbles;
-        bool readme;
         static Application.LogCallback listener;
         static bool booted;
 
@@ -57,6 +60,7 @@ namespace Player
             Program.RunRegistrations(game, RuntimeInitializeLoadType.AfterSceneLoad);
             desk.RunUntil(() => GameScene.initEnd, "the programs' windows");
 
+            desk.Step();
             desk.Snapshot();
             CameraBrain.instance.SwitchPupitreCam(PupitreType.SC, true);
             Pupitre.GetCurrentlyUsed().Boot();
@@ -116,11 +120,22 @@ namespace Player
                         .Select(k => k.Exception.InnerException).Select(e => e.GetType().Name + ": " + e.Message + "\n" + e.StackTrace);
                     throw new TimeoutException("the boot never readied " + what + ":\n" + string.Join("\n", faults.Concat(logs.TakeLast(20))));
                 }
-                EngineLoop.Step();
+                Step();
             }
         }
 
-        public void Frames(float seconds) => EngineLoop.Run(seconds);
+        /// <summary>Runs frames; what changes on screen meanwhile is told by the next <see cref="Type"/>, <see cref="Key"/> or <see cref="Watch"/>.</summary>
+        public void Frames(float seconds)
+        {
+            for (float t = 0; t < seconds - 1e-5f; t += EngineLoop.DefaultStep) Step();
+        }
+
+        /// <summary>Runs frames and returns what changed on screen meanwhile (something the player waits for, a click's effect...).</summary>
+        public string Watch(float seconds)
+        {
+            Frames(seconds);
+            return Changes();
+        }
 
         /// <summary>The terminal the player types into: the one of the desk in use.</summary>
         public PrgTerminal Terminal => Pupitre.GetCurrentlyUsed()?.GetProgram<PrgTerminal>(true);
@@ -128,7 +143,12 @@ namespace Player
         /// <summary>Types the line into the terminal's field and presses Enter, as a player does; returns what changed on screen.</summary>
         public string Type(string line)
         {
-            Snapshot();
+            // The player clicks into the terminal first if its field does not have the keyboard.
+            if (!Terminal.graph.IsInputFieldFocused())
+            {
+                Terminal.GiveKeyboardFocus();
+                Step();
+            }
             if (Terminal?.graph.GetInputFieldText() != "")
             {
                 // The field still holds a refused command: Ctrl+A selects it and the typing replaces it.
@@ -137,22 +157,17 @@ namespace Player
                 Input.ReleaseKey(KeyCode.LeftControl);
             }
             Input.TypeText(line);
-            EngineLoop.Step();
+            Step();
+            entered = line.Trim();
             Press(KeyCode.Return);
             Frames(SettleSeconds);
-            string changes = Changes();
-            FTerminalPrefab view = Terminal?.graph;
-            if (view != null && line.Trim() != "" && SameHue(view.enterFeedback.color, view.unknownCommandColor))
-                changes = (changes + "\ncommand unknown" + (view.GetInputFieldText() != "" ? " (kept in the field: " + view.GetInputFieldText() + ")" : "")).TrimStart('\n');
-            return changes;
+            entered = "";
+            return Changes();
         }
-
-        static bool SameHue(Color a, Color b) => Mathf.Approximately(a.r, b.r) && Mathf.Approximately(a.g, b.g) && Mathf.Approximately(a.b, b.b);
 
         /// <summary>Presses a key with the held ones (Ctrl, ...), runs frames; returns what changed on screen.</summary>
         public string Key(KeyCode key, params KeyCode[] held)
         {
-            Snapshot();
             foreach (KeyCode k in held) Input.PressKey(k);
             Press(key);
             foreach (KeyCode k in held) Input.ReleaseKey(k);
@@ -160,33 +175,61 @@ namespace Player
             return Changes();
         }
 
-        static void Press(KeyCode key)
+        void Press(KeyCode key)
         {
             Input.PressKey(key);
-            EngineLoop.Step();
+            Step();
             Input.ReleaseKey(key);
-            EngineLoop.Step();
+            Step();
         }
 
-        void Snapshot()
+        /// <summary>One frame, then what it changed on screen is noted: windows, the terminal's enter feedback, the panels.</summary>
+        void Step()
         {
-            logs.Clear();
-            windows.Clear();
-            foreach (ProgramsF p in ProgramsF.GetListForLoadSave()) windows[p] = (Shown(p.etat), p.GetGraph() != null && p.IsMinimized());
-            histories.Clear();
-            foreach (Pupitre p in Pupitre.liste)
-                if (p.GetProgram<PrgTerminal>(true)?.graph is FTerminalPrefab t) histories[p] = t.history.text;
-            popups = PopupManager.displayed.Count;
-            bubbles = BubbleThoughtManager.displayed.Count;
-            readme = ReadmeOverlay.isDisplayed;
+            EngineLoop.Step();
+            foreach (ProgramsF p in ProgramsF.GetListForLoadSave())
+            {
+                var now = (Shown(p.etat), p.fGameObject != null && p.GetGraph() != null && p.IsMinimized());
+                if (!windows.TryGetValue(p, out var was)) { windows[p] = now; continue; }
+                if (now == was) continue;
+                windows[p] = now;
+                string title = p.GetFenetre_TranslatedName() + (p.osTarget == Pupitre.GetCurrentlyUsedOS() ? "" : " [" + Pupitre.GetByOS(p.osTarget).infos.osType + "]");
+                if (now.Item1 != was.state && (now.Item1 == OpenCloseStatus.opened || was.state == OpenCloseStatus.opened))
+                    events.Add((now.Item1 == OpenCloseStatus.opened ? "window opened: " : "window closed: ") + title);
+                else if (now.Item2 != was.minimized) events.Add((now.Item2 ? "window minimised: " : "window maximised: ") + title);
+            }
+            FTerminalPrefab view = Terminal?.graph;
+            bool feedback = view != null && view.enterFeedback.gameObject.activeSelf;
+            if (feedback && !enterFeedback && entered != "" && SameHue(view.enterFeedback.color, view.unknownCommandColor))
+                events.Add("command unknown" + (view.GetInputFieldText() != "" ? " (kept in the field: " + view.GetInputFieldText() + ")" : ""));
+            enterFeedback = feedback;
+            foreach (var panel in Panels())
+            {
+                bool shown = panel.shown();
+                if (panels.TryGetValue(panel.name, out bool was) && was != shown)
+                    events.Add((shown ? "shown: " : "hidden: ") + panel.name + (panel.name == "help" ? " (" + ReadmeOverlay.displayedCat + ")" : ""));
+                panels[panel.name] = shown;
+            }
         }
+
+        /// <summary>The panels of the desks that are not windows: the help, the kernel updater, the F-key shortcut editor, the first boot screen.</summary>
+        IEnumerable<(string name, Func<bool> shown)> Panels()
+        {
+            yield return ("help", () => ReadmeOverlay.isDisplayed);
+            if (KernelUpdater.instance) yield return ("kernel updater", () => KernelUpdater.instance.ocs == OpenCloseStatus.opened || KernelUpdater.instance.ocs == OpenCloseStatus.opening);
+            if (Terminal?.graph.shortcutSetterContainer is TerminalShortcutContainer keys) yield return ("F-key shortcuts", () => keys.IsDisplayed());
+            if (Pupitre.GetCurrentlyUsed()?.firstBootScreen is FirstBootScreen login) yield return ("first boot screen", () => login.gameObject.activeSelf);
+        }
+
+        static bool SameHue(Color a, Color b) => Mathf.Approximately(a.r, b.r) && Mathf.Approximately(a.g, b.g) && Mathf.Approximately(a.b, b.b);
 
         /// <summary>A window is on screen from its opening on, and off from its closing on.</summary>
         static OpenCloseStatus Shown(OpenCloseStatus s) => s == OpenCloseStatus.opening ? OpenCloseStatus.opened : s == OpenCloseStatus.closing ? OpenCloseStatus.closed : s;
 
         /// <summary>
-        /// The new terminal history lines (another desk's prefixed with its OS), the windows opened, closed, minimised or
-        /// maximised, the popups, bubbles and help shown, then the log lines (each once, with its count).
+        /// What changed on screen since the last call: the new terminal history lines (another desk's prefixed with its OS),
+        /// the windows opened, closed, minimised or maximised, the panels shown or hidden, the popups and bubbles, then the
+        /// log lines (each once, with its count).
         /// </summary>
         string Changes(bool withLogs = true)
         {
@@ -200,28 +243,27 @@ namespace Player
                 string prefix = p == Pupitre.GetCurrentlyUsed() ? "" : "[" + p.infos.osType + "] ";
                 lines.AddRange(added.Split('\n').Reverse().Where(l => l != "").Select(l => prefix + MSG.RemoveRichText(l)));
             }
-            int historyLines = lines.Count;
-            foreach (ProgramsF p in ProgramsF.GetListForLoadSave())
-            {
-                if (!windows.TryGetValue(p, out var was)) continue;
-                OpenCloseStatus now = Shown(p.etat);
-                bool minimized = p.GetGraph() != null && p.IsMinimized();
-                string title = p.GetFenetre_TranslatedName() + (p.osTarget == Pupitre.GetCurrentlyUsedOS() ? "" : " [" + Pupitre.GetByOS(p.osTarget).infos.osType + "]");
-                if (now != was.state && (now == OpenCloseStatus.opened || was.state == OpenCloseStatus.opened))
-                    lines.Add((now == OpenCloseStatus.opened ? "window opened: " : "window closed: ") + title);
-                else if (minimized != was.minimized) lines.Add((minimized ? "window minimised: " : "window maximised: ") + title);
-            }
+            var history = new HashSet<string>(lines);
+            lines.AddRange(events);
             lines.AddRange(PopupManager.displayed.Skip(popups).Select(p => "popup (" + p.type + "): " + p.text));
             lines.AddRange(BubbleThoughtManager.displayed.Skip(bubbles).Select(b => "bubble (" + b.type + "): " + b.text));
-            if (ReadmeOverlay.isDisplayed && !readme) lines.Add("help shown: " + ReadmeOverlay.displayedCat);
             if (withLogs)
-            {
-                var history = new HashSet<string>(lines.Take(historyLines));
-                foreach (var g in logs.Where(l => !history.Contains(l)).GroupBy(l => l))
+                foreach (var g in logs.Select(MSG.RemoveRichText).Where(l => !history.Contains(l)).GroupBy(l => l))
                     lines.Add(g.Count() == 1 ? g.Key : g.Key + " (x" + g.Count() + ")");
-            }
             Snapshot();
             return string.Join("\n", lines);
+        }
+
+        /// <summary>What is on screen now, what later changes are told against.</summary>
+        void Snapshot()
+        {
+            logs.Clear();
+            events.Clear();
+            histories.Clear();
+            foreach (Pupitre p in Pupitre.liste)
+                if (p.GetProgram<PrgTerminal>(true)?.graph is FTerminalPrefab t) histories[p] = t.history.text;
+            popups = PopupManager.displayed.Count;
+            bubbles = BubbleThoughtManager.displayed.Count;
         }
     }
 }

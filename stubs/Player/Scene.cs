@@ -106,6 +106,7 @@ namespace Player
             pupitre.infos.startUpBar = Placeholders.CreatePrefab("OsStartupBar", typeof(OsStartupBar)).GetComponent<OsStartupBar>();
             pupitre.infos.startUpBar.duration = 1f;
             pupitre.firstBootScreen = Child<FirstBootScreen>(go, "FirstBootScreen");
+            pupitre.firstBootScreen.gameObject.SetActive(false);
             if (pupitre is PupitreSc sc)
             {
                 sc.kernelUpdater = Child<KernelUpdater>(go, "KernelUpdater");

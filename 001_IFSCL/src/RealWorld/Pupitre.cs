@@ -101,6 +101,8 @@ namespace IFSCL.RealWorld
 		/// </summary>
 		public static void SetCurrentlyUsed(Pupitre _pupitre)
 		{
+			// Leaving a desk leaves its windows' keyboard focus.
+			if (currentlyUsed != _pupitre) ProgramsBridge.killAllKeyboardFocus?.Invoke();
 			currentlyUsed = _pupitre;
 			if (_pupitre != null) SetClosest(_pupitre);
 		}
