@@ -224,7 +224,8 @@ namespace Player
         static bool SameHue(Color a, Color b) => Mathf.Approximately(a.r, b.r) && Mathf.Approximately(a.g, b.g) && Mathf.Approximately(a.b, b.b);
 
         /// <summary>A window is on screen from its opening on, and off from its closing on.</summary>
-        static OpenCloseStatus Shown(OpenCloseStatus s) => s == OpenCloseStatus.opening ? OpenCloseStatus.opened : s == OpenCloseStatus.closing ? OpenCloseStatus.closed : s;
+        static OpenCloseStatus Shown(OpenCloseStatus s) =>
+            s == OpenCloseStatus.opening || s == OpenCloseStatus.OpeningStarted ? OpenCloseStatus.opened : s == OpenCloseStatus.closing ? OpenCloseStatus.closed : s;
 
         /// <summary>
         /// What changed on screen since the last call: the new terminal history lines (another desk's prefixed with its OS),

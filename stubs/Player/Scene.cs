@@ -128,7 +128,8 @@ namespace Player
                 pupitre.toolbar = toolbar;
                 var desktop = Child<DesktopFolderAndFiles>(go, "Desktop");
                 foreach (FolderType folderType in Enum.GetValues(typeof(FolderType)).Cast<FolderType>().Distinct().Where(f => f != FolderType.NULL && f != FolderType.Origin))
-                    desktop.folders.Add(Child<DesktopFolder>(desktop.gameObject, "folder_" + folderType, c => ((DesktopFolder)c).folderType = folderType));
+                    desktop.folders.Add(Child<DesktopFolder>(desktop.gameObject, "folder_" + folderType, c => ((DesktopFolder)c).subFolderType = SubFolderType.Origin));
+                foreach (DesktopFolder folder in desktop.folders) folder.folderType = (FolderType)Enum.Parse(typeof(FolderType), folder.name.Substring("folder_".Length));
                 pupitre.desktop = desktop;
             }
             go.SetActive(true);

@@ -110,5 +110,159 @@ namespace Game.Tests
             try { Assert.DoesNotContain("command unknown", desk.Type("monoscan")); }
             finally { ProgramsF.GetA_SC<PrgMonoscan>().Uninstall(true); }
         }
+    
+        [Fact]
+        public void BuiltInWordsActOnTheirProgramsAndPanels()
+        {
+            Assert.StartsWith("vsync disabled - set FPS to 60", desk.Type("setfps60"));
+            Assert.Equal((60, 0), (Application.targetFrameRate, QualitySettings.vSyncCount));
+            Assert.Contains("popup (OnOff)", desk.Type("cooldown"));
+            Assert.Contains("window opened: chat", desk.Type("chat"));
+            Assert.StartsWith("already opened", desk.Type("tchat"));
+            Assert.Contains("window opened: energy stats", desk.Type("energiestat"));
+            Assert.Contains("window minimised: energy stats", desk.Type("energystat.min"));
+            Assert.Contains("window opened: clock", desk.Type("horloge"));
+            Assert.Contains("window closed: clock", desk.Type("clock"));
+            Assert.StartsWith("kernel not opened", desk.Type("kernel.update"));
+            Assert.Contains("shown: kernel updater", desk.Type("kernel"));
+            desk.Type("kernel.update");
+            Assert.Equal(KernelState.updating, KernelUpdater.instance.state);
+            Assert.Contains("hidden: kernel updater", desk.Type("kernel"));
+            Assert.Equal(KernelState.none, KernelUpdater.instance.state);
+        }
+
+        [Fact]
+        public void QuipsAnswerAndSomeOnlyInTheirMode()
+        {
+            Assert.StartsWith("who?", desk.Type("simone"));
+            GameMode mode = VarG.gameMode;
+            VarG.gameMode = GameMode.StoryMode;
+            try { Assert.StartsWith("not in story mode!", desk.Type("contactme")); }
+            finally { VarG.gameMode = mode; }
+            Assert.Contains("command unknown", desk.Type("gravityfalls"));
+        }
+
+        [Fact]
+        public void KeysRecallCompleteAndRunBoundCommands()
+        {
+            desk.Type("codelyoko");
+            desk.Type("ifscl");
+            desk.Key(KeyCode.UpArrow);
+            Assert.Equal("ifscl", desk.Terminal.graph.GetInputFieldText());
+            desk.Key(KeyCode.DownArrow);
+            Assert.Equal("codelyoko", desk.Terminal.graph.GetInputFieldText());
+            desk.Terminal.graph.SetInputFieldText("");
+
+            desk.Type("energystat.min");
+            desk.Key(KeyCode.Tab);
+            desk.Key(KeyCode.Tab);
+            Assert.Equal("energystat.min.", desk.Terminal.graph.GetInputFieldText());
+            desk.Terminal.graph.SetInputFieldText("");
+
+            VarG.fkeys.F7command = "barbara";
+            Assert.StartsWith("still dead apparently", desk.Key(KeyCode.F7));
+        }
+
+        [Fact]
+        public void TheShortcutEditorBindsAFunctionKey()
+        {
+            Assert.Contains("shown: F-key shortcuts", desk.Type("fkeys"));
+            desk.Key(KeyCode.DownArrow);
+            string saved = desk.Type("dontblink");
+            Assert.Contains("key configured", saved);
+            Assert.Contains("hidden: F-key shortcuts", saved);
+            Assert.Equal("dontblink", VarG.fkeys.F5command);
+            Assert.StartsWith("don't ever blink", desk.Key(KeyCode.F5));
+        }
+
+        [Fact]
+        public void ThePanelButtonsOpenEnergyAndSystemInfo()
+        {
+            ProgramsF.GetA_SC<PrgEnergyStat>().CloseWin(true);
+            desk.Watch(0.5f);
+            desk.Terminal.graph.TouchInputEnergie();
+            string w = desk.Watch(1f);
+            Assert.True(w.Contains("window opened: energy stats"), w);
+            desk.Terminal.graph.TouchInputSystemInfo();
+            Assert.Contains("popup (FutureFeature)", desk.Watch(0.5f));
+            desk.Terminal.graph.TouchInputAdn();
+            Assert.DoesNotContain("OpenWin transition", desk.Watch(0.5f));
+        }
+
+        [Fact]
+        public void QuitShutsTheDeskDownAndABootBringsItBack()
+        {
+            string quit = desk.Type("quit");
+            Assert.Contains("window closed: terminal", quit);
+            Assert.Equal(BootStatus.Off, PupitreSc.instance.GetStatus());
+            Assert.Equal("", desk.Terminal.graph.history.text);
+            PupitreSc.instance.Boot();
+            Assert.Contains("window opened: terminal", desk.Watch(3f));
+            Assert.StartsWith("too meta", desk.Type("ifscl"));
+        }
+    }
+
+    public class WindowTests : IClassFixture<BootedDesk>
+    {
+        readonly Desk desk;
+        public WindowTests(BootedDesk booted) => desk = booted.desk;
+
+        [Fact]
+        public void FrameButtonsMinimiseMaximiseCloseAndPushToFront()
+        {
+            desk.Type("tv");
+            Fenetre tv = ProgramsF.GetA_SC<PrgTelevision>().fGameObject.GetComponent<Fenetre>();
+            tv.Bhg_btn01();
+            Assert.Contains("window minimised: television", desk.Watch(1f));
+            tv.Bhg_btn01();
+            Assert.Contains("window maximised: television", desk.Watch(1f));
+            desk.Terminal.PushFront();
+            tv.PushFront();
+            Assert.Equal(tv.transform.parent.childCount - 1, tv.transform.GetSiblingIndex());
+            tv.Bhd_btn02();
+            Assert.Contains("window closed: television", desk.Watch(2f));
+            Assert.Contains("window opened: television", desk.Type("tv"));
+            desk.Type("tv");
+        }
+
+        [Fact]
+        public void KeyboardFocusLeavesAndComesBack()
+        {
+            ProgramsF.KillAllKeyboardFocus();
+            Assert.Null(FenetreFocusManager.GetCurrent());
+            Assert.True(desk.Terminal.graph.unfocusPanel.activeSelf);
+            ProgramsF.GiveFocus();
+            Assert.Same(desk.Terminal, FenetreFocusManager.GetCurrent());
+            Assert.False(desk.Terminal.graph.unfocusPanel.activeSelf);
+        }
+
+        [Fact]
+        public void AnUninstalledProgramNoLongerAnswersUntilReinstalled()
+        {
+            PrgHorloge clock = ProgramsF.GetA_SC<PrgHorloge>();
+            clock.Uninstall(true);
+            Assert.Contains("command unknown", desk.Type("clock"));
+            clock.Install(true);
+            Assert.Contains("window opened: clock", desk.Type("clock"));
+            desk.Type("clock");
+        }
+
+        [Fact]
+        public void TheToolbarTheDesktopAndTheDnaButtonOpenTheirPrograms()
+        {
+            CameraBrain.instance.SwitchPupitreCam(PupitreType.Mac);
+            PupitrePc_Generic.instancePC_J.Boot(true);
+            try
+            {
+                desk.Watch(0.5f);
+                ((OSToolbar)PupitrePc_Generic.instancePC_J.toolbar).btnArray[3].OnIconClick();
+                Assert.Contains("window opened: clock", desk.Watch(1f));
+                ((DesktopFolderAndFiles)PupitrePc_Generic.instancePC_J.desktop).GetFolder(FolderType.Data).OnClick();
+                Assert.Contains("window opened: folder", desk.Watch(1f));
+                desk.Terminal.graph.TouchInputAdn();
+                Assert.Contains("OpenWin transition", desk.Watch(0.5f));
+            }
+            finally { CameraBrain.instance.SwitchPupitreCam(PupitreType.SC); }
+        }
     }
 }

@@ -9,6 +9,7 @@ namespace IFSCL.Programs
 	{
 		GameObject diaryHint { get; }
 		void UpdateInteractables();
+		void Setup();
 		void SetupHintToUseDiary(bool _onOff);
 	}
 }

@@ -222,9 +222,14 @@ namespace IFSCL.RealWorld
 			OnBootEnded(false);
 		}
 
+		/// <summary>
+		/// The booted desk checks its login, links its toolbar's buttons to its programs and opens
+		/// its terminal.
+		/// </summary>
 		void OnBootEnded(bool _direct)
 		{
 			if (firstBootScreen != null) firstBootScreen.CheckLogin(_direct);
+			toolbar?.Setup();
 			GetProgram<PrgTerminal>(true)?.Execution(false, _direct);
 			ProgramsBridge.lyokoConnectOnBootUpSequenceFinished?.Invoke(infos.osTarget);
 		}
