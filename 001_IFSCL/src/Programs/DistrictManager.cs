@@ -7,9 +7,11 @@ namespace IFSCL.Programs
 	/// </summary>
 	public static class DistrictManager
 	{
+		public static readonly System.Collections.Generic.HashSet<WorldType> discovered = new System.Collections.Generic.HashSet<WorldType>();
+
 		public static bool IsDiscovered(WorldType _world)
 		{
-			throw new NotImplementedException("DistrictManager.IsDiscovered");
+			return discovered.Contains(_world);
 		}
 	}
 }
