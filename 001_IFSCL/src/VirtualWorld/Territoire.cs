@@ -124,7 +124,7 @@ namespace IFSCL.VirtualWorld
 
 		public bool IsCarthageOrReplikaCarthage()
 		{
-			return this == VarG.carthage || (tType == TerritoireType.extraterreCarthage);
+			return tType == TerritoireType.extraterreCarthage;
 		}
 
 		public bool IsBridgeInterface()

@@ -1,30 +1,34 @@
 namespace IFSCL.VirtualWorld
 {
+	/// <summary>
+	/// The kinds of sectors. The files name the surface sectors, the network and Carthage under
+	/// several names; those names share one value.
+	/// </summary>
 	public enum TerritoireType
 	{
 		NULL,
 		UNKNOWN,
-		Common,
 		SURFACE,
-		Surface = SURFACE,
-		sector,
-		SECTEUR = sector,
-		Zone,
-		VILLAGE,
-		mainPine,
-		terrestre,
-		interieur,
 		NETWORK,
-		OCEAN,
-		sWorld,
-		WorldG,
+		extraterreCarthage,
+		interieur,
 		REPLIKA,
-		Replika = REPLIKA,
 		REPLIKA_SIMU,
 		REPLIKA_CORE,
 		VAT,
 		SIDE_VAT,
 		SIDE_FORETVOLCAN,
-		extraterreCarthage
+		Surface = SURFACE,
+		Common = SURFACE,
+		sector = SURFACE,
+		SECTEUR = SURFACE,
+		terrestre = SURFACE,
+		mainPine = SURFACE,
+		VILLAGE = SURFACE,
+		Zone = SURFACE,
+		OCEAN = NETWORK,
+		WorldG = NETWORK,
+		sWorld = NETWORK,
+		Replika = REPLIKA
 	}
 }

@@ -320,7 +320,7 @@ namespace IFSCL.VirtualWorld
 
 		static TerritoireCarthage BuildCarthage(Supercalculateur _sc)
 		{
-			TerritoireCarthage _c = NewSector<TerritoireCarthage>(_sc, "carthage", 5, new Vector3(0f, 2000f, 0f), TerritoireType.sector);
+			TerritoireCarthage _c = NewSector<TerritoireCarthage>(_sc, "carthage", 5, new Vector3(0f, 2000f, 0f), TerritoireType.extraterreCarthage);
 			_c.isCoreSector = true;
 			_c.buildCode = "CTH05";
 			_c.buildBipolarCrd = new Vector2Int(5, 5);
