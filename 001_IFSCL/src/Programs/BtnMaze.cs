@@ -9,10 +9,12 @@ namespace IFSCL.Programs
 	public class BtnMaze : MonoBehaviour
 	{
 		public MazeMoveAction mazeAction;
+		internal bool highlighted;
+
 
 		public void UpdateHighlight(MazeMoveAction nextMazeAction)
 		{
-			throw new NotImplementedException("BtnMaze.UpdateHighlight");
+			highlighted = mazeAction.Equals(nextMazeAction);
 		}
 	}
 }

@@ -21,6 +21,19 @@ namespace IFSCL.Programs
 		public GameObject regainPV;
 		public GameObject regainAP;
 
+		internal int pv, ap, torpedos, seaShield, hull;
+		internal Dictionary<BattleEffect, int> effects;
+		internal float reflectiveShieldHp;
+		internal bool unstableVirt;
+		internal float focus;
+		internal bool focusUsing, focusJeremySide, focusBtnEnabled;
+		internal bool grey;
+		internal bool clickable = true;
+		internal BlocageType modificateur;
+		internal int apCostPreview;
+		internal bool focusCostPreview;
+		internal bool motionBlur;
+
 		public void SetLGref(LyokoGuerrier _lg)
 		{
 			LGref = _lg;
@@ -33,67 +46,84 @@ namespace IFSCL.Programs
 
 		public void SetValues(int pv, int ap, int torpedos, int seaShield, int hull, Dictionary<BattleEffect, int> effects, float reflectiveShieldHp, int a, bool unstableVirt, float focus, bool focusUsage)
 		{
-			throw new NotImplementedException("CarteGraph.SetValues");
+			this.pv = pv;
+			this.ap = ap;
+			this.torpedos = torpedos;
+			this.seaShield = seaShield;
+			this.hull = hull;
+			this.effects = effects;
+			this.reflectiveShieldHp = reflectiveShieldHp;
+			this.unstableVirt = unstableVirt;
+			SetFocusGaugeValue(focus, focusUsage, focusJeremySide);
 		}
 
 		public void RAZ(bool a = false)
 		{
-			throw new NotImplementedException("CarteGraph.RAZ");
+			LGref = null;
+			guideRef = null;
+			pv = ap = torpedos = seaShield = hull = 0;
+			effects = null;
+			grey = false;
+			apCostPreview = 0;
+			focusCostPreview = false;
+			motionBlur = false;
 		}
 
 		public void SetToGrey(bool onOff)
 		{
-			throw new NotImplementedException("CarteGraph.SetToGrey");
+			grey = onOff;
 		}
 
 		public void DisableClick()
 		{
-			throw new NotImplementedException("CarteGraph.DisableClick");
+			clickable = false;
 		}
 
 		public void MAJ_modificateur(BlocageType blocage)
 		{
-			throw new NotImplementedException("CarteGraph.MAJ_modificateur");
+			modificateur = blocage;
 		}
 
 		public void SetFocusGaugeValue(float value, bool usingFocus, bool isJeremySide)
 		{
-			throw new NotImplementedException("CarteGraph.SetFocusGaugeValue");
+			focus = value;
+			focusUsing = usingFocus;
+			focusJeremySide = isJeremySide;
 		}
 
 		public void UpdateFocusBtnTXT()
 		{
-			throw new NotImplementedException("CarteGraph.UpdateFocusBtnTXT");
+			focusBtnEnabled = focus >= FocusProfile.superspeedCost;
 		}
 
 		public void ShowApCostPreview(int cost)
 		{
-			throw new NotImplementedException("CarteGraph.ShowApCostPreview");
+			apCostPreview = cost;
 		}
 
 		public void HideApCostPreview()
 		{
-			throw new NotImplementedException("CarteGraph.HideApCostPreview");
+			apCostPreview = 0;
 		}
 
 		public void ShowFocusCostPreview()
 		{
-			throw new NotImplementedException("CarteGraph.ShowFocusCostPreview");
+			focusCostPreview = true;
 		}
 
 		public void HideFocusCostPreview()
 		{
-			throw new NotImplementedException("CarteGraph.HideFocusCostPreview");
+			focusCostPreview = false;
 		}
 
 		public void TryActivateMotionBlur()
 		{
-			throw new NotImplementedException("CarteGraph.TryActivateMotionBlur");
+			motionBlur = guideRef != null && guideRef.isMoving;
 		}
 
 		public void TryDeactivateMotionBlur()
 		{
-			throw new NotImplementedException("CarteGraph.TryDeactivateMotionBlur");
+			motionBlur = false;
 		}
 	}
 }

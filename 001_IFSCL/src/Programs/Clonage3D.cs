@@ -10,6 +10,9 @@ namespace IFSCL.Programs
 	{
 		public static Clonage3D Instance;
 		public Animator model3dAnimator;
+		internal LyokoGuerrier cloneOf;
+		internal bool cloneVirtualized;
+
 
 		public override void Awake()
 		{
@@ -19,17 +22,20 @@ namespace IFSCL.Programs
 
 		public void SetCloneLw(LyokoGuerrier _lg)
 		{
-			throw new NotImplementedException("Clonage3D.SetCloneLw");
+			cloneOf = _lg;
+			cloneVirtualized = false;
 		}
 
 		public void OnCloneVirt()
 		{
-			throw new NotImplementedException("Clonage3D.OnCloneVirt");
+			cloneVirtualized = true;
+			if (model3dAnimator != null) model3dAnimator.Play("cloneVirt");
 		}
 
 		public void ClearModel()
 		{
-			throw new NotImplementedException("Clonage3D.ClearModel");
+			cloneOf = null;
+			cloneVirtualized = false;
 		}
 	}
 }

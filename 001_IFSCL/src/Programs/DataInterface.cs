@@ -23,12 +23,13 @@ namespace IFSCL.Programs
 
 		public bool IsBridgeInterface()
 		{
-			throw new NotImplementedException("DataInterface.IsBridgeInterface");
+			return tType == TerritoireType.interieur;
 		}
 
 		public bool hasDevirtCodes()
 		{
-			throw new NotImplementedException("DataInterface.hasDevirtCodes");
+			Tour _t = Tour.GetByUnivID(inUniverseID, typeof(DataInterface), true);
+			return _t != null && _t.GetTerritoire().HasDevirtCodes();
 		}
 	}
 }

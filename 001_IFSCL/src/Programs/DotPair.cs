@@ -10,35 +10,51 @@ namespace IFSCL.Programs
 	public class DotPair : MonoBehaviour
 	{
 		public GameObject dot_0;
+		internal Color color0;
+		internal Color color1;
+		internal string lastTowerOut;
+		internal bool scanning;
+
+		static Color DotColor(Tour t)
+		{
+			Camps _camp = t != null ? Camps.GetByName(t.activation) : null;
+			return _camp != null && !t.fow.IsFowEnabled() ? _camp.towerColorMonoscan : Color.white;
+		}
+
 
 		public void Set_0_Color(Color c)
 		{
-			throw new NotImplementedException("DotPair.Set_0_Color");
+			color0 = c;
 		}
 
 		public void Set_1_Color(Color c)
 		{
-			throw new NotImplementedException("DotPair.Set_1_Color");
+			color1 = c;
 		}
 
 		public void UpdateDot(Tour t, Tour scannedTower)
 		{
-			throw new NotImplementedException("DotPair.UpdateDot");
+			Color _c = DotColor(t);
+			Set_0_Color(_c);
+			Set_1_Color(t == scannedTower ? Color.white : _c);
+			if (dot_0 != null) dot_0.SetActive(t != null && t.IsAvailable());
 		}
 
 		public void OnTowerOut(string towerName)
 		{
-			throw new NotImplementedException("DotPair.OnTowerOut");
+			lastTowerOut = towerName;
+			scanning = false;
 		}
 
 		public void OnTowerInComplete()
 		{
-			throw new NotImplementedException("DotPair.OnTowerInComplete");
+			scanning = true;
 		}
 
 		public void OnScanComplete(Tour t)
 		{
-			throw new NotImplementedException("DotPair.OnScanComplete");
+			scanning = false;
+			UpdateDot(t, t);
 		}
 	}
 }

@@ -13,12 +13,14 @@ namespace IFSCL.Programs
 
 		public void SetTowerData(Tour _tour)
 		{
-			throw new NotImplementedException("EnergyCombineTourBloc.SetTowerData");
+			tour = _tour;
+			gameObject.SetActive(_tour != null);
 		}
 
 		public void Clear(bool a = true)
 		{
-			throw new NotImplementedException("EnergyCombineTourBloc.Clear");
+			tour = null;
+			if (a) gameObject.SetActive(false);
 		}
 	}
 }

@@ -10,25 +10,32 @@ namespace IFSCL.Programs
 	public class EnergySoloTourBloc : MonoBehaviour
 	{
 		public Tour tour;
+		internal int index;
+		internal bool selected;
+
 
 		public void SetTower(Tour _tour, int a)
 		{
-			throw new NotImplementedException("EnergySoloTourBloc.SetTower");
+			tour = _tour;
+			index = a;
+			gameObject.SetActive(_tour != null);
 		}
 
 		public void Clear(bool a = true)
 		{
-			throw new NotImplementedException("EnergySoloTourBloc.Clear");
+			tour = null;
+			selected = false;
+			if (a) gameObject.SetActive(false);
 		}
 
 		public void Select()
 		{
-			throw new NotImplementedException("EnergySoloTourBloc.Select");
+			selected = true;
 		}
 
 		public void Deselect()
 		{
-			throw new NotImplementedException("EnergySoloTourBloc.Deselect");
+			selected = false;
 		}
 	}
 }

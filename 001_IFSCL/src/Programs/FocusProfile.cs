@@ -13,9 +13,16 @@ namespace IFSCL.Programs
 		public float FOCUS;
 		public bool isUsing;
 
+		internal const float superspeedCost = 0.25f;
+
+		/// <summary>
+		/// Spends focus on a burst of speed, when there is enough.
+		/// </summary>
 		public void Use_Superspeed()
 		{
-			throw new NotImplementedException("FocusProfile.Use_Superspeed");
+			if (FOCUS < superspeedCost) return;
+			FOCUS -= superspeedCost;
+			isUsing = true;
 		}
 	}
 }

@@ -5,24 +5,29 @@ namespace IFSCL.Programs
 {
 	public class MiniCarteCrd : MonoBehaviour
 	{
+		internal Color bgColor;
+		internal Color lineColor;
+		internal bool virtZoneWarning;
+		internal bool virtZoneUnknown;
+
 		public void SetBgColor(Color _color)
 		{
-			throw new NotImplementedException("MiniCarteCrd.SetBgColor");
+			bgColor = _color;
 		}
 
 		public void SetLineColor(Color _color)
 		{
-			throw new NotImplementedException("MiniCarteCrd.SetLineColor");
+			lineColor = _color;
 		}
 
 		public void SetVirtZoneWarning(bool onOff)
 		{
-			throw new NotImplementedException("MiniCarteCrd.SetVirtZoneWarning");
+			virtZoneWarning = onOff;
 		}
 
 		public void SetVirtZoneAsUnknown(bool onOff)
 		{
-			throw new NotImplementedException("MiniCarteCrd.SetVirtZoneAsUnknown");
+			virtZoneUnknown = onOff;
 		}
 	}
 }

@@ -6,14 +6,19 @@ namespace IFSCL.Programs
 {
 	public class ShieldHullDisplay : MonoBehaviour
 	{
+		internal float hull;
+		internal float shield;
+		internal bool charging;
+
 		public void OnHullOrShield_Change(bool direct, float hullFillAmount, float shieldFillAmount)
 		{
-			throw new NotImplementedException("ShieldHullDisplay.OnHullOrShield_Change");
+			hull = hullFillAmount;
+			shield = shieldFillAmount;
 		}
 
 		public void UpdateEnergyGaugeColor(SeaVehicleDockType dockedType, TerritoireType territoireType)
 		{
-			throw new NotImplementedException("ShieldHullDisplay.UpdateEnergyGaugeColor");
+			charging = dockedType != SeaVehicleDockType.undocked || territoireType == TerritoireType.extraterreCarthage;
 		}
 	}
 }

@@ -6,10 +6,14 @@ namespace IFSCL.Programs
 	public class SidePortraitsTLS : MonoBehaviour
 	{
 		public LyokoGuerrier linkedLW;
+		internal Sprite portrait;
+
 
 		public void Setup(LyokoGuerrier lw, Sprite portrait)
 		{
-			throw new NotImplementedException("SidePortraitsTLS.Setup");
+			linkedLW = lw;
+			this.portrait = portrait;
+			gameObject.SetActive(lw != null);
 		}
 	}
 }

@@ -5,19 +5,23 @@ namespace IFSCL.Programs
 {
 	public class SonarDisplay : MonoBehaviour
 	{
+		internal bool available;
+		internal bool battleInProgress;
+		internal bool recon;
+
 		public void SetAvailable(bool onOff)
 		{
-			throw new NotImplementedException("SonarDisplay.SetAvailable");
+			available = onOff;
 		}
 
 		public void SetBattleInProgress(bool inBattle, bool direct)
 		{
-			throw new NotImplementedException("SonarDisplay.SetBattleInProgress");
+			battleInProgress = inBattle;
 		}
 
 		public void SetRecon(bool inRecon)
 		{
-			throw new NotImplementedException("SonarDisplay.SetRecon");
+			recon = inRecon;
 		}
 	}
 }

@@ -5,9 +5,11 @@ namespace IFSCL.Programs
 {
 	public class TorpedoDisplay : MonoBehaviour
 	{
+		internal int torpedos;
+
 		public void OnTorpedoUpdate(int torpedos, bool direct)
 		{
-			throw new NotImplementedException("TorpedoDisplay.OnTorpedoUpdate");
+			this.torpedos = torpedos;
 		}
 	}
 }

@@ -155,7 +155,7 @@ namespace IFSCL.VirtualWorld
 			_g.supersmokeProfile = new SupersmokeProfile { guide = _g };
 			_g.cocoonProfile = new CocoonProfile { guide = _g };
 			_g.blockadeProfile = new BlockadeProfile { guide = _g };
-			_g.focusProfile = new FocusProfile();
+			_g.focusProfile = new FocusProfile { FOCUS = 1f };
 			_g.PlaceAt(crd, false);
 			if (_objectif != null) _g.SetObjectif(_objectif);
 			if (_nest is LyokoGuide _host) _g.NestIn(_host);

@@ -91,7 +91,7 @@ namespace IFSCL.VirtualWorld
 
 		public LyokoElement GetExtremity()
 		{
-			return GetEmplacementByName("extremity");
+			return GetEmplacementByName("limite");
 		}
 
 		public Sprite GetLogoSprite()

@@ -53,6 +53,7 @@ namespace IFSCL.VirtualWorld
 			VirtualBuild.buildsCalled.Clear();
 			VirtualBuild.buildsCalled_Save.Clear();
 			TowerAttack.liste.Clear();
+			DataInterface.liste.Clear();
 			EnergieNeeder.liste.Clear();
 			foreach (var _list in new[] { VarG.scanliste, VarG.virtingliste, VarG.devirtliste, VarG.revirtliste, VarG.transfertliste, VarG.translatedList }) _list.Clear();
 			foreach (var _list in new[] { VarG.wanabeTransfListe, VarG.frontiereliste, VarG.perdusliste }) _list.Clear();
@@ -208,6 +209,7 @@ namespace IFSCL.VirtualWorld
 				Tour _exit = _ring[i].towerList[towersBySector - 1];
 				Tour _entry = _ring[(i + 1) % _ring.Length].towerList[0];
 				_exit.passage = _entry.passage = true;
+				_exit.dataInterface.passage = _entry.dataInterface.passage = true;
 				_exit.passageTo = _entry;
 				_entry.passageTo = _exit;
 				_ring[i].wayTowerAccess = _ring[i].submittedWayTowerAccess = (i + 1).ToString();
@@ -284,7 +286,7 @@ namespace IFSCL.VirtualWorld
 			_t.BgVisuelColor = _color;
 			for (int i = 0; i < towersBySector; i++)
 				NewTower(_t, new Vector3(-360f + 80f * i, 0f, i % 2 == 0 ? -150f : 150f));
-			NewPlace<LyokoElement>(_t, "extremity", new Vector3(450f, 0f, 0f));
+			NewPlace<LyokoElement>(_t, "limite", new Vector3(450f, 0f, 0f));
 			return _t;
 		}
 
@@ -303,6 +305,10 @@ namespace IFSCL.VirtualWorld
 			_tour.fow = new TourFOW();
 			_tour.crdUtils = new CrdUtils { tour = _tour };
 			_tour.longDistanceTrigger = ChildObject(_tour.transform, "longDistanceTrigger");
+			_tour.dataInterface = _tour.gameObject.AddComponent<DataInterface>();
+			_tour.dataInterface.inUniverseID = _tour.inUniverseID;
+			_tour.dataInterface.tType = _t.tType;
+			DataInterface.liste.Add(_tour.dataInterface);
 			_t.towerList.Add(_tour);
 			Tour.liste.Add(_tour);
 			Tour.listeDispo.Add(_tour);
