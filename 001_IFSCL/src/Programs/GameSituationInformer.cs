@@ -10,14 +10,21 @@ namespace IFSCL.Programs
 	{
 		public static GameSituationInformer instance;
 
+		internal int transfersStarted;
+		internal float lastTransferStartTime = -1f;
+
 		void Awake()
 		{
 			instance = this;
 		}
 
+		/// <summary>
+		/// A warrior was called to the scanners: the situation turns to a mission under way.
+		/// </summary>
 		public void OnTransferStarted()
 		{
-			throw new NotImplementedException("GameSituationInformer.OnTransferStarted");
+			transfersStarted++;
+			lastTransferStartTime = Time.time;
 		}
 	}
 }
