@@ -1,10 +1,14 @@
 namespace IFSCL.Programs
 {
+	/// <summary>
+	/// The four surface sectors by name; the files name the ice sector lake too.
+	/// </summary>
 	public enum TerritoireChoix
 	{
-		lake,
+		ice,
 		mountain,
 		forest,
-		desert
+		desert,
+		lake = ice
 	}
 }
