@@ -96,7 +96,7 @@ namespace IFSCL.VirtualWorld
 
 		public Sprite GetLogoSprite()
 		{
-			return DataLoader.GetByKey(DataDictionaryLabel.symboles_interface_data, "sigle_" + nom, true);
+			return SpriteSheet.GetByNameInSpritesheet(DataLoader.territoiresLogosGrey_sp, "logo_" + nom, true);
 		}
 
 		public float GetDigitalSeaLevel(bool _withCarthageAdditional)
