@@ -30,7 +30,7 @@ namespace IFSCL.Programs
 
 		public bool IsMater()
 		{
-			return linkedLGuide != null && (GetStatus() == VirtualBuildStatus.MATERIALIZED || GetStatus() == VirtualBuildStatus.Active);
+			return linkedLGuide != null && GetStatus() == VirtualBuildStatus.MATERIALIZED;
 		}
 
 		public bool IsDocked()

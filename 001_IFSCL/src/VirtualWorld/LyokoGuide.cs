@@ -124,7 +124,9 @@ namespace IFSCL.VirtualWorld
 
 			LgTypes _type = TypeOf(_lex);
 			VirtualBuild _vehicle = _type == LgTypes.NAVSKID || _type == LgTypes.OVERV ? VehicleOf(_lex) : null;
-			string _nom = _vehicle != null ? _vehicle.nom : _lex.ToString();
+			// An overvehicle's guide goes by the lower-case name the pictures and texts look for
+			// ("overwing"), its vehicle by the program's config name ("OVERWING").
+			string _nom = _vehicle is OverVehicle ? _vehicle.nom.ToLowerInvariant() : _vehicle != null ? _vehicle.nom : _lex.ToString();
 
 			var _go = new GameObject(_nom);
 			LyokoGuide _g = _go.AddComponent<LyokoGuide>();
@@ -139,7 +141,7 @@ namespace IFSCL.VirtualWorld
 			_g.hiddenByFOW = _hidden;
 			_g.PV = BasePV(_lex, _level);
 			_g.AP = 0;
-			_g.status = VirtualBuildStatus.VIRTUALIZED;
+			_g.status = VirtualBuildStatus.GuideProcessable;
 			_g.lgTransition = _withFx ? LgTransitions.virtualizing : LgTransitions.None;
 			_g.T_Chute = new MainTimer("chute_" + _nom);
 			_g.AI = new LyokoGuideAI { guide = _g };
@@ -167,7 +169,7 @@ namespace IFSCL.VirtualWorld
 			{
 				_sv.linkedLGuide = _g;
 				_sv.lastRegisteredSector = _g.territoire;
-				_sv.SetStatus(_sv is Skidbladnir ? VirtualBuildStatus.Active : VirtualBuildStatus.MATERIALIZED);
+				_sv.SetStatus(VirtualBuildStatus.MATERIALIZED);
 				_g.HULL = 100;
 				_g.SEA_SHIELD = 100;
 			}

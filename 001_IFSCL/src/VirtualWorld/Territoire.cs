@@ -118,8 +118,7 @@ namespace IFSCL.VirtualWorld
 
 		public bool IsCreated()
 		{
-			VirtualBuildStatus _s = GetStatus();
-			return _s == VirtualBuildStatus.b_isDone || _s == VirtualBuildStatus.Created || _s == VirtualBuildStatus.repaired;
+			return GetStatus() == VirtualBuildStatus.Created;
 		}
 
 		public bool IsCarthageOrReplikaCarthage()
