@@ -7,8 +7,10 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>Story, save, phone and real world (issue 7).</summary>
-    public class RealWorldTests
+    public class RealWorldTests : IDisposable
     {
+        public void Dispose() => IFSCL.UI.BubbleThoughtManager.displayed.Clear();
+
         static void Registrations()
         {
             EngineLoop.Reset();
