@@ -11,11 +11,11 @@ namespace Game.Tests
     {
         public void Dispose() => IFSCL.UI.BubbleThoughtManager.displayed.Clear();
 
+        /// <summary>The story's registration only: the chapters' steps reach no program.</summary>
         static void Registrations()
         {
             EngineLoop.Reset();
-            Player.Program.RunRegistrations(typeof(ChapterManager).Assembly, RuntimeInitializeLoadType.SubsystemRegistration,
-                RuntimeInitializeLoadType.AfterAssembliesLoaded, RuntimeInitializeLoadType.BeforeSceneLoad, RuntimeInitializeLoadType.AfterSceneLoad);
+            typeof(StoryStepsRegistrar).GetMethod("RegisterProgramsBridge", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, null);
             new GameObject("BanqueSonore").AddComponent<BanqueSonore>();
             InventoryManager.RAZ();
             IFSCL.Database.GameObjectiveList.RemoveAllObjectives();
