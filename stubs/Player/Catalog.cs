@@ -25,6 +25,8 @@ namespace Player
         /// <summary>The arrays of colours, sprites and sounds a prefab sets up (a skin's colours, a state's icons) hold this many blank entries.</summary>
         const int PaletteSize = 8;
         static readonly Type[] Palette = { typeof(Color), typeof(Color32), typeof(Sprite), typeof(AudioClip) };
+        static bool IsUiPart(Type t) => t == typeof(GameObject) || typeof(Graphic).IsAssignableFrom(t) || typeof(Selectable).IsAssignableFrom(t)
+            || t == typeof(IFSCL.Programs.Web.WebInputContainer);
         static readonly Assembly Game = typeof(GameScene).Assembly;
 
         /// <summary>What the objects of a view's fields carry besides the UI (a text, the view's link to its program).</summary>
@@ -33,6 +35,21 @@ namespace Player
             (typeof(FOvervehiculePrefab), nameof(FOvervehiculePrefab.overvAnm), typeof(CurrentActionLink)),
             (typeof(FSeaMapPrefab), nameof(FSeaMapPrefab.skidOutOfBoundsWarning), typeof(TextMeshProUGUI)),
         };
+
+        /// <summary>The rows of UI parts whose length the prefab sets to another than the usual.</summary>
+        static readonly Dictionary<(Type, string), int> Counts = new Dictionary<(Type, string), int>
+        {
+            [(typeof(IFSCL.Programs.Web.WebPageHome), nameof(IFSCL.Programs.Web.WebPageHome.lastVisitedButtons))] = 3,
+        };
+
+        /// <summary>What the objects of some components carry (a web page scrolls).</summary>
+        static readonly (Type holder, Type component)[] CarriedBy =
+        {
+            (typeof(IFSCL.Programs.Web.WebPage), typeof(ScrollRect)),
+        };
+
+        /// <summary>A panel the code shows when asked (it has a Show, Display or IsDisplayed) starts hidden.</summary>
+        static bool ShownOnDemand(Type t) => t.GetMethods().Any(m => m.Name == "Show" || m.Name == "Display" || m.Name == "IsDisplayed");
 
         /// <summary>The components a prefab holds on its root object (a window's border hover check).</summary>
         static readonly Type[] OnRoot = { typeof(OverCheck) };
@@ -90,8 +107,23 @@ namespace Player
                         if (go != null && go.GetComponent(component) == null) go.AddComponent(component);
                     }
                 CompleteGameComponents(prefab, prefab, 0);
+                foreach (var (holder, component) in CarriedBy)
+                    foreach (Component c in prefab.GetComponentsInChildren(holder, true))
+                        if (c.GetComponent(component) == null) c.gameObject.AddComponent(component);
                 CompleteUi(prefab);
-                foreach (FTerminalPrefab terminal in prefab.GetComponentsInChildren<FTerminalPrefab>(true)) terminal.inputField.characterLimit = 35;
+                foreach (FTerminalPrefab terminal in prefab.GetComponentsInChildren<FTerminalPrefab>(true))
+                {
+                    terminal.inputField.characterLimit = 35;
+                    terminal.unknownCommandColor = new Color(1f, 0.2f, 0.2f);
+                    terminal.recognizedCommandColor = new Color(0.2f, 1f, 0.4f);
+                    // The shortcut editor's rows: one a function key, F4 to F12.
+                    for (int f = 4; f <= 12; f++)
+                    {
+                        GameObject row = Placeholders.CreatePrefab("shortcutF" + f, typeof(RectTransform), typeof(IFSCL.TerminalShortcutSetter));
+                        row.transform.SetParent(terminal.shortcutSetterContainer.annexeListeContent.transform, false);
+                        CompleteUi(row);
+                    }
+                }
             }
         }
 
@@ -106,7 +138,7 @@ namespace Player
         /// <summary>Every object of a window prefab is a UI object: a rect, an image (unless it shows text), an animator, a canvas group.</summary>
         public static void CompleteUi(GameObject prefab)
         {
-            foreach (Transform t in prefab.GetComponentsInChildren<Transform>(true))
+            foreach (Transform t in prefab.GetComponentsInChildren<Transform>(true).ToList())
             {
                 GameObject go = t.gameObject;
                 if (!(go.transform is RectTransform)) go.AddComponent<RectTransform>();
@@ -115,12 +147,18 @@ namespace Player
                 if (go.GetComponent<Animator>() == null) go.AddComponent<Animator>();
                 if (go.GetComponent<CanvasGroup>() == null) go.AddComponent<CanvasGroup>();
             }
+            // A field that held an object's transform holds its rect now.
+            foreach (Component c in prefab.GetComponentsInChildren<Component>(true))
+                for (Type t = c.GetType(); t != null && t != typeof(Component); t = t.BaseType)
+                    foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                        if (typeof(Transform).IsAssignableFrom(f.FieldType) && f.GetValue(c) is Transform old && old.gameObject.transform != old && f.FieldType.IsInstanceOfType(old.gameObject.transform))
+                            f.SetValue(c, old.gameObject.transform);
         }
 
         /// <summary>
         /// A prefab holds the game's own components its fields point at (a view's sub-panels, a frame's drag
         /// handle...): a field pointing at a type the prefab already holds points at that one, a field named as a
-        /// prefab gets a prefab of its own, else the placeholder gets a child carrying it. Scene managers (a type with a static instance of itself) are never part
+        /// prefab gets a prefab of its own, else the placeholder gets a child carrying it (hidden if it is a panel shown on demand). Scene managers (a type with a static instance of itself) are never part
         /// of a prefab. Empty palettes get blank entries.
         /// </summary>
         public static void CompleteGameComponents(GameObject go, GameObject root, int depth)
@@ -134,6 +172,23 @@ namespace Player
                     {
                         Type ft = f.FieldType;
                         if (f.IsInitOnly || f.IsNotSerialized || !(f.IsPublic || f.IsDefined(typeof(SerializeField), true)) || f.IsDefined(typeof(HideInInspector), true)) continue;
+                        if (ft.IsArray && IsUiPart(ft.GetElementType()) && f.GetValue(c) is Array { Length: 0 })
+                        {
+                            // A row of UI parts (bars, icons, labelled buttons) holds a few blank objects.
+                            int count = Counts.TryGetValue((t, f.Name), out int n) ? n : PaletteSize;
+                            Array parts = Array.CreateInstance(ft.GetElementType(), count);
+                            for (int i = 0; i < count; i++)
+                            {
+                                GameObject part = Placeholders.CreatePrefab(f.Name + i, typeof(RectTransform), ft.GetElementType() == typeof(GameObject) ? null : ft.GetElementType());
+                                part.transform.SetParent(go.transform, false);
+                                if (ft.GetElementType() == typeof(GameObject) || typeof(Selectable).IsAssignableFrom(ft.GetElementType()))
+                                    Placeholders.CreatePrefab("label", typeof(TextMeshProUGUI)).transform.SetParent(part.transform, false);
+                                if (ft.GetElementType().Assembly == Game) CompleteGameComponents(part, root, depth + 1);
+                                parts.SetValue(ft.GetElementType() == typeof(GameObject) ? part : (object)part.GetComponent(ft.GetElementType()), i);
+                            }
+                            f.SetValue(c, parts);
+                            continue;
+                        }
                         if (ft.IsArray && Palette.Contains(ft.GetElementType()) && f.GetValue(c) is Array { Length: 0 })
                         {
                             Array filled = Array.CreateInstance(ft.GetElementType(), PaletteSize);
@@ -167,6 +222,7 @@ namespace Player
                             CompleteUi(child);
                             continue;
                         }
+                        if (ShownOnDemand(ft)) child.SetActive(false);
                         child.transform.SetParent(go.transform, false);
                         CompleteGameComponents(child, root, depth + 1);
                     }

@@ -19,10 +19,14 @@ namespace IFSCL.RealWorld
 			instance = this;
 		}
 
+		/// <summary>
+		/// The camera goes onto the interface of the desk of that type: the player uses that desk.
+		/// </summary>
 		public void SwitchPupitreCam(PupitreType pupitreType, bool forceSwitch = false)
 		{
 			if (pupitreCam == pupitreType && !forceSwitch) return;
 			pupitreCam = pupitreType;
+			Pupitre.SetCurrentlyUsed(Pupitre.GetByType(pupitreType));
 		}
 
 		public void DisplayPP_Blur(bool onOff)
