@@ -32,6 +32,7 @@ namespace IFSCL
 				elevatorExtBox = new GameObject("elevatorExtBox");
 				elevatorExtBox.transform.SetParent(transform, false);
 			}
+			ProgramsBridge.elevatorSetInstance?.Invoke();
 		}
 
 		IEnumerator Move(bool direct)
