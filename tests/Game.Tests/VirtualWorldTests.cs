@@ -9,8 +9,12 @@ namespace Game.Tests
     /// <summary>The virtual world's rules, on the world the scene set-up builds.</summary>
     public class VirtualWorldTests
     {
+        /// <summary>The world alone: no program window is open, so no program's bridge is registered
+        /// (another test may have run the scene's registrations before).</summary>
         static void NewWorld()
         {
+            foreach (var f in typeof(IFSCL.ProgramsBridge).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+                if (typeof(System.Delegate).IsAssignableFrom(f.FieldType)) f.SetValue(null, null);
             EngineLoop.Reset();
             new GameObject("GameSceneTime").AddComponent<GameSceneTime>();
             VirtualWorldScene.Build();
