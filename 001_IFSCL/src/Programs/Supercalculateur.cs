@@ -39,11 +39,6 @@ namespace IFSCL.Programs
 		internal string country = "";
 		internal Vector2 latitudeLongitude;
 
-		void Awake()
-		{
-			listeSc.Add(this);
-		}
-
 		public static Supercalculateur GetByWorldID(int worldIdentifier)
 		{
 			return listeSc.FirstOrDefault(sc => sc.worldIdentifier == worldIdentifier);

@@ -10,7 +10,8 @@ namespace IFSCL.Programs
 	/// </summary>
 	public class SupercalculateurHub
 	{
-		static readonly List<SupercalculateurHub> hubs = new List<SupercalculateurHub>();
+		/// <summary>The hubs of the world, as the scene set-up lists them.</summary>
+		internal static readonly List<SupercalculateurHub> hubs = new List<SupercalculateurHub>();
 
 		public int identifier;
 		public string cryptocode;
@@ -20,11 +21,6 @@ namespace IFSCL.Programs
 		internal bool discovered;
 
 		internal static IEnumerable<SupercalculateurHub> All => hubs;
-
-		public SupercalculateurHub()
-		{
-			hubs.Add(this);
-		}
 
 		public static SupercalculateurHub GetByIdentifier(int identifier)
 		{

@@ -28,6 +28,7 @@ namespace IFSCL.VirtualWorld
 		{
 			Clear();
 			root = new GameObject("VirtualWorld").transform;
+			root.gameObject.AddComponent<VirtualWorldStart>();
 			BuildCamps();
 			BuildWarriors();
 			BuildScanners();
@@ -47,6 +48,7 @@ namespace IFSCL.VirtualWorld
 			Tour.liste.Clear();
 			Tour.listeDispo.Clear();
 			Supercalculateur.listeSc.Clear();
+			SupercalculateurHub.hubs.Clear();
 			Scanner.liste.Clear();
 			SeaVehicle.listeSeaVehicles.Clear();
 			Navskid.listeNavskid.Clear();
@@ -247,6 +249,7 @@ namespace IFSCL.VirtualWorld
 		static Supercalculateur NewSupercalculateur(string _nom, int _id, string _cryptocode, Vector3 _coordinates)
 		{
 			Supercalculateur _sc = Child<Supercalculateur>(root, _nom);
+			Supercalculateur.listeSc.Add(_sc);
 			_sc.nom = _nom;
 			_sc.listID = _id;
 			_sc.worldIdentifier = _id;
@@ -376,7 +379,7 @@ namespace IFSCL.VirtualWorld
 			_t.elementTerritoires = ChildObject(_t.transform, "elements");
 			for (int i = 0; i < 3; i++) NewTower(_t, new Vector3(-200f + 200f * i, 0f, 0f));
 			VarG.replikaParam = _t;
-			new SupercalculateurHub { identifier = 100, cryptocode = "HB100", coordinatesVmap = new Vector3(700f, 0f, 300f) };
+			SupercalculateurHub.hubs.Add(new SupercalculateurHub { identifier = 100, cryptocode = "HB100", coordinatesVmap = new Vector3(700f, 0f, 300f) });
 		}
 
 		#endregion
@@ -596,5 +599,18 @@ namespace IFSCL.VirtualWorld
 		}
 
 		#endregion
+	}
+
+	/// <summary>
+	/// The virtual world's start once the game scene has every program window: the vehicles are
+	/// ready, so the overvehicle windows link to theirs.
+	/// </summary>
+	public class VirtualWorldStart : MonoBehaviour
+	{
+		System.Collections.IEnumerator Start()
+		{
+			while (!GameScene.initEnd) yield return null;
+			ProgramsBridge.overvehiculeOnVehiclesInitEnded?.Invoke();
+		}
 	}
 }
