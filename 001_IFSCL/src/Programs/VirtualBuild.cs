@@ -45,9 +45,11 @@ namespace IFSCL.Programs
 		public static VirtualBuild GetBuildableByName(string _name)
 		{
 			if (string.IsNullOrEmpty(_name)) return null;
+			// The terminal turns "skidbladnir" into "skid" before any command sees it.
 			return FindObjectsOfType<VirtualBuild>().Where(IsBuildable)
 				.FirstOrDefault(_vb => string.Equals(_vb.nom, _name, StringComparison.OrdinalIgnoreCase)
-					|| string.Equals(_vb.GetTranslatedName(), _name, StringComparison.OrdinalIgnoreCase));
+					|| string.Equals(_vb.GetTranslatedName(), _name, StringComparison.OrdinalIgnoreCase)
+					|| _vb is Skid.Skidbladnir && string.Equals(_name, "skid", StringComparison.OrdinalIgnoreCase));
 		}
 
 		public static bool NeedLyokoWindow()
