@@ -1,5 +1,9 @@
 namespace IFSCL
 {
+	/// <summary>
+	/// The kind of an energy expense, which decides when its row shows; none for the expenses
+	/// shown whenever asked.
+	/// </summary>
 	public enum DepenseType
 	{
 		VirtualCloning,
@@ -20,6 +24,7 @@ namespace IFSCL
 		skidControlFatigueTable,
 		skidControlResistanceTable,
 		skidControlVisionTable,
-		vbElementRelated
+		vbElementRelated,
+		none
 	}
 }
