@@ -9,7 +9,7 @@ namespace IFSCL.RealWorld
 		public static CameraBrain instance;
 
 		public RealCameraType realCameraType;
-		public FpsCamPresetType fpsCamPresetType;
+		public FpsCamPresetType fpsCamPresetType = FpsCamPresetType.none;
 
 		PupitreType pupitreCam;
 		bool blurDisplayed;
