@@ -165,7 +165,7 @@ namespace IFSCL.Cutscenes
                     {
                         try
                         {
-                            ProgramsF.GetAByOS(_osTarget, _program).Do_OsEvent(_eventType, _boolValueOrDirect);
+                            ProgramsF.GetAByOS(_osTarget, _program).Do_OsEvent(_boolValueOrDirect ? OsEventType.program_open : OsEventType.program_close, false);
                         }
                         catch { MSG.AffCriticalInfo("couldn't open-close window of program " + _program.ToString()); }
                     }
@@ -178,7 +178,7 @@ namespace IFSCL.Cutscenes
                         {
                             try
                             {
-                                ProgramsF.GetAByOS(_osTarget, _program).Do_OsEvent(_eventType, _boolValueOrDirect);
+                                ProgramsF.GetAByOS(_osTarget, _program).Do_OsEvent(_boolValueOrDirect ? OsEventType.program_open : OsEventType.program_close, false);
                             }
                             catch { MSG.AffCriticalInfo("couldn't open-close window of program " + _program.ToString()); }
                         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using IFSCL.Programs;
 using UnityEngine;
 using UnityEngine.UI;
@@ -13,11 +14,21 @@ namespace IFSCL
 	{
 		public static Sprite[] camScanPortraits_sp;
 		public static Sprite[] cryptoNumber_sp;
-		public static Sprite[] phoneLocPortraits_sp;
+		public static Sprite[] phoneLocPortraits_sp = Array.ConvertAll(Enum.GetNames(typeof(CharacterBase)), c => new Sprite { name = "sps_phoneLocPortraits_" + c });
 		public static Sprite[] superscanLocalisateur_sp;
 		public static Sprite[] territoiresLogosGrey_sp;
 
-		public static Sprite GetByKey(DataDictionaryLabel _label, string _key, bool _canBeNull = false) => throw new NotImplementedException("DataLoader.GetByKey");
+		static readonly Dictionary<(DataDictionaryLabel, string), Sprite> sprites = new Dictionary<(DataDictionaryLabel, string), Sprite>();
+
+		/// <summary>
+		/// The sprite of that key in the label's dictionary, the same each time it is asked.
+		/// </summary>
+		public static Sprite GetByKey(DataDictionaryLabel _label, string _key, bool _canBeNull = false)
+		{
+			if (!sprites.TryGetValue((_label, _key), out Sprite sprite))
+				sprites[(_label, _key)] = sprite = new Sprite { name = _key };
+			return sprite;
+		}
 		public static T GetByKey<T>(DataDictionaryLabel _label, string _key, bool _canBeNull = false) => throw new NotImplementedException("DataLoader.GetByKey");
 		public static void SetByKey_DnaPortrait(Image _image, CharacterBase _character, bool is3D = false) => throw new NotImplementedException("DataLoader.SetByKey_DnaPortrait");
 	}
