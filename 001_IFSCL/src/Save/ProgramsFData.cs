@@ -5,7 +5,8 @@ using IFSCL.Programs;
 namespace IFSCL.Save
 {
 	/// <summary>
-	/// The programs' part of a saved game.
+	/// The programs' part of a saved game. The fields saved only when there is something to save
+	/// start as "nothing": -1 for an id, "" for a name.
 	/// </summary>
 	[Serializable]
 	public class ProgramsFData
@@ -18,7 +19,7 @@ namespace IFSCL.Save
 		public GameCamData camNetHack;
 		public GameCamData camVmap;
 		public int cdPlayerAction;
-		public int cloneChara;
+		public int cloneChara = -1;
 		public bool codeEarthFirstLoadComplete;
 		public bool codeEarthLaunched;
 		public int codeEarthTarget;
@@ -28,13 +29,13 @@ namespace IFSCL.Save
 		public int configConsole;
 		public bool confirmCalibrationRequired;
 		public int consoleCodeState;
-		public int currentTowerDataInterface;
+		public int currentTowerDataInterface = -1;
 		public Dictionary<int, string[]> desktopFolderFiles = new Dictionary<int, string[]>();
 		public bool diaryHintEnabled;
-		public string diaryToReadLP;
-		public string diaryToReadPC;
-		public string diaryToWriteLP;
-		public string diaryToWritePC;
+		public string diaryToReadLP = "";
+		public string diaryToReadPC = "";
+		public string diaryToWriteLP = "";
+		public string diaryToWritePC = "";
 		public int[] enteredGlyphs;
 		public MainTimerSubSaveData fenlerenCountdown;
 		public float fenlerenMSeconds;
@@ -49,13 +50,13 @@ namespace IFSCL.Save
 		public bool hyperscan_isResearching;
 		public int hyperscan_lastFoundSc;
 		public PrgScannerIndivSubData[] indivScanners;
-		public int inhibTower;
+		public int inhibTower = -1;
 		public Dictionary<int, TimeUnitDateSubSaveData> lecteurBurnEnds = new Dictionary<int, TimeUnitDateSubSaveData>();
 		public Dictionary<int, TimeUnitDateSubSaveData> lecteurInstallEnds = new Dictionary<int, TimeUnitDateSubSaveData>();
 		public int linkTabSelected;
 		public Dictionary<int, int> lyokoConnectStatus = new Dictionary<int, int>();
 		public int mcAction;
-		public int monoscanDisplayedTower;
+		public int monoscanDisplayedTower = -1;
 		public bool multiAgentPropagating;
 		public int multiAgentSource;
 		public int multiAgentState;
@@ -77,7 +78,7 @@ namespace IFSCL.Save
 		public List<RealMapItemWeatherCalculationData> rmiWeather = new List<RealMapItemWeatherCalculationData>();
 		public bool skidControlActionMenuOpen;
 		public int skidControlZoomedModule;
-		public int superscanDisplayedTower;
+		public int superscanDisplayedTower = -1;
 		public TChat_Save tchatSave_R;
 		public bool televisionFuture;
 		public Dictionary<int, string> terminalHistory = new Dictionary<int, string>();
@@ -88,7 +89,7 @@ namespace IFSCL.Save
 		public TimeUnitDateSubSaveData timeMegascan;
 		public TimeUnitDateSubSaveData timeNetControl;
 		public TimeUnitDateSubSaveData timeReboot;
-		public int ultrascanDisplayedTower;
+		public int ultrascanDisplayedTower = -1;
 		public int[] uploadSpaceSoftwares;
 		public int vPackBranch;
 		public TimeUnitDateSubSaveData vPackExtractionEnds;
