@@ -7,13 +7,15 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>Story, save, phone and real world (issue 7).</summary>
-    public class RealWorldTests
+    public class RealWorldTests : IDisposable
     {
+        public void Dispose() => IFSCL.UI.BubbleThoughtManager.displayed.Clear();
+
+        /// <summary>The story's registration only: the chapters' steps reach no program.</summary>
         static void Registrations()
         {
             EngineLoop.Reset();
-            Player.Program.RunRegistrations(typeof(ChapterManager).Assembly, RuntimeInitializeLoadType.SubsystemRegistration,
-                RuntimeInitializeLoadType.AfterAssembliesLoaded, RuntimeInitializeLoadType.BeforeSceneLoad, RuntimeInitializeLoadType.AfterSceneLoad);
+            typeof(StoryStepsRegistrar).GetMethod("RegisterProgramsBridge", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, null);
             new GameObject("BanqueSonore").AddComponent<BanqueSonore>();
             InventoryManager.RAZ();
             IFSCL.Database.GameObjectiveList.RemoveAllObjectives();

@@ -91,12 +91,12 @@ namespace IFSCL.VirtualWorld
 
 		public LyokoElement GetExtremity()
 		{
-			return GetEmplacementByName("extremity");
+			return GetEmplacementByName("limite");
 		}
 
 		public Sprite GetLogoSprite()
 		{
-			return DataLoader.GetByKey(DataDictionaryLabel.symboles_interface_data, "sigle_" + nom, true);
+			return SpriteSheet.GetByNameInSpritesheet(DataLoader.territoiresLogosGrey_sp, "logo_" + nom, true);
 		}
 
 		public float GetDigitalSeaLevel(bool _withCarthageAdditional)
@@ -118,13 +118,12 @@ namespace IFSCL.VirtualWorld
 
 		public bool IsCreated()
 		{
-			VirtualBuildStatus _s = GetStatus();
-			return _s == VirtualBuildStatus.b_isDone || _s == VirtualBuildStatus.Created || _s == VirtualBuildStatus.repaired;
+			return GetStatus() == VirtualBuildStatus.Created;
 		}
 
 		public bool IsCarthageOrReplikaCarthage()
 		{
-			return this == VarG.carthage || (tType == TerritoireType.extraterreCarthage);
+			return tType == TerritoireType.extraterreCarthage;
 		}
 
 		public bool IsBridgeInterface()
