@@ -66,6 +66,15 @@ namespace IFSCL
 			}
 
 			ProgramsBridge.terminalUpdateTimersAllOs();
+			ProgramsBridge.telephoneUpdateTimersAll();
+			ProgramsBridge.telephoneUpdateTimersFastAll();
+			ProgramsBridge.devicePlayerUpdateTimersFastAll();
+			ProgramsBridge.diffVirtUpdateTimersFast();
+			ProgramsBridge.vehicleCompilerUpdateTimersSC();
+			ProgramsBridge.megascanUpdateTimersSC();
+			ProgramsBridge.carthageCoreStatusUpdateTimersSC();
+			ProgramsBridge.combatUpdateTimersVisible();
+			ProgramsBridge.phoneGuideUpdateAllTimers();
 			ProgramsBridge.programsRebootReOpenUpdate();
 
 			ProgramsF focused = FenetreFocusManager.GetCurrent();

@@ -1,4 +1,4 @@
-using System;
+using System.Collections.Generic;
 using UnityEngine;
 using IFSCL.UI;
 
@@ -17,9 +17,29 @@ namespace IFSCL.Programs
 			instance = this;
 		}
 
+		/// <summary>
+		/// A marker on the agenda: what ends, when (its timer), for whom or which disc.
+		/// </summary>
+		public class TimeMarker
+		{
+			public AgendaTimeMarkerType type;
+			public TimeUnitDateManager timer;
+			public CharacterBase character;
+			public CdContentType cdContent;
+		}
+
+		public static readonly List<TimeMarker> markers = new List<TimeMarker>();
+
+		/// <summary>
+		/// A running timer gets its marker on the agenda; a timer that does not run has none.
+		/// </summary>
 		public static void CreateNewTimeMarker(AgendaTimeMarkerType _type, TimeUnitDateManager _timer, CharacterBase _character = CharacterBase.unknown, CdContentType _cdContent = CdContentType.none)
 		{
-			throw new NotImplementedException("AgendaDisplay.CreateNewTimeMarker");
+			markers.RemoveAll(m => m.timer == _timer);
+			if (_timer.IsRUNNING())
+			{
+				markers.Add(new TimeMarker { type = _type, timer = _timer, character = _character, cdContent = _cdContent });
+			}
 		}
 	}
 }

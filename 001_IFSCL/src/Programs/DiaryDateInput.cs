@@ -18,9 +18,12 @@ namespace IFSCL.Programs
 			return inputField.text.Length;
 		}
 
+		/// <summary>
+		/// A typed character is added while the part is not full.
+		/// </summary>
 		public void AddChar(char _char)
 		{
-			throw new NotImplementedException("DiaryDateInput.AddChar");
+			if (GetTotalChars() < maxCharacters) inputField.text += _char;
 		}
 
 		public void SetField(string text)

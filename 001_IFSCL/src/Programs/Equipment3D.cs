@@ -1,4 +1,3 @@
-using System;
 
 namespace IFSCL.Programs
 {
@@ -15,9 +14,14 @@ namespace IFSCL.Programs
 			base.Awake();
 		}
 
+		/// <summary>
+		/// The warrior whose equipment the view shows, by name.
+		/// </summary>
+		public string lwName;
+
 		public void SetLw(string lwName)
 		{
-			throw new NotImplementedException("Equipment3D.SetLw");
+			this.lwName = lwName;
 		}
 	}
 }
