@@ -32,6 +32,7 @@ namespace Player
         public static void Build()
         {
             Catalog.Load();
+            new GameObject("EventSystem").AddComponent<UnityEngine.EventSystems.EventSystem>();
 
             Desk(OSTarget.scOs, typeof(PupitreSc), "Pupitre_SC");
             Desk(OSTarget.aelitaOs, typeof(PupitrePc_Generic), "Pupitre_PC_J");
@@ -88,6 +89,9 @@ namespace Player
             Catalog.CompleteGameComponents(go, go, 0);
             foreach (RTSCam.RtsCamera rts in go.GetComponentsInChildren<RTSCam.RtsCamera>(true))
                 if (rts.GetComponent<Camera>() == null) rts.gameObject.AddComponent<Camera>();
+            // A renderer of the scene draws with a material.
+            foreach (Renderer renderer in go.GetComponentsInChildren<Renderer>(true))
+                if (renderer.sharedMaterial == null) renderer.sharedMaterial = new Material((Shader)null) { name = renderer.name };
             setup?.Invoke(c);
             go.SetActive(true);
             return c;
@@ -100,6 +104,7 @@ namespace Player
             var go = new GameObject(name, typeof(RectTransform));
             go.SetActive(false);
             var pupitre = (Pupitre)go.AddComponent(type);
+            go.AddComponent<UnityEngine.UI.CanvasScaler>().referenceResolution = new Vector2(1920, 1080);
             Placeholders.Wire(go);
             pupitre.infos.osTarget = os;
             pupitre.infos.osType = OsTypes[os];

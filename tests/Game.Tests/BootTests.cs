@@ -264,5 +264,26 @@ namespace Game.Tests
             }
             finally { CameraBrain.instance.SwitchPupitreCam(PupitreType.SC); }
         }
+
+        [Fact]
+        public void TheFirewallOpensFromItsWordOnlyOnce()
+        {
+            Assert.Contains("window opened: firewall", desk.Type("firewall"));
+            Assert.StartsWith("already opened", desk.Type("firewall"));
+            ProgramsF.GetA_SC<PrgFirewall>().CloseWin(true);
+        }
+
+        [Fact]
+        public void ARebootClosesTheWindowsAndReopensThem()
+        {
+            desk.Type("tv");
+            ProgramsF.GetA_SC<PrgReboot>().Launch();
+            string seen = desk.Watch(8f);
+            int closed = seen.IndexOf("window closed: television");
+            Assert.True(closed >= 0, seen);
+            Assert.True(seen.IndexOf("window opened: television", closed) > closed, seen);
+            Assert.True(ProgramsF.GetA_SC<PrgTelevision>().IsOpen());
+            desk.Type("tv");
+        }
     }
 }

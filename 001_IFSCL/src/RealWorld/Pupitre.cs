@@ -270,9 +270,13 @@ namespace IFSCL.RealWorld
 			SetLogin(CharacterBase.none);
 		}
 
+		/// <summary>
+		/// The firewall locks the desk: its windows can no longer be dragged until it lifts.
+		/// </summary>
 		public void SetFirewallBlock(bool _block)
 		{
 			firewallBlock = _block;
+			foreach (ProgramsF program in programs.OfType<ProgramsF>().Where(p => p.fGameObject != null)) program.OnFirewallBlock(_block);
 		}
 	}
 }

@@ -28,7 +28,7 @@ namespace IFSCL.RealWorld
 
 		/// <summary>
 		/// The reboot blacks the screens out (in one second, as the upper screen does); once
-		/// black, the windows close to reopen after the reboot.
+		/// black, the reboot goes on (its connection reset closes the windows to reopen).
 		/// </summary>
 		public void OnRebootStarted(Action onBlackScreenComplete)
 		{
@@ -42,7 +42,6 @@ namespace IFSCL.RealWorld
 			filtreRebootSideScreens.DOFade(1f, 1f);
 			filtreRebootMainScreen.DOFade(1f, 1f).OnComplete(() =>
 			{
-				ProgramsF.CloseAllByReboot();
 				onBlackScreenComplete();
 			});
 		}
