@@ -26,7 +26,7 @@ namespace Player
         const int PaletteSize = 8;
         static readonly Type[] Palette = { typeof(Color), typeof(Color32), typeof(Sprite), typeof(AudioClip) };
         static bool IsUiPart(Type t) => t == typeof(GameObject) || typeof(Graphic).IsAssignableFrom(t) || typeof(Selectable).IsAssignableFrom(t)
-            || t == typeof(IFSCL.Programs.Web.WebInputContainer);
+            || t == typeof(IFSCL.Programs.Web.WebInputContainer) || t == typeof(Transform);
         static readonly Assembly Game = typeof(GameScene).Assembly;
 
         /// <summary>What the objects of a view's fields carry besides the UI (a text, the view's link to its program).</summary>
@@ -40,6 +40,12 @@ namespace Player
         static readonly Dictionary<(Type, string), int> Counts = new Dictionary<(Type, string), int>
         {
             [(typeof(IFSCL.Programs.Web.WebPageHome), nameof(IFSCL.Programs.Web.WebPageHome.lastVisitedButtons))] = 3,
+        };
+
+        /// <summary>The rows a container of a view holds as its children (the virtual packer wheel's slices).</summary>
+        static readonly (Type holder, string field, Type row, int count)[] Rows =
+        {
+            (typeof(IFSCL.Programs.VPack.VPackWheel), nameof(IFSCL.Programs.VPack.VPackWheel.slicesContainer), typeof(IFSCL.Programs.VPack.VPackWheelSlice), PaletteSize),
         };
 
         /// <summary>What the objects of some components carry (a web page scrolls).</summary>
@@ -106,7 +112,19 @@ namespace Player
                         GameObject go = value as GameObject ?? (value as Component)?.gameObject;
                         if (go != null && go.GetComponent(component) == null) go.AddComponent(component);
                     }
+                // A view plays its own sounds on two sources (the phone's imitation voice and its line).
+                if (prefab.GetComponent<FContentPrefab>() != null)
+                    for (int i = 0; i < 2; i++) Placeholders.CreatePrefab("audioSource" + i, typeof(AudioSource)).transform.SetParent(prefab.transform, false);
                 CompleteGameComponents(prefab, prefab, 0);
+                foreach (var (holder, field, row, count) in Rows)
+                    foreach (Component c in prefab.GetComponentsInChildren(holder, true))
+                        if (holder.GetField(field).GetValue(c) is Transform container)
+                            for (int i = 0; i < count; i++)
+                            {
+                                GameObject part = Placeholders.CreatePrefab(row.Name + i, typeof(RectTransform), row);
+                                part.transform.SetParent(container, false);
+                                CompleteGameComponents(part, prefab, 1);
+                            }
                 foreach (var (holder, component) in CarriedBy)
                     foreach (Component c in prefab.GetComponentsInChildren(holder, true))
                         if (c.GetComponent(component) == null) c.gameObject.AddComponent(component);
@@ -179,12 +197,13 @@ namespace Player
                             Array parts = Array.CreateInstance(ft.GetElementType(), count);
                             for (int i = 0; i < count; i++)
                             {
-                                GameObject part = Placeholders.CreatePrefab(f.Name + i, typeof(RectTransform), ft.GetElementType() == typeof(GameObject) ? null : ft.GetElementType());
+                                bool plain = ft.GetElementType() == typeof(GameObject) || ft.GetElementType() == typeof(Transform);
+                                GameObject part = Placeholders.CreatePrefab(f.Name + i, typeof(RectTransform), plain ? null : ft.GetElementType());
                                 part.transform.SetParent(go.transform, false);
                                 if (ft.GetElementType() == typeof(GameObject) || typeof(Selectable).IsAssignableFrom(ft.GetElementType()))
                                     Placeholders.CreatePrefab("label", typeof(TextMeshProUGUI)).transform.SetParent(part.transform, false);
                                 if (ft.GetElementType().Assembly == Game) CompleteGameComponents(part, root, depth + 1);
-                                parts.SetValue(ft.GetElementType() == typeof(GameObject) ? part : (object)part.GetComponent(ft.GetElementType()), i);
+                                parts.SetValue(ft.GetElementType() == typeof(GameObject) ? part : ft.GetElementType() == typeof(Transform) ? part.transform : (object)part.GetComponent(ft.GetElementType()), i);
                             }
                             f.SetValue(c, parts);
                             continue;

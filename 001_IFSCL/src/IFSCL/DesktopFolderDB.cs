@@ -18,6 +18,17 @@ namespace IFSCL
 		public FolderType folderType;
 		public List<FolderFileREF> filesList = new List<FolderFileREF>();
 
+		/// <summary> The folders of the desk the code names: the desktop, the files, the data and Jérémie's diary. </summary>
+		static DesktopFolderDB()
+		{
+			listeFolders.Add(new DesktopFolderDB { folderType = FolderType.Desktop });
+			listeFolders.Add(new DesktopFolderDB { folderType = FolderType.files });
+			folderData = new DesktopFolderDB { folderType = FolderType.Data };
+			listeFolders.Add(folderData);
+			folderDiaryJ = new DesktopFolderDB { folderType = FolderType.diaryContent };
+			listeFolders.Add(folderDiaryJ);
+		}
+
 		public static DesktopFolderDB GetFirstFolderOfType(FolderType _folderType)
 		{
 			return listeFolders.Find(f => f.folderType == _folderType);
