@@ -40,6 +40,8 @@ namespace Player
         static readonly Dictionary<(Type, string), int> Counts = new Dictionary<(Type, string), int>
         {
             [(typeof(IFSCL.Programs.Web.WebPageHome), nameof(IFSCL.Programs.Web.WebPageHome.lastVisitedButtons))] = 3,
+            // The phone's keys, one a key code (digits 0 to 9, then the action keys up to 30).
+            [(typeof(FTelephonePrefab), nameof(FTelephonePrefab.buttonList))] = 31,
         };
 
         /// <summary>The rows a container of a view holds as its children (the virtual packer wheel's slices).</summary>
@@ -190,6 +192,19 @@ namespace Player
                     {
                         Type ft = f.FieldType;
                         if (f.IsInitOnly || f.IsNotSerialized || !(f.IsPublic || f.IsDefined(typeof(SerializeField), true)) || f.IsDefined(typeof(HideInInspector), true)) continue;
+                        if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && ft.GetGenericArguments()[0] == typeof(GameObject) && Counts.TryGetValue((t, f.Name), out int listCount))
+                        {
+                            // A list of UI objects the prefab sets up (the phone's keys) is a row as well.
+                            var list = new List<GameObject>();
+                            for (int i = 0; i < listCount; i++)
+                            {
+                                GameObject part = Placeholders.CreatePrefab(f.Name + i, typeof(RectTransform), typeof(Button));
+                                part.transform.SetParent(go.transform, false);
+                                list.Add(part);
+                            }
+                            f.SetValue(c, list);
+                            continue;
+                        }
                         if (ft.IsArray && IsUiPart(ft.GetElementType()) && f.GetValue(c) is Array { Length: 0 })
                         {
                             // A row of UI parts (bars, icons, labelled buttons) holds a few blank objects.

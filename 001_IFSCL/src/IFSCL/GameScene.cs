@@ -66,6 +66,9 @@ namespace IFSCL
 			}
 
 			ProgramsBridge.terminalUpdateTimersAllOs();
+			ProgramsBridge.telephoneUpdateTimersAll();
+			ProgramsBridge.telephoneUpdateTimersFastAll();
+			ProgramsBridge.devicePlayerUpdateTimersFastAll();
 			ProgramsBridge.programsRebootReOpenUpdate();
 
 			ProgramsF focused = FenetreFocusManager.GetCurrent();
