@@ -1,0 +1,199 @@
+using System.Linq;
+using IFSCL;
+using IFSCL.Programs;
+using IFSCL.Programs.TryoN;
+using IFSCL.RealWorld;
+using Player;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>The command families of the desk's programs (issue 8, second part), typed into the booted desk's terminal.</summary>
+    public class CommandFamiliesTests : IClassFixture<CommandFamiliesTests.BootedDesk>
+    {
+        public sealed class BootedDesk : System.IDisposable
+        {
+            public readonly Desk Desk = Desk.Boot();
+            public void Dispose() => Desk.Quit();
+        }
+
+        readonly Desk desk;
+
+        public CommandFamiliesTests(BootedDesk booted)
+        {
+            desk = booted.Desk;
+        }
+
+        static T Sc<T>() where T : ProgramsF => ProgramsF.GetA_SC<T>();
+
+        static void SetCd(CdContentType content) => Sc<PrgCdPlayer>().graph.selectedType = content;
+
+        /// <summary>Types a line no handler takes: the terminal says so and keeps it in the field, which is emptied for the next line.</summary>
+        void Unknown(string line)
+        {
+            Assert.Contains("command unknown", desk.Type(line));
+            desk.Terminal.graph.SetInputFieldText("");
+        }
+
+        /// <summary>Types the word that opens a program, checks it opened, types it again and checks it closed.</summary>
+        void OpensAndCloses<T>(string word) where T : ProgramsF
+        {
+            Assert.False(Sc<T>().IsOpen(), word);
+            Assert.Contains("window opened: ", desk.Type(word));
+            Assert.True(Sc<T>().IsOpen(), word);
+            desk.Type(word);
+            Assert.False(Sc<T>().IsOpen(), word);
+        }
+
+        [Fact]
+        public void TelephoneDialsANumberAndTheVoiceModifierAnswersOnlyWhenPlugged()
+        {
+            PrgTelephone phone = Sc<PrgTelephone>();
+            desk.Type("telephone");
+            Assert.True(phone.IsOpen());
+            desk.Type("telephone.1234567");
+            Assert.Equal("12-34-56-7", phone.graph.txtnumero.text);
+
+            PrgTelephone.voiceModifierPlugged = false;
+            try { Unknown("voice"); }
+            finally { PrgTelephone.voiceModifierPlugged = true; }
+            desk.Type("voice");
+            Assert.True(phone.mvoiceProc.IsRunning());
+
+            desk.Type("telephone");
+            Assert.False(phone.IsOpen());
+        }
+
+        [Fact]
+        public void ProgramsOfTheDeskOpenAndCloseByTheirWords()
+        {
+            OpensAndCloses<PrgVirtualPacker>("vpackm");
+            OpensAndCloses<PrgScanners>("scanners");
+            OpensAndCloses<PrgSurveillance>("surv");
+            OpensAndCloses<PrgLyokoConnect>("lyokoc");
+            OpensAndCloses<PrgCdPlayer>("cederom");
+            OpensAndCloses<PrgMacroCodeEditor>("macroc");
+            OpensAndCloses<PrgNetControl>("netcontrol");
+            OpensAndCloses<PrgVideoRecorder>("recorder");
+        }
+
+        [Fact]
+        public void ScStatusTurnsTheCooldownOff()
+        {
+            desk.Type("scstat");
+            Assert.True(Sc<PrgScStatus>().IsOpen());
+            desk.Type("scstat.cooldown.off");
+            Assert.False(SupercTemperature.instance.GetWorkingCooldown());
+            desk.Type("scstat");
+            Assert.False(Sc<PrgScStatus>().IsOpen());
+        }
+
+        [Fact]
+        public void TryoNetRefusesToRunWithoutASchematic()
+        {
+            PrgTryoNet tryo = Sc<PrgTryoNet>();
+            desk.Type("tryonet");
+            Assert.True(tryo.IsOpen());
+            Assert.Contains(MSG.GetState("noSchematicsLoaded"), desk.Type("tryonet.exe"));
+            Assert.Equal(TryoNetState.OFFLINE, tryo.tryoNetwork.state);
+            desk.Type("tryonet");
+            Assert.False(tryo.IsOpen());
+        }
+
+        [Fact]
+        public void CryptosmasherBoostsAndPowersDown()
+        {
+            PrgCryptosmasher crypto = Sc<PrgCryptosmasher>();
+            desk.Type("crypto");
+            Assert.True(crypto.IsOpen());
+            desk.Type("crypto.boost");
+            Assert.True(crypto.graph.boosted);
+            desk.Type("crypto.unboost");
+            Assert.False(crypto.graph.boosted);
+            desk.Type("crypto");
+            Assert.False(crypto.IsOpen());
+        }
+
+        [Fact]
+        public void ElevatorGoesToTheLabAndOpensItsDoor()
+        {
+            desk.Type("elevator");
+            Assert.True(Sc<PrgElevator>().IsOpen());
+            desk.Type("elevator.lab");
+            desk.Frames(3f);
+            Assert.Equal(1, Elevator3D.instance.positionIndex);
+            Assert.False(Elevator3D.instance.isMoving);
+            Assert.False(Elevator3D.instance.IsClosed());
+            desk.Type("elevator");
+        }
+
+        [Fact]
+        public void NetHackOnTheLaptopAddsOnlyWorkingRelays()
+        {
+            PupitreLp.instance.Boot(true);
+            CameraBrain.instance.SwitchPupitreCam(PupitreType.Pupitre3);
+            desk.Frames(1f);
+            try
+            {
+                desk.Type("nethack");
+                Assert.True(ProgramsF.GetA_LP<PrgNetHack>().IsOpen());
+                NetHack3D map = NetHack3D.instance;
+                string working = map.workingRelaysAdresses.First();
+                desk.Type("nethack.set." + working);
+                Assert.Equal(new[] { working }, map.addedRelays);
+                string broken = map.allRelayAddresses.First(a => !map.workingRelaysAdresses.Contains(a));
+                desk.Type("nethack.set." + broken);
+                Assert.Equal(new[] { working }, map.addedRelays);
+                desk.Type("nethack");
+            }
+            finally { CameraBrain.instance.SwitchPupitreCam(PupitreType.SC); }
+        }
+
+        [Fact]
+        public void DiscProgramsAnswerOnlyWhileTheirDiscIsInTheCdPlayer()
+        {
+            Unknown("cearth");
+            SetCd(CdContentType.codearth);
+            try
+            {
+                OpensAndCloses<PrgCodeEarth>("cearth");
+                SetCd(CdContentType.codelibe);
+                OpensAndCloses<PrgCodeLiberator>("cliberator");
+            }
+            finally { SetCd(CdContentType.none); }
+        }
+
+        [Fact]
+        public void HandlersNothingCalledBeforeNowAnswerInTheChain()
+        {
+            OpensAndCloses<PrgCamUsine>("cameras");
+            OpensAndCloses<PrgHolo>("holomap");
+        }
+
+        [Fact]
+        public void APhoneNumberPassesBeforeTheRangeGuardThatRefusesItToTheLaterFamilies()
+        {
+            desk.Type("telephone");
+            desk.Type("telephone.1234567");
+            Assert.Equal("12-34-56-7", Sc<PrgTelephone>().graph.txtnumero.text);
+            desk.Type("telephone");
+
+            desk.Type("elevator");
+            int floor = Elevator3D.instance.positionIndex;
+            Assert.StartsWith(MSG.GetWord("incorrectValue"), desk.Type("elevator.1234567"));
+            Assert.Equal(floor, Elevator3D.instance.positionIndex);
+            desk.Type("elevator");
+        }
+
+        [Fact]
+        public void AFamilyWordItDoesNotKnowOrForAProgramNotInstalledIsUnknown()
+        {
+            Unknown("elevator.door.open.now");
+            Unknown("fd");
+            Sc<PrgNetControl>().Uninstall(true);
+            try { Unknown("netcontrol"); }
+            finally { Sc<PrgNetControl>().Install(true); }
+            Assert.False(Sc<PrgNetControl>().IsOpen());
+        }
+    }
+}
