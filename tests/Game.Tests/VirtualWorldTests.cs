@@ -120,5 +120,28 @@ namespace Game.Tests
             Assert.True(tower.IsActivatedBy(Camp.neutre));
             Assert.Equal(jeremieEnergy + 1, Camps.jeremie.energyProvider.tauxACTUEL);
         }
+            [Fact]
+        public void ADestroyedSectorSendsItsBeingsBackAndItsTowersCannotBeUsedTillRebuilt()
+        {
+            NewWorld();
+            VarG.aelita.virtualProtocols.RandomDirectVirt(false, true);
+            Territoire sector = VarG.aelita.GetGuide().GetTerritoire();
+            Tour tower = sector.towerList[4];
+            Camps.xana.ActiverTourFinal(tower, true, TowerAttackType.none);
+
+            sector.Detruire(true, null, Camp.xana, false);
+            Assert.False(sector.IsCreated());
+            Assert.Null(VarG.aelita.GetGuide());
+            Assert.True(tower.IsActivatedBy(Camp.neutre));
+            Assert.False(tower.IsAvailable());
+            Camps.jeremie.ActiverTour(tower.inUniverseID, true);
+            Assert.True(tower.IsActivatedBy(Camp.neutre));
+            Assert.NotSame(sector, Territoire.GetRandomTerritoire(true, TerritoireType.sector));
+
+            sector.Creer();
+            Assert.True(sector.IsCreated() && tower.IsAvailable());
+            Camps.jeremie.ActiverTour(tower.inUniverseID, true);
+            Assert.True(tower.IsActivatedBy(Camp.jeremie));
+        }
     }
 }

@@ -80,7 +80,6 @@ namespace IFSCL
 			_tour.takingControlBlipVFX = _previous != Camp.neutre && _previous != nom;
 			_tour.hp = 100f;
 			_tour.isRegenerating = false;
-			if (_tour.status != VirtualBuildStatus.AVAILABLE) _tour.status = VirtualBuildStatus.AVAILABLE;
 			if (energyProvider != null) energyProvider.tauxACTUEL -= 1;
 			_tour.energyProfile.Receive(nom, 1, energyProvider);
 			if (nom == Camp.xana)

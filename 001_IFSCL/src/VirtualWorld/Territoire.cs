@@ -153,7 +153,9 @@ namespace IFSCL.VirtualWorld
 
 		public void Creer()
 		{
+			ProgramsBridge.monoscanOnSectorCreationStartedSC?.Invoke(this);
 			SetStatus(VirtualBuildStatus.b_isDone);
+			foreach (Tour _t in towerList.Where(_t => _t.status == VirtualBuildStatus.Destroyed)) _t.status = VirtualBuildStatus.AVAILABLE;
 			if (graph != null) graph.SetActive(true);
 			ProgramsBridge.wayTowerInfoOnSectorCreatedSC?.Invoke();
 			ProgramsBridge.transitionUpdateSectorStatusIfExists?.Invoke();
@@ -166,12 +168,22 @@ namespace IFSCL.VirtualWorld
 		{
 			if (GetStatus() == VirtualBuildStatus.Destroyed) return;
 			SetStatus(VirtualBuildStatus.Destroyed);
-			foreach (Tour _t in towerList) _t.Desactiver(_t.activation);
+			foreach (Tour _t in towerList)
+			{
+				_t.Desactiver(_t.activation);
+				_t.status = VirtualBuildStatus.Destroyed;
+				ProgramsBridge.superscanOnTowerDestroyedSC?.Invoke(_t.inUniverseID);
+				ProgramsBridge.towerDataInterfaceOnTowerDestroyedSC?.Invoke(_t.inUniverseID);
+				ProgramsBridge.monoscanOnTowerDestroyedSC?.Invoke(_t);
+				ProgramsBridge.inhibitorsCloseIfShowingTowerSC?.Invoke(_t);
+			}
+			if (towerList.Count > 0) ProgramsBridge.energyTransmOnAnyTowerDestroyedSC?.Invoke();
 			foreach (LyokoGuide _g in LyokoGuide.liste.Where(_g => _g != null && _g.GetTerritoire() == this).ToList())
 				_g.Devirtualiser(PreLw_DevirtType.force, DematerOriginType.SC);
 			if (graph != null) graph.SetActive(false);
 			if (_withMessage) MSG.PrintText(GetTranslatedName() + VarG.twoPoints + MSG.GetWord("stateDestroyed"), OSTarget.Player, MSGcolor.red);
 			DestroyedDelegate?.Invoke();
+			ProgramsBridge.monoscanOnSectorDestructionEndedSC?.Invoke(this);
 			ProgramsBridge.transitionUpdateSectorStatusIfExists?.Invoke();
 		}
 
