@@ -120,7 +120,8 @@ namespace Game.Tests
             Assert.True(tower.IsActivatedBy(Camp.neutre));
             Assert.Equal(jeremieEnergy + 1, Camps.jeremie.energyProvider.tauxACTUEL);
         }
-            [Fact]
+
+        [Fact]
         public void ADestroyedSectorSendsItsBeingsBackAndItsTowersCannotBeUsedTillRebuilt()
         {
             NewWorld();
