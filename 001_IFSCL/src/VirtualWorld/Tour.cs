@@ -36,7 +36,8 @@ namespace IFSCL.VirtualWorld
 		public static Tour GetByUnivID(int _univID, Type _caller = null, bool _nullable = false, string _context = null, bool showWarning = true)
 		{
 			Tour _t = liste.Find(_tw => _tw.inUniverseID == _univID);
-			if (_t == null && !_nullable && showWarning)
+			// A negative id is the programs' "no tower": nothing to warn about.
+			if (_t == null && !_nullable && showWarning && _univID >= 0)
 				Debug.LogWarning("no tower of universe id " + _univID + (_caller != null ? " asked by " + _caller.Name : "") + (_context != null ? " (" + _context + ")" : ""));
 			return _t;
 		}
