@@ -1,0 +1,105 @@
+using System.Linq;
+using IFSCL;
+using IFSCL.Programs;
+using IFSCL.VirtualWorld;
+using Player;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>The virtual world's jobs typed at the terminal of the start (issue 6).</summary>
+    public class VirtualWorldDeskTests : System.IDisposable
+    {
+        public void Dispose() => Desk.Quit();
+
+        /// <summary>
+        /// The desk booted, with the Lyoko connection on (made at once: its window's squares are
+        /// not in the stand-in's view yet).
+        /// </summary>
+        static Desk Connected()
+        {
+            Desk desk = Desk.Boot();
+            Assert.Contains("window opened", desk.Type("lyokoc"));
+            PrgLyokoConnect connection = ProgramsF.GetAByOS<PrgLyokoConnect>(OSTarget.SC);
+            connection.DoConnexion(true, direct: true);
+            Assert.Equal(ConnexionStatus.CONNECTED, connection.GetStatus());
+            return desk;
+        }
+
+        [Fact]
+        public void AnOvervehicleIsMaterializedForAVirtualizedWarriorAndDematerialized()
+        {
+            Desk desk = Connected();
+            Assert.Contains("odd not virtualized", desk.Type("overbike.odd"));
+
+            VarG.odd.virtualProtocols.RandomDirectVirt(false, true);
+            Assert.Contains("window opened: OVERBIKE", desk.Type("overbike.odd"));
+            Assert.Contains("already", desk.Type("overbike.ulrich"));
+
+            string demater = desk.Type("overbike.demater");
+            Assert.Contains("window closed: OVERBIKE", demater);
+            Assert.Null(VarG.overbike.GetGuide());
+            Assert.False(VarG.overbike.IsMater());
+            Assert.True(VarG.odd.IsVirt());
+        }
+
+        [Fact]
+        public void TheVirtualMapFindsAWarriorOrASectorAndRefusesTheUnknown()
+        {
+            Desk desk = Connected();
+            VarG.odd.virtualProtocols.RandomDirectVirt(false, true);
+            Assert.Contains("window opened: virtual map", desk.Type("vmap"));
+            desk.Type("vmap.odd");
+            desk.Frames(3f);
+            PrgVirtualMap map = ProgramsF.GetA_SC<PrgVirtualMap>();
+            Assert.Same(VarG.odd.GetGuide().GetTerritoire(), map.CRDLOC_Extract.GetTerritoire());
+
+            desk.Type("vmap.mountain");
+            desk.Frames(3f);
+            Assert.Same(VarG.mountain, map.CRDLOC_Extract.GetTerritoire());
+
+            Assert.Contains("incorrect", desk.Type("vmap.atlantis"));
+            Assert.Same(VarG.mountain, map.CRDLOC_Extract.GetTerritoire());
+        }
+
+        [Fact]
+        public void TheBuilderTakesTheSkidbladnirAndItsSettings()
+        {
+            Desk desk = Connected();
+            Assert.Contains("window opened", desk.Type("build"));
+            Assert.Contains("skidbladnir confirmed", desk.Type("build.skidbladnir"));
+            Assert.Contains(VarG.skidbladnir, VirtualBuild.buildsCalled);
+
+            desk.Type("skid.code.SKD14");
+            desk.Type("skid.energy.30");
+            desk.Type("skid.bpc.7.14");
+            Assert.Equal("SKD14", VarG.skidbladnir.submittedBuildCode);
+            Assert.Equal(30, VarG.skidbladnir.submittedEnergy);
+            Assert.Equal(new UnityEngine.Vector2Int(7, 14), VarG.skidbladnir.submittedBuildBipolarCrd);
+
+            Assert.Contains("virtual build unknown", desk.Type("build.atlantis"));
+            Assert.Contains("already compiled", desk.Type("build.ice"));
+            Assert.DoesNotContain(VarG.ice, VirtualBuild.buildsCalled);
+            Assert.Contains("window opened: scanVirtualBuildSimulation", desk.Type("build.sim"));
+        }
+
+        [Fact]
+        public void TheExtrapolatorAndTheClonerTakeAWarriorAndATower()
+        {
+            Desk desk = Connected();
+            Assert.Contains("window opened", desk.Type("extrap"));
+            Assert.Contains("lwSet", desk.Type("extrap.odd"));
+            Assert.Equal(VarG.odd.character, ProgramsF.GetA_SC<PrgCostumeExtrapolator>().currentChara);
+            Assert.Contains("command unknown", desk.Type("extrap.sissi"));
+            Assert.Equal(VarG.odd.character, ProgramsF.GetA_SC<PrgCostumeExtrapolator>().currentChara);
+
+            Assert.Contains("window opened", desk.Type("clone"));
+            desk.Type("clone.to.desert.3");
+            PrgVirtualCloning cloning = ProgramsF.GetA_SC<PrgVirtualCloning>();
+            Assert.Same(VarG.desert.towerList[2], cloning.CRDclonage.GetTour());
+            Assert.Contains("incorrect", desk.Type("clone.to.desert.11"));
+            Assert.Contains("incorrect", desk.Type("clone.to.atlantis.3"));
+            Assert.Same(VarG.desert.towerList[2], cloning.CRDclonage.GetTour());
+        }
+    }
+}
