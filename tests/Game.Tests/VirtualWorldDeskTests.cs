@@ -101,5 +101,30 @@ namespace Game.Tests
             Assert.Contains("incorrect", desk.Type("clone.to.atlantis.3"));
             Assert.Same(VarG.desert.towerList[2], cloning.CRDclonage.GetTour());
         }
+            [Fact]
+        public void TheSuperscanFindsTheTowerXanaActivatedAndTheMonoscanShowsATowerAsked()
+        {
+            Desk desk = Connected();
+            ProgramsF.GetA_SC<PrgSuperscan>().Install(true);
+            ProgramsF.GetA_SC<PrgMonoscan>().Install(true);
+            VarG.aelita.virtualProtocols.RandomDirectVirt(false, true);
+            ChapterLyokoAction.Call("", 4);
+            Tour activated = VarG.desert.towerList[2];
+
+            PrgSuperscan superscan = ProgramsF.GetA_SC<PrgSuperscan>();
+            Assert.Contains("window opened: SuperScan", desk.Type("superscan"));
+            Assert.Contains("research started", desk.Type("superscan.exe"));
+            Assert.Same(activated, superscan.GetScannedTower(true));
+            superscan.OnEndScan(); // the event at the end of the search's clip
+            Assert.Same(activated, superscan.GetScannedTower(true));
+            Assert.False(superscan.isResearching);
+
+            PrgMonoscan monoscan = ProgramsF.GetA_SC<PrgMonoscan>();
+            desk.Type("monoscan.mountain.5");
+            Assert.Same(VarG.mountain.towerList[4], monoscan.GetScannedTower(true));
+            Assert.Contains("incorrect", desk.Type("monoscan.mountain.11"));
+            Assert.Contains("incorrect", desk.Type("monoscan.atlantis.2"));
+            Assert.Same(VarG.mountain.towerList[4], monoscan.GetScannedTower(true));
+        }
     }
 }
