@@ -101,7 +101,8 @@ namespace Game.Tests
             Assert.Contains("incorrect", desk.Type("clone.to.atlantis.3"));
             Assert.Same(VarG.desert.towerList[2], cloning.CRDclonage.GetTour());
         }
-            [Fact]
+
+        [Fact]
         public void TheSuperscanFindsTheTowerXanaActivatedAndTheMonoscanShowsATowerAsked()
         {
             Desk desk = Connected();
