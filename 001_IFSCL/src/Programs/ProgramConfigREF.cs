@@ -36,7 +36,7 @@ namespace IFSCL.Programs
 		{
 			Add(ProgramConfigName.AnomalyIdentified, typeof(PrgAnomaly), ALL, 3);
 			Add(ProgramConfigName.CRYPTOSMASHER, typeof(PrgCryptosmasher), SC);
-			Add(ProgramConfigName.CdPlayer, typeof(PrgCdPlayer), CD);
+			Add(ProgramConfigName.CdPlayer, typeof(PrgCdPlayer), PC);
 			Add(ProgramConfigName.CodeLiberator, typeof(PrgCodeLiberator), SC);
 			Add(ProgramConfigName.Codesolver, typeof(PrgMasterCodeSolver), SC);
 			Add(ProgramConfigName.OVERBIKE, typeof(PrgOvervehicule), SC);
