@@ -1,6 +1,12 @@
 using System;
+using System.IO;
 using IFSCL;
+using IFSCL.Programs;
+using IFSCL.RealWorld;
 using IFSCL.RealWorld.Inventory;
+using IFSCL.Save;
+using IFSCL.UI;
+using Player;
 using UnityEngine;
 using Xunit;
 
@@ -48,6 +54,135 @@ namespace Game.Tests
             Assert.Equal(2, ChapterManager.currentStep);
             Assert.NotNull(InventoryManager.GetPossessedInstance(Inv.keyCard));
             Assert.False(GameObjectiveInstance.IsAddedToCurrentGame(GameObjective.titre7));
+        }
+
+        /// <summary>The game started, its saves in a folder of this test's own.</summary>
+        static Desk Start()
+        {
+            Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "realw-" + Guid.NewGuid().ToString("N"));
+            InventoryManager.RAZ();
+            return Desk.Boot();
+        }
+
+        static void OsEvent(OsEventType type, OSTarget os, bool value, ProgramConfigName program = ProgramConfigName.Null, int valueInt = 0)
+            => ProgramsBridge.osEventCall(type, os, value, program, Vector2.zero, valueInt, LocationProperty.Pupitre, default);
+
+        static bool Condition(PupitreEvents ev, OSTarget os, ProgramConfigName program = ProgramConfigName.Null, CdContentType content = CdContentType.None)
+            => ProgramsBridge.pupitreEventCheckCondition(new OnPupitreEvent { pupitreEvent = ev, osTarget = os, program = program, cdContentType = content });
+
+        [Fact]
+        public void NewGameBeginsAtTheFirstChapterAndALoadedSaveResumesItsStepAndState()
+        {
+            Desk desk = Start();
+            Assert.Equal((0, 0), (ChapterManager.currentChapter.id, ChapterManager.currentStep));
+            // Stand-in: the views' placeholders get a blank in these state references, which a view holds only while in use.
+            ProgramsF.GetA_SC<PrgSkidControl>().graph.zoomedPanel = null;
+            ProgramsF.GetA_SC<PrgTowerDataInterface>().graph.dataAccess.currentDataInterface = null;
+            // Stand-in: the glyph recap's lines, which the view's prefab holds.
+            GlyphRecapLine[] lines = ProgramsF.GetA_SC<PrgMasterCodeSolver>().graph.recapLines;
+            for (int i = 0; i < lines.Length; i++) lines[i] = Placeholders.CreatePrefab("recapLine", typeof(GlyphRecapLine)).GetComponent<GlyphRecapLine>();
+
+            ChapterManager.StartChapter(92, 1);
+            desk.Type("clock");
+            PrgHorloge clock = ProgramsF.GetA_SC<PrgHorloge>();
+            clock.open_storyLocked = true;
+            InventoryManager.AddItem(Inv.keyCard);
+            string history = desk.Terminal.graph.history.text;
+            Assert.Equal("", SaveGameManager.SaveGame(false));
+
+            ChapterManager.StartChapter(3);
+            desk.Type("clock");
+            clock.open_storyLocked = false;
+            InventoryManager.RAZ();
+            Assert.False(clock.IsOpen());
+
+            Assert.True(SaveGameManager.LoadGame(false));
+            desk.Frames(1f);
+            Assert.Equal((92, 1), (ChapterManager.currentChapter.id, ChapterManager.currentStep));
+            Assert.True(clock.IsOpen());
+            Assert.True(clock.open_storyLocked);
+            Assert.NotNull(InventoryManager.GetPossessedInstance(Inv.keyCard));
+            Assert.Equal(history, desk.Terminal.graph.history.text);
+        }
+
+        [Fact]
+        public void ASaveIsRefusedWhileAnAlertIsLeftUnlessTheHouseCdObjectiveIsOn()
+        {
+            Start();
+            MissionManager.Call(AtkAlertType.towerAttackOnTower);
+            Assert.Equal(MSG.GetPopupSentence("cannotSaveWhileAlertsLeft"), SaveGameManager.SaveGame(false));
+            Assert.False(SaveGameManager.LoadGame(false));
+
+            GameObjectiveREF.AddNew(GameObjective.MAISON_CD);
+            Assert.Equal("", SaveBlockerConditions.Test());
+        }
+
+        [Fact]
+        public void CutsceneEventsActOnTheDeskAndTheStepConditionsSeeIt()
+        {
+            Desk desk = Start();
+            OSTarget os = Pupitre.GetCurrentlyUsedOS();
+
+            OsEvent(OsEventType.OpenCloseProgram, os, true, ProgramConfigName.horloge);
+            desk.Frames(2f);
+            Assert.True(Condition(PupitreEvents.OnAppLoaded, os, ProgramConfigName.horloge));
+            OsEvent(OsEventType.OpenCloseProgram, os, false, ProgramConfigName.horloge);
+            desk.Frames(2f);
+            Assert.True(Condition(PupitreEvents.OnAppClean, os, ProgramConfigName.horloge));
+            OsEvent(OsEventType.OpenCloseProgram, os, false, ProgramConfigName.horloge);
+            desk.Frames(2f);
+            Assert.True(Condition(PupitreEvents.OnAppClean, os, ProgramConfigName.horloge));
+
+            OsEvent(OsEventType.Elevator3D_SetDirectAt, os, false, valueInt: 2);
+            Assert.Equal(2, Elevator3D.instance.positionIndex);
+
+            desk.Type("bogus");
+            OsEvent(OsEventType.TerminalClearAllHistory, os, false);
+            Assert.Equal("", desk.Terminal.graph.history.text);
+
+            Assert.False(Condition(PupitreEvents.OnPupitreProperlyBooted, OSTarget.aelitaOs));
+            OsEvent(OsEventType.BootSystem, OSTarget.aelitaOs, true);
+            desk.Frames(5f);
+            Assert.True(Condition(PupitreEvents.OnPupitreProperlyBooted, OSTarget.aelitaOs));
+        }
+
+        [Fact]
+        public void TheQuickPresetGivesTheWindowsSourceOnlyWhileTheLaptopDriveIsEmpty()
+        {
+            Start();
+            ProgramsBridge.chapterProgramActionCall("quick");
+            Assert.NotNull(InventoryManager.GetPossessedInstance(Inv.SourcePCWindows10));
+
+            InventoryManager.RAZ();
+            _ = Pupitre.GetByType(PupitreType.Pupitre3).fdPlayer.SetItem(InventoryItemInstance.CreateNew(Inv.cd_floppy), true);
+            ProgramsBridge.chapterProgramActionCall("quick");
+            Assert.Null(InventoryManager.GetPossessedInstance(Inv.SourcePCWindows10));
+        }
+
+        [Fact]
+        public void ACdPutInTheDrivePlaysInTheCdPlayerUntilEjected()
+        {
+            Desk desk = Start();
+            desk.Type("cd");
+            _ = PupitreSc.instance.cdPlayer.SetItem(InventoryItemInstance.CreateNew(InventoryManager.GetCd_FromSoftware(CdContentType.Lyoko), false));
+            desk.Frames(2f);
+            Assert.Equal(CdContentType.Lyoko, ProgramsF.GetA_SC<PrgCdPlayer>().graph.selectedType);
+            Assert.True(Condition(PupitreEvents.OnCalldiskLoaded, OSTarget.scOs, content: CdContentType.Lyoko));
+
+            desk.Type("cd.eject");
+            Assert.Equal(CdContentType.None, ProgramsF.GetA_SC<PrgCdPlayer>().graph.selectedType);
+            Assert.Equal(OpenCloseStatus.opened, PupitreSc.instance.cdPlayer.interactiveElement.openCloseStatus);
+            Assert.True(Condition(PupitreEvents.OnWaitForDiskLoad, OSTarget.scOs));
+        }
+
+        [Fact]
+        public void TheEnergyPanelShowsARowAnExpense()
+        {
+            Start();
+            OverBlockEnergie panel = ProgramsF.GetA_SC<PrgEnergyStat>().graph.overblock;
+            panel.SetupContent();
+            Assert.Equal(Depense.liste.Count, panel.blockContent.childCount);
+            Assert.Contains(panel.blockContent.GetComponentsInChildren<DepenseBlock>(true), b => b.linkedDepense == DepensesEnergetiques.firewall && b.nomTXT.text == DepensesEnergetiques.firewall.GetTranslatedName());
         }
     }
 }
