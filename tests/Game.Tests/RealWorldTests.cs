@@ -184,5 +184,25 @@ namespace Game.Tests
             Assert.Equal(Depense.liste.Count, panel.blockContent.childCount);
             Assert.Contains(panel.blockContent.GetComponentsInChildren<DepenseBlock>(true), b => b.linkedDepense == DepensesEnergetiques.firewall && b.nomTXT.text == DepensesEnergetiques.firewall.GetTranslatedName());
         }
+
+        [Fact]
+        public void ADialledWarriorAnswersAndAClosedPhoneKeepsTheCall()
+        {
+            Start();
+            PrgTelephone phone = ProgramsF.GetA_SC<PrgTelephone>();
+            foreach (char digit in "0" + VarG.odd.telephoneNumInt) phone.Telephone_boutonNum(digit - '0');
+            phone.Telephone_boutonNum(12);
+            Assert.Equal(string.Format("{0:00-00-00-00-00}", VarG.odd.telephoneNumInt), phone.graph.txtnumero.text);
+            Assert.Same(VarG.odd, phone.appelLG);
+
+            phone.Telephone_boutonNum(14);
+            Assert.Same(VarG.odd, phone.appelLG);
+
+            BtnQuickPhone quick = Placeholders.CreateInScene("BtnQuickPhone", typeof(BtnQuickPhone)).GetComponent<BtnQuickPhone>();
+            quick.SetLG(VarG.odd);
+            VarG.odd.realFollow = VarG.odd;
+            quick.OnClick();
+            Assert.Null(VarG.odd.realFollow);
+        }
     }
 }
