@@ -3,10 +3,15 @@ using System;
 namespace IFSCL
 {
 	/// <summary>
-	/// The neural headset of the scene.
+	/// The neural headset of the scene: its charge.
 	/// </summary>
 	public static class CasqueNeuronal
 	{
-		public static void SetEnergy(float _energy) => throw new NotImplementedException("CasqueNeuronal.SetEnergy");
+		static float energy;
+
+		public static void SetEnergy(float _energy)
+		{
+			energy = _energy;
+		}
 	}
 }

@@ -3,10 +3,15 @@ using System;
 namespace IFSCL
 {
 	/// <summary>
-	/// The supercomputer's battery of the scene.
+	/// The supercomputer's battery of the scene: its charge.
 	/// </summary>
 	public static class ScBattery
 	{
-		public static void SetEnergy(float _energy) => throw new NotImplementedException("ScBattery.SetEnergy");
+		static float energy;
+
+		public static void SetEnergy(float _energy)
+		{
+			energy = _energy;
+		}
 	}
 }
