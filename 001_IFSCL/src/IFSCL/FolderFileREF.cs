@@ -56,9 +56,13 @@ namespace IFSCL
 			return liste;
 		}
 
+		/// <summary>
+		/// The files the game makes during play (the virtual packer's images and archives) are
+		/// of these types.
+		/// </summary>
 		public static bool IsGeneratedPostInit(DesktopFileType _fileType)
 		{
-			throw new NotImplementedException("FolderFileREF.IsGeneratedPostInit");
+			return _fileType == DesktopFileType.Image || _fileType == DesktopFileType.Binary;
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine.SceneManagement;
 
 namespace IFSCL
@@ -8,7 +9,20 @@ namespace IFSCL
 	/// </summary>
 	public static class SceneLoadManager
 	{
-		public static void LoadAddressableScene(string _sceneLink, LoadSceneMode _mode, Action _onLoaded = null) => throw new NotImplementedException("SceneLoadManager.LoadAddressableScene");
-		public static void UnloadSceneLink(AdditiveWorld _world) => throw new NotImplementedException("SceneLoadManager.UnloadSceneLink");
+		static readonly HashSet<string> loadedLinks = new HashSet<string>();
+
+		/// <summary>
+		/// The callback runs once the scene is loaded.
+		/// </summary>
+		public static void LoadAddressableScene(string _sceneLink, LoadSceneMode _mode, Action _onLoaded = null)
+		{
+			loadedLinks.Add(_sceneLink);
+			SceneManager.LoadSceneAsync(_sceneLink, _mode).completed += _ => _onLoaded?.Invoke();
+		}
+
+		public static void UnloadSceneLink(AdditiveWorld _world)
+		{
+			loadedLinks.Remove(_world.ToString());
+		}
 	}
 }
