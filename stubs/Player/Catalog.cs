@@ -59,6 +59,13 @@ namespace Player
         /// <summary>A panel the code shows when asked (it has a Show, Display or IsDisplayed) starts hidden.</summary>
         static bool ShownOnDemand(Type t) => t.GetMethods().Any(m => m.Name == "Show" || m.Name == "Display" || m.Name == "IsDisplayed");
 
+        /// <summary>The map views check the pointer over their own picture: their root holds a hover check.</summary>
+        static readonly Type[] HoverChecked =
+        {
+            typeof(FSeaMapPrefab), typeof(FGMapPrefab), typeof(FNetHackPrefab), typeof(FVirtualMapPrefab), typeof(FReplikaFactoryPlanPrefab),
+            typeof(FReplikaFactoryMapPrefab), typeof(FCombatPrefab), typeof(FSkidControlPrefab),
+        };
+
         /// <summary>The components a prefab holds on its root object (a window's border hover check).</summary>
         static readonly Type[] OnRoot = { typeof(OverCheck) };
 
@@ -114,6 +121,8 @@ namespace Player
                         GameObject go = value as GameObject ?? (value as Component)?.gameObject;
                         if (go != null && go.GetComponent(component) == null) go.AddComponent(component);
                     }
+                foreach (Type view in HoverChecked)
+                    if (prefab.GetComponent(view) != null && prefab.GetComponent<OverCheck>() == null) { prefab.AddComponent<UnityEngine.EventSystems.EventTrigger>(); prefab.AddComponent<OverCheck>(); }
                 // A view plays its own sounds on two sources (the phone's imitation voice and its line).
                 if (prefab.GetComponent<FContentPrefab>() != null)
                     for (int i = 0; i < 2; i++) Placeholders.CreatePrefab("audioSource" + i, typeof(AudioSource)).transform.SetParent(prefab.transform, false);

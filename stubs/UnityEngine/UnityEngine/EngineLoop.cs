@@ -16,6 +16,7 @@ namespace UnityEngine
     {
         public const float DefaultStep = 1f / 60f;
         static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
+        static readonly HashSet<MonoBehaviour> registered = new HashSet<MonoBehaviour>(ReferenceEqualityComparer.Instance);
         static readonly List<(Object target, float at)> pendingDestroys = new List<(Object, float)>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         internal static readonly List<Action> endOfFrame = new List<Action>();
@@ -35,7 +36,7 @@ namespace UnityEngine
             public Invocation(string method, float at, float repeat) { Method = method; At = at; Repeat = repeat; }
         }
 
-        internal static void Register(MonoBehaviour mb) { if (!behaviours.Contains(mb)) behaviours.Add(mb); }
+        internal static void Register(MonoBehaviour mb) { if (registered.Add(mb)) behaviours.Add(mb); }
         /// <summary>Engine components that move on by themselves (animators, audio and video players, directors) tick once a frame after Update.</summary>
         internal static void AddTicker(Behaviour b) { if (!tickers.Contains(b)) tickers.Add(b); }
 
@@ -139,7 +140,7 @@ namespace UnityEngine
 
         static List<MonoBehaviour> Live()
         {
-            behaviours.RemoveAll(mb => mb.destroyed);
+            behaviours.RemoveAll(mb => mb.destroyed && registered.Remove(mb));
             return behaviours.ToList();
         }
 
@@ -171,6 +172,7 @@ namespace UnityEngine
             context.Clear();
             GameObject.ClearScene(false);
             behaviours.Clear();
+            registered.Clear();
             tickers.Clear();
             pendingDestroys.Clear();
             endOfFrame.Clear();

@@ -131,18 +131,21 @@ namespace UnityEngine
 
         static readonly string[] engineFields = { "objectName", "instanceId", "destroyed", "gameObjectField", "awoken", "started", "coroutines", "invokes" };
 
+        static readonly Dictionary<Type, FieldInfo[]> copiedFields = new Dictionary<Type, FieldInfo[]>();
+
         internal static void CopyFields(object src, object dst, Dictionary<object, object> map)
         {
-            for (Type t = src.GetType(); t != null && t != typeof(object); t = t.BaseType)
-            {
-                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                {
-                    if (f.IsInitOnly) continue;
-                    if (t.Assembly == typeof(Object).Assembly && engineFields.Contains(f.Name)) continue;
-                    if (f.IsNotSerialized) continue;
-                    f.SetValue(dst, CopyValue(f.GetValue(src), map, 0));
-                }
-            }
+            foreach (FieldInfo f in CopiedFields(src.GetType())) f.SetValue(dst, CopyValue(f.GetValue(src), map, 0));
+        }
+
+        static FieldInfo[] CopiedFields(Type type)
+        {
+            if (copiedFields.TryGetValue(type, out FieldInfo[] fields)) return fields;
+            var list = new List<FieldInfo>();
+            for (Type t = type; t != null && t != typeof(object); t = t.BaseType)
+                list.AddRange(t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+                    .Where(f => !f.IsInitOnly && !f.IsNotSerialized && !(t.Assembly == typeof(Object).Assembly && engineFields.Contains(f.Name))));
+            return copiedFields[type] = list.ToArray();
         }
 
         static object CopyValue(object value, Dictionary<object, object> map, int depth)

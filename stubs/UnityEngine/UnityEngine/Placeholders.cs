@@ -129,13 +129,22 @@ namespace UnityEngine
 
         static void WireFields(object target, GameObject owner, int depth, int nesting)
         {
-            for (Type t = target.GetType(); t != null && t != typeof(object) && t != typeof(Component); t = t.BaseType)
-                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                {
-                    if (!IsWired(f) || f.GetValue(target) != null) continue;
-                    object value = BlankFor(f.FieldType, f.Name, owner, depth, nesting);
-                    if (value != null) f.SetValue(target, value);
-                }
+            foreach (FieldInfo f in WiredFields(target.GetType()))
+            {
+                if (f.GetValue(target) != null) continue;
+                object value = BlankFor(f.FieldType, f.Name, owner, depth, nesting);
+                if (value != null) f.SetValue(target, value);
+            }
+        }
+
+        static readonly Dictionary<Type, FieldInfo[]> wiredFields = new Dictionary<Type, FieldInfo[]>();
+        static FieldInfo[] WiredFields(Type type)
+        {
+            if (wiredFields.TryGetValue(type, out FieldInfo[] fields)) return fields;
+            var list = new List<FieldInfo>();
+            for (Type t = type; t != null && t != typeof(object) && t != typeof(Component); t = t.BaseType)
+                list.AddRange(t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).Where(IsWired));
+            return wiredFields[type] = list.ToArray();
         }
 
         static bool IsWired(FieldInfo f)
