@@ -66,13 +66,13 @@ namespace Player
                 Enumerable.Range(0, ProgramConfigREF.GetByEnum(ProgramConfigName.combat).instancesCount).Select(i => new RenderTexture(256, 256, 0)).ToArray());
         }
 
-        /// <summary>The scene's managers: each component the code reaches through a static instance of its own type.</summary>
+        /// <summary>The scene's managers: each component the code reaches through a static instance of its own type (one left destroyed by an earlier scene is made again).</summary>
         static IEnumerable<Type> Managers() => Game.GetTypes()
             .Where(t => IsManager(t) && !t.IsAbstract && !t.ContainsGenericParameters
                 && !typeof(Pupitre).IsAssignableFrom(t) && t != typeof(GameScene) && t != typeof(KernelUpdater))
             .OrderBy(t => t.FullName);
 
-        static object InstanceOf(Type manager) => manager.GetFields(BindingFlags.Static | BindingFlags.Public)
+        static UnityEngine.Object InstanceOf(Type manager) => manager.GetFields(BindingFlags.Static | BindingFlags.Public)
             .First(f => f.FieldType == manager && (f.Name == "instance" || f.Name == "Instance")).GetValue(null) as UnityEngine.Object;
 
         public static bool IsManager(Type t) => typeof(MonoBehaviour).IsAssignableFrom(t)
