@@ -52,6 +52,7 @@ namespace Player
             foreach (OSTarget os in new[] { OSTarget.scOs, OSTarget.aelitaOs, OSTarget.franzOs, OSTarget.codeLyokoOs, OSTarget.jeremieOs })
                 Root(typeof(GrilleConnexion3D), "GrilleConnexion3D_" + os, c => ((GrilleConnexion3D)c).osTarget = os);
             Root(typeof(CibleOver), "CibleOver");
+            Root(typeof(IFSCL.UI.RadialMenu), "RadialMenu").gameObject.SetActive(false); // closed until the player opens it
             var targetCrd = new GameObject("TargetCRD", typeof(RectTransform));
             Root(typeof(MiniCarteCrd), "MiniCarteCrd", null, targetCrd).gameObject.AddComponent<MeshRenderer>();
             GameSceneData.instance.loadReplacements.AddRange(Catalog.ByName.Select(Catalog.Named));

@@ -286,4 +286,37 @@ namespace Game.Tests
             desk.Type("tv");
         }
     }
+
+    /// <summary>The small classes of the programs the windows reach.</summary>
+    public class ProgramPartsTests
+    {
+        [Fact]
+        public void ChipsFactoryActionsCursorAndRadialMenuAnswer()
+        {
+            Assert.True(ChipCode.GetByEnum(ChipContentType.TOUR).IsInDestinedReader_And_Calibrated());
+            ChipCode.GetByEnum(ChipContentType.ARTHUR).calibrated = false;
+            try { Assert.False(ChipCode.GetByEnum(ChipContentType.ARTHUR).IsInDestinedReader_And_Calibrated()); }
+            finally { ChipCode.GetByEnum(ChipContentType.ARTHUR).calibrated = true; }
+
+            Assert.Equal("locate all life forms", RkInteractionREF.GetByEnum(RkInteractionType.LocateGuards).GetTextForButton());
+            Assert.Equal("", RkInteractionREF.GetByEnum(RkInteractionType._NOTHING).GetTextForButton());
+            Assert.Equal(0, RkInteractionREF.GetByEnum(RkInteractionType.OpenInterface).GetRequiredTEP());
+
+            OverCheck.cursorCarte = true;
+            try { CursorManager.Check(); Assert.Equal(CursorManager.CursorState.map, CursorManager.current); }
+            finally { OverCheck.cursorCarte = false; CursorManager.Check(); }
+            Assert.True(Cursor.visible);
+
+            var menu = new GameObject("RadialMenu").AddComponent<RadialMenu>();
+            try
+            {
+                Assert.True(RadialMenu.IsDisplayed());
+                menu.DisableButton(RadialButton.Talk);
+                Assert.False(menu.IsButtonEnabled(RadialButton.Talk));
+                RadialMenu.OnFenlerenWhiteScreenStarts();
+                Assert.False(RadialMenu.IsDisplayed());
+            }
+            finally { UnityEngine.Object.DestroyImmediate(menu.gameObject); }
+        }
+    }
 }

@@ -1,25 +1,44 @@
-using System;
+using System.Collections.Generic;
+using IFSCL.Programs;
 using UnityEngine;
 
 namespace IFSCL.UI
 {
+	/// <summary>
+	/// The in-game radial menu of the real world (talk, ...): shown while its object is active.
+	/// A button disabled by the story stays disabled.
+	/// </summary>
 	public class RadialMenu : MonoBehaviour
 	{
 		public static RadialMenu instanceInGame;
+
+		/// <summary>The buttons the story has disabled.</summary>
+		public readonly HashSet<RadialButton> disabledButtons = new HashSet<RadialButton>();
 
 		private void Awake()
 		{
 			instanceInGame = this;
 		}
 
+		/// <summary>The white screen of a return to the past closes the menu.</summary>
 		public static void OnFenlerenWhiteScreenStarts()
 		{
-			throw new NotImplementedException("RadialMenu.OnFenlerenWhiteScreenStarts");
+			if (IsDisplayed())
+			{
+				instanceInGame.gameObject.SetActive(false);
+			}
 		}
 
+		/// <summary>
+		/// The menu cannot stay shown while the screens are white or the game is paused; it is
+		/// closed then (it opens again on the player's demand).
+		/// </summary>
 		public static void Check()
 		{
-			throw new NotImplementedException("RadialMenu.Check");
+			if (IsDisplayed() && (FenlerenCore.IsWhiteOn() || VarG.modePause))
+			{
+				instanceInGame.gameObject.SetActive(false);
+			}
 		}
 
 		public static bool IsDisplayed()
@@ -29,7 +48,12 @@ namespace IFSCL.UI
 
 		public void DisableButton(RadialButton button)
 		{
-			throw new NotImplementedException("RadialMenu.DisableButton");
+			disabledButtons.Add(button);
+		}
+
+		public bool IsButtonEnabled(RadialButton button)
+		{
+			return !disabledButtons.Contains(button);
 		}
 	}
 }
