@@ -48,6 +48,12 @@ namespace Player
             (typeof(IFSCL.Programs.Web.WebPage), typeof(ScrollRect)),
         };
 
+        /// <summary>The rows of buttons a component gathers from its children (a com card's menu and its buttons).</summary>
+        static readonly (Type holder, Type row, int count)[] ChildRows =
+        {
+            (typeof(MenuCom), typeof(BtnCom), 10),
+        };
+
         /// <summary>A panel the code shows when asked (it has a Show, Display or IsDisplayed) starts hidden.</summary>
         static bool ShownOnDemand(Type t) => t.GetMethods().Any(m => m.Name == "Show" || m.Name == "Display" || m.Name == "IsDisplayed");
 
@@ -107,10 +113,26 @@ namespace Player
                         if (go != null && go.GetComponent(component) == null) go.AddComponent(component);
                     }
                 CompleteGameComponents(prefab, prefab, 0);
+                foreach (var (holder, row, count) in ChildRows)
+                    foreach (Component c in prefab.GetComponentsInChildren(holder, true))
+                        for (int i = 0; i < count; i++)
+                        {
+                            GameObject child = Placeholders.CreatePrefab(row.Name + "_" + i, typeof(RectTransform), row);
+                            child.transform.SetParent(c.transform, false);
+                            CompleteGameComponents(child, prefab, 1);
+                        }
                 foreach (var (holder, component) in CarriedBy)
                     foreach (Component c in prefab.GetComponentsInChildren(holder, true))
                         if (c.GetComponent(component) == null) c.gameObject.AddComponent(component);
                 CompleteUi(prefab);
+                foreach (FComCardPrefab card in prefab.GetComponentsInChildren<FComCardPrefab>(true))
+                {
+                    card.menuPrincipal.typeM = TypeMenu.principal;
+                    card.menuSecondaire.typeM = TypeMenu.secondaire;
+                    card.menuSecondaireD.typeM = TypeMenu.secondaireD;
+                    card.menuMaze.typeM = TypeMenu.maze;
+                    card.bloc.gameObject.SetActive(false); // the panel of a reason the warrior cannot be ordered, shown with one
+                }
                 foreach (FTerminalPrefab terminal in prefab.GetComponentsInChildren<FTerminalPrefab>(true))
                 {
                     terminal.inputField.characterLimit = 35;
@@ -162,6 +184,14 @@ namespace Player
         /// prefab gets a prefab of its own, else the placeholder gets a child carrying it (hidden if it is a panel shown on demand). Scene managers (a type with a static instance of itself) are never part
         /// of a prefab. Empty palettes get blank entries.
         /// </summary>
+        static bool LinksElsewhere(Component c, FieldInfo field, Component part)
+        {
+            for (Type t = c.GetType(); t != null && t.Assembly == Game; t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (f != field && f.FieldType.IsInstanceOfType(part) && ReferenceEquals(f.GetValue(c), part)) return true;
+            return false;
+        }
+
         public static void CompleteGameComponents(GameObject go, GameObject root, int depth)
         {
             if (depth > 2) return;
@@ -207,7 +237,9 @@ namespace Player
                         }
                         else if (!typeof(MonoBehaviour).IsAssignableFrom(ft) || ft.ContainsGenericParameters || ft.Assembly != Game) continue;
                         if (f.GetValue(c) as UnityEngine.Object) continue;
-                        Component held = root.GetComponentsInChildren(ft, true).FirstOrDefault();
+                        // A part held elsewhere in the prefab is the one linked, unless this component already links it by
+                        // another field (a card's four menus are four menus).
+                        Component held = root.GetComponentsInChildren(ft, true).FirstOrDefault(h => !LinksElsewhere(c, f, h));
                         if (held == null && OnRoot.Contains(ft)) held = root.AddComponent(ft);
                         if (held != null) { f.SetValue(c, held); continue; }
                         if (typeof(FContentPrefab).IsAssignableFrom(ft)) continue; // a link to the view the window loads, set when it loads

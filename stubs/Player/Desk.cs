@@ -183,6 +183,13 @@ namespace Player
             Step();
         }
 
+        /// <summary>The title the window shows (a com card's names its warrior), else its program's.</summary>
+        static string Title(ProgramsF p)
+        {
+            try { return MSG.RemoveRichText(p.GetDynamicTitleName()); }
+            catch (Exception) { return p.GetFenetre_TranslatedName(); }
+        }
+
         /// <summary>One frame, then what it changed on screen is noted: windows, the terminal's enter feedback, the panels.</summary>
         void Step()
         {
@@ -193,7 +200,7 @@ namespace Player
                 if (!windows.TryGetValue(p, out var was)) { windows[p] = now; continue; }
                 if (now == was) continue;
                 windows[p] = now;
-                string title = p.GetFenetre_TranslatedName() + (p.osTarget == Pupitre.GetCurrentlyUsedOS() ? "" : " [" + Pupitre.GetByOS(p.osTarget).infos.osType + "]");
+                string title = Title(p) + (p.osTarget == Pupitre.GetCurrentlyUsedOS() ? "" : " [" + Pupitre.GetByOS(p.osTarget).infos.osType + "]");
                 if (now.Item1 != was.state && (now.Item1 == OpenCloseStatus.opened || was.state == OpenCloseStatus.opened))
                     events.Add((now.Item1 == OpenCloseStatus.opened ? "window opened: " : "window closed: ") + title);
                 else if (now.Item2 != was.minimized) events.Add((now.Item2 ? "window minimised: " : "window maximised: ") + title);

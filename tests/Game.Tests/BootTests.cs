@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using IFSCL;
 using IFSCL.Programs;
 using IFSCL.RealWorld;
@@ -284,6 +285,32 @@ namespace Game.Tests
             Assert.True(seen.IndexOf("window opened: television", closed) > closed, seen);
             Assert.True(ProgramsF.GetA_SC<PrgTelevision>().IsOpen());
             desk.Type("tv");
+        }
+    }
+
+    /// <summary>A com card: its window, its menus and their buttons.</summary>
+    public class ComCardTests : IClassFixture<BootedDesk>
+    {
+        readonly Desk desk;
+        public ComCardTests(BootedDesk booted) => desk = booted.desk;
+
+        [Fact]
+        public void AWarriorsCardListsItsMenusAndAButtonOpensOne()
+        {
+            VarG.odd.virtualProtocols.RandomDirectVirt(true, true);
+            desk.Watch(0.5f);
+            PrgComCard.OpenFor(VarG.odd.GetGuide(true).nom);
+            Assert.Contains("window opened: com. odd", desk.Watch(1f));
+            PrgComCard card = ProgramsF.GetListForLoadSave().OfType<PrgComCard>().Single(c => c.nom == VarG.odd.GetGuide(true).nom);
+            MenuCom menu = card.graph.menuPrincipal;
+            Assert.Equal(new[] { "Locations", "Lyokowarriors", "Monsters", "Overvehicles", "Actions" },
+                Enumerable.Range(0, 5).Select(i => menu.GetBtnArray(i).txt.text));
+
+            menu.GetBtnArray(0).Btn();
+            desk.Watch(1f);
+            Assert.False(menu.gameObject.activeSelf);
+            Assert.True(card.graph.menuSecondaireD.gameObject.activeSelf);
+            Assert.Equal(SecondaryMenu.emplacement, card.graph.secondaryMenu);
         }
     }
 

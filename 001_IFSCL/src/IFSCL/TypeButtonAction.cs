@@ -1,10 +1,13 @@
 namespace IFSCL
 {
+	/// <summary>
+	/// What a com card button does. The card's handler (PrgComCard.OnBtnAction) and its menus
+	/// (MenuCom) name some actions differently; those names are the same action.
+	/// </summary>
 	public enum TypeButtonAction
 	{
 		none,
 		None = none,
-		ActionsSecondaryMenu,
 		Adjustment,
 		AnnulerPlacement,
 		AscenseurZone,
@@ -14,11 +17,9 @@ namespace IFSCL
 		DeleteObjective,
 		Descendre,
 		DescendreEchelle,
-		DescendreVertical,
 		DoChange,
 		DoRepararmenow,
 		DoReparer,
-		EmplacementsSecondaryMenu,
 		EnterCarthageTeleporter,
 		InterfaceApprocher,
 		InterfaceBattleStanceToggle,
@@ -28,16 +29,12 @@ namespace IFSCL
 		InterfaceReculer,
 		InvocationTerra,
 		Localisation,
-		LyokoWarriorsSecondryMenu,
 		MarcherVersPosition,
-		MonstersSecondaryMenu,
 		MonterEchelle,
 		MonterOverbike,
 		MonterOverboard,
 		MonterOverwing,
-		MonterTour,
 		MouvementGener,
-		PodMenuButton,
 		PreCloningSelectAelita,
 		PreCloningSelectGuardian,
 		RejoindrePod,
@@ -48,7 +45,6 @@ namespace IFSCL
 		SortirCore,
 		SortirSecteur,
 		SortirTour,
-		VehiculesSecondaryMenu,
 		Weapons,
 		analyzeDNA,
 		areaChoice,
@@ -137,5 +133,14 @@ namespace IFSCL
 		useTeleporterPole,
 		useTowerInterface,
 		vbMoveExplorationScreen,
+		// The handler's names of the menus' actions.
+		ActionsSecondaryMenu = retourJeu_tp,
+		DescendreVertical = descendre_veh,
+		EmplacementsSecondaryMenu = emplacements,
+		LyokoWarriorsSecondryMenu = follow_lw,
+		MonstersSecondaryMenu = follow_mons,
+		MonterTour = backUpVehicle,
+		PodMenuButton = openPodsMenu,
+		VehiculesSecondaryMenu = follow_over,
 	}
 }
