@@ -52,6 +52,7 @@ namespace Player
             foreach (OSTarget os in new[] { OSTarget.scOs, OSTarget.aelitaOs, OSTarget.franzOs, OSTarget.codeLyokoOs, OSTarget.jeremieOs })
                 Root(typeof(GrilleConnexion3D), "GrilleConnexion3D_" + os, c => ((GrilleConnexion3D)c).osTarget = os);
             Root(typeof(CibleOver), "CibleOver");
+            Root(typeof(IFSCL.UI.RadialMenu), "RadialMenu").gameObject.SetActive(false); // closed until the player opens it
             var targetCrd = new GameObject("TargetCRD", typeof(RectTransform));
             Root(typeof(MiniCarteCrd), "MiniCarteCrd", null, targetCrd).gameObject.AddComponent<MeshRenderer>();
             GameSceneData.instance.loadReplacements.AddRange(Catalog.ByName.Select(Catalog.Named));
@@ -66,13 +67,13 @@ namespace Player
                 Enumerable.Range(0, ProgramConfigREF.GetByEnum(ProgramConfigName.combat).instancesCount).Select(i => new RenderTexture(256, 256, 0)).ToArray());
         }
 
-        /// <summary>The scene's managers: each component the code reaches through a static instance of its own type.</summary>
+        /// <summary>The scene's managers: each component the code reaches through a static instance of its own type (one left destroyed by an earlier scene is made again).</summary>
         static IEnumerable<Type> Managers() => Game.GetTypes()
             .Where(t => IsManager(t) && !t.IsAbstract && !t.ContainsGenericParameters
                 && !typeof(Pupitre).IsAssignableFrom(t) && t != typeof(GameScene) && t != typeof(KernelUpdater))
             .OrderBy(t => t.FullName);
 
-        static object InstanceOf(Type manager) => manager.GetFields(BindingFlags.Static | BindingFlags.Public)
+        static UnityEngine.Object InstanceOf(Type manager) => manager.GetFields(BindingFlags.Static | BindingFlags.Public)
             .First(f => f.FieldType == manager && (f.Name == "instance" || f.Name == "Instance")).GetValue(null) as UnityEngine.Object;
 
         public static bool IsManager(Type t) => typeof(MonoBehaviour).IsAssignableFrom(t)
