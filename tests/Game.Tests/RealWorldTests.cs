@@ -15,7 +15,12 @@ namespace Game.Tests
     /// <summary>Story, save, phone and real world (issue 7).</summary>
     public class RealWorldTests : IDisposable
     {
-        public void Dispose() => IFSCL.UI.BubbleThoughtManager.displayed.Clear();
+        public void Dispose()
+        {
+            BubbleThoughtManager.displayed.Clear();
+            if (Path.GetFileName(Application.persistentDataPath).StartsWith("realw-") && Directory.Exists(Application.persistentDataPath))
+                Directory.Delete(Application.persistentDataPath, true);
+        }
 
         /// <summary>The story's registration only: the chapters' steps reach no program.</summary>
         static void Registrations()
