@@ -73,6 +73,12 @@ namespace Game.Tests
             OpensAndCloses<PrgLyokoConnect>("lyokoc");
             OpensAndCloses<PrgCdPlayer>("cederom");
             OpensAndCloses<PrgMacroCodeEditor>("macroc");
+            OpensAndCloses<PrgConsoleCode>("struct");
+            OpensAndCloses<PrgWebBrowser>("web");
+            desk.Type("files");
+            Assert.True(PrgFolder.GetSpecific(OSTarget.scOs, FolderType.files).IsOpen());
+            desk.Type("files");
+            Assert.False(PrgFolder.GetSpecific(OSTarget.scOs, FolderType.files).IsOpen());
             OpensAndCloses<PrgNetControl>("netcontrol");
             OpensAndCloses<PrgVideoRecorder>("recorder");
         }
@@ -159,6 +165,10 @@ namespace Game.Tests
                 OpensAndCloses<PrgCodeEarth>("cearth");
                 SetCd(CdContentType.codelibe);
                 OpensAndCloses<PrgCodeLiberator>("cliberator");
+                SetCd(CdContentType.frontierExpress);
+                OpensAndCloses<PrgFrontierExpress>("frontex");
+                SetCd(CdContentType.V_Team);
+                OpensAndCloses<PrgVideoWebmPlayer>("video");
             }
             finally { SetCd(CdContentType.none); }
         }
@@ -168,6 +178,27 @@ namespace Game.Tests
         {
             OpensAndCloses<PrgCamUsine>("cameras");
             OpensAndCloses<PrgHolo>("holomap");
+            OpensAndCloses<PrgAudioPlayer>("audiop");
+        }
+
+        [Fact]
+        public void FamiliesRefuseWhatTheStoryOrTheVirtualWorldDoesNotAllowYet()
+        {
+            Assert.Contains("popup (WhiteboardBuildCodeImpossible)", desk.Type("buildcodes"));
+            Assert.False(Sc<PrgWhiteboard>().IsOpen());
+
+            SetCd(CdContentType.cd4);
+            try
+            {
+                string noSkid = desk.Type("supersonar");
+                Assert.Contains("window opened: AnomalyIdentified", noSkid);
+                Assert.False(Sc<PrgSupersonar>().IsOpen());
+            }
+            finally { SetCd(CdContentType.none); }
+
+            desk.Type("rmap");
+            Assert.False(Sc<PrgReplikaFactoryMap>().IsOpen());
+            Assert.True(Sc<PrgAnomaly>().IsOpen());
         }
 
         [Fact]
