@@ -34,6 +34,7 @@ namespace Player
         {
             (typeof(FOvervehiculePrefab), nameof(FOvervehiculePrefab.overvAnm), typeof(CurrentActionLink)),
             (typeof(FSeaMapPrefab), nameof(FSeaMapPrefab.skidOutOfBoundsWarning), typeof(TextMeshProUGUI)),
+            (typeof(FHyperscanPrefab), nameof(FHyperscanPrefab.targetLinePrefab), typeof(UnityEngine.UI.Extensions.UILineRenderer)),
         };
 
         /// <summary>The rows of UI parts whose length the prefab sets to another than the usual.</summary>

@@ -95,6 +95,21 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void HyperscanSearchesTheEarthUntilStopped()
+        {
+            PrgHyperscan hyperscan = Sc<PrgHyperscan>();
+            desk.Type("hyperscan");
+            Assert.True(hyperscan.IsOpen());
+            desk.Type("hyperscan.exe");
+            Assert.True(hyperscan.isResearching);
+            Assert.NotEqual(Continent.none, hyperscan.graph.lastContinentLoaded);
+            desk.Type("hyperscan.stop");
+            Assert.False(hyperscan.isResearching);
+            desk.Type("hyperscan");
+            Assert.False(hyperscan.IsOpen());
+        }
+
+        [Fact]
         public void TryoNetRefusesToRunWithoutASchematic()
         {
             PrgTryoNet tryo = Sc<PrgTryoNet>();
