@@ -73,6 +73,12 @@ namespace Game.Tests
             OpensAndCloses<PrgLyokoConnect>("lyokoc");
             OpensAndCloses<PrgCdPlayer>("cederom");
             OpensAndCloses<PrgMacroCodeEditor>("macroc");
+            OpensAndCloses<PrgConsoleCode>("struct");
+            OpensAndCloses<PrgWebBrowser>("web");
+            desk.Type("files");
+            Assert.True(PrgFolder.GetSpecific(OSTarget.scOs, FolderType.files).IsOpen());
+            desk.Type("files");
+            Assert.False(PrgFolder.GetSpecific(OSTarget.scOs, FolderType.files).IsOpen());
             OpensAndCloses<PrgNetControl>("netcontrol");
             OpensAndCloses<PrgVideoRecorder>("recorder");
         }
@@ -86,6 +92,21 @@ namespace Game.Tests
             Assert.False(SupercTemperature.instance.GetWorkingCooldown());
             desk.Type("scstat");
             Assert.False(Sc<PrgScStatus>().IsOpen());
+        }
+
+        [Fact]
+        public void HyperscanSearchesTheEarthUntilStopped()
+        {
+            PrgHyperscan hyperscan = Sc<PrgHyperscan>();
+            desk.Type("hyperscan");
+            Assert.True(hyperscan.IsOpen());
+            desk.Type("hyperscan.exe");
+            Assert.True(hyperscan.isResearching);
+            Assert.NotEqual(Continent.none, hyperscan.graph.lastContinentLoaded);
+            desk.Type("hyperscan.stop");
+            Assert.False(hyperscan.isResearching);
+            desk.Type("hyperscan");
+            Assert.False(hyperscan.IsOpen());
         }
 
         [Fact]
@@ -159,6 +180,10 @@ namespace Game.Tests
                 OpensAndCloses<PrgCodeEarth>("cearth");
                 SetCd(CdContentType.codelibe);
                 OpensAndCloses<PrgCodeLiberator>("cliberator");
+                SetCd(CdContentType.frontierExpress);
+                OpensAndCloses<PrgFrontierExpress>("frontex");
+                SetCd(CdContentType.V_Team);
+                OpensAndCloses<PrgVideoWebmPlayer>("video");
             }
             finally { SetCd(CdContentType.none); }
         }
@@ -168,6 +193,27 @@ namespace Game.Tests
         {
             OpensAndCloses<PrgCamUsine>("cameras");
             OpensAndCloses<PrgHolo>("holomap");
+            OpensAndCloses<PrgAudioPlayer>("audiop");
+        }
+
+        [Fact]
+        public void FamiliesRefuseWhatTheStoryOrTheVirtualWorldDoesNotAllowYet()
+        {
+            Assert.Contains("popup (WhiteboardBuildCodeImpossible)", desk.Type("buildcodes"));
+            Assert.False(Sc<PrgWhiteboard>().IsOpen());
+
+            SetCd(CdContentType.cd4);
+            try
+            {
+                string noSkid = desk.Type("supersonar");
+                Assert.Contains("window opened: AnomalyIdentified", noSkid);
+                Assert.False(Sc<PrgSupersonar>().IsOpen());
+            }
+            finally { SetCd(CdContentType.none); }
+
+            desk.Type("rmap");
+            Assert.False(Sc<PrgReplikaFactoryMap>().IsOpen());
+            Assert.True(Sc<PrgAnomaly>().IsOpen());
         }
 
         [Fact]
