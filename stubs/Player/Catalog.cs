@@ -37,6 +37,24 @@ namespace Player
             (typeof(FHyperscanPrefab), nameof(FHyperscanPrefab.targetLinePrefab), typeof(UnityEngine.UI.Extensions.UILineRenderer)),
         };
 
+        /// <summary>The sprite sheets whose sprites the code finds by name (the phone locator's portraits, one a character).</summary>
+        static readonly Dictionary<(Type, string), string[]> SpriteSheets = new Dictionary<(Type, string), string[]>
+        {
+            [(typeof(GameSceneData), nameof(GameSceneData.phoneLocPortraits))] = Enum.GetNames(typeof(CharacterBase)).Select(c => "sps_phoneLocPortraits_" + c).ToArray(),
+        };
+
+        /// <summary>The fields a view keeps for what it shows now (the skid panel zoomed in, the data interface read): empty in the prefab.</summary>
+        static readonly (Type, string)[] StateFields =
+        {
+            (typeof(FSkidControlPrefab), nameof(FSkidControlPrefab.zoomedPanel)), (typeof(DataAccess), nameof(DataAccess.currentDataInterface)),
+        };
+
+        /// <summary>The arrays of parts whose every slot the prefab fills (the glyph recap's lines).</summary>
+        static readonly (Type, string)[] PartArrays = { (typeof(FMasterCodeSolverPrefab), nameof(FMasterCodeSolverPrefab.recapLines)) };
+
+        /// <summary>The global map's tabs: its map tab and the closable ones.</summary>
+        const int GMapTabs = 5;
+
         /// <summary>The rows of UI parts whose length the prefab sets to another than the usual.</summary>
         static readonly Dictionary<(Type, string), int> Counts = new Dictionary<(Type, string), int>
         {
@@ -83,17 +101,46 @@ namespace Player
             ("MiniWindow_ReceiveInfoPrefab", typeof(MiniWindow)), ("LegendFactoryElementBlocPrefab", typeof(LegendFactoryElementBloc)),
         };
 
+        /// <summary>What a named asset carries besides its component: on its root, or on a child of its own (a phone marker faces the map's camera and is followed on click).</summary>
+        static readonly (string name, Type component, bool onChild)[] NamedCarries =
+        {
+            ("PhoneGuidePrefab", typeof(RTSCam.FollowOnClick), false), ("PhoneGuidePrefab", typeof(EvdevoTools.FaceCam), true),
+        };
+
         public static GameObject Named((string name, Type component) asset)
         {
             GameObject prefab = Placeholders.CreatePrefab(asset.name, asset.component);
+            foreach (var carried in NamedCarries.Where(c => c.name == asset.name))
+                if (carried.onChild) Placeholders.CreatePrefab(carried.component.Name, carried.component).transform.SetParent(prefab.transform, false);
+                else prefab.AddComponent(carried.component);
             CompleteGameComponents(prefab, prefab, 0);
             CompleteUi(prefab);
             return prefab;
         }
 
+        /// <summary>The diary videos the story finds by name (the prologue's), each with its file of the desktop folders, cyphered as the asset ships.</summary>
+        static readonly (string name, DiarySource source, int dayNumber)[] VideoDiaries =
+        {
+            ("DF_day4500", DiarySource.franz, 4500),
+        };
+
+        static VideoDiaryFile VideoDiary((string name, DiarySource source, int dayNumber) asset)
+        {
+            var file = ScriptableObject.CreateInstance<VideoDiaryFile>();
+            file.name = asset.name;
+            file.source = asset.source;
+            file.dayNumber = asset.dayNumber;
+            file.UUID = "video-" + asset.name;
+            FolderFileREF fileRef = FolderFileREF.GetList().Find(f => f.UUID == file.UUID)
+                ?? FolderFileREF.Create(asset.name, DesktopFileType.diaryTextFile, SubFolderType.JOURNAUX_FAV_STY, file.UUID, false, false);
+            fileRef.cyphered = true;
+            return file;
+        }
+
         /// <summary>Loads every window asset once (the loads complete on the next frame) and completes it; later loads get the same asset.</summary>
         public static void Load()
         {
+            VideoDiaryFile.liste = VideoDiaries.Select(VideoDiary).ToArray();
             var handles = new List<AsyncOperationHandle<GameObject>>();
             foreach (Type program in Game.GetTypes().Where(t => typeof(ProgramsF).IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters))
             {
@@ -162,6 +209,49 @@ namespace Player
                     card.menuSecondaireD.typeM = TypeMenu.secondaireD;
                     card.menuMaze.typeM = TypeMenu.maze;
                     card.bloc.gameObject.SetActive(false); // the panel of a reason the warrior cannot be ordered, shown with one
+                }
+                foreach (FGMapPrefab map in prefab.GetComponentsInChildren<FGMapPrefab>(true))
+                {
+                    // The global map's tabs: its map tab (selected at start), then the closable tabs its monitors open in.
+                    map.upperTabManager.tabs = new List<UpperTab> { map.upperTabManager.GetSelected() };
+                    for (int i = 1; i < GMapTabs; i++)
+                    {
+                        GameObject tab = Placeholders.CreatePrefab("tab (" + i + ")", typeof(RectTransform), typeof(UpperTab));
+                        tab.transform.SetParent(map.upperTabManager.transform, false);
+                        CompleteUi(tab);
+                        tab.GetComponent<UpperTab>().num = i;
+                        tab.GetComponent<UpperTab>().closable = true;
+                        map.upperTabManager.tabs.Add(tab.GetComponent<UpperTab>());
+                    }
+                    // The telecom monitor's portrait places, and their spacing by the number shown.
+                    for (int i = 0; i < PaletteSize; i++)
+                    {
+                        GameObject place = Placeholders.CreatePrefab("portraitPos" + i, typeof(RectTransform));
+                        place.transform.SetParent(map.monitorTelecom.transform, false);
+                        map.monitorTelecom.portraitPosList.Add(place);
+                    }
+                    map.monitorTelecom.portraitPosSpacing = Enumerable.Range(0, PaletteSize + 1).Select(n => 10f).ToList();
+                    // The panels asking for a data source: a background and a text each.
+                    foreach (GameObject panel in new[] { map.dataSourceRequired0, map.dataSourceRequired1, map.dataSourceRequired2 })
+                    {
+                        Placeholders.CreatePrefab("background", typeof(RectTransform), typeof(Image)).transform.SetParent(panel.transform, false);
+                        Placeholders.CreatePrefab("text", typeof(RectTransform), typeof(TextMeshProUGUI)).transform.SetParent(panel.transform, false);
+                    }
+                    // Its monitors, each showing the items of its type (the weather one is held as a monitor of any type).
+                    GameObject weather = Placeholders.CreatePrefab(nameof(map.monitorWeatherCalculation), typeof(RectTransform), typeof(IFSCL.Programs.Monitor.MonitorWeatherCalculation));
+                    weather.transform.SetParent(map.transform, false);
+                    CompleteGameComponents(weather, prefab, 1);
+                    CompleteUi(weather);
+                    weather.SetActive(false);
+                    map.monitorWeatherCalculation = weather.GetComponent<IFSCL.Programs.Monitor.MonitorWeatherCalculation>();
+                    map.monitorTelecom.monitorType = RealMapItemType.Telecom;
+                    map.monitorPylon.monitorType = RealMapItemType.Tower;
+                    map.monitorAutobus.monitorType = RealMapItemType.Autobus;
+                    map.monitorMeteor.monitorType = RealMapItemType.Meteor;
+                    map.monitorFighterAircraft.monitorType = RealMapItemType.Plane;
+                    map.monitorTrain.monitorType = RealMapItemType.Train;
+                    map.monitorScreensList = new IFSCL.Programs.Monitor.MonitorScreen[] { map.monitorMeteor, map.monitorAutobus, map.monitorPylon, map.monitorFighterAircraft, map.monitorTrain,
+                        map.monitorGravity, map.monitorMilitarySat, map.monitorTelecom, map.monitorWeatherCalculation, map.monitorSismicCenter };
                 }
                 foreach (FTerminalPrefab terminal in prefab.GetComponentsInChildren<FTerminalPrefab>(true))
                 {
@@ -232,6 +322,18 @@ namespace Player
                     foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
                         Type ft = f.FieldType;
+                        if (StateFields.Contains((t, f.Name))) continue;
+                        if (PartArrays.Contains((t, f.Name)) && f.GetValue(c) is Array slots && slots.Length > 0 && slots.GetValue(0) == null)
+                        {
+                            for (int i = 0; i < slots.Length; i++)
+                            {
+                                GameObject part = Placeholders.CreatePrefab(f.Name + i, typeof(RectTransform), ft.GetElementType());
+                                part.transform.SetParent(go.transform, false);
+                                CompleteGameComponents(part, root, depth + 1);
+                                slots.SetValue(part.GetComponent(ft.GetElementType()), i);
+                            }
+                            continue;
+                        }
                         if (f.IsInitOnly || f.IsNotSerialized || !(f.IsPublic || f.IsDefined(typeof(SerializeField), true)) || f.IsDefined(typeof(HideInInspector), true)) continue;
                         if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && ft.GetGenericArguments()[0] == typeof(GameObject) && Counts.TryGetValue((t, f.Name), out int listCount))
                         {
@@ -266,6 +368,11 @@ namespace Player
                         }
                         if (ft.IsArray && Palette.Contains(ft.GetElementType()) && f.GetValue(c) is Array { Length: 0 })
                         {
+                            if (SpriteSheets.TryGetValue((t, f.Name), out string[] names))
+                            {
+                                f.SetValue(c, names.Select(n => (Sprite)Placeholders.Blank(typeof(Sprite), n)).ToArray());
+                                continue;
+                            }
                             Array filled = Array.CreateInstance(ft.GetElementType(), PaletteSize);
                             if (!ft.GetElementType().IsValueType)
                                 for (int i = 0; i < PaletteSize; i++) filled.SetValue(Placeholders.Blank(ft.GetElementType(), f.Name + i), i);

@@ -1,12 +1,14 @@
 // Stand-in for the engine's player: starts the game scene, boots the desk the player sits at and types lines into its terminal, as a player does.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
 using IFSCL;
 using IFSCL.Programs;
 using IFSCL.RealWorld;
+using IFSCL.Save;
 using IFSCL.UI;
 using UnityEngine;
 
@@ -68,6 +70,30 @@ namespace Player
             desk.Frames(0.5f);
             desk.BootText = "desk booted: " + Pupitre.GetCurrentlyUsed().infos.osType + "\n" + desk.Changes(false);
             return desk;
+        }
+
+        /// <summary>Begins a new game as the game's menu does: the story from its first chapter; returns what changed on screen.</summary>
+        public string NewGame()
+        {
+            ChapterManager.NewGame();
+            Frames(SettleSeconds);
+            return Changes();
+        }
+
+        /// <summary>
+        /// Loads the game saved in the file: the file is put where the game reads its saves (the player's save of
+        /// the mode in play), then the game loads it; returns what changed on screen.
+        /// </summary>
+        public string Load(string file)
+        {
+            if (!File.Exists(file)) return "no save file: " + file;
+            string folder = SaveFolderUtilities.GetSavedGameFolder(VarG.gameMode == GameMode.story, false);
+            string slot = Path.Combine(folder, "game.json");
+            Directory.CreateDirectory(folder);
+            if (Path.GetFullPath(file) != Path.GetFullPath(slot)) File.Copy(file, slot, true);
+            if (!SaveGameManager.LoadGame(false)) return "not a save: " + file;
+            Frames(SettleSeconds);
+            return "game loaded: chapter " + ChapterManager.currentChapter.id + ", step " + ChapterManager.currentStep + "\n" + Changes();
         }
 
         /// <summary>

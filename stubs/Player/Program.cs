@@ -13,6 +13,8 @@ namespace Player
             if (args.Length > 0 && args[0] == "sample") return RunSample();
             Desk desk = Desk.Boot();
             Console.WriteLine(desk.BootText);
+            if (args.Length > 0 && args[0] == "new") Console.WriteLine(desk.NewGame());
+            else if (args.Length > 1 && args[0] == "load") Console.WriteLine(desk.Load(args[1]));
             string line;
             while ((line = Console.ReadLine()) != null)
             {

@@ -15,8 +15,15 @@ namespace Game.Tests
     /// <summary>Story, save, phone and real world (issue 7).</summary>
     public class RealWorldTests : IDisposable
     {
+        /// <summary>The game as a fresh start finds it: no story point, mission, objective or item left for the next class.</summary>
         public void Dispose()
         {
+            if (ProgramsBridge.telephoneOnMissionEnded != null) MissionManager.StopIt(true, false);
+            Desk.Quit();
+            ChapterManager.currentChapter = new ChapterManager.Chapter();
+            ChapterManager.currentStep = 0;
+            IFSCL.Database.GameObjectiveList.RemoveAllObjectives();
+            InventoryManager.RAZ();
             BubbleThoughtManager.displayed.Clear();
             if (Path.GetFileName(Application.persistentDataPath).StartsWith("realw-") && Directory.Exists(Application.persistentDataPath))
                 Directory.Delete(Application.persistentDataPath, true);
@@ -61,12 +68,15 @@ namespace Game.Tests
             Assert.False(GameObjectiveInstance.IsAddedToCurrentGame(GameObjective.titre7));
         }
 
-        /// <summary>The game started, its saves in a folder of this test's own.</summary>
+        /// <summary>The game started, its saves in a folder of this test's own, no mission or objective left by another game.</summary>
         static Desk Start()
         {
             Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "realw-" + Guid.NewGuid().ToString("N"));
             InventoryManager.RAZ();
-            return Desk.Boot();
+            Desk desk = Desk.Boot();
+            MissionManager.StopIt(true, false);
+            IFSCL.Database.GameObjectiveList.RemoveAllObjectives();
+            return desk;
         }
 
         static void OsEvent(OsEventType type, OSTarget os, bool value, ProgramConfigName program = ProgramConfigName.Null, int valueInt = 0)
@@ -79,13 +89,10 @@ namespace Game.Tests
         public void NewGameBeginsAtTheFirstChapterAndALoadedSaveResumesItsStepAndState()
         {
             Desk desk = Start();
+            ChapterManager.StartChapter(5);
+            desk.NewGame();
             Assert.Equal((0, 0), (ChapterManager.currentChapter.id, ChapterManager.currentStep));
-            // Stand-in: the views' placeholders get a blank in these state references, which a view holds only while in use.
-            ProgramsF.GetA_SC<PrgSkidControl>().graph.zoomedPanel = null;
-            ProgramsF.GetA_SC<PrgTowerDataInterface>().graph.dataAccess.currentDataInterface = null;
-            // Stand-in: the glyph recap's lines, which the view's prefab holds.
-            GlyphRecapLine[] lines = ProgramsF.GetA_SC<PrgMasterCodeSolver>().graph.recapLines;
-            for (int i = 0; i < lines.Length; i++) lines[i] = Placeholders.CreatePrefab("recapLine", typeof(GlyphRecapLine)).GetComponent<GlyphRecapLine>();
+            Assert.False(VideoDiaryFile.GetFile("DF_day4500").GetFileRef().cyphered);
 
             ChapterManager.StartChapter(92, 1);
             desk.Type("clock");
@@ -94,6 +101,8 @@ namespace Game.Tests
             InventoryManager.AddItem(Inv.keyCard);
             string history = desk.Terminal.graph.history.text;
             Assert.Equal("", SaveGameManager.SaveGame(false));
+            string kept = Path.Combine(Application.persistentDataPath, "kept.json");
+            File.Move(Path.Combine(SaveFolderUtilities.GetSavedGameFolder(VarG.gameMode == GameMode.story, false), "game.json"), kept);
 
             ChapterManager.StartChapter(3);
             desk.Type("clock");
@@ -101,8 +110,7 @@ namespace Game.Tests
             InventoryManager.RAZ();
             Assert.False(clock.IsOpen());
 
-            Assert.True(SaveGameManager.LoadGame(false));
-            desk.Frames(1f);
+            Assert.StartsWith("game loaded: chapter 92, step 1", desk.Load(kept));
             Assert.Equal((92, 1), (ChapterManager.currentChapter.id, ChapterManager.currentStep));
             Assert.True(clock.IsOpen());
             Assert.True(clock.open_storyLocked);
@@ -188,6 +196,42 @@ namespace Game.Tests
             panel.SetupContent();
             Assert.Equal(Depense.liste.Count, panel.blockContent.childCount);
             Assert.Contains(panel.blockContent.GetComponentsInChildren<DepenseBlock>(true), b => b.linkedDepense == DepensesEnergetiques.firewall && b.nomTXT.text == DepensesEnergetiques.firewall.GetTranslatedName());
+        }
+
+        [Fact]
+        public void TheTelecomMonitorShowsTheTeamsPhoneMarkersAndSelectsOneByName()
+        {
+            Desk desk = Start();
+            MissionManager.Call(AtkAlertType.towerAttackOnTower);
+            desk.Type("gmap");
+            desk.Type("gmap.telecom");
+            desk.Frames(3f);
+            var telecom = ProgramsF.GetA_SC<PrgGMap>().graph.monitorTelecom;
+            Assert.Contains(VarG.odd, telecom.locateLISTE);
+            Assert.All(telecom.locateLISTE, lg => Assert.True(lg.phoneGuide.gameObject.activeSelf));
+
+            desk.Type("gmap.odd");
+            Assert.Same(VarG.odd.phoneGuide, GlobalMap3D.selectedGameObject);
+        }
+
+        [Fact]
+        public void ADiaryTextShowsItsParagraphsScrambledUntilDecyphered()
+        {
+            Start();
+            var diary = ScriptableObject.CreateInstance<TextDiaryFile>();
+            diary.UUID = "realw-diary";
+            diary.date = new DateTime(2017, 12, 24);
+            diary.paragraphKeys = new[] { "kdiaryDecember2017_dalrenor_001" };
+            FolderFileREF file = FolderFileREF.GetList().Find(f => f.UUID == diary.UUID) ?? FolderFileREF.Create("realw-diary", DesktopFileType.diaryTextFile, SubFolderType.Origin, diary.UUID, false, false);
+            FDiaryTextViewerPrefab view = ProgramsF.GetAByOS<PrgDiaryTextViewer>(OSTarget.PC3).graph;
+            string paragraph = MSG.GetDalrenorDiary("kdiaryDecember2017_dalrenor_001");
+
+            file.cyphered = true;
+            view.SetupFromFile(diary);
+            Assert.DoesNotContain(paragraph, view.contentTXT.text);
+            file.cyphered = false;
+            view.SetupFromFile(diary);
+            Assert.Equal(diary.date.ToLongDateString().ToUpper() + "\n\n" + paragraph, view.contentTXT.text);
         }
 
         [Fact]

@@ -18,7 +18,6 @@ namespace IFSCL
 		aelita,
 		Aelita = aelita,
 		Odd,
-		ODD = Odd,
 		Ulrich,
 		Yumi,
 		YUMI = Yumi,
@@ -33,5 +32,6 @@ namespace IFSCL
 		Uldaline,
 		Kankrelat,
 		ODD_DELETED,
+		ODD,
 	}
 }

@@ -29,7 +29,14 @@ namespace IFSCL
 				sprites[(_label, _key)] = sprite = new Sprite { name = _key };
 			return sprite;
 		}
-		public static T GetByKey<T>(DataDictionaryLabel _label, string _key, bool _canBeNull = false) => throw new NotImplementedException("DataLoader.GetByKey");
-		public static void SetByKey_DnaPortrait(Image _image, CharacterBase _character, bool is3D = false) => throw new NotImplementedException("DataLoader.SetByKey_DnaPortrait");
+		public static T GetByKey<T>(DataDictionaryLabel _label, string _key, bool _canBeNull = false) => (T)(object)GetByKey(_label, _key, _canBeNull);
+
+		/// <summary>
+		/// The image shows the character's DNA portrait, the flat one or the one of the 3D views.
+		/// </summary>
+		public static void SetByKey_DnaPortrait(Image _image, CharacterBase _character, bool is3D = false)
+		{
+			_image.sprite = GetByKey(DataDictionaryLabel.CHARACTER_PCTRS_NEWEST, _character + (is3D ? "_dna3D" : "_dna"));
+		}
 	}
 }

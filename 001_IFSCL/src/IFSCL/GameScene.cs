@@ -42,6 +42,10 @@ namespace IFSCL
 			}
 
 			ProgramsBridge.programsCallPostInit();
+			foreach (LyokoGuerrier lg in LyokoGuerrier.listeLG)
+			{
+				lg.phoneGuide = ProgramsBridge.createPhoneGuide(lg.character.ToString(), lg);
+			}
 			loopCacheSC = ProgramsBridge.gameSceneLoopCacheSC();
 			// Only the programs with their own fast timers are ticked fast.
 			loopCacheFastSC = loopCacheSC.Where(p => p.GetType().GetMethod(nameof(IProgramTimers.UpdateTimersFast)).DeclaringType != typeof(ProgramsF)).ToArray();

@@ -8,6 +8,9 @@ namespace IFSCL
 	{
 		public static TextDiaryFile[] liste = new TextDiaryFile[0];
 		public string UUID;
+		public DateTime date;
+		/// <summary>The keys of its paragraphs in the diaries' text table.</summary>
+		public string[] paragraphKeys = new string[0];
 
 		public static TextDiaryFile GetFile(string nom, bool canBeNull = false)
 		{
@@ -36,7 +39,7 @@ namespace IFSCL
 
 		public DateTime GetDate()
 		{
-			throw new NotImplementedException("TextDiaryFile.GetDate");
+			return date;
 		}
 
 		public int GetDay()
@@ -51,12 +54,12 @@ namespace IFSCL
 
 		public int GetTotalParagraphes()
 		{
-			throw new NotImplementedException("TextDiaryFile.GetTotalParagraphes");
+			return paragraphKeys.Length;
 		}
 
 		public string GetParagraphTranslated(int paragraph)
 		{
-			throw new NotImplementedException("TextDiaryFile.GetParagraphTranslated");
+			return MSG.GetDalrenorDiary(paragraphKeys[paragraph]);
 		}
 	}
 }

@@ -145,6 +145,7 @@ namespace IFSCL.VirtualWorld
 				inTeam = _inTeam,
 				isKnownFromSC = _knownFromSC,
 				telephoneNumInt = _phone,
+				boundToEarth = true,
 				controle = XanaControlStatus.none,
 				lyokoCostume = CostumeType.virtualized,
 				revirtStatus = RevirtStatus.Normal,
