@@ -98,6 +98,8 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         internal bool started;
+        internal long registration;
+        internal Action updateCall, lateUpdateCall;
         internal readonly List<Coroutine> coroutines = new List<Coroutine>();
         internal readonly List<EngineLoop.Invocation> invokes = new List<EngineLoop.Invocation>();
         public bool useGUILayout { get; set; } = true;
@@ -114,6 +116,7 @@ namespace UnityEngine
             }
             var c = new Coroutine(this, routine);
             coroutines.Add(c);
+            EngineLoop.MarkBusy(this);
             c.Step();
             return c;
         }
@@ -128,8 +131,8 @@ namespace UnityEngine
         public void StopCoroutine(string methodName) { coroutines.FindAll(c => c.MethodName == methodName).ForEach(StopCoroutine); }
         public void StopAllCoroutines() { foreach (Coroutine c in coroutines.ToArray()) c.Stop(); coroutines.Clear(); }
 
-        public void Invoke(string methodName, float time) => invokes.Add(new EngineLoop.Invocation(methodName, Time.time + time, -1f));
-        public void InvokeRepeating(string methodName, float time, float repeatRate) => invokes.Add(new EngineLoop.Invocation(methodName, Time.time + time, repeatRate));
+        public void Invoke(string methodName, float time) { invokes.Add(new EngineLoop.Invocation(methodName, Time.time + time, -1f)); EngineLoop.MarkBusy(this); }
+        public void InvokeRepeating(string methodName, float time, float repeatRate) { invokes.Add(new EngineLoop.Invocation(methodName, Time.time + time, repeatRate)); EngineLoop.MarkBusy(this); }
         public void CancelInvoke() => invokes.Clear();
         public void CancelInvoke(string methodName) => invokes.RemoveAll(i => i.Method == methodName);
         public bool IsInvoking() => invokes.Count > 0;

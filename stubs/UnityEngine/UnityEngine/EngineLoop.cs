@@ -15,8 +15,15 @@ namespace UnityEngine
     public static class EngineLoop
     {
         public const float DefaultStep = 1f / 60f;
-        static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
+        // The behaviours met each frame, each list in the order of registration: those not started yet, those with an
+        // Update, those with a LateUpdate, and those holding coroutines or Invokes (kept in a set, put in order when met).
         static readonly HashSet<MonoBehaviour> registered = new HashSet<MonoBehaviour>(ReferenceEqualityComparer.Instance);
+        static readonly List<MonoBehaviour> unstarted = new List<MonoBehaviour>();
+        static readonly List<MonoBehaviour> updaters = new List<MonoBehaviour>();
+        static readonly List<MonoBehaviour> lateUpdaters = new List<MonoBehaviour>();
+        static readonly HashSet<MonoBehaviour> busy = new HashSet<MonoBehaviour>(ReferenceEqualityComparer.Instance);
+        static long registrations;
+        static readonly Dictionary<Type, Messages> messages = new Dictionary<Type, Messages>();
         static readonly List<(Object target, float at)> pendingDestroys = new List<(Object, float)>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         internal static readonly List<Action> endOfFrame = new List<Action>();
@@ -36,7 +43,38 @@ namespace UnityEngine
             public Invocation(string method, float at, float repeat) { Method = method; At = at; Repeat = repeat; }
         }
 
-        internal static void Register(MonoBehaviour mb) { if (registered.Add(mb)) behaviours.Add(mb); }
+        /// <summary>The frame messages a behaviour type declares.</summary>
+        sealed class Messages
+        {
+            public readonly bool start;
+            public readonly MethodInfo update, lateUpdate;
+            public Messages(Type type)
+            {
+                start = Find(type, "Start") != null;
+                update = Find(type, "Update");
+                lateUpdate = Find(type, "LateUpdate");
+            }
+        }
+
+        static Messages MessagesOf(Type type)
+        {
+            if (!messages.TryGetValue(type, out Messages m)) messages[type] = m = new Messages(type);
+            return m;
+        }
+
+        internal static void Register(MonoBehaviour mb)
+        {
+            if (!registered.Add(mb)) return;
+            mb.registration = ++registrations;
+            Messages m = MessagesOf(mb.GetType());
+            unstarted.Add(mb);
+            if (m.update != null) updaters.Add(mb);
+            if (m.lateUpdate != null) lateUpdaters.Add(mb);
+            if (mb.coroutines.Count > 0 || mb.invokes.Count > 0) MarkBusy(mb);
+        }
+        /// <summary>A behaviour that got a coroutine or an Invoke is met in the frame's coroutine phases.</summary>
+        internal static void MarkBusy(MonoBehaviour mb) { if (busy.Add(mb)) busyAdds++; }
+        static int busyAdds;
         /// <summary>Engine components that move on by themselves (animators, audio and video players, directors) tick once a frame after Update.</summary>
         internal static void AddTicker(Behaviour b) { if (!tickers.Contains(b)) tickers.Add(b); }
 
@@ -104,28 +142,28 @@ namespace UnityEngine
             Time.Advance(deltaTime);
             Input.BeginFrame();
             BeforeUpdate?.Invoke();
-            List<MonoBehaviour> live = Live();
-            foreach (MonoBehaviour mb in live)
-                if (!mb.started && mb.isActiveAndEnabled) { mb.started = true; CallMessage(mb, "Start", null); }
-            foreach (MonoBehaviour mb in Live()) if (mb.isActiveAndEnabled && mb.started) Call(mb, "Update", null);
-            foreach (MonoBehaviour mb in Live())
+            foreach (MonoBehaviour mb in Snapshot(unstarted))
+                if (!mb.started && mb.isActiveAndEnabled) { mb.started = true; if (MessagesOf(mb.GetType()).start) CallMessage(mb, "Start", null); }
+            unstarted.RemoveAll(mb => mb.started);
+            foreach (MonoBehaviour mb in Snapshot(updaters)) if (mb.started && mb.isActiveAndEnabled) CallFrameMessage(mb, false);
+            ForEachBusy(mb =>
             {
-                if (!mb.gameObject.activeInHierarchy) continue;
+                if (!mb.gameObject.activeInHierarchy) return;
                 foreach (Coroutine c in mb.coroutines.ToList()) if (!c.WaitsForEndOfFrame) c.Step();
                 mb.coroutines.RemoveAll(c => c.Done);
                 RunInvokes(mb);
-            }
+            });
             context.Run();
             tickers.RemoveAll(b => b.destroyed);
             foreach (Behaviour b in tickers.ToList()) if (b.isActiveAndEnabled) b.Tick();
-            foreach (MonoBehaviour mb in Live()) if (mb.isActiveAndEnabled && mb.started) Call(mb, "LateUpdate", null);
+            foreach (MonoBehaviour mb in Snapshot(lateUpdaters)) if (mb.started && mb.isActiveAndEnabled) CallFrameMessage(mb, true);
             AfterLateUpdate?.Invoke();
-            foreach (MonoBehaviour mb in Live())
+            ForEachBusy(mb =>
             {
-                if (!mb.gameObject.activeInHierarchy) continue;
+                if (!mb.gameObject.activeInHierarchy) return;
                 foreach (Coroutine c in mb.coroutines.ToList()) if (c.WaitsForEndOfFrame) c.Step();
                 mb.coroutines.RemoveAll(c => c.Done);
-            }
+            });
             foreach (Action a in endOfFrame.ToList()) a();
             endOfFrame.Clear();
             RunDestroys();
@@ -138,10 +176,56 @@ namespace UnityEngine
             for (float t = 0; t < seconds - 1e-5f; t += deltaTime) Step(deltaTime);
         }
 
-        static List<MonoBehaviour> Live()
+        /// <summary>The live behaviours of a list as the phase begins (those destroyed leave it).</summary>
+        static MonoBehaviour[] Snapshot(List<MonoBehaviour> list)
         {
-            behaviours.RemoveAll(mb => mb.destroyed && registered.Remove(mb));
-            return behaviours.ToList();
+            list.RemoveAll(mb => mb.destroyed && Forget(mb));
+            return list.ToArray();
+        }
+
+        static bool Forget(MonoBehaviour mb) { registered.Remove(mb); busy.Remove(mb); return true; }
+
+        /// <summary>
+        /// Visits, in the order of registration, the live behaviours registered as the phase begins that hold coroutines
+        /// or Invokes; one that gets its first coroutine during the phase is met too if its turn has not passed.
+        /// </summary>
+        static void ForEachBusy(Action<MonoBehaviour> visit)
+        {
+            long last = registrations;
+            busy.RemoveWhere(mb => mb.destroyed || (mb.coroutines.Count == 0 && mb.invokes.Count == 0));
+            List<MonoBehaviour> list = BusyBetween(0, last);
+            for (int i = 0; i < list.Count; i++)
+            {
+                int adds = busyAdds;
+                visit(list[i]);
+                if (busyAdds == adds) continue;
+                long current = list[i].registration;
+                list.RemoveRange(i + 1, list.Count - i - 1);
+                list.AddRange(BusyBetween(current, last));
+            }
+        }
+
+        static List<MonoBehaviour> BusyBetween(long after, long last)
+        {
+            List<MonoBehaviour> list = busy.Where(mb => mb.registration > after && mb.registration <= last && registered.Contains(mb)).ToList();
+            list.Sort((a, b) => a.registration.CompareTo(b.registration));
+            return list;
+        }
+
+        /// <summary>Update or LateUpdate through a delegate made once a behaviour (a message of another form goes through <see cref="Call"/>).</summary>
+        static void CallFrameMessage(MonoBehaviour mb, bool late)
+        {
+            Action call = late ? mb.lateUpdateCall : mb.updateCall;
+            if (call == null)
+            {
+                Messages m = MessagesOf(mb.GetType());
+                MethodInfo method = late ? m.lateUpdate : m.update;
+                if (method.GetParameters().Length != 0 || method.ReturnType != typeof(void)) { Call(mb, method.Name, null); return; }
+                call = (Action)method.CreateDelegate(typeof(Action), mb);
+                if (late) mb.lateUpdateCall = call; else mb.updateCall = call;
+            }
+            try { call(); }
+            catch (Exception e) { Debug.LogException(e, mb); }
         }
 
         static void RunInvokes(MonoBehaviour mb)
@@ -171,8 +255,11 @@ namespace UnityEngine
             DG.Tweening.DOTween.KillAll();
             context.Clear();
             GameObject.ClearScene(false);
-            behaviours.Clear();
             registered.Clear();
+            unstarted.Clear();
+            updaters.Clear();
+            lateUpdaters.Clear();
+            busy.Clear();
             tickers.Clear();
             pendingDestroys.Clear();
             endOfFrame.Clear();
