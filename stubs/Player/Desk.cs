@@ -7,6 +7,7 @@ using System.Text;
 using IFSCL;
 using IFSCL.Programs;
 using IFSCL.RealWorld;
+using IFSCL.RealWorld.Inventory;
 using IFSCL.UI;
 using UnityEngine;
 
@@ -50,10 +51,13 @@ namespace Player
             listener = desk.OnLog;
             Application.logMessageReceived += listener;
 
-            if (booted) Restart();
+            // Whatever ran before (a game, a test of one part), the game's restart hooks wipe what it left, then the scene is emptied.
+            Assembly game = typeof(GameScene).Assembly;
+            Program.RunRegistrations(game, RuntimeInitializeLoadType.SubsystemRegistration, RuntimeInitializeLoadType.AfterAssembliesLoaded,
+                RuntimeInitializeLoadType.BeforeSplashScreen, RuntimeInitializeLoadType.BeforeSceneLoad);
+            Restart();
             booted = true;
             EngineLoop.Reset();
-            Assembly game = typeof(GameScene).Assembly;
             Program.RunRegistrations(game, RuntimeInitializeLoadType.SubsystemRegistration, RuntimeInitializeLoadType.AfterAssembliesLoaded,
                 RuntimeInitializeLoadType.BeforeSplashScreen, RuntimeInitializeLoadType.BeforeSceneLoad);
             Scene.Build();
@@ -98,6 +102,16 @@ namespace Player
                 }
                 catch (Exception) { } // a hook of a window the scene never finished: nothing of it to wipe
             }
+            try { MissionManager.StopIt(true, false); }
+            catch (Exception) { } // the phones it tells were never made
+            // A new game: what a loaded save replaces (the mode, the chapter and step, the inventory, the objectives) as at the start.
+            VarG.gameMode = default;
+            ChapterManager.currentChapter = new ChapterManager.Chapter();
+            ChapterManager.currentStep = 0;
+            InventoryManager.RAZ();
+            IFSCL.Database.GameObjectiveList.RemoveAllObjectives();
+            IFSCL.Database.StoryConstantList.PRE_LOAD();
+            VarG.modePause = VarG.modePauseRebootFENLEREN = false;
             PopupManager.displayed.Clear();
             BubbleThoughtManager.displayed.Clear();
             ReadmeOverlay.isDisplayed = false;
@@ -143,8 +157,8 @@ namespace Player
         /// <summary>Types the line into the terminal's field and presses Enter, as a player does; returns what changed on screen.</summary>
         public string Type(string line)
         {
-            // The player clicks into the terminal first if its field does not have the keyboard.
-            if (!Terminal.graph.IsInputFieldFocused())
+            // The player clicks into the terminal first if it or its field does not have the keyboard.
+            if (!Terminal.graph.IsInputFieldFocused() || FenetreFocusManager.GetCurrent() != Terminal)
             {
                 Terminal.GiveKeyboardFocus();
                 Step();

@@ -320,6 +320,7 @@ namespace Game.Tests
         [Fact]
         public void ChipsFactoryActionsCursorAndRadialMenuAnswer()
         {
+            Desk.Quit(); // no game running, whatever ran before
             Assert.True(ChipCode.GetByEnum(ChipContentType.TOUR).IsInDestinedReader_And_Calibrated());
             ChipCode.GetByEnum(ChipContentType.ARTHUR).calibrated = false;
             try { Assert.False(ChipCode.GetByEnum(ChipContentType.ARTHUR).IsInDestinedReader_And_Calibrated()); }

@@ -80,22 +80,74 @@ namespace UnityEngine
 
         /// <summary>
         /// As the engine's synchronization context: continuations of the game's async methods run on the
-        /// main thread, once a frame after Update and the coroutines.
+        /// main thread, once a frame after Update and the coroutines. Stand-in only: the frame waits for the
+        /// short timers the game awaits (Task.Delay) that are due, as the engine's longer frames do, and runs
+        /// the continuations in the order their objects were made, not in the order the pool's threads posted them.
         /// </summary>
         sealed class MainThreadContext : SynchronizationContext
         {
             readonly System.Collections.Concurrent.ConcurrentQueue<(SendOrPostCallback, object)> queue = new System.Collections.Concurrent.ConcurrentQueue<(SendOrPostCallback, object)>();
+            static readonly Dictionary<Type, Func<object, Object>> owners = new Dictionary<Type, Func<object, Object>>();
+            long timerBaseline = -1;
+            bool timersPending;
             public override void Post(SendOrPostCallback d, object state) => queue.Enqueue((d, state));
             public override void Send(SendOrPostCallback d, object state) => d(state);
             public override SynchronizationContext CreateCopy() => this;
-            public void Clear() => queue.Clear();
+            public void Clear()
+            {
+                queue.Clear();
+                timerBaseline = Timer.ActiveCount;
+                timersPending = false;
+            }
             public void Run()
             {
-                for (int n = queue.Count; n > 0 && queue.TryDequeue(out var item); n--)
+                AwaitDueTimers();
+                var items = new List<(SendOrPostCallback d, object state, int owner, int index)>();
+                for (int n = queue.Count; n > 0 && queue.TryDequeue(out var item); n--) items.Add((item.Item1, item.Item2, Owner(item.Item1, item.Item2), items.Count));
+                items.Sort((a, b) => a.owner != b.owner ? a.owner.CompareTo(b.owner) : a.index.CompareTo(b.index));
+                foreach (var item in items)
                 {
-                    try { item.Item1(item.Item2); }
+                    try { item.d(item.state); }
                     catch (Exception e) { Debug.LogException(e); }
                 }
+            }
+            /// <summary>Notes at the end of a frame whether timers the game awaits are still running.</summary>
+            public void EndFrame() => timersPending = timerBaseline >= 0 && Timer.ActiveCount > timerBaseline;
+
+            void AwaitDueTimers()
+            {
+                if (timerBaseline < 0 || (!timersPending && Timer.ActiveCount <= timerBaseline)) return;
+                var clock = System.Diagnostics.Stopwatch.StartNew();
+                while (Timer.ActiveCount > timerBaseline)
+                {
+                    // A timer of the host's own, not one awaited by the game: it is left out from now on.
+                    if (clock.ElapsedMilliseconds > 50) { timerBaseline = Timer.ActiveCount; break; }
+                    Thread.Sleep(0);
+                }
+                // The timers that fired hand their continuations to the queue from the pool's threads.
+                int count = -1;
+                for (var still = System.Diagnostics.Stopwatch.StartNew(); count != queue.Count || ThreadPool.PendingWorkItemCount > 0 || still.Elapsed.TotalMilliseconds < 0.3;)
+                {
+                    if (count != queue.Count) { count = queue.Count; still.Restart(); }
+                    if (clock.ElapsedMilliseconds > 100) break;
+                    Thread.Yield();
+                }
+            }
+
+            /// <summary>The object whose async method a continuation resumes (0 when none is found).</summary>
+            static int Owner(SendOrPostCallback d, object state)
+            {
+                object target = (state as Delegate)?.Target ?? d.Target;
+                if (target == null) return 0;
+                Type type = target.GetType();
+                if (!owners.TryGetValue(type, out Func<object, Object> owner))
+                {
+                    FieldInfo machine = type.GetField("StateMachine", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                    FieldInfo self = machine?.FieldType.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).FirstOrDefault(f => f.Name == "<>4__this");
+                    owner = self == null ? (Func<object, Object>)(_ => null) : box => self.GetValue(machine.GetValue(box)) as Object;
+                    owners[type] = owner;
+                }
+                return owner(target)?.GetInstanceID() ?? 0;
             }
         }
         internal static void UseMainThreadContext() { if (SynchronizationContext.Current != context) SynchronizationContext.SetSynchronizationContext(context); }
@@ -168,6 +220,7 @@ namespace UnityEngine
             endOfFrame.Clear();
             RunDestroys();
             Input.EndFrame();
+            context.EndFrame();
         }
 
         /// <summary>Runs frames for <paramref name="seconds"/> of game time.</summary>
@@ -265,6 +318,7 @@ namespace UnityEngine
             endOfFrame.Clear();
             Time.Reset();
             Input.Reset();
+            Random.InitState(0);
         }
     }
 }
