@@ -101,6 +101,8 @@ namespace Player
             PopupManager.displayed.Clear();
             BubbleThoughtManager.displayed.Clear();
             ReadmeOverlay.isDisplayed = false;
+            ChapterManager.currentChapter = new ChapterManager.Chapter();
+            ChapterManager.currentStep = 0;
             FenetreFocusManager.SetCurrent(null);
         }
 
@@ -143,8 +145,8 @@ namespace Player
         /// <summary>Types the line into the terminal's field and presses Enter, as a player does; returns what changed on screen.</summary>
         public string Type(string line)
         {
-            // The player clicks into the terminal first if its field does not have the keyboard.
-            if (!Terminal.graph.IsInputFieldFocused())
+            // The player clicks into the terminal first if it or its field does not have the keyboard.
+            if (FenetreFocusManager.GetCurrent() != Terminal || !Terminal.graph.IsInputFieldFocused())
             {
                 Terminal.GiveKeyboardFocus();
                 Step();
