@@ -51,10 +51,29 @@ namespace Player
             (typeof(IFSCL.Programs.VPack.VPackWheel), nameof(IFSCL.Programs.VPack.VPackWheel.slicesContainer), typeof(IFSCL.Programs.VPack.VPackWheelSlice), PaletteSize),
         };
 
-        /// <summary>What the objects of some components carry (a web page scrolls).</summary>
+        /// <summary>The slots of a view's array the prefab fills, each with an object carrying the element (the glyph recap's lines).</summary>
+        static readonly (Type view, string field)[] Slots =
+        {
+            (typeof(FMasterCodeSolverPrefab), nameof(FMasterCodeSolverPrefab.recapLines)),
+        };
+
+        /// <summary>The tabs a view's tab bar holds: its default tab, then the tabs it opens for items (the global map's monitors).</summary>
+        static readonly (Type view, UpperTabType type, int closable)[] Tabs =
+        {
+            (typeof(FGMapPrefab), UpperTabType.map, 4),
+        };
+
+        /// <summary>An engine component a game component points at on its own object (a video's player).</summary>
+        static readonly (Type holder, string field)[] Own =
+        {
+            (typeof(PausableVideoPlayer), nameof(PausableVideoPlayer.control)),
+        };
+
+        /// <summary>What the objects of some components carry (a web page scrolls, a video shows on a raw image).</summary>
         static readonly (Type holder, Type component)[] CarriedBy =
         {
             (typeof(IFSCL.Programs.Web.WebPage), typeof(ScrollRect)),
+            (typeof(PausableVideoPlayer), typeof(RawImage)),
         };
 
         /// <summary>The rows of buttons a component gathers from its children (a com card's menu and its buttons).</summary>
@@ -151,6 +170,32 @@ namespace Player
                             child.transform.SetParent(c.transform, false);
                             CompleteGameComponents(child, prefab, 1);
                         }
+                foreach (var (view, field) in Slots)
+                    foreach (Component c in prefab.GetComponentsInChildren(view, true))
+                        if (view.GetField(field).GetValue(c) is Array slots)
+                            for (int i = 0; i < slots.Length; i++)
+                            {
+                                GameObject part = Placeholders.CreatePrefab(field + i, typeof(RectTransform), slots.GetType().GetElementType());
+                                part.transform.SetParent(c.transform, false);
+                                CompleteGameComponents(part, prefab, 1);
+                                slots.SetValue(part.GetComponent(slots.GetType().GetElementType()), i);
+                            }
+                foreach (var (holder, field) in Own)
+                    foreach (Component c in prefab.GetComponentsInChildren(holder, true))
+                        if (holder.GetField(field) is FieldInfo f && !(f.GetValue(c) as UnityEngine.Object))
+                            f.SetValue(c, c.GetComponent(f.FieldType) ?? c.gameObject.AddComponent(f.FieldType));
+                foreach (var (view, type, closable) in Tabs)
+                    foreach (Component c in prefab.GetComponentsInChildren(view, true))
+                        foreach (UpperTabManager bar in c.GetComponentsInChildren<UpperTabManager>(true))
+                            for (int i = 0; i <= closable; i++)
+                            {
+                                GameObject part = Placeholders.CreatePrefab("tab (" + i + ")", typeof(RectTransform), typeof(UpperTab));
+                                part.transform.SetParent(bar.transform, false);
+                                CompleteGameComponents(part, prefab, 1);
+                                UpperTab tab = part.GetComponent<UpperTab>();
+                                (tab.num, tab.tabType, tab.closable) = (i, type, i > 0);
+                                bar.tabs.Add(tab);
+                            }
                 foreach (var (holder, component) in CarriedBy)
                     foreach (Component c in prefab.GetComponentsInChildren(holder, true))
                         if (c.GetComponent(component) == null) c.gameObject.AddComponent(component);

@@ -62,6 +62,7 @@ namespace Player
             AbstractWorldStage.instance.RTCam_LyokoMap.AddComponent<Camera>();
             AbstractWorldStage.instance.RTCamParent_Locator.AddComponent<Animator>();
             AbstractWorldStage.instance.RTCamParent_Transporter.AddComponent<Animator>();
+            IFSCL.AbstractWorld.JournalFranz3D.Instance.gameObject.AddComponent<Animator>();
 
             Root(typeof(GameScene), "GameScene", c => ((GameScene)c).battleCardsCamTextures =
                 Enumerable.Range(0, ProgramConfigREF.GetByEnum(ProgramConfigName.combat).instancesCount).Select(i => new RenderTexture(256, 256, 0)).ToArray());

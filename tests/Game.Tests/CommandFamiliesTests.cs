@@ -1,5 +1,6 @@
 using System.Linq;
 using IFSCL;
+using IFSCL.Database;
 using IFSCL.Programs;
 using IFSCL.Programs.TryoN;
 using IFSCL.RealWorld;
@@ -189,6 +190,91 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void RebootRunsOnlyWhileTheStarSystemDiscIsInTheCdPlayer()
+        {
+            Unknown("reboot");
+            SetCd(CdContentType.starsystem);
+            PrgReboot reboot = Sc<PrgReboot>();
+            try
+            {
+                desk.Type("reboot");
+                Assert.True(reboot.running);
+                // The sequence ends by opening the reboot's window over the windows it reopened.
+                for (int i = 0; i < 10 && !(reboot.IsOpen(true) && desk.Terminal.IsOpen(true)); i++) desk.Frames(1f);
+                Assert.True(reboot.IsOpen(true));
+                Assert.True(desk.Terminal.IsOpen(true));
+            }
+            finally { reboot.CloseWin(true); SetCd(CdContentType.none); }
+        }
+
+        [Fact]
+        public void RemoteStatusOpensOnceInstalledUnlessTheStoryTurnedItOff()
+        {
+            Sc<PrgRemoteStatus>().Install(true);
+            StoryConstant off = StoryConstantList.GetREF(StoryConstantType.isDLC_RemoteStatusDeactivated);
+            try
+            {
+                OpensAndCloses<PrgRemoteStatus>("remotestatus");
+                off.Set(true);
+                Assert.Contains("bubble (botError)", desk.Type("remotestatus"));
+                Assert.False(Sc<PrgRemoteStatus>().IsOpen());
+            }
+            finally { off.Set(false); Sc<PrgRemoteStatus>().Uninstall(true); }
+        }
+
+        [Fact]
+        public void MapsCentreAndSwapWhatTheyShowByTheirWords()
+        {
+            desk.Type("gmap");
+            Assert.True(Sc<PrgGMap>().IsOpen());
+            desk.Type("gmap.factory");
+            Assert.True(GlobalMap3D.instance.rtsCam.enabled);
+            desk.Type("gmap");
+            Assert.False(GlobalMap3D.instance.rtsCam.enabled);
+
+            desk.Type("seamap");
+            desk.Type("seamap.hubs");
+            Assert.True(Sc<PrgSeaMap>().graph.displaysHubsInfo);
+            desk.Type("seamap.hubs");
+            Assert.False(Sc<PrgSeaMap>().graph.displaysHubsInfo);
+            desk.Type("seamap");
+            Assert.False(Sc<PrgSeaMap>().IsOpen());
+        }
+
+        [Fact]
+        public void CodeProgramsSearchAGlyphSwitchATransferModeAndPrepareTheTimeReset()
+        {
+            desk.Type("masterc");
+            desk.Type("masterc.12");
+            Assert.True(Sc<PrgMasterCodeSolver>().graph.isResearching);
+            desk.Type("masterc");
+
+            desk.Type("transfptc");
+            desk.Type("transfptc.mode.v");
+            Assert.True(VarG.otherData.transferPtcModeVirtual);
+            desk.Type("transfptc.mode.t");
+            Assert.False(VarG.otherData.transferPtcModeVirtual);
+            desk.Type("transfptc");
+            Assert.False(Sc<PrgTransferProtocols>().IsOpen());
+
+            PrgConsoleCode console = Sc<PrgConsoleCode>();
+            desk.Type("fenleren");
+            Assert.True(console.IsOpen());
+            Assert.Equal(ConfigConsoleType.fenleren, console.configConsole);
+            desk.Type("fenleren");
+            Assert.False(console.IsOpen());
+        }
+
+        [Fact]
+        public void TheFranzDiaryAnswersOnlyOnceThePlayerHasIt()
+        {
+            Unknown("df");
+            VarG.otherData.diaryF_possessed = true;
+            try { OpensAndCloses<PrgJournalFranz>("df"); }
+            finally { VarG.otherData.diaryF_possessed = false; }
+        }
+
+        [Fact]
         public void HandlersNothingCalledBeforeNowAnswerInTheChain()
         {
             OpensAndCloses<PrgCamUsine>("cameras");
@@ -214,6 +300,8 @@ namespace Game.Tests
             desk.Type("rmap");
             Assert.False(Sc<PrgReplikaFactoryMap>().IsOpen());
             Assert.True(Sc<PrgAnomaly>().IsOpen());
+            desk.Type("rplan");
+            Assert.False(Sc<PrgReplikaFactoryPlan>().IsOpen());
         }
 
         [Fact]
