@@ -150,7 +150,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void NetHackOnTheLaptopAddsOnlyWorkingRelays()
+        public void OnTheLaptopNetHackAddsOnlyWorkingRelaysAndTheFloppyPlayerWantsADisk()
         {
             PupitreLp.instance.Boot(true);
             CameraBrain.instance.SwitchPupitreCam(PupitreType.Pupitre3);
@@ -167,6 +167,12 @@ namespace Game.Tests
                 desk.Type("nethack.set." + broken);
                 Assert.Equal(new[] { working }, map.addedRelays);
                 desk.Type("nethack");
+
+                desk.Type("fd");
+                Assert.True(ProgramsF.GetA_LP<PrgFdPlayer>().IsOpen());
+                Assert.Contains("window opened: AnomalyIdentified", desk.Type("fd.exe"));
+                desk.Type("fd");
+                Assert.False(ProgramsF.GetA_LP<PrgFdPlayer>().IsOpen());
             }
             finally { CameraBrain.instance.SwitchPupitreCam(PupitreType.SC); }
         }
@@ -297,11 +303,19 @@ namespace Game.Tests
             }
             finally { SetCd(CdContentType.none); }
 
-            desk.Type("rmap");
+            Assert.Contains("window opened: AnomalyIdentified", desk.Type("rmap"));
             Assert.False(Sc<PrgReplikaFactoryMap>().IsOpen());
-            Assert.True(Sc<PrgAnomaly>().IsOpen());
-            desk.Type("rplan");
+            Assert.Contains("window opened: AnomalyIdentified", desk.Type("rplan"));
             Assert.False(Sc<PrgReplikaFactoryPlan>().IsOpen());
+
+            Unknown("transporter");
+            VarG.otherData.carthageDiscovered = true;
+            try
+            {
+                Assert.DoesNotContain("command unknown", desk.Type("transporter"));
+                Assert.False(Sc<PrgCarthageTransporter>().IsOpen());
+            }
+            finally { VarG.otherData.carthageDiscovered = false; }
         }
 
         [Fact]
