@@ -89,17 +89,7 @@ namespace IFSCL
 				allRelayAddresses = new List<string>(_data.netHackAllRelays);
 			}
 			addedRelays = new List<string>(_data.netHackAddedRelay ?? new string[0]);
-			if (_cam != null && rtsCam)
-			{
-				rtsCam.LookAt = _cam.lookAt;
-				rtsCam.lookHeight = _cam.lookHeight;
-				rtsCam.LookAtHeightOffset = _cam.lookHeightOffset;
-				rtsCam.Rotation = _cam.rotation;
-				rtsCam.Distance = _cam.distance;
-				rtsCam.Tilt = _cam.tilt;
-				rtsCam.Smoothing = _cam.smoothing;
-				rtCam.fieldOfView = _cam.fov;
-			}
+			if (_cam != null && rtsCam) _cam.ApplyTo(rtsCam, rtCam);
 		}
 	}
 }

@@ -31,5 +31,18 @@ namespace IFSCL.Save
 			smoothing = _rtsCam.Smoothing;
 			tilt = _rtsCam.Tilt;
 		}
+
+		/// <summary>Frames the map camera as it was saved.</summary>
+		public void ApplyTo(RtsCamera _rtsCam, Camera _rtCam)
+		{
+			_rtsCam.LookAt = lookAt;
+			_rtsCam.lookHeight = lookHeight;
+			_rtsCam.LookAtHeightOffset = lookHeightOffset;
+			_rtsCam.Rotation = rotation;
+			_rtsCam.Distance = distance;
+			_rtsCam.Tilt = tilt;
+			_rtsCam.Smoothing = smoothing;
+			if (_rtCam != null) _rtCam.fieldOfView = fov;
+		}
 	}
 }

@@ -36,14 +36,7 @@ namespace IFSCL.VirtualWorld
 		public void LoadFromGameSave(GameCamData _data)
 		{
 			if (_data == null || rtsCam == null) return;
-			rtsCam.LookAt = _data.lookAt;
-			rtsCam.Distance = _data.distance;
-			rtsCam.Rotation = _data.rotation;
-			rtsCam.Tilt = _data.tilt;
-			rtsCam.lookHeight = _data.lookHeight;
-			rtsCam.LookAtHeightOffset = _data.lookHeightOffset;
-			rtsCam.Smoothing = _data.smoothing;
-			if (rtCam != null) rtCam.fieldOfView = _data.fov;
+			_data.ApplyTo(rtsCam, rtCam);
 		}
 
 		public void SetFieldOfView(float _fov, float _duration)
