@@ -35,6 +35,18 @@ namespace Player
             (typeof(FOvervehiculePrefab), nameof(FOvervehiculePrefab.overvAnm), typeof(CurrentActionLink)),
             (typeof(FSeaMapPrefab), nameof(FSeaMapPrefab.skidOutOfBoundsWarning), typeof(TextMeshProUGUI)),
             (typeof(FHyperscanPrefab), nameof(FHyperscanPrefab.targetLinePrefab), typeof(UnityEngine.UI.Extensions.UILineRenderer)),
+            (typeof(FSuperscanPrefab), nameof(FSuperscanPrefab.anim), typeof(AnimationEvents)),
+        };
+
+        /// <summary>The events the views' clips fire: state, normalized time, method of the animator's object.</summary>
+        static readonly (string state, float time, string method)[] ClipEvents =
+        {
+            // The transition's background: the rise to Lyoko (virtualisation), the way back (devirtualisation), the revirtualisation.
+            ("virtFondEarthLyoko_anm", 0.5f, nameof(VirtFond.CallVirtIllumination)), ("virtFondEarthLyoko_anm", 1f, nameof(VirtFond.AnmEndOnVirt)),
+            ("virtFondLyokoEarth_anm", 1f, nameof(VirtFond.AnmEndAnimDevirt)), ("virtFondRevirt_anm", 1f, nameof(VirtFond.AnmOnRevirtEnd)),
+            // The superscan's search, then its switch to the tower found.
+            ("superscanChercheTour", 0.1f, nameof(AnimationEvents.superscanRechercheSon)), ("superscanChercheTour", 1f, nameof(AnimationEvents.superscanFoundSon)),
+            ("superscanChercheTour", 1f, nameof(AnimationEvents.superscanFin)), ("superscanFinish", 1f, nameof(AnimationEvents.superscanEndSwitch)),
         };
 
         /// <summary>The rows of UI parts whose length the prefab sets to another than the usual.</summary>
@@ -43,7 +55,30 @@ namespace Player
             [(typeof(IFSCL.Programs.Web.WebPageHome), nameof(IFSCL.Programs.Web.WebPageHome.lastVisitedButtons))] = 3,
             // The phone's keys, one a key code (digits 0 to 9, then the action keys up to 30).
             [(typeof(FTelephonePrefab), nameof(FTelephonePrefab.buttonList))] = 31,
+            [(typeof(StayContent), nameof(StayContent.scanJaugesStopFeeback))] = 3,
+            [(typeof(VirtFond), nameof(VirtFond.camListe))] = 3, // the scanners' cameras
         };
+
+        /// <summary>The transition's tabs in the order of its tab bar.</summary>
+        static readonly UpperTabType[] TransitionTabs =
+        {
+            UpperTabType.transformation, UpperTabType.transformation, UpperTabType.transformation, UpperTabType.transformation, UpperTabType.transformation,
+            UpperTabType.map, UpperTabType.sector, UpperTabType.Virt, UpperTabType.devirt, UpperTabType.revirt, UpperTabType.CHRONO, UpperTabType.qualite, UpperTabType.analyse,
+        };
+
+        /// <summary>The lists of a view's parts the prefab fills (a list field of components): the view that holds them (any if none), their length.</summary>
+        static readonly Dictionary<(Type, string), (Type view, int count)> ListCounts = new Dictionary<(Type, string), (Type, int)>
+        {
+            // The transition's tabs: five warriors' tabs, then the map, sector, virt, devirt, revirt, chrono, quality and analysis tabs.
+            [(typeof(UpperTabManager), nameof(UpperTabManager.tabs))] = (typeof(FTransitionPrefab), TransitionTabs.Length),
+            // The scanners' gauges: one a scanner.
+            [(typeof(StayContent), nameof(StayContent.scanJauges))] = (typeof(FTransitionPrefab), 3),
+            [(typeof(TableauTransJauges), nameof(TableauTransJauges.tableauListe))] = (typeof(FTransitionPrefab), 6),
+            [(typeof(CarreauxSept), nameof(CarreauxSept.listeAnimsCarreaux))] = (null, 7), // the seven squares
+        };
+
+        /// <summary>Parts that lie deeper in a view than the usual completion reaches (the transition's DNA analysis): their own parts are completed too.</summary>
+        static readonly Type[] Deep = { typeof(AnalysisEnsemble) };
 
         /// <summary>The rows a container of a view holds as its children (the virtual packer wheel's slices).</summary>
         static readonly (Type holder, string field, Type row, int count)[] Rows =
@@ -94,6 +129,7 @@ namespace Player
         /// <summary>Loads every window asset once (the loads complete on the next frame) and completes it; later loads get the same asset.</summary>
         public static void Load()
         {
+            foreach (var (state, time, method) in ClipEvents) Animator.AddClipEvent(state, time, method);
             var handles = new List<AsyncOperationHandle<GameObject>>();
             foreach (Type program in Game.GetTypes().Where(t => typeof(ProgramsF).IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters))
             {
@@ -134,6 +170,8 @@ namespace Player
                 if (prefab.GetComponent<FContentPrefab>() != null)
                     for (int i = 0; i < 2; i++) Placeholders.CreatePrefab("audioSource" + i, typeof(AudioSource)).transform.SetParent(prefab.transform, false);
                 CompleteGameComponents(prefab, prefab, 0);
+                foreach (Type deep in Deep)
+                    foreach (Component c in prefab.GetComponentsInChildren(deep, true)) CompleteGameComponents(c.gameObject, prefab, 1);
                 foreach (var (holder, field, row, count) in Rows)
                     foreach (Component c in prefab.GetComponentsInChildren(holder, true))
                         if (holder.GetField(field).GetValue(c) is Transform container)
@@ -162,6 +200,13 @@ namespace Player
                     card.menuSecondaireD.typeM = TypeMenu.secondaireD;
                     card.menuMaze.typeM = TypeMenu.maze;
                     card.bloc.gameObject.SetActive(false); // the panel of a reason the warrior cannot be ordered, shown with one
+                }
+                foreach (FTransitionPrefab transition in prefab.GetComponentsInChildren<FTransitionPrefab>(true))
+                {
+                    UpperTabManager bar = transition.upperTabManager;
+                    for (int i = 0; i < bar.tabs.Count; i++) { bar.tabs[i].tabType = TransitionTabs[i]; bar.tabs[i].num = i; }
+                    bar.tabOnOpening = bar.tabs[0];
+                    bar.SelectUpperTab(bar.tabs[0]);
                 }
                 foreach (FTerminalPrefab terminal in prefab.GetComponentsInChildren<FTerminalPrefab>(true))
                 {
@@ -244,6 +289,20 @@ namespace Player
                                 list.Add(part);
                             }
                             f.SetValue(c, list);
+                            continue;
+                        }
+                        if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && typeof(Component).IsAssignableFrom(ft.GetGenericArguments()[0])
+                            && ListCounts.TryGetValue((t, f.Name), out var listed) && (listed.view == null || root.GetComponent(listed.view) != null) && f.GetValue(c) is System.Collections.IList { Count: 0 } rows)
+                        {
+                            // A list of the view's parts the prefab holds (the transition's tabs, a gauge's bars) has its entries.
+                            Type rt = ft.GetGenericArguments()[0];
+                            for (int i = 0; i < listed.count; i++)
+                            {
+                                GameObject part = Placeholders.CreatePrefab(f.Name + i, typeof(RectTransform), rt);
+                                part.transform.SetParent(go.transform, false);
+                                if (rt.Assembly == Game) CompleteGameComponents(part, root, depth + 1);
+                                rows.Add(part.GetComponent(rt));
+                            }
                             continue;
                         }
                         if (ft.IsArray && IsUiPart(ft.GetElementType()) && f.GetValue(c) is Array { Length: 0 })

@@ -45,6 +45,7 @@ namespace Player
             // The virtual world (camps, team, sectors, vehicles and their 3D views) as the game builds it.
             VirtualWorldScene.Build();
             foreach (Type manager in Managers().Where(m => InstanceOf(m) == null)) Root(manager, manager.Name);
+            RealPlayer.instance.playedUnit = VarG.jeremie; // the player at the desks plays Jeremie
             foreach (Holo3D.Placement placement in Enum.GetValues(typeof(Holo3D.Placement)))
                 Root(typeof(Holo3D), "Holo3D_" + placement, c => ((Holo3D)c).placement = placement);
             Root(typeof(Navskid3D), "Navskid3D_grey", c => ((Navskid3D)c).isGreyInstance = true);
@@ -118,6 +119,12 @@ namespace Player
                 sc.kernelUpdater = Child<KernelUpdater>(go, "KernelUpdater");
                 sc.interfaceHaute = Child<TerminalShortcutContainer>(go, "InterfaceHaute");
                 sc.cdPlayer = Child<Lecteur>(go, "CdPlayer");
+                // The transfer bar: its five cards, and its four buttons (move the bar, scanners, link, Lyoko connection).
+                var bar = Child<TransferBarGraph>(go, "TransferBar");
+                bar.btns = Enum.GetValues(typeof(BtnTransfTarget)).Cast<BtnTransfTarget>()
+                    .Select(t => Child<BtnTransf>(bar.gameObject, "BtnTransf_" + t, c => ((BtnTransf)c).target = t)).ToArray();
+                Catalog.CompleteUi(bar.gameObject);
+                sc.transferBar = bar.gameObject;
             }
             if (pupitre is PupitrePc_Generic || pupitre is PupitreLp)
             {

@@ -27,6 +27,31 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AWarriorIsTransferredScannedAndVirtualizedToATowerFromTheTerminal()
+        {
+            Desk desk = Desk.Boot();
+            desk.Type("lyokoc");
+            desk.Type("lyokoc.on");
+            desk.Frames(3f);
+            desk.Type("transf");
+            Assert.Contains("saved: transfer list odd", desk.Type("transf.odd"));
+            desk.Frames(4f);
+            Assert.True(VarG.odd.IsTransf());
+
+            desk.Type("link");
+            desk.Type("scan.odd");
+            desk.Frames(5f);
+            Assert.True(VarG.odd.IsScan());
+            desk.Type("virt.to.atlantis.3");
+            Assert.Null(GameScene.gVirtData.territoire);
+            desk.Type("virt.to.forest.3");
+            Assert.Contains("virt: proc. completed", desk.Type("virt.exe"));
+            Assert.True(VarG.odd.IsVirt());
+            Assert.Same(VarG.forest, VarG.odd.GetGuide().GetTerritoire());
+            Assert.Contains("already", desk.Type("scan.odd"));
+        }
+
+        [Fact]
         public void AnOvervehicleIsMaterializedForAVirtualizedWarriorAndDematerialized()
         {
             Desk desk = Connected();

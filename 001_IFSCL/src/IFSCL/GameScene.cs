@@ -42,6 +42,7 @@ namespace IFSCL
 			}
 
 			ProgramsBridge.programsCallPostInit();
+			ProgramsBridge.transferBarInitialisation();
 			loopCacheSC = ProgramsBridge.gameSceneLoopCacheSC();
 			// Only the programs with their own fast timers are ticked fast.
 			loopCacheFastSC = loopCacheSC.Where(p => p.GetType().GetMethod(nameof(IProgramTimers.UpdateTimersFast)).DeclaringType != typeof(ProgramsF)).ToArray();

@@ -16,7 +16,7 @@ namespace IFSCL.Programs
 		DEVIRT,
 		avecCarteEtDimension,
 		standard,
-		green,
+		green = TRANSITION,
 		physicsModel,
 		ScanMalekal
 	}

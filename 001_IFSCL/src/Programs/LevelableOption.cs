@@ -7,7 +7,13 @@ namespace IFSCL.Programs
 	/// </summary>
 	public class LevelableOption
 	{
-		public static readonly List<LevelableOption> liste = new List<LevelableOption>();
+		/// <summary>The options the game names, each at its first level.</summary>
+		public static readonly List<LevelableOption> liste = new List<LevelableOption>
+		{
+			new LevelableOption { name = GameOptionName.TowerSpecialSecure },
+			new LevelableOption { name = GameOptionName.XanafieCorrectiveForce },
+			new LevelableOption { name = GameOptionName.semiprotectionJournal },
+		};
 
 		public GameOptionName name;
 		public int currentValue;

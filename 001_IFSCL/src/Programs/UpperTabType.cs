@@ -26,7 +26,7 @@ namespace IFSCL.Programs
 		virtCodes,
 		CHRONO,
 		qualite,
-		transformation,
+		transformation = Dna,
 		item,
 		transServeur,
 		factory,

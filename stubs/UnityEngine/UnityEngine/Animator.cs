@@ -1,5 +1,6 @@
 // Stand-in for the engine's Animator: it keeps its parameters and the state playing on each layer; no clip is sampled.
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -19,6 +20,17 @@ namespace UnityEngine
         }
 
         public float speed { get; set; } = 1f;
+
+        /// <summary>
+        /// Stand-in only: the events the clips fire, by state: when a state's normalized time passes the event's time, the method
+        /// is called on the animator's object (as the engine's animation events do), with its argument if any. The catalog fills it.
+        /// </summary>
+        static readonly Dictionary<int, List<(float time, string method, object arg)>> clipEvents = new Dictionary<int, List<(float, string, object)>>();
+        public static void AddClipEvent(string stateName, float normalizedTime, string method, object arg = null)
+        {
+            if (!clipEvents.TryGetValue(StringToHash(stateName), out var events)) clipEvents[StringToHash(stateName)] = events = new List<(float, string, object)>();
+            if (!events.Contains((normalizedTime, method, arg))) events.Add((normalizedTime, method, arg));
+        }
 
         public static int StringToHash(string name) => name == null ? 0 : Hash(name);
         static int Hash(string s) { unchecked { int h = (int)2166136261; foreach (char c in s) h = (h ^ c) * 16777619; return h; } }
@@ -82,10 +94,15 @@ namespace UnityEngine
         internal override void Tick()
         {
             float dt = Time.deltaTime * speed;
-            foreach (LayerState s in states.Values)
+            foreach (LayerState s in states.Values.ToList())
             {
+                float before = s.normalizedTime;
+                int hash = s.hash;
                 s.normalizedTime += dt / StateLength;
                 s.transitionLeft = Mathf.Max(0f, s.transitionLeft - dt);
+                if (clipEvents.TryGetValue(hash, out var events))
+                    foreach (var e in events.Where(e => before < e.time && e.time <= s.normalizedTime).ToList())
+                        if (s.hash == hash) gameObject.SendMessage(e.method, e.arg, SendMessageOptions.DontRequireReceiver);
             }
         }
     }
