@@ -75,6 +75,7 @@ namespace Player
             [(typeof(StayContent), nameof(StayContent.scanJauges))] = (typeof(FTransitionPrefab), 3),
             [(typeof(TableauTransJauges), nameof(TableauTransJauges.tableauListe))] = (typeof(FTransitionPrefab), 6),
             [(typeof(CarreauxSept), nameof(CarreauxSept.listeAnimsCarreaux))] = (null, 7), // the seven squares
+            [(typeof(FScannersPrefab), nameof(FScannersPrefab.scannersListe))] = (typeof(FScannersPrefab), 3), // one a scanner
         };
 
         /// <summary>Parts that lie deeper in a view than the usual completion reaches (the transition's DNA analysis): their own parts are completed too.</summary>

@@ -27,7 +27,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AWarriorIsTransferredScannedAndVirtualizedToATowerFromTheTerminal()
+        public void AWarriorIsTransferredScannedVirtualizedToATowerAndBroughtBackFromTheTerminal()
         {
             Desk desk = Desk.Boot();
             desk.Type("lyokoc");
@@ -49,6 +49,14 @@ namespace Game.Tests
             Assert.True(VarG.odd.IsVirt());
             Assert.Same(VarG.forest, VarG.odd.GetGuide().GetTerritoire());
             Assert.Contains("already", desk.Type("scan.odd"));
+
+            desk.Frames(4f);
+            desk.Type("devirt");
+            Assert.Contains("devirt. odd", desk.Type("devirt.odd"));
+            desk.Type("devirt.exe");
+            desk.Frames(2f);
+            Assert.False(VarG.odd.IsVirt());
+            Assert.Null(VarG.odd.GetGuide(true));
         }
 
         [Fact]

@@ -9,7 +9,9 @@ namespace UnityEngine.UI
     {
         public virtual Color color { get; set; } = Color.white;
         public bool raycastTarget { get; set; } = true;
-        public virtual Material material { get; set; }
+        Material assignedMaterial;
+        /// <summary>With none assigned, a graphic draws with the default UI material (never null).</summary>
+        public virtual Material material { get => assignedMaterial ?? (assignedMaterial = new Material((Shader)null) { name = "Default UI Material" }); set => assignedMaterial = value; }
         public RectTransform rectTransform => (RectTransform)transform;
         public virtual void SetAllDirty() { }
         public virtual void SetVerticesDirty() { }
