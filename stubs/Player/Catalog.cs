@@ -47,6 +47,8 @@ namespace Player
             // The superscan's search, then its switch to the tower found.
             ("superscanChercheTour", 0.1f, nameof(AnimationEvents.superscanRechercheSon)), ("superscanChercheTour", 1f, nameof(AnimationEvents.superscanFoundSon)),
             ("superscanChercheTour", 1f, nameof(AnimationEvents.superscanFin)), ("superscanFinish", 1f, nameof(AnimationEvents.superscanEndSwitch)),
+            // The multi-agent's transfer of its source.
+            ("multiagent_transferSource", 1f, nameof(FMultiagentPrefab.OnTransferCompleteAnm)),
         };
 
         /// <summary>The rows of UI parts whose length the prefab sets to another than the usual.</summary>
@@ -80,6 +82,12 @@ namespace Player
 
         /// <summary>Parts that lie deeper in a view than the usual completion reaches (the transition's DNA analysis): their own parts are completed too.</summary>
         static readonly Type[] Deep = { typeof(AnalysisEnsemble) };
+
+        /// <summary>The animators a view plays on its own root object (whose clips call the view's methods).</summary>
+        static readonly (Type view, string field)[] RootAnimators = { (typeof(FMultiagentPrefab), nameof(FMultiagentPrefab.mainAnimator)) };
+
+        /// <summary>The objects that show their picture with another graphic than an image (a video is shown on a raw image).</summary>
+        static readonly (Type component, Type graphic)[] DrawnBy = { (typeof(PausableVideoPlayer), typeof(RawImage)) };
 
         /// <summary>The rows a container of a view holds as its children (the virtual packer wheel's slices).</summary>
         static readonly (Type holder, string field, Type row, int count)[] Rows =
@@ -164,6 +172,7 @@ namespace Player
                         object value = view.GetField(field).GetValue(c);
                         GameObject go = value as GameObject ?? (value as Component)?.gameObject;
                         if (go != null && go.GetComponent(component) == null) go.AddComponent(component);
+                        if (go != null && go.GetComponent(component) is AnimationEvents events) events.prgLink = (FContentPrefab)c; // the clip's events reach the view
                     }
                 foreach (Type view in HoverChecked)
                     if (prefab.GetComponent(view) != null && prefab.GetComponent<OverCheck>() == null) { prefab.AddComponent<UnityEngine.EventSystems.EventTrigger>(); prefab.AddComponent<OverCheck>(); }
@@ -194,6 +203,8 @@ namespace Player
                     foreach (Component c in prefab.GetComponentsInChildren(holder, true))
                         if (c.GetComponent(component) == null) c.gameObject.AddComponent(component);
                 CompleteUi(prefab);
+                foreach (var (view, field) in RootAnimators)
+                    foreach (Component c in prefab.GetComponentsInChildren(view, true)) view.GetField(field).SetValue(c, c.GetComponent<Animator>());
                 foreach (FComCardPrefab card in prefab.GetComponentsInChildren<FComCardPrefab>(true))
                 {
                     card.menuPrincipal.typeM = TypeMenu.principal;
@@ -241,7 +252,8 @@ namespace Player
             {
                 GameObject go = t.gameObject;
                 if (!(go.transform is RectTransform)) go.AddComponent<RectTransform>();
-                if (go.GetComponent<Graphic>() == null && go.GetComponent<TMP_Text>() == null) go.AddComponent<Image>();
+                if (go.GetComponent<Graphic>() == null && go.GetComponent<TMP_Text>() == null)
+                    go.AddComponent(DrawnBy.FirstOrDefault(d => go.GetComponent(d.component) != null).graphic ?? typeof(Image));
                 if ((go.GetComponent<Text>() != null || go.GetComponent<TMP_Text>() != null) && go.GetComponent<Outline>() == null) go.AddComponent<Outline>();
                 if (go.GetComponent<Animator>() == null) go.AddComponent<Animator>();
                 if (go.GetComponent<CanvasGroup>() == null) go.AddComponent<CanvasGroup>();

@@ -60,6 +60,26 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheMultiAgentTransfersTheZoneOfTheDiscReadOnlyInVirtualMode()
+        {
+            Desk desk = Connected();
+            PrgMultiagent agent = ProgramsF.GetA_SC<PrgMultiagent>();
+            agent.Install(true);
+            desk.Type("magent");
+            Assert.False(agent.IsOpen());
+
+            ProgramsF.GetA_SC<PrgCdPlayer>().graph.selectedType = CdContentType.WorldPatch; // a world patch disc read
+            Assert.Contains("window opened: multiagent", desk.Type("magent"));
+            desk.Type("transfptc");
+            desk.Type("transfptc.mode.v");
+            desk.Type("magent.escan");
+            Assert.Equal(MultiAgentState.none, agent.graph.state);
+            Assert.Contains("entity transfered", desk.Type("magent.etransf"));
+            Assert.Equal(MultiAgentState.transfered, agent.graph.state);
+            desk.Type("transfptc.mode.t"); // the protocols' mode outlives a boot
+        }
+
+        [Fact]
         public void AnOvervehicleIsMaterializedForAVirtualizedWarriorAndDematerialized()
         {
             Desk desk = Connected();
@@ -149,7 +169,7 @@ namespace Game.Tests
             Assert.Contains("window opened: SuperScan", desk.Type("superscan"));
             Assert.Contains("research started", desk.Type("superscan.exe"));
             Assert.Same(activated, superscan.GetScannedTower(true));
-            superscan.OnEndScan(); // the event at the end of the search's clip
+            desk.Frames(1f); // the search's clip ends
             Assert.Same(activated, superscan.GetScannedTower(true));
             Assert.False(superscan.isResearching);
 
