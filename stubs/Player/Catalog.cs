@@ -59,6 +59,7 @@ namespace Player
             [(typeof(FTelephonePrefab), nameof(FTelephonePrefab.buttonList))] = 31,
             [(typeof(StayContent), nameof(StayContent.scanJaugesStopFeeback))] = 3,
             [(typeof(VirtFond), nameof(VirtFond.camListe))] = 3, // the scanners' cameras
+            [(typeof(FWayTowerInfoPrefab), nameof(FWayTowerInfoPrefab.infoCards))] = 8, // two a sector
         };
 
         /// <summary>The transition's tabs in the order of its tab bar.</summary>
@@ -203,6 +204,9 @@ namespace Player
                     foreach (Component c in prefab.GetComponentsInChildren(holder, true))
                         if (c.GetComponent(component) == null) c.gameObject.AddComponent(component);
                 CompleteUi(prefab);
+                // A line a view draws between two of its parts holds its two ends.
+                foreach (UnityEngine.UI.Extensions.UILineRenderer line in prefab.GetComponentsInChildren<UnityEngine.UI.Extensions.UILineRenderer>(true))
+                    if (line.m_points == null || line.m_points.Length == 0) line.m_points = new Vector2[2];
                 foreach (var (view, field) in RootAnimators)
                     foreach (Component c in prefab.GetComponentsInChildren(view, true)) view.GetField(field).SetValue(c, c.GetComponent<Animator>());
                 foreach (FComCardPrefab card in prefab.GetComponentsInChildren<FComCardPrefab>(true))
@@ -318,7 +322,7 @@ namespace Player
                             }
                             continue;
                         }
-                        if (ft.IsArray && IsUiPart(ft.GetElementType()) && f.GetValue(c) is Array { Length: 0 })
+                        if (ft.IsArray && (IsUiPart(ft.GetElementType()) || Counts.ContainsKey((t, f.Name))) && f.GetValue(c) is Array { Length: 0 })
                         {
                             // A row of UI parts (bars, icons, labelled buttons) holds a few blank objects.
                             int count = Counts.TryGetValue((t, f.Name), out int n) ? n : PaletteSize;

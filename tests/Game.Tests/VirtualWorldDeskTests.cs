@@ -97,7 +97,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheVirtualMapFindsAWarriorOrASectorAndRefusesTheUnknown()
+        public void TheVirtualMapAndTheWayTowersFindAWarriorOrASectorAndRefuseTheUnknown()
         {
             Desk desk = Connected();
             VarG.odd.virtualProtocols.RandomDirectVirt(false, true);
@@ -113,6 +113,12 @@ namespace Game.Tests
 
             Assert.Contains("incorrect", desk.Type("vmap.atlantis"));
             Assert.Same(VarG.mountain, map.CRDLOC_Extract.GetTerritoire());
+
+            Assert.Contains("window opened: way tower infos", desk.Type("vmap.toweraccess"));
+            desk.Type("toweraccess.forest");
+            FWayTowerInfoPrefab towers = ProgramsF.GetA_SC<PrgWayTowerInfo>().graph;
+            Assert.Equal(TerritoireChoix.forest, towers.territoiresList[towers.currentIndex]);
+            Assert.Contains("incorrect", desk.Type("toweraccess.carthage"));
         }
 
         [Fact]
