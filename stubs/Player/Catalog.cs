@@ -35,6 +35,20 @@ namespace Player
             (typeof(FOvervehiculePrefab), nameof(FOvervehiculePrefab.overvAnm), typeof(CurrentActionLink)),
             (typeof(FSeaMapPrefab), nameof(FSeaMapPrefab.skidOutOfBoundsWarning), typeof(TextMeshProUGUI)),
             (typeof(FHyperscanPrefab), nameof(FHyperscanPrefab.targetLinePrefab), typeof(UnityEngine.UI.Extensions.UILineRenderer)),
+            (typeof(FSuperscanPrefab), nameof(FSuperscanPrefab.anim), typeof(AnimationEvents)),
+        };
+
+        /// <summary>The events the views' clips fire: state, normalized time, method of the animator's object.</summary>
+        static readonly (string state, float time, string method)[] ClipEvents =
+        {
+            // The transition's background: the rise to Lyoko (virtualisation), the way back (devirtualisation), the revirtualisation.
+            ("virtFondEarthLyoko_anm", 0.5f, nameof(VirtFond.CallVirtIllumination)), ("virtFondEarthLyoko_anm", 1f, nameof(VirtFond.AnmEndOnVirt)),
+            ("virtFondLyokoEarth_anm", 1f, nameof(VirtFond.AnmEndAnimDevirt)), ("virtFondRevirt_anm", 1f, nameof(VirtFond.AnmOnRevirtEnd)),
+            // The superscan's search, then its switch to the tower found.
+            ("superscanChercheTour", 0.1f, nameof(AnimationEvents.superscanRechercheSon)), ("superscanChercheTour", 1f, nameof(AnimationEvents.superscanFoundSon)),
+            ("superscanChercheTour", 1f, nameof(AnimationEvents.superscanFin)), ("superscanFinish", 1f, nameof(AnimationEvents.superscanEndSwitch)),
+            // The multi-agent's transfer of its source.
+            ("multiagent_transferSource", 1f, nameof(FMultiagentPrefab.OnTransferCompleteAnm)),
         };
 
         /// <summary>The sprite sheets whose sprites the code finds by name (the phone locator's portraits, one a character).</summary>
@@ -52,16 +66,44 @@ namespace Player
         /// <summary>The arrays of parts whose every slot the prefab fills (the glyph recap's lines).</summary>
         static readonly (Type, string)[] PartArrays = { (typeof(FMasterCodeSolverPrefab), nameof(FMasterCodeSolverPrefab.recapLines)) };
 
-        /// <summary>The global map's tabs: its map tab and the closable ones.</summary>
-        const int GMapTabs = 5;
-
         /// <summary>The rows of UI parts whose length the prefab sets to another than the usual.</summary>
         static readonly Dictionary<(Type, string), int> Counts = new Dictionary<(Type, string), int>
         {
             [(typeof(IFSCL.Programs.Web.WebPageHome), nameof(IFSCL.Programs.Web.WebPageHome.lastVisitedButtons))] = 3,
             // The phone's keys, one a key code (digits 0 to 9, then the action keys up to 30).
             [(typeof(FTelephonePrefab), nameof(FTelephonePrefab.buttonList))] = 31,
+            [(typeof(StayContent), nameof(StayContent.scanJaugesStopFeeback))] = 3,
+            [(typeof(VirtFond), nameof(VirtFond.camListe))] = 3, // the scanners' cameras
+            [(typeof(FWayTowerInfoPrefab), nameof(FWayTowerInfoPrefab.infoCards))] = 8, // two a sector
         };
+
+        /// <summary>The transition's tabs in the order of its tab bar.</summary>
+        static readonly UpperTabType[] TransitionTabs =
+        {
+            UpperTabType.transformation, UpperTabType.transformation, UpperTabType.transformation, UpperTabType.transformation, UpperTabType.transformation,
+            UpperTabType.map, UpperTabType.sector, UpperTabType.Virt, UpperTabType.devirt, UpperTabType.revirt, UpperTabType.CHRONO, UpperTabType.qualite, UpperTabType.analyse,
+        };
+
+        /// <summary>The lists of a view's parts the prefab fills (a list field of components): the view that holds them (any if none), their length.</summary>
+        static readonly Dictionary<(Type, string), (Type view, int count)> ListCounts = new Dictionary<(Type, string), (Type, int)>
+        {
+            // The transition's tabs: five warriors' tabs, then the map, sector, virt, devirt, revirt, chrono, quality and analysis tabs.
+            [(typeof(UpperTabManager), nameof(UpperTabManager.tabs))] = (typeof(FTransitionPrefab), TransitionTabs.Length),
+            // The scanners' gauges: one a scanner.
+            [(typeof(StayContent), nameof(StayContent.scanJauges))] = (typeof(FTransitionPrefab), 3),
+            [(typeof(TableauTransJauges), nameof(TableauTransJauges.tableauListe))] = (typeof(FTransitionPrefab), 6),
+            [(typeof(CarreauxSept), nameof(CarreauxSept.listeAnimsCarreaux))] = (null, 7), // the seven squares
+            [(typeof(FScannersPrefab), nameof(FScannersPrefab.scannersListe))] = (typeof(FScannersPrefab), 3), // one a scanner
+        };
+
+        /// <summary>Parts that lie deeper in a view than the usual completion reaches (the transition's DNA analysis): their own parts are completed too.</summary>
+        static readonly Type[] Deep = { typeof(AnalysisEnsemble) };
+
+        /// <summary>The animators a view plays on its own root object (whose clips call the view's methods).</summary>
+        static readonly (Type view, string field)[] RootAnimators = { (typeof(FMultiagentPrefab), nameof(FMultiagentPrefab.mainAnimator)) };
+
+        /// <summary>The objects that show their picture with another graphic than an image (a video is shown on a raw image).</summary>
+        static readonly (Type component, Type graphic)[] DrawnBy = { (typeof(PausableVideoPlayer), typeof(RawImage)) };
 
         /// <summary>The rows a container of a view holds as its children (the virtual packer wheel's slices).</summary>
         static readonly (Type holder, string field, Type row, int count)[] Rows =
@@ -160,6 +202,7 @@ namespace Player
         public static void Load()
         {
             VideoDiaryFile.liste = VideoDiaries.Select(VideoDiary).ToArray();
+            foreach (var (state, time, method) in ClipEvents) Animator.AddClipEvent(state, time, method);
             var handles = new List<AsyncOperationHandle<GameObject>>();
             foreach (Type program in Game.GetTypes().Where(t => typeof(ProgramsF).IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters))
             {
@@ -193,6 +236,7 @@ namespace Player
                         object value = view.GetField(field).GetValue(c);
                         GameObject go = value as GameObject ?? (value as Component)?.gameObject;
                         if (go != null && go.GetComponent(component) == null) go.AddComponent(component);
+                        if (go != null && go.GetComponent(component) is AnimationEvents events) events.prgLink = (FContentPrefab)c; // the clip's events reach the view
                     }
                 foreach (Type view in HoverChecked)
                     if (prefab.GetComponent(view) != null && prefab.GetComponent<OverCheck>() == null) { prefab.AddComponent<UnityEngine.EventSystems.EventTrigger>(); prefab.AddComponent<OverCheck>(); }
@@ -200,6 +244,8 @@ namespace Player
                 if (prefab.GetComponent<FContentPrefab>() != null)
                     for (int i = 0; i < 2; i++) Placeholders.CreatePrefab("audioSource" + i, typeof(AudioSource)).transform.SetParent(prefab.transform, false);
                 CompleteGameComponents(prefab, prefab, 0);
+                foreach (Type deep in Deep)
+                    foreach (Component c in prefab.GetComponentsInChildren(deep, true)) CompleteGameComponents(c.gameObject, prefab, 1);
                 foreach (var (holder, field, row, count) in Rows)
                     foreach (Component c in prefab.GetComponentsInChildren(holder, true))
                         if (holder.GetField(field).GetValue(c) is Transform container)
@@ -247,6 +293,11 @@ namespace Player
                     foreach (Component c in prefab.GetComponentsInChildren(holder, true))
                         if (c.GetComponent(component) == null) c.gameObject.AddComponent(component);
                 CompleteUi(prefab);
+                // A line a view draws between two of its parts holds its two ends.
+                foreach (UnityEngine.UI.Extensions.UILineRenderer line in prefab.GetComponentsInChildren<UnityEngine.UI.Extensions.UILineRenderer>(true))
+                    if (line.m_points == null || line.m_points.Length == 0) line.m_points = new Vector2[2];
+                foreach (var (view, field) in RootAnimators)
+                    foreach (Component c in prefab.GetComponentsInChildren(view, true)) view.GetField(field).SetValue(c, c.GetComponent<Animator>());
                 foreach (FComCardPrefab card in prefab.GetComponentsInChildren<FComCardPrefab>(true))
                 {
                     card.menuPrincipal.typeM = TypeMenu.principal;
@@ -257,17 +308,6 @@ namespace Player
                 }
                 foreach (FGMapPrefab map in prefab.GetComponentsInChildren<FGMapPrefab>(true))
                 {
-                    // The global map's tabs: its map tab (selected at start), then the closable tabs its monitors open in.
-                    map.upperTabManager.tabs = new List<UpperTab> { map.upperTabManager.GetSelected() };
-                    for (int i = 1; i < GMapTabs; i++)
-                    {
-                        GameObject tab = Placeholders.CreatePrefab("tab (" + i + ")", typeof(RectTransform), typeof(UpperTab));
-                        tab.transform.SetParent(map.upperTabManager.transform, false);
-                        CompleteUi(tab);
-                        tab.GetComponent<UpperTab>().num = i;
-                        tab.GetComponent<UpperTab>().closable = true;
-                        map.upperTabManager.tabs.Add(tab.GetComponent<UpperTab>());
-                    }
                     // The telecom monitor's portrait places, and their spacing by the number shown.
                     for (int i = 0; i < PaletteSize; i++)
                     {
@@ -297,6 +337,13 @@ namespace Player
                     map.monitorTrain.monitorType = RealMapItemType.Train;
                     map.monitorScreensList = new IFSCL.Programs.Monitor.MonitorScreen[] { map.monitorMeteor, map.monitorAutobus, map.monitorPylon, map.monitorFighterAircraft, map.monitorTrain,
                         map.monitorGravity, map.monitorMilitarySat, map.monitorTelecom, map.monitorWeatherCalculation, map.monitorSismicCenter };
+                }
+                foreach (FTransitionPrefab transition in prefab.GetComponentsInChildren<FTransitionPrefab>(true))
+                {
+                    UpperTabManager bar = transition.upperTabManager;
+                    for (int i = 0; i < bar.tabs.Count; i++) { bar.tabs[i].tabType = TransitionTabs[i]; bar.tabs[i].num = i; }
+                    bar.tabOnOpening = bar.tabs[0];
+                    bar.SelectUpperTab(bar.tabs[0]);
                 }
                 foreach (FTerminalPrefab terminal in prefab.GetComponentsInChildren<FTerminalPrefab>(true))
                 {
@@ -330,7 +377,8 @@ namespace Player
             {
                 GameObject go = t.gameObject;
                 if (!(go.transform is RectTransform)) go.AddComponent<RectTransform>();
-                if (go.GetComponent<Graphic>() == null && go.GetComponent<TMP_Text>() == null) go.AddComponent<Image>();
+                if (go.GetComponent<Graphic>() == null && go.GetComponent<TMP_Text>() == null)
+                    go.AddComponent(DrawnBy.FirstOrDefault(d => go.GetComponent(d.component) != null).graphic ?? typeof(Image));
                 if ((go.GetComponent<Text>() != null || go.GetComponent<TMP_Text>() != null) && go.GetComponent<Outline>() == null) go.AddComponent<Outline>();
                 if (go.GetComponent<Animator>() == null) go.AddComponent<Animator>();
                 if (go.GetComponent<CanvasGroup>() == null) go.AddComponent<CanvasGroup>();
@@ -393,7 +441,21 @@ namespace Player
                             f.SetValue(c, list);
                             continue;
                         }
-                        if (ft.IsArray && IsUiPart(ft.GetElementType()) && f.GetValue(c) is Array { Length: 0 })
+                        if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && typeof(Component).IsAssignableFrom(ft.GetGenericArguments()[0])
+                            && ListCounts.TryGetValue((t, f.Name), out var listed) && (listed.view == null || root.GetComponent(listed.view) != null) && f.GetValue(c) is System.Collections.IList { Count: 0 } rows)
+                        {
+                            // A list of the view's parts the prefab holds (the transition's tabs, a gauge's bars) has its entries.
+                            Type rt = ft.GetGenericArguments()[0];
+                            for (int i = 0; i < listed.count; i++)
+                            {
+                                GameObject part = Placeholders.CreatePrefab(f.Name + i, typeof(RectTransform), rt);
+                                part.transform.SetParent(go.transform, false);
+                                if (rt.Assembly == Game) CompleteGameComponents(part, root, depth + 1);
+                                rows.Add(part.GetComponent(rt));
+                            }
+                            continue;
+                        }
+                        if (ft.IsArray && (IsUiPart(ft.GetElementType()) || Counts.ContainsKey((t, f.Name))) && f.GetValue(c) is Array { Length: 0 })
                         {
                             // A row of UI parts (bars, icons, labelled buttons) holds a few blank objects.
                             int count = Counts.TryGetValue((t, f.Name), out int n) ? n : PaletteSize;

@@ -10,7 +10,12 @@ namespace Game.Tests
     /// <summary>The virtual world's jobs typed at the terminal of the start (issue 6).</summary>
     public class VirtualWorldDeskTests : System.IDisposable
     {
-        public void Dispose() => Desk.Quit();
+        /// <summary>The alerts of a mission (a tower XANA activated) outlive a boot: the mission is ended first.</summary>
+        public void Dispose()
+        {
+            MissionManager.StopIt(true, false);
+            Desk.Quit();
+        }
 
         /// <summary>
         /// The desk booted, with the Lyoko connection on (made at once: its window's squares are
@@ -24,6 +29,59 @@ namespace Game.Tests
             connection.DoConnexion(true, direct: true);
             Assert.Equal(ConnexionStatus.CONNECTED, connection.GetStatus());
             return desk;
+        }
+
+        [Fact]
+        public void AWarriorIsTransferredScannedVirtualizedToATowerAndBroughtBackFromTheTerminal()
+        {
+            Desk desk = Desk.Boot();
+            desk.Type("lyokoc");
+            desk.Type("lyokoc.on");
+            desk.Frames(3f);
+            desk.Type("transf");
+            Assert.Contains("saved: transfer list odd", desk.Type("transf.odd"));
+            desk.Frames(4f);
+            Assert.True(VarG.odd.IsTransf());
+
+            desk.Type("link");
+            desk.Type("scan.odd");
+            desk.Frames(5f);
+            Assert.True(VarG.odd.IsScan());
+            desk.Type("virt.to.atlantis.3");
+            Assert.Null(GameScene.gVirtData.territoire);
+            desk.Type("virt.to.forest.3");
+            Assert.Contains("virt: proc. completed", desk.Type("virt.exe"));
+            Assert.True(VarG.odd.IsVirt());
+            Assert.Same(VarG.forest, VarG.odd.GetGuide().GetTerritoire());
+            Assert.Contains("already", desk.Type("scan.odd"));
+
+            desk.Frames(4f);
+            desk.Type("devirt");
+            Assert.Contains("devirt. odd", desk.Type("devirt.odd"));
+            desk.Type("devirt.exe");
+            desk.Frames(2f);
+            Assert.False(VarG.odd.IsVirt());
+            Assert.Null(VarG.odd.GetGuide(true));
+        }
+
+        [Fact]
+        public void TheMultiAgentTransfersTheZoneOfTheDiscReadOnlyInVirtualMode()
+        {
+            Desk desk = Connected();
+            PrgMultiagent agent = ProgramsF.GetA_SC<PrgMultiagent>();
+            agent.Install(true);
+            desk.Type("magent");
+            Assert.False(agent.IsOpen());
+
+            ProgramsF.GetA_SC<PrgCdPlayer>().graph.selectedType = CdContentType.WorldPatch; // a world patch disc read
+            Assert.Contains("window opened: multiagent", desk.Type("magent"));
+            desk.Type("transfptc");
+            desk.Type("transfptc.mode.v");
+            desk.Type("magent.escan");
+            Assert.Equal(MultiAgentState.none, agent.graph.state);
+            Assert.Contains("entity transfered", desk.Type("magent.etransf"));
+            Assert.Equal(MultiAgentState.transfered, agent.graph.state);
+            desk.Type("transfptc.mode.t"); // the protocols' mode outlives a boot
         }
 
         [Fact]
@@ -44,7 +102,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheVirtualMapFindsAWarriorOrASectorAndRefusesTheUnknown()
+        public void TheVirtualMapAndTheWayTowersFindAWarriorOrASectorAndRefuseTheUnknown()
         {
             Desk desk = Connected();
             VarG.odd.virtualProtocols.RandomDirectVirt(false, true);
@@ -60,6 +118,12 @@ namespace Game.Tests
 
             Assert.Contains("incorrect", desk.Type("vmap.atlantis"));
             Assert.Same(VarG.mountain, map.CRDLOC_Extract.GetTerritoire());
+
+            Assert.Contains("window opened: way tower infos", desk.Type("vmap.toweraccess"));
+            desk.Type("toweraccess.forest");
+            FWayTowerInfoPrefab towers = ProgramsF.GetA_SC<PrgWayTowerInfo>().graph;
+            Assert.Equal(TerritoireChoix.forest, towers.territoiresList[towers.currentIndex]);
+            Assert.Contains("incorrect", desk.Type("toweraccess.carthage"));
         }
 
         [Fact]
@@ -116,7 +180,7 @@ namespace Game.Tests
             Assert.Contains("window opened: SuperScan", desk.Type("superscan"));
             Assert.Contains("research started", desk.Type("superscan.exe"));
             Assert.Same(activated, superscan.GetScannedTower(true));
-            superscan.OnEndScan(); // the event at the end of the search's clip
+            desk.Frames(1f); // the search's clip ends
             Assert.Same(activated, superscan.GetScannedTower(true));
             Assert.False(superscan.isResearching);
 

@@ -42,6 +42,7 @@ namespace IFSCL
 			}
 
 			ProgramsBridge.programsCallPostInit();
+			ProgramsBridge.transferBarInitialisation();
 			foreach (LyokoGuerrier lg in LyokoGuerrier.listeLG)
 			{
 				lg.phoneGuide = ProgramsBridge.createPhoneGuide(lg.character.ToString(), lg);
