@@ -49,6 +49,8 @@ namespace Player
             ("superscanChercheTour", 1f, nameof(AnimationEvents.superscanFin)), ("superscanFinish", 1f, nameof(AnimationEvents.superscanEndSwitch)),
             // The multi-agent's transfer of its source.
             ("multiagent_transferSource", 1f, nameof(FMultiagentPrefab.OnTransferCompleteAnm)),
+            // A phone locator portrait, once appeared, slides to its place.
+            ("phonePortraitAppear", 1f, nameof(PortraitPhoneLoc.AnmPortraitCallSlide)),
         };
 
         /// <summary>The sprite sheets whose sprites the code finds by name (the phone locator's portraits, one a character).</summary>
@@ -75,6 +77,7 @@ namespace Player
             [(typeof(StayContent), nameof(StayContent.scanJaugesStopFeeback))] = 3,
             [(typeof(VirtFond), nameof(VirtFond.camListe))] = 3, // the scanners' cameras
             [(typeof(FWayTowerInfoPrefab), nameof(FWayTowerInfoPrefab.infoCards))] = 8, // two a sector
+            [(typeof(DataAccess), nameof(DataAccess.entries))] = 6, // the data interface's columns, one a data category
         };
 
         /// <summary>The transition's tabs in the order of its tab bar.</summary>
@@ -100,7 +103,7 @@ namespace Player
         static readonly Type[] Deep = { typeof(AnalysisEnsemble) };
 
         /// <summary>The animators a view plays on its own root object (whose clips call the view's methods).</summary>
-        static readonly (Type view, string field)[] RootAnimators = { (typeof(FMultiagentPrefab), nameof(FMultiagentPrefab.mainAnimator)) };
+        static readonly (Type view, string field)[] RootAnimators = { (typeof(FMultiagentPrefab), nameof(FMultiagentPrefab.mainAnimator)), (typeof(PortraitPhoneLoc), nameof(PortraitPhoneLoc.animator)) };
 
         /// <summary>The objects that show their picture with another graphic than an image (a video is shown on a raw image).</summary>
         static readonly (Type component, Type graphic)[] DrawnBy = { (typeof(PausableVideoPlayer), typeof(RawImage)) };
@@ -176,6 +179,8 @@ namespace Player
                 else prefab.AddComponent(carried.component);
             CompleteGameComponents(prefab, prefab, 0);
             CompleteUi(prefab);
+            foreach (var (view, field) in RootAnimators)
+                foreach (Component c in prefab.GetComponentsInChildren(view, true)) view.GetField(field).SetValue(c, c.GetComponent<Animator>());
             return prefab;
         }
 

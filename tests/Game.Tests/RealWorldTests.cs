@@ -8,6 +8,7 @@ using IFSCL.Save;
 using IFSCL.UI;
 using Player;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using Xunit;
 
 namespace Game.Tests
@@ -25,6 +26,7 @@ namespace Game.Tests
             IFSCL.Database.GameObjectiveList.RemoveAllObjectives();
             InventoryManager.RAZ();
             BubbleThoughtManager.displayed.Clear();
+            SavedProfileOptions.tutoDataInterface_DisplayedOnce.SetValue(0);
             if (Path.GetFileName(Application.persistentDataPath).StartsWith("realw-") && Directory.Exists(Application.persistentDataPath))
                 Directory.Delete(Application.persistentDataPath, true);
         }
@@ -212,6 +214,15 @@ namespace Game.Tests
 
             desk.Type("gmap.odd");
             Assert.Same(VarG.odd.phoneGuide, GlobalMap3D.selectedGameObject);
+
+            PortraitPhoneLoc aelita = telecom.instantiatedPortraits.Find(p => p.lg == VarG.aelita);
+            Assert.True(aelita.btn.enabled);
+            aelita.OnClick();
+            Assert.Same(VarG.aelita.phoneGuide, GlobalMap3D.selectedGameObject);
+            Assert.Equal(new[] { aelita }, telecom.instantiatedPortraits.FindAll(p => p.selectionFeedback.activeSelf));
+            aelita.OnClick();
+            Assert.Null(GlobalMap3D.selectedGameObject);
+            Assert.False(aelita.selectionFeedback.activeSelf);
         }
 
         [Fact]
@@ -252,6 +263,30 @@ namespace Game.Tests
             VarG.odd.realFollow = VarG.odd;
             quick.OnClick();
             Assert.Null(VarG.odd.realFollow);
+        }
+
+        [Fact]
+        public void TheDataInterfaceHintShowsAtTheFirstKeyboardFocusOnlyAndFadesAfterAKey()
+        {
+            SavedProfileOptions.tutoDataInterface_DisplayedOnce.SetValue(0);
+            Desk desk = Start();
+            PrgTowerDataInterface data = ProgramsF.GetA_SC<PrgTowerDataInterface>();
+            GameObject hint = data.graph.learning.gameObject;
+            data.OpenWin();
+            desk.Frames(2f);
+            Assert.False(hint.activeSelf);
+
+            data.graph.keyboardWindowInteract.OnPointerClick(new PointerEventData(EventSystem.current) { clickCount = 2 });
+            Assert.True(hint.activeSelf);
+            desk.Key(KeyCode.DownArrow);
+            desk.Frames(1f);
+            Assert.False(hint.activeSelf);
+            Assert.True(SavedProfileOptions.tutoDataInterface_DisplayedOnce.ToBool());
+
+            desk.Terminal.GiveKeyboardFocus();
+            data.graph.keyboardWindowInteract.OnPointerClick(new PointerEventData(EventSystem.current) { clickCount = 2 });
+            Assert.Same(data, FenetreFocusManager.GetCurrent());
+            Assert.False(hint.activeSelf);
         }
     }
 }
