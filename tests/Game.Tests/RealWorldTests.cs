@@ -288,5 +288,39 @@ namespace Game.Tests
             Assert.Same(data, FenetreFocusManager.GetCurrent());
             Assert.False(hint.activeSelf);
         }
+
+        [Fact]
+        public void AFollowerFollowsTheCallerAndAFreedWarriorIsHungUpAndShownFree()
+        {
+            Desk desk = Start();
+            // The story's blocker (no code of the game sets one yet).
+            typeof(IFSCL.VirtualWorld.BlockingProfile).GetField("bloqueur", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(VarG.odd.blockingProfile, VoixAppel.dunbar);
+            MissionManager.Call(AtkAlertType.towerAttackOnTower);
+            desk.Type("gmap");
+            desk.Type("gmap.telecom");
+            desk.Frames(2f);
+            PortraitPhoneLoc portrait = ProgramsF.GetA_SC<PrgGMap>().graph.monitorTelecom.instantiatedPortraits.Find(p => p.lg == VarG.odd);
+            Assert.Equal(PhoneColors.blocked, portrait.currentColor);
+
+            desk.Type("phone");
+            PrgTelephone phone = ProgramsF.GetAByOS<PrgTelephone>(Pupitre.GetCurrentlyUsedOS());
+            foreach (char digit in "0" + VarG.odd.telephoneNumInt) phone.Telephone_boutonNum(digit - '0');
+            phone.Telephone_boutonNum(12);
+            Assert.True(phone.graph.phoneLiberationSystem.gameObject.activeSelf);
+            Assert.True(phone.graph.annexeCaction.gameObject.activeSelf);
+
+            PhoneFollowerButton follower = Placeholders.CreateInScene("PhoneFollowerButton", typeof(PhoneFollowerButton)).GetComponent<PhoneFollowerButton>();
+            follower.SetLg(VarG.yumi);
+            VarG.ulrich.realFollow = VarG.yumi;
+            follower.OnClick();
+            Assert.Same(VarG.odd, VarG.yumi.realFollow);
+            Assert.Null(VarG.ulrich.realFollow);
+            Assert.True(follower.selected);
+
+            phone.CompleteLiberation();
+            Assert.Null(VarG.odd.blockingProfile.GetBloqueur());
+            Assert.Null(phone.appelLG);
+            Assert.Equal(PhoneColors.normal, portrait.currentColor);
+        }
     }
 }

@@ -22,6 +22,9 @@ namespace IFSCL.VirtualWorld
 		{
 			bloqueur = null;
 			liberationProgress = _direct ? 0f : liberationProgress;
+			LyokoGuerrier lg = LyokoGuerrier.listeLG.Find(_lg => _lg.blockingProfile == this);
+			ProgramsBridge.telephoneOnLiberationCompletedOsRedirect?.Invoke(lg);
+			ProgramsBridge.portraitPhoneLocOnLwChangeBlockingStatus?.Invoke(lg);
 		}
 	}
 }
