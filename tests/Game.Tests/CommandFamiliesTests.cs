@@ -170,7 +170,7 @@ namespace Game.Tests
 
                 desk.Type("fd");
                 Assert.True(ProgramsF.GetA_LP<PrgFdPlayer>().IsOpen());
-                Assert.Contains("window opened: AnomalyIdentified", desk.Type("fd.exe"));
+                Assert.Contains("window opened: anomaly", desk.Type("fd.exe"));
                 desk.Type("fd");
                 Assert.False(ProgramsF.GetA_LP<PrgFdPlayer>().IsOpen());
             }
@@ -298,14 +298,14 @@ namespace Game.Tests
             try
             {
                 string noSkid = desk.Type("supersonar");
-                Assert.Contains("window opened: AnomalyIdentified", noSkid);
+                Assert.Contains("window opened: anomaly", noSkid);
                 Assert.False(Sc<PrgSupersonar>().IsOpen());
             }
             finally { SetCd(CdContentType.none); }
 
-            Assert.Contains("window opened: AnomalyIdentified", desk.Type("rmap"));
+            Assert.Contains("window opened: anomaly", desk.Type("rmap"));
             Assert.False(Sc<PrgReplikaFactoryMap>().IsOpen());
-            Assert.Contains("window opened: AnomalyIdentified", desk.Type("rplan"));
+            Assert.Contains("window opened: anomaly", desk.Type("rplan"));
             Assert.False(Sc<PrgReplikaFactoryPlan>().IsOpen());
 
             Unknown("transporter");

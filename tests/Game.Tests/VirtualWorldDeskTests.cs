@@ -91,11 +91,11 @@ namespace Game.Tests
             Assert.Contains("odd not virtualized", desk.Type("overbike.odd"));
 
             VarG.odd.virtualProtocols.RandomDirectVirt(false, true);
-            Assert.Contains("window opened: OVERBIKE", desk.Type("overbike.odd"));
+            Assert.Contains("window opened: overbike", desk.Type("overbike.odd"));
             Assert.Contains("already", desk.Type("overbike.ulrich"));
 
             string demater = desk.Type("overbike.demater");
-            Assert.Contains("window closed: OVERBIKE", demater);
+            Assert.Contains("window closed: overbike", demater);
             Assert.Null(VarG.overbike.GetGuide());
             Assert.False(VarG.overbike.IsMater());
             Assert.True(VarG.odd.IsVirt());
@@ -144,7 +144,7 @@ namespace Game.Tests
             Assert.Contains("virtual build unknown", desk.Type("build.atlantis"));
             Assert.Contains("already compiled", desk.Type("build.ice"));
             Assert.DoesNotContain(VarG.ice, VirtualBuild.buildsCalled);
-            Assert.Contains("window opened: scanVirtualBuildSimulation", desk.Type("build.sim"));
+            Assert.Contains("window opened: v.build sim.", desk.Type("build.sim"));
         }
 
         [Fact]
@@ -177,7 +177,7 @@ namespace Game.Tests
             Tour activated = VarG.desert.towerList[2];
 
             PrgSuperscan superscan = ProgramsF.GetA_SC<PrgSuperscan>();
-            Assert.Contains("window opened: SuperScan", desk.Type("superscan"));
+            Assert.Contains("window opened: superscan", desk.Type("superscan"));
             Assert.Contains("research started", desk.Type("superscan.exe"));
             Assert.Same(activated, superscan.GetScannedTower(true));
             desk.Frames(1f); // the search's clip ends

@@ -24,7 +24,9 @@ namespace IFSCL
 		public static string GetSentence(string _key) => Read(Translations.Sentences.Instance, _key);
 		public static string GetAnomaly(string _key) => Read(Translations.Anomalies.Instance, _key);
 		public static string GetAnomaly(AnomalyString _key) => GetAnomaly(_key.ToString());
-		public static string GetWindowTitleName(string _key) => Read(Translations.Titles.Instance, _key);
+		/// <summary>A window's title: a program's configuration name is read under its configuration's title key.</summary>
+		public static string GetWindowTitleName(string _key) =>
+			Read(Translations.Titles.Instance, Enum.TryParse(_key, out ProgramConfigName name) && Programs.ProgramConfigREF.GetByEnum(name) is Programs.ProgramConfigREF config ? config.titleKey : _key);
 		public static string GetWindowTitleName(ProgramConfigName _key) => GetWindowTitleName(_key.ToString());
 		public static string GetState(string _key) => Read(Translations.States.Instance, _key);
 		public static string GetPopupSentence(string _key) => Read(Translations.PopupLx.Instance, _key);

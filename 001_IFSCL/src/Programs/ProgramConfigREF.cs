@@ -14,6 +14,7 @@ namespace IFSCL.Programs
 
 		public ProgramConfigName configName;
 		public string nom;
+		public string titleKey;
 		public Type programClass;
 		public Vector2 basePos;
 		public int instancesCount;
@@ -34,40 +35,40 @@ namespace IFSCL.Programs
 
 		static ProgramConfigREF()
 		{
-			Add(ProgramConfigName.AnomalyIdentified, typeof(PrgAnomaly), ALL, 3);
-			Add(ProgramConfigName.CRYPTOSMASHER, typeof(PrgCryptosmasher), SC);
-			Add(ProgramConfigName.CdPlayer, typeof(PrgCdPlayer), PC);
-			Add(ProgramConfigName.CodeLiberator, typeof(PrgCodeLiberator), SC);
-			Add(ProgramConfigName.Codesolver, typeof(PrgMasterCodeSolver), SC);
-			Add(ProgramConfigName.OVERBIKE, typeof(PrgOvervehicule), SC);
-			Add(ProgramConfigName.OVERBOARD, typeof(PrgOvervehicule), SC);
-			Add(ProgramConfigName.OVERWING, typeof(PrgOvervehicule), SC);
-			Add(ProgramConfigName.RESOLVE, typeof(PrgResolve), SC, 2);
-			Add(ProgramConfigName.Scann_Devirt, typeof(PrgScanCard), SC, 3);
-			Add(ProgramConfigName.Scann_DiffVirt, typeof(PrgScanCard), SC, 3);
-			Add(ProgramConfigName.Scann_transition, typeof(PrgScanCard), SC);
-			Add(ProgramConfigName.SuperScan, typeof(PrgSuperscan), SC, remote: RemoteFeatureType.fullRemote, installed: false);
+			Add(ProgramConfigName.AnomalyIdentified, typeof(PrgAnomaly), ALL, 3, title: "anomaly");
+			Add(ProgramConfigName.CRYPTOSMASHER, typeof(PrgCryptosmasher), SC, title: "cryptosmasher");
+			Add(ProgramConfigName.CdPlayer, typeof(PrgCdPlayer), PC, title: "cdPlayer");
+			Add(ProgramConfigName.CodeLiberator, typeof(PrgCodeLiberator), SC, title: "codeLiberator");
+			Add(ProgramConfigName.Codesolver, typeof(PrgMasterCodeSolver), SC, title: "masterCodeSolver");
+			Add(ProgramConfigName.OVERBIKE, typeof(PrgOvervehicule), SC, title: "overbike");
+			Add(ProgramConfigName.OVERBOARD, typeof(PrgOvervehicule), SC, title: "overboard");
+			Add(ProgramConfigName.OVERWING, typeof(PrgOvervehicule), SC, title: "overwing");
+			Add(ProgramConfigName.RESOLVE, typeof(PrgResolve), SC, 2, title: "resolve");
+			Add(ProgramConfigName.Scann_Devirt, typeof(PrgScanCard), SC, 3, title: "scanCardDevirt");
+			Add(ProgramConfigName.Scann_DiffVirt, typeof(PrgScanCard), SC, 3, title: "scanCardDiffvirt");
+			Add(ProgramConfigName.Scann_transition, typeof(PrgScanCard), SC, title: "scanCard");
+			Add(ProgramConfigName.SuperScan, typeof(PrgSuperscan), SC, remote: RemoteFeatureType.fullRemote, installed: false, title: "superscan");
 			Add(ProgramConfigName.agenda, null, SC);
-			Add(ProgramConfigName.analyseurs, typeof(PrgScanners), SC);
-			Add(ProgramConfigName.connexionLyoko, typeof(PrgLyokoConnect), PC);
-			Add(ProgramConfigName.consoleCodeMCodeStruct, typeof(PrgConsoleCode), PC);
+			Add(ProgramConfigName.analyseurs, typeof(PrgScanners), SC, title: "scanners");
+			Add(ProgramConfigName.connexionLyoko, typeof(PrgLyokoConnect), PC, title: "lyokoConnect");
+			Add(ProgramConfigName.consoleCodeMCodeStruct, typeof(PrgConsoleCode), PC, title: "consoleCode");
 			Add(ProgramConfigName.fdPlayer, typeof(PrgFdPlayer), TOOLBAR);
-			Add(ProgramConfigName.fenetre_de_code_Terre, typeof(PrgCodeEarth), SC);
+			Add(ProgramConfigName.fenetre_de_code_Terre, typeof(PrgCodeEarth), SC, title: "codeEarth");
 			Add(ProgramConfigName.fenleren, typeof(PrgFenleren), PC);
 			Add(ProgramConfigName.fenlerenAbstention, null, SC);
 			Add(ProgramConfigName.fenlerenConfig, null, SC);
-			Add(ProgramConfigName.mapParamTour, typeof(PrgInhibitors), SC);
+			Add(ProgramConfigName.mapParamTour, typeof(PrgInhibitors), SC, title: "inhibitors");
 			Add(ProgramConfigName.netControl, typeof(PrgNetControl), SC);
-			Add(ProgramConfigName.phone, typeof(PrgTelephone), PC);
-			Add(ProgramConfigName.prgHyperscan, typeof(PrgHyperscan), SC, remote: RemoteFeatureType.fullRemote);
-			Add(ProgramConfigName.prgSupersonar, typeof(PrgSupersonar), SC);
-			Add(ProgramConfigName.progConfig_VirtualBuilder, typeof(PrgVirtualBuilder), SC);
+			Add(ProgramConfigName.phone, typeof(PrgTelephone), PC, title: "telephone");
+			Add(ProgramConfigName.prgHyperscan, typeof(PrgHyperscan), SC, remote: RemoteFeatureType.fullRemote, title: "hyperscan");
+			Add(ProgramConfigName.prgSupersonar, typeof(PrgSupersonar), SC, title: "supersonar");
+			Add(ProgramConfigName.progConfig_VirtualBuilder, typeof(PrgVirtualBuilder), SC, title: "virtualBuilder");
 			Add(ProgramConfigName.progGestionProceduresWeb, null, SC);
 			Add(ProgramConfigName.reboot, typeof(PrgReboot), SC);
 			Add(ProgramConfigName.sanseche, null, SC);
-			Add(ProgramConfigName.scanClonageSimulation, typeof(PrgScannerIndiv), SC);
-			Add(ProgramConfigName.scanMulti, typeof(PrgScannerIndiv), SC);
-			Add(ProgramConfigName.scanVirtualBuildSimulation, typeof(PrgScannerIndiv), SC);
+			Add(ProgramConfigName.scanClonageSimulation, typeof(PrgScannerIndiv), SC, title: "scannerIndivCloning");
+			Add(ProgramConfigName.scanMulti, typeof(PrgScannerIndiv), SC, title: "scannerIndivMultiagent");
+			Add(ProgramConfigName.scanVirtualBuildSimulation, typeof(PrgScannerIndiv), SC, title: "scannerIndivVBuild");
 			Add(ProgramConfigName.transition, typeof(PrgTransition), new[] { OSTarget.scOs, OSTarget.aelitaOs });
 			Add(ProgramConfigName.audioPlayer, typeof(PrgAudioPlayer), PC);
 			Add(ProgramConfigName.bubbleFranz, typeof(PrgBubbleFranz), SC);
@@ -161,11 +162,11 @@ namespace IFSCL.Programs
 		}
 
 		static void Add(ProgramConfigName _name, Type _class, OSTarget[] _os, int _instances = 1, KFocusType focus = KFocusType.none,
-			RemoteFeatureType remote = RemoteFeatureType.localOnly, bool installed = true)
+			RemoteFeatureType remote = RemoteFeatureType.localOnly, bool installed = true, string title = null)
 		{
 			liste.Add(new ProgramConfigREF
 			{
-				configName = _name, nom = _name.ToString(), programClass = _class, instancesCount = _instances, kFocusType = focus,
+				configName = _name, nom = _name.ToString(), titleKey = title ?? _name.ToString(), programClass = _class, instancesCount = _instances, kFocusType = focus,
 				remoteType = remote, installedByDefault = installed, osRestriction = new List<OSTarget>(_os)
 			});
 		}
