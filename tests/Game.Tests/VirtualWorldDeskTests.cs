@@ -191,5 +191,28 @@ namespace Game.Tests
             Assert.Contains("incorrect", desk.Type("monoscan.atlantis.2"));
             Assert.Same(VarG.mountain.towerList[4], monoscan.GetScannedTower(true));
         }
+    
+
+        [Fact]
+        public void EnergyIsTransmittedToTheTowerTheSuperscanFoundAndShutDown()
+        {
+            Desk desk = Connected();
+            ProgramsF.GetA_SC<PrgSuperscan>().Install(true);
+            ChapterLyokoAction.Call("", 4); // XANA activates a tower
+            Tour tower = VarG.desert.towerList[2];
+            Assert.Contains("window opened: energy transmission", desk.Type("transm"));
+            desk.Type("transm.to.forest.3");
+            Assert.Contains("SMALL_FOW_DETECTED", desk.Type("transm.exe")); // a tower not analysed
+            Assert.False(VarG.forest.towerList[2].IsActivatedBy(Camp.jeremie));
+
+            desk.Type("superscan");
+            desk.Type("superscan.exe");
+            desk.Type("transm.to.tsuperscan");
+            desk.Type("transm.exe");
+            Assert.True(tower.IsActivatedBy(Camp.jeremie));
+            desk.Type("transm.shutdown.desert.3");
+            Assert.False(tower.IsActivatedBy(Camp.jeremie));
+            Assert.Equal(0, tower.energyProfile.GetTauxByName(Camps.jeremie));
+        }
     }
 }
