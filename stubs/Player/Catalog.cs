@@ -49,6 +49,8 @@ namespace Player
             ("superscanChercheTour", 1f, nameof(AnimationEvents.superscanFin)), ("superscanFinish", 1f, nameof(AnimationEvents.superscanEndSwitch)),
             // The multi-agent's transfer of its source.
             ("multiagent_transferSource", 1f, nameof(FMultiagentPrefab.OnTransferCompleteAnm)),
+            // A scanner's own bars (the multi-agent's scan, the simulations) end their loading.
+            ("scannerIndiv_Loading", 1f, nameof(FScannerIndivPrefab.OnCompleteAnim)),
         };
 
         /// <summary>The sprite sheets whose sprites the code finds by name (the phone locator's portraits, one a character).</summary>
@@ -100,7 +102,10 @@ namespace Player
         static readonly Type[] Deep = { typeof(AnalysisEnsemble) };
 
         /// <summary>The animators a view plays on its own root object (whose clips call the view's methods).</summary>
-        static readonly (Type view, string field)[] RootAnimators = { (typeof(FMultiagentPrefab), nameof(FMultiagentPrefab.mainAnimator)) };
+        static readonly (Type view, string field)[] RootAnimators =
+        {
+            (typeof(FMultiagentPrefab), nameof(FMultiagentPrefab.mainAnimator)), (typeof(FScannerIndivPrefab), nameof(FScannerIndivPrefab.barres)),
+        };
 
         /// <summary>The objects that show their picture with another graphic than an image (a video is shown on a raw image).</summary>
         static readonly (Type component, Type graphic)[] DrawnBy = { (typeof(PausableVideoPlayer), typeof(RawImage)) };

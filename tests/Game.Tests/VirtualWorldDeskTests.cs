@@ -65,7 +65,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheMultiAgentTransfersTheZoneOfTheDiscReadOnlyInVirtualMode()
+        public void TheMultiAgentIsTransferredScannedAndVirtualizedEachInItsProtocolsMode()
         {
             Desk desk = Connected();
             PrgMultiagent agent = ProgramsF.GetA_SC<PrgMultiagent>();
@@ -81,6 +81,16 @@ namespace Game.Tests
             Assert.Equal(MultiAgentState.none, agent.graph.state);
             Assert.Contains("entity transfered", desk.Type("magent.etransf"));
             Assert.Equal(MultiAgentState.transfered, agent.graph.state);
+            Assert.Contains("required: entity scan", desk.Type("magent.evirt"));
+
+            desk.Type("transfptc.mode.t"); // the scan is made in the transfer mode
+            desk.Type("magent.escan");
+            desk.Frames(2f); // the scanner's bars load
+            Assert.Equal(MultiAgentState.scanned, agent.graph.state);
+            desk.Type("transfptc.mode.v");
+            Assert.Contains("entity virtualized", desk.Type("magent.evirt"));
+            desk.Frames(4f); // it fills its seven squares
+            Assert.True(agent.graph.isPropagating);
             desk.Type("transfptc.mode.t"); // the protocols' mode outlives a boot
         }
 
