@@ -224,5 +224,36 @@ namespace Game.Tests
             Assert.False(tower.IsActivatedBy(Camp.jeremie));
             Assert.Equal(0, tower.energyProfile.GetTauxByName(Camps.jeremie));
         }
+    
+
+        [Fact]
+        public void AWarriorsCloneIsVirtualizedFollowsAWarriorAndIsDematerialized()
+        {
+            Desk desk = Connected();
+            VarG.odd.virtualProtocols.RandomDirectVirt(false, true);
+            desk.Type("clone");
+            PrgVirtualCloning cloning = ProgramsF.GetA_SC<PrgVirtualCloning>();
+            desk.Type("clone.ulrich");
+            desk.Type("clone.to.odd");
+            desk.Type("clone.evirt");
+            Assert.Equal(VirtualBuildStatus.empty, cloning.cloneStatus); // refused in the transfer mode
+
+            desk.Type("transfptc");
+            desk.Type("transfptc.mode.v");
+            desk.Type("clone.evirt");
+            Assert.Equal(VirtualBuildStatus.loading, cloning.cloneStatus);
+            Assert.Contains("clone created", desk.Watch(2f)); // the scanner's bars load
+            LyokoGuide clone = LyokoGuide.GetByName(Lex.virtualClone);
+            Assert.Same(VarG.odd.GetGuide().GetTerritoire(), clone.GetTerritoire());
+
+            Assert.Contains("enabled: clone's movement", desk.Type("clone.analyse"));
+            Assert.True(cloning.autoMove);
+            desk.Type("clone.stop");
+            Assert.False(cloning.autoMove);
+            Assert.Contains("window closed: virtual cloning", desk.Type("clone.demater"));
+            Assert.Null(LyokoGuide.GetByName(Lex.virtualClone));
+            Assert.Equal(VirtualBuildStatus.empty, cloning.cloneStatus);
+            desk.Type("transfptc.mode.t"); // the protocols' mode outlives a boot
+        }
     }
 }
