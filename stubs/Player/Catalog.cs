@@ -145,6 +145,7 @@ namespace Player
         static readonly (Type holder, Type row, int count)[] ChildRows =
         {
             (typeof(MenuCom), typeof(BtnCom), 10),
+            (typeof(FEnergyTransmPrefab), typeof(EnergyCombineTourBloc), 4), // the energy transmission's four combined towers
         };
 
         /// <summary>A panel the code shows when asked (it has a Show, Display or IsDisplayed) starts hidden.</summary>

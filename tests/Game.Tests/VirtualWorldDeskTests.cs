@@ -255,5 +255,31 @@ namespace Game.Tests
             Assert.Equal(VirtualBuildStatus.empty, cloning.cloneStatus);
             desk.Type("transfptc.mode.t"); // the protocols' mode outlives a boot
         }
+    
+
+        [Fact]
+        public void TheCombinedModeTakesOnlySurfaceTowersXanaActivatedOnceEach()
+        {
+            Desk desk = Connected();
+            ChapterLyokoAction.Call("", 4); // XANA activates the desert's tower 3
+            desk.Type("transm");
+            PrgEnergyTransm transm = ProgramsF.GetA_SC<PrgEnergyTransm>();
+            Assert.Contains("combined tower activation mode engaged", desk.Type("transm.mode.combine"));
+            Tour tower = VarG.desert.towerList[2];
+            Assert.Contains("tower isn't available", desk.Type("transm.to.forest.3")); // a tower XANA did not activate
+            Assert.Contains("SMALL_FOW_DETECTED", desk.Type("transm.to.desert.3")); // not analysed yet
+            Assert.Empty(transm.graph.GetCombineEnabledTowers());
+
+            ProgramsF.GetA_SC<PrgSuperscan>().Install(true);
+            desk.Type("superscan");
+            desk.Type("superscan.exe");
+            desk.Type("transm.to.desert.3");
+            Assert.Equal(new[] { tower }, transm.graph.GetCombineEnabledTowers());
+            Assert.Contains("already", desk.Type("transm.to.desert.3"));
+            Assert.Contains("incorrect", desk.Type("transm.to.desert.11"));
+            Assert.Equal(new[] { tower }, transm.graph.GetCombineEnabledTowers());
+            desk.Type("transm.shutdown.desert.3");
+            Assert.Empty(transm.graph.GetCombineEnabledTowers());
+        }
     }
 }
