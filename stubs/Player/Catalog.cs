@@ -51,6 +51,8 @@ namespace Player
             ("multiagent_transferSource", 1f, nameof(FMultiagentPrefab.OnTransferCompleteAnm)),
             // A phone locator portrait, once appeared, slides to its place.
             ("phonePortraitAppear", 1f, nameof(PortraitPhoneLoc.AnmPortraitCallSlide)),
+            // A scanner's own bars (the multi-agent's scan, the simulations) end their loading.
+            ("scannerIndiv_Loading", 1f, nameof(FScannerIndivPrefab.OnCompleteAnim)),
         };
 
         /// <summary>The sprite sheets whose sprites the code finds by name (the phone locator's portraits, one a character).</summary>
@@ -103,7 +105,11 @@ namespace Player
         static readonly Type[] Deep = { typeof(AnalysisEnsemble) };
 
         /// <summary>The animators a view plays on its own root object (whose clips call the view's methods).</summary>
-        static readonly (Type view, string field)[] RootAnimators = { (typeof(FMultiagentPrefab), nameof(FMultiagentPrefab.mainAnimator)), (typeof(PortraitPhoneLoc), nameof(PortraitPhoneLoc.animator)) };
+        static readonly (Type view, string field)[] RootAnimators =
+        {
+            (typeof(FMultiagentPrefab), nameof(FMultiagentPrefab.mainAnimator)), (typeof(FScannerIndivPrefab), nameof(FScannerIndivPrefab.barres)),
+            (typeof(PortraitPhoneLoc), nameof(PortraitPhoneLoc.animator)),
+        };
 
         /// <summary>The objects that show their picture with another graphic than an image (a video is shown on a raw image).</summary>
         static readonly (Type component, Type graphic)[] DrawnBy = { (typeof(PausableVideoPlayer), typeof(RawImage)) };
@@ -143,6 +149,7 @@ namespace Player
         static readonly (Type holder, Type row, int count)[] ChildRows =
         {
             (typeof(MenuCom), typeof(BtnCom), 10),
+            (typeof(FEnergyTransmPrefab), typeof(EnergyCombineTourBloc), 4), // the energy transmission's four combined towers
         };
 
         /// <summary>A panel the code shows when asked (it has a Show, Display or IsDisplayed) starts hidden.</summary>

@@ -65,7 +65,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheMultiAgentTransfersTheZoneOfTheDiscReadOnlyInVirtualMode()
+        public void TheMultiAgentIsTransferredScannedAndVirtualizedEachInItsProtocolsMode()
         {
             Desk desk = Connected();
             PrgMultiagent agent = ProgramsF.GetA_SC<PrgMultiagent>();
@@ -81,6 +81,16 @@ namespace Game.Tests
             Assert.Equal(MultiAgentState.none, agent.graph.state);
             Assert.Contains("entity transfered", desk.Type("magent.etransf"));
             Assert.Equal(MultiAgentState.transfered, agent.graph.state);
+            Assert.Contains("required: entity scan", desk.Type("magent.evirt"));
+
+            desk.Type("transfptc.mode.t"); // the scan is made in the transfer mode
+            desk.Type("magent.escan");
+            desk.Frames(2f); // the scanner's bars load
+            Assert.Equal(MultiAgentState.scanned, agent.graph.state);
+            desk.Type("transfptc.mode.v");
+            Assert.Contains("entity virtualized", desk.Type("magent.evirt"));
+            desk.Frames(4f); // it fills its seven squares
+            Assert.True(agent.graph.isPropagating);
             desk.Type("transfptc.mode.t"); // the protocols' mode outlives a boot
         }
 
@@ -190,6 +200,86 @@ namespace Game.Tests
             Assert.Contains("incorrect", desk.Type("monoscan.mountain.11"));
             Assert.Contains("incorrect", desk.Type("monoscan.atlantis.2"));
             Assert.Same(VarG.mountain.towerList[4], monoscan.GetScannedTower(true));
+        }
+    
+
+        [Fact]
+        public void EnergyIsTransmittedToTheTowerTheSuperscanFoundAndShutDown()
+        {
+            Desk desk = Connected();
+            ProgramsF.GetA_SC<PrgSuperscan>().Install(true);
+            ChapterLyokoAction.Call("", 4); // XANA activates a tower
+            Tour tower = VarG.desert.towerList[2];
+            Assert.Contains("window opened: energy transmission", desk.Type("transm"));
+            desk.Type("transm.to.forest.3");
+            Assert.Contains("SMALL_FOW_DETECTED", desk.Type("transm.exe")); // a tower not analysed
+            Assert.False(VarG.forest.towerList[2].IsActivatedBy(Camp.jeremie));
+
+            desk.Type("superscan");
+            desk.Type("superscan.exe");
+            desk.Type("transm.to.tsuperscan");
+            desk.Type("transm.exe");
+            Assert.True(tower.IsActivatedBy(Camp.jeremie));
+            desk.Type("transm.shutdown.desert.3");
+            Assert.False(tower.IsActivatedBy(Camp.jeremie));
+            Assert.Equal(0, tower.energyProfile.GetTauxByName(Camps.jeremie));
+        }
+    
+
+        [Fact]
+        public void AWarriorsCloneIsVirtualizedFollowsAWarriorAndIsDematerialized()
+        {
+            Desk desk = Connected();
+            VarG.odd.virtualProtocols.RandomDirectVirt(false, true);
+            desk.Type("clone");
+            PrgVirtualCloning cloning = ProgramsF.GetA_SC<PrgVirtualCloning>();
+            desk.Type("clone.ulrich");
+            desk.Type("clone.to.odd");
+            desk.Type("clone.evirt");
+            Assert.Equal(VirtualBuildStatus.empty, cloning.cloneStatus); // refused in the transfer mode
+
+            desk.Type("transfptc");
+            desk.Type("transfptc.mode.v");
+            desk.Type("clone.evirt");
+            Assert.Equal(VirtualBuildStatus.loading, cloning.cloneStatus);
+            Assert.Contains("clone created", desk.Watch(2f)); // the scanner's bars load
+            LyokoGuide clone = LyokoGuide.GetByName(Lex.virtualClone);
+            Assert.Same(VarG.odd.GetGuide().GetTerritoire(), clone.GetTerritoire());
+
+            Assert.Contains("enabled: clone's movement", desk.Type("clone.analyse"));
+            Assert.True(cloning.autoMove);
+            desk.Type("clone.stop");
+            Assert.False(cloning.autoMove);
+            Assert.Contains("window closed: virtual cloning", desk.Type("clone.demater"));
+            Assert.Null(LyokoGuide.GetByName(Lex.virtualClone));
+            Assert.Equal(VirtualBuildStatus.empty, cloning.cloneStatus);
+            desk.Type("transfptc.mode.t"); // the protocols' mode outlives a boot
+        }
+    
+
+        [Fact]
+        public void TheCombinedModeTakesOnlySurfaceTowersXanaActivatedOnceEach()
+        {
+            Desk desk = Connected();
+            ChapterLyokoAction.Call("", 4); // XANA activates the desert's tower 3
+            desk.Type("transm");
+            PrgEnergyTransm transm = ProgramsF.GetA_SC<PrgEnergyTransm>();
+            Assert.Contains("combined tower activation mode engaged", desk.Type("transm.mode.combine"));
+            Tour tower = VarG.desert.towerList[2];
+            Assert.Contains("tower isn't available", desk.Type("transm.to.forest.3")); // a tower XANA did not activate
+            Assert.Contains("SMALL_FOW_DETECTED", desk.Type("transm.to.desert.3")); // not analysed yet
+            Assert.Empty(transm.graph.GetCombineEnabledTowers());
+
+            ProgramsF.GetA_SC<PrgSuperscan>().Install(true);
+            desk.Type("superscan");
+            desk.Type("superscan.exe");
+            desk.Type("transm.to.desert.3");
+            Assert.Equal(new[] { tower }, transm.graph.GetCombineEnabledTowers());
+            Assert.Contains("already", desk.Type("transm.to.desert.3"));
+            Assert.Contains("incorrect", desk.Type("transm.to.desert.11"));
+            Assert.Equal(new[] { tower }, transm.graph.GetCombineEnabledTowers());
+            desk.Type("transm.shutdown.desert.3");
+            Assert.Empty(transm.graph.GetCombineEnabledTowers());
         }
     }
 }
