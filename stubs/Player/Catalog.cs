@@ -49,6 +49,8 @@ namespace Player
             ("superscanChercheTour", 1f, nameof(AnimationEvents.superscanFin)), ("superscanFinish", 1f, nameof(AnimationEvents.superscanEndSwitch)),
             // The multi-agent's transfer of its source.
             ("multiagent_transferSource", 1f, nameof(FMultiagentPrefab.OnTransferCompleteAnm)),
+            // A scanner's bar loaded (the builder's simulation, ...).
+            ("scannerIndiv_Loading", 1f, nameof(FScannerIndivPrefab.OnCompleteAnim)),
         };
 
         /// <summary>The sprite sheets whose sprites the code finds by name (the phone locator's portraits, one a character).</summary>
@@ -75,6 +77,9 @@ namespace Player
             [(typeof(StayContent), nameof(StayContent.scanJaugesStopFeeback))] = 3,
             [(typeof(VirtFond), nameof(VirtFond.camListe))] = 3, // the scanners' cameras
             [(typeof(FWayTowerInfoPrefab), nameof(FWayTowerInfoPrefab.infoCards))] = 8, // two a sector
+            // The builder's queue of five builds: an indicator and a wait bar a slot.
+            [(typeof(FVirtualBuilderPrefab), nameof(FVirtualBuilderPrefab.indicators))] = 5,
+            [(typeof(FVirtualBuilderPrefab), nameof(FVirtualBuilderPrefab.infiniteWaitBarSeparated))] = 5,
         };
 
         /// <summary>The transition's tabs in the order of its tab bar.</summary>
@@ -100,7 +105,7 @@ namespace Player
         static readonly Type[] Deep = { typeof(AnalysisEnsemble) };
 
         /// <summary>The animators a view plays on its own root object (whose clips call the view's methods).</summary>
-        static readonly (Type view, string field)[] RootAnimators = { (typeof(FMultiagentPrefab), nameof(FMultiagentPrefab.mainAnimator)) };
+        static readonly (Type view, string field)[] RootAnimators = { (typeof(FMultiagentPrefab), nameof(FMultiagentPrefab.mainAnimator)), (typeof(FScannerIndivPrefab), nameof(FScannerIndivPrefab.barres)) };
 
         /// <summary>The objects that show their picture with another graphic than an image (a video is shown on a raw image).</summary>
         static readonly (Type component, Type graphic)[] DrawnBy = { (typeof(PausableVideoPlayer), typeof(RawImage)) };

@@ -31,7 +31,7 @@ namespace IFSCL.Programs
 			if (build is Skid.Navskid _navskid)
 			{
 				if (_navskid.IsMater()) return _name + VarG.twoPoints + MSG.GetWord("dejaMater");
-				if (VarG.skidbladnir == null || !VarG.skidbladnir.IsMater()) return _name + VarG.twoPoints + MSG.GetWord("indispo");
+				if (VarG.skidbladnir == null || !VarG.skidbladnir.IsMater() && !VirtualBuild.buildsCalled.Contains(VarG.skidbladnir)) return _name + VarG.twoPoints + MSG.GetWord("indispo");
 				return "";
 			}
 			if (build.GetStatus() == VirtualBuildStatus.b_isDone) return _name + VarG.twoPoints + MSG.GetWord("alreadyCompiled");

@@ -1,0 +1,77 @@
+using IFSCL;
+using IFSCL.Programs;
+using Player;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>The Skidbladnir's jobs typed at the terminal of the start (issue 6): its build, its control, its translation.</summary>
+    public class SkidbladnirTests : System.IDisposable
+    {
+        public void Dispose()
+        {
+            MissionManager.StopIt(true, false);
+            Desk.Quit();
+        }
+
+        /// <summary>
+        /// The desk booted, the Lyoko connection made at once (its window's squares are not in the stand-in's view), then the
+        /// skid's garage and the Skidbladnir with its four navskids built through the virtual builder as the player types them.
+        /// </summary>
+        static Desk Built()
+        {
+            Desk desk = Desk.Boot();
+            GameSceneTime.instance.timeUnitDuration = 0.5f; // the clock's time unit (a build's time) made short
+            desk.Type("lyokoc");
+            ProgramsF.GetAByOS<PrgLyokoConnect>(OSTarget.SC).DoConnexion(true, direct: true);
+            desk.Type("build");
+            Compile(desk, "build.garageSkid", "garageskid.code.GRG27", "garageskid.energy.10", "garageskid.bpc.5.27");
+            desk.Type("build");
+            Compile(desk, "build.skid", "skid.code.SKD14", "skid.energy.30", "skid.bpc.7.14",
+                "skid.order.mainAxis", "skid.order.propulsors", "skid.order.turboHelix", "skid.order.retroBrakes", "skid.order.stabilizers",
+                "skid.order.shields", "skid.order.clamps", "skid.order.sonar", "skid.order.missiles", "skid.order.torpedos", "skid.order.digitalKey",
+                "build.navskidp", "build.navskidr", "build.navskids", "build.navskidy",
+                "navskidp.code.NV1S7", "navskidr.code.NV2S14", "navskids.code.NV3S21", "navskidy.code.NV4S28");
+            return desk;
+        }
+
+        /// <summary>The lines typed into the open builder, its simulation, its compilation (a time unit a build), its confirm.</summary>
+        static void Compile(Desk desk, params string[] lines)
+        {
+            foreach (string line in lines) desk.Type(line);
+            desk.Type("build.sim");
+            desk.Frames(1f);
+            desk.Type("build.compile");
+            desk.Frames(3f);
+            desk.Type("build.exe");
+        }
+
+        [Fact]
+        public void TheSkidbladnirIsRefusedUntilBuilt()
+        {
+            Desk desk = Desk.Boot();
+            Assert.Contains("Unavailable", desk.Type("skid"));
+            Assert.Contains("cannot be found", desk.Type("sktrans"));
+            Assert.Contains("command unknown", desk.Type("skid.checkup"));
+        }
+
+        [Fact]
+        public void TheSkidbladnirBuiltInItsGarageIsCheckedUndockedAndDocked()
+        {
+            Desk desk = Built();
+            Assert.True(VarG.skidbladnir.IsMater());
+            Assert.True(VarG.skidbladnir.IsKindaDockedToGarage());
+            Assert.Contains("digital key: functional state", desk.Type("skid.checkup"));
+
+            desk.Type("skid.do.undock");
+            Assert.False(VarG.skidbladnir.IsDocked());
+            desk.Type("skid.do.dock");
+            Assert.True(VarG.skidbladnir.IsKindaDockedToGarage());
+
+            // No warrior aboard to drive it: moves and the autopilot are refused.
+            Assert.Contains("operation failed", desk.Type("skid.to.garage"));
+            Assert.Contains("autopilot unavailable", desk.Type("skid.autopilot.on"));
+            Assert.False(VarG.skidbladnir.autopilot.isEnabled);
+        }
+    }
+}
