@@ -234,6 +234,9 @@ namespace Player
                     prefab.AddComponent<AudioSource>();
                     prefab.AddComponent<UnityEngine.EventSystems.EventTrigger>();
                     frame.maskContent.gameObject.AddComponent<Mask>();
+                    // A frame's top-left buttons (a window with its own sprites for them sets those).
+                    var buttons = frame.ihg.GetComponent<IFSCL.UI.IconesHautGauche>() ?? frame.ihg.AddComponent<IFSCL.UI.IconesHautGauche>();
+                    (buttons.btn01, buttons.btn02) = (FrameButton(frame.ihg, "btn01"), FrameButton(frame.ihg, "btn02"));
                 }
                 foreach (var (view, field, component) in Carried)
                     foreach (Component c in prefab.GetComponentsInChildren(view, true))
@@ -408,6 +411,13 @@ namespace Player
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     if (f != field && f.FieldType.IsInstanceOfType(part) && ReferenceEquals(f.GetValue(c), part)) return true;
             return false;
+        }
+
+        static GameObject FrameButton(GameObject row, string name)
+        {
+            GameObject button = Placeholders.CreatePrefab(name, typeof(RectTransform), typeof(Image), typeof(Button));
+            button.transform.SetParent(row.transform, false);
+            return button;
         }
 
         public static void CompleteGameComponents(GameObject go, GameObject root, int depth)

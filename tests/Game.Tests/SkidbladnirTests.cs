@@ -56,7 +56,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheSkidbladnirBuiltInItsGarageIsCheckedUndockedAndDocked()
+        public void TheSkidbladnirBuiltInItsGarageIsCheckedDockedTranslatesByModeAndIsDematerialized()
         {
             Desk desk = Built();
             Assert.True(VarG.skidbladnir.IsMater());
@@ -72,6 +72,26 @@ namespace Game.Tests
             Assert.Contains("operation failed", desk.Type("skid.to.garage"));
             Assert.Contains("autopilot unavailable", desk.Type("skid.autopilot.on"));
             Assert.False(VarG.skidbladnir.autopilot.isEnabled);
+
+            PrgSkidTrans trans = ProgramsF.GetAByOS<PrgSkidTrans>(OSTarget.SC);
+            Assert.Contains("window opened: energyze", desk.Type("sktrans"));
+            Assert.Contains("Start a mission", desk.Type("sktrans.dbq"));
+
+            ChapterLyokoAction.Call("", 4); // the story's attack: a tower XANA activated starts a mission
+            Assert.Contains("selection is automatic", desk.Type("sktrans.odd"));
+            Assert.Contains("energise out", desk.Type("sktrans.dbq"));
+            Assert.Equal(SkidTransMode.debarquement, trans.skidTransMode);
+            desk.Type("sktrans.odd"); // not aboard: no button of the ship holds him
+            Assert.False(trans.IsLwSelected(VarG.odd));
+            Assert.Contains("no LW found", desk.Type("sktrans.exe"));
+
+            // Translation is for a skid inside a Replika only.
+            Assert.Contains("window opened: AnomalyIdentified", desk.Type("sktrans.tsl"));
+            Assert.Equal(SkidTransMode.debarquement, trans.skidTransMode);
+            Assert.Contains("window closed: energyze", desk.Type("sktrans"));
+
+            desk.Type("skid.demater");
+            Assert.False(VarG.skidbladnir.IsMater());
         }
     }
 }
