@@ -80,6 +80,9 @@ namespace Player
             [(typeof(VirtFond), nameof(VirtFond.camListe))] = 3, // the scanners' cameras
             [(typeof(FWayTowerInfoPrefab), nameof(FWayTowerInfoPrefab.infoCards))] = 8, // two a sector
             [(typeof(DataAccess), nameof(DataAccess.entries))] = 6, // the data interface's columns, one a data category
+            // The builder's queue of five builds: an indicator and a wait bar a slot.
+            [(typeof(FVirtualBuilderPrefab), nameof(FVirtualBuilderPrefab.indicators))] = 5,
+            [(typeof(FVirtualBuilderPrefab), nameof(FVirtualBuilderPrefab.infiniteWaitBarSeparated))] = 5,
         };
 
         /// <summary>The transition's tabs in the order of its tab bar.</summary>
@@ -241,6 +244,9 @@ namespace Player
                     prefab.AddComponent<AudioSource>();
                     prefab.AddComponent<UnityEngine.EventSystems.EventTrigger>();
                     frame.maskContent.gameObject.AddComponent<Mask>();
+                    // A frame's top-left buttons (a window with its own sprites for them sets those).
+                    var buttons = frame.ihg.GetComponent<IFSCL.UI.IconesHautGauche>() ?? frame.ihg.AddComponent<IFSCL.UI.IconesHautGauche>();
+                    (buttons.btn01, buttons.btn02) = (FrameButton(frame.ihg, "btn01"), FrameButton(frame.ihg, "btn02"));
                 }
                 foreach (var (view, field, component) in Carried)
                     foreach (Component c in prefab.GetComponentsInChildren(view, true))
@@ -415,6 +421,13 @@ namespace Player
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     if (f != field && f.FieldType.IsInstanceOfType(part) && ReferenceEquals(f.GetValue(c), part)) return true;
             return false;
+        }
+
+        static GameObject FrameButton(GameObject row, string name)
+        {
+            GameObject button = Placeholders.CreatePrefab(name, typeof(RectTransform), typeof(Image), typeof(Button));
+            button.transform.SetParent(row.transform, false);
+            return button;
         }
 
         public static void CompleteGameComponents(GameObject go, GameObject root, int depth)
