@@ -86,7 +86,7 @@ namespace Game.Tests
             Assert.Contains("no LW found", desk.Type("sktrans.exe"));
 
             // Translation is for a skid inside a Replika only.
-            Assert.Contains("window opened: AnomalyIdentified", desk.Type("sktrans.tsl"));
+            Assert.Contains("window opened: anomaly", desk.Type("sktrans.tsl"));
             Assert.Equal(SkidTransMode.debarquement, trans.skidTransMode);
             Assert.Contains("window closed: energyze", desk.Type("sktrans"));
 
