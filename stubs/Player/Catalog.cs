@@ -53,6 +53,9 @@ namespace Player
             ("phonePortraitAppear", 1f, nameof(PortraitPhoneLoc.AnmPortraitCallSlide)),
             // A scanner's own bars (the multi-agent's scan, the simulations) end their loading.
             ("scannerIndiv_Loading", 1f, nameof(FScannerIndivPrefab.OnCompleteAnim)),
+            // The monoscan's tower: it comes in (from empty or after the one shown), is scanned, goes out.
+            ("towerAnim_in", 1f, nameof(FMonoscanPrefab.Event_OnTowerInComplete)), ("towerAnim_outToIn", 1f, nameof(FMonoscanPrefab.Event_OnTowerInComplete)),
+            ("towerAnim_scan", 1f, nameof(FMonoscanPrefab.Event_OnScanComplete)), ("towerAnim_out", 1f, nameof(FMonoscanPrefab.Event_OnTowerOutComplete)),
         };
 
         /// <summary>The sprite sheets whose sprites the code finds by name (the phone locator's portraits, one a character).</summary>
@@ -83,6 +86,7 @@ namespace Player
             // The builder's queue of five builds: an indicator and a wait bar a slot.
             [(typeof(FVirtualBuilderPrefab), nameof(FVirtualBuilderPrefab.indicators))] = 5,
             [(typeof(FVirtualBuilderPrefab), nameof(FVirtualBuilderPrefab.infiniteWaitBarSeparated))] = 5,
+            [(typeof(MonoscanTowerGroup), nameof(MonoscanTowerGroup.dotPairs))] = 10, // the monoscan's dots: one pair a tower of a sector
         };
 
         /// <summary>The transition's tabs in the order of its tab bar.</summary>
@@ -112,6 +116,7 @@ namespace Player
         {
             (typeof(FMultiagentPrefab), nameof(FMultiagentPrefab.mainAnimator)), (typeof(FScannerIndivPrefab), nameof(FScannerIndivPrefab.barres)),
             (typeof(PortraitPhoneLoc), nameof(PortraitPhoneLoc.animator)),
+            (typeof(FMonoscanPrefab), nameof(FMonoscanPrefab.towerAnimator)), // the monoscan's tower: its clips call the view
         };
 
         /// <summary>The objects that show their picture with another graphic than an image (a video is shown on a raw image).</summary>

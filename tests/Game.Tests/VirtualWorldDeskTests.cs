@@ -195,11 +195,21 @@ namespace Game.Tests
             Assert.False(superscan.isResearching);
 
             PrgMonoscan monoscan = ProgramsF.GetA_SC<PrgMonoscan>();
+            Assert.Contains("research started", desk.Type("monoscan")); // opened empty, it scans every tower in turn
+            for (int i = 0; i < 20 && monoscan.graph.scanningStatus != ScanningStatus.isNotScanning; i++) desk.Frames(5f);
+            Assert.Equal(ScanningStatus.isNotScanning, monoscan.graph.scanningStatus);
+            Tour asked = VarG.mountain.towerList[4]; // a neutral tower
+            Assert.True(asked.fow.IsFowEnabled());
             desk.Type("monoscan.mountain.5");
-            Assert.Same(VarG.mountain.towerList[4], monoscan.GetScannedTower(true));
+            Assert.Same(asked, monoscan.GetScannedTower(true));
+            desk.Frames(2f); // the tower comes in, then its scan
+            Assert.True(monoscan.graph.scanCompleted);
+            Assert.False(asked.fow.IsFowEnabled());
+            Assert.Contains(": " + (asked.inUniverseID + 1), monoscan.graph.infoTourTXT.text);
+            Assert.Equal(Camps.GetByName(Camp.neutre).towerColorMonoscan, monoscan.graph.tourSprite.color); // shown in its camp's colour
             Assert.Contains("incorrect", desk.Type("monoscan.mountain.11"));
             Assert.Contains("incorrect", desk.Type("monoscan.atlantis.2"));
-            Assert.Same(VarG.mountain.towerList[4], monoscan.GetScannedTower(true));
+            Assert.Same(asked, monoscan.GetScannedTower(true));
         }
     
 

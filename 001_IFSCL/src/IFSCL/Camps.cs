@@ -16,6 +16,7 @@ namespace IFSCL
 		public static Camps xana;
 		public static Camps jeremie;
 		public static Camps franz;
+		public static Camps neutre;
 
 		public Camp nom;
 		public string nomTraduit;
@@ -40,7 +41,7 @@ namespace IFSCL
 
 		public static Camps GetByName(Camp _camp)
 		{
-			return new[] { xana, jeremie, franz }.FirstOrDefault(_c => _c != null && _c.nom == _camp);
+			return new[] { xana, jeremie, franz, neutre }.FirstOrDefault(_c => _c != null && _c.nom == _camp);
 		}
 
 		/// <summary>

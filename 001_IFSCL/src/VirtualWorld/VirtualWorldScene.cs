@@ -85,6 +85,7 @@ namespace IFSCL.VirtualWorld
 			Camps.xana = NewCamp(Camp.xana, "xana", new Color(1f, 0.1f, 0.1f));
 			Camps.jeremie = NewCamp(Camp.jeremie, "jeremie", new Color(0.2f, 0.5f, 1f));
 			Camps.franz = NewCamp(Camp.franz, "franz", new Color(0.1f, 1f, 0.3f));
+			Camps.neutre = NewCamp(Camp.neutre, "neutre", Color.white); // the towers no camp holds
 			VarG.camp_XANA = Camps.xana;
 			VarG.camp_Lyoko = Camps.jeremie;
 		}
