@@ -118,6 +118,9 @@ namespace Player
         /// <summary>The game's restart wipe: every restart hook the programs registered empties its lists.</summary>
         static void Restart()
         {
+            // The mission first, while what it tells (the phones, the alerts' windows) is still there.
+            try { MissionManager.StopIt(true, false); }
+            catch (Exception) { } // the phones it tells were never made
             foreach (FieldInfo hook in typeof(ProgramsBridge).GetFields(BindingFlags.Static | BindingFlags.Public)
                          .Where(f => f.Name.Contains("Raz") || f.Name.Contains("RAZ") || f.Name.Contains("Clear")))
             {
@@ -128,8 +131,6 @@ namespace Player
                 }
                 catch (Exception) { } // a hook of a window the scene never finished: nothing of it to wipe
             }
-            try { MissionManager.StopIt(true, false); }
-            catch (Exception) { } // the phones it tells were never made
             // A new game: what a loaded save replaces (the mode, the chapter and step, the inventory, the objectives) as at the start.
             VarG.gameMode = default;
             ChapterManager.currentChapter = new ChapterManager.Chapter();

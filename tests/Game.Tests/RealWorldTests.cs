@@ -70,15 +70,11 @@ namespace Game.Tests
             Assert.False(GameObjectiveInstance.IsAddedToCurrentGame(GameObjective.titre7));
         }
 
-        /// <summary>The game started, its saves in a folder of this test's own, no mission or objective left by another game.</summary>
+        /// <summary>The game started (the boot's wipe leaves no mission, objective or item of another game), its saves in a folder of this test's own.</summary>
         static Desk Start()
         {
             Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "realw-" + Guid.NewGuid().ToString("N"));
-            InventoryManager.RAZ();
-            Desk desk = Desk.Boot();
-            MissionManager.StopIt(true, false);
-            IFSCL.Database.GameObjectiveList.RemoveAllObjectives();
-            return desk;
+            return Desk.Boot();
         }
 
         static void OsEvent(OsEventType type, OSTarget os, bool value, ProgramConfigName program = ProgramConfigName.Null, int valueInt = 0)

@@ -8,11 +8,7 @@ namespace Game.Tests
     /// <summary>The Skidbladnir's jobs typed at the terminal of the start (issue 6): its build, its control, its translation.</summary>
     public class SkidbladnirTests : System.IDisposable
     {
-        public void Dispose()
-        {
-            MissionManager.StopIt(true, false);
-            Desk.Quit();
-        }
+        public void Dispose() => Desk.Quit();
 
         /// <summary>
         /// The desk booted, the Lyoko connection made at once (its window's squares are not in the stand-in's view), then the

@@ -10,12 +10,7 @@ namespace Game.Tests
     /// <summary>The virtual world's jobs typed at the terminal of the start (issue 6).</summary>
     public class VirtualWorldDeskTests : System.IDisposable
     {
-        /// <summary>The alerts of a mission (a tower XANA activated) outlive a boot: the mission is ended first.</summary>
-        public void Dispose()
-        {
-            MissionManager.StopIt(true, false);
-            Desk.Quit();
-        }
+        public void Dispose() => Desk.Quit();
 
         /// <summary>
         /// The desk booted, with the Lyoko connection on (made at once: its window's squares are
