@@ -134,6 +134,21 @@ namespace Player
             (typeof(FMasterCodeSolverPrefab), nameof(FMasterCodeSolverPrefab.recapLines)),
         };
 
+        /// <summary>The Skidbladnir and its navskids, as the skid transfer's parts name them.</summary>
+        static readonly string[] Vessels = { "skidbladnir", "navskidP", "navskidR", "navskidY", "navskidS" };
+
+        /// <summary>The parts of a view's array that the code finds by their object's name (the skid transfer's frames, circles, lines and ship buttons, one a vessel).</summary>
+        static readonly (Type view, string field, string[] names)[] NamedParts =
+        {
+            (typeof(FSkidTransPrefab), nameof(FSkidTransPrefab.cadres), Vessels.Select(v => "cadre_" + v).ToArray()),
+            (typeof(FSkidTransPrefab), nameof(FSkidTransPrefab.ebq_circles), Vessels.Select(v => "circle_" + v).ToArray()),
+            (typeof(FSkidTransPrefab), nameof(FSkidTransPrefab.dbq_circles), Vessels.Select(v => "circle_" + v).ToArray()),
+            (typeof(FSkidTransPrefab), nameof(FSkidTransPrefab.tsl_circles), Vessels.Select(v => "circle_" + v).ToArray()),
+            (typeof(FSkidTransPrefab), nameof(FSkidTransPrefab.dtl_circles), Vessels.Select(v => "circle_" + v).ToArray()),
+            (typeof(FSkidTransPrefab), nameof(FSkidTransPrefab.lightsLines), Vessels.Select(v => "lightLine_" + v).ToArray()),
+            (typeof(FSkidTransPrefab), nameof(FSkidTransPrefab.btnSkidLw), Vessels.Select(v => "btnSkidLw_" + v).ToArray()),
+        };
+
         /// <summary>The tabs a view's tab bar holds: its default tab, then the tabs it opens for items (the global map's monitors).</summary>
         static readonly (Type view, UpperTabType type, int closable)[] Tabs =
         {
@@ -296,6 +311,20 @@ namespace Player
                                 CompleteGameComponents(part, prefab, 1);
                                 slots.SetValue(part.GetComponent(slots.GetType().GetElementType()), i);
                             }
+                foreach (var (view, field, names) in NamedParts)
+                    foreach (Component c in prefab.GetComponentsInChildren(view, true))
+                    {
+                        Type element = view.GetField(field).FieldType.GetElementType();
+                        Array parts = Array.CreateInstance(element, names.Length);
+                        for (int i = 0; i < names.Length; i++)
+                        {
+                            GameObject part = Placeholders.CreatePrefab(names[i], typeof(RectTransform), element);
+                            part.transform.SetParent(c.transform, false);
+                            CompleteGameComponents(part, prefab, 1);
+                            parts.SetValue(part.GetComponent(element), i);
+                        }
+                        view.GetField(field).SetValue(c, parts);
+                    }
                 foreach (var (holder, field) in Own)
                     foreach (Component c in prefab.GetComponentsInChildren(holder, true))
                         if (holder.GetField(field) is FieldInfo f && !(f.GetValue(c) as UnityEngine.Object))

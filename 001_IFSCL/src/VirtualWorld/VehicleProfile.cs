@@ -65,6 +65,7 @@ namespace IFSCL.VirtualWorld
 			if (!_seaVehicle.utilisateurListe.Contains(_lg.character)) _seaVehicle.utilisateurListe.Add(_lg.character);
 			guide.skidPodProfile.currentPod = null;
 			guide.NestIn(_seaVehicle.linkedLGuide);
+			OnDriversUpdate();
 		}
 
 		public void GetOut_SeaVehicle(bool _direct, bool _toPod, string _nom)
@@ -79,6 +80,15 @@ namespace IFSCL.VirtualWorld
 			guide.Unnest();
 			current = null;
 			build = null;
+			OnDriversUpdate();
+		}
+
+		/// <summary>
+		/// The skid transfer's ship buttons show who is aboard each vessel.
+		/// </summary>
+		static void OnDriversUpdate()
+		{
+			if (ProgramsBridge.skidTransScView?.Invoke() is ISkidTransView _view) _view.OnDriversUpdate();
 		}
 
 		public void GetIn_Transporteur()
