@@ -56,6 +56,8 @@ namespace Player
             // The monoscan's tower: it comes in (from empty or after the one shown), is scanned, goes out.
             ("towerAnim_in", 1f, nameof(FMonoscanPrefab.Event_OnTowerInComplete)), ("towerAnim_outToIn", 1f, nameof(FMonoscanPrefab.Event_OnTowerInComplete)),
             ("towerAnim_scan", 1f, nameof(FMonoscanPrefab.Event_OnScanComplete)), ("towerAnim_out", 1f, nameof(FMonoscanPrefab.Event_OnTowerOutComplete)),
+            // The virtual map's locator: its bar's confirm ends the locate.
+            ("locatorBigBarConfirm", 1f, nameof(RawLocator.Anm_OnLocEnded)),
         };
 
         /// <summary>The sprite sheets whose sprites the code finds by name (the phone locator's portraits, one a character).</summary>
@@ -117,6 +119,7 @@ namespace Player
             (typeof(FMultiagentPrefab), nameof(FMultiagentPrefab.mainAnimator)), (typeof(FScannerIndivPrefab), nameof(FScannerIndivPrefab.barres)),
             (typeof(PortraitPhoneLoc), nameof(PortraitPhoneLoc.animator)),
             (typeof(FMonoscanPrefab), nameof(FMonoscanPrefab.towerAnimator)), // the monoscan's tower: its clips call the view
+            (typeof(RawLocator), nameof(RawLocator.bigBar)), // the virtual map locator's bar: its confirm calls the locator
         };
 
         /// <summary>The objects that show their picture with another graphic than an image (a video is shown on a raw image).</summary>

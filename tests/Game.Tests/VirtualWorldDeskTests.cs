@@ -115,14 +115,14 @@ namespace Game.Tests
             desk.Type("vmap.odd");
             desk.Frames(3f);
             PrgVirtualMap map = ProgramsF.GetA_SC<PrgVirtualMap>();
-            Assert.Same(VarG.odd.GetGuide().GetTerritoire(), map.CRDLOC_Extract.GetTerritoire());
+            Assert.Same(VarG.odd.GetGuide().GetTerritoire(), map.displayedTerritoire);
 
             desk.Type("vmap.mountain");
             desk.Frames(3f);
-            Assert.Same(VarG.mountain, map.CRDLOC_Extract.GetTerritoire());
+            Assert.Same(VarG.mountain, map.displayedTerritoire);
 
             Assert.Contains("incorrect", desk.Type("vmap.atlantis"));
-            Assert.Same(VarG.mountain, map.CRDLOC_Extract.GetTerritoire());
+            Assert.Same(VarG.mountain, map.displayedTerritoire);
 
             Assert.Contains("window opened: way tower infos", desk.Type("vmap.toweraccess"));
             desk.Type("toweraccess.forest");

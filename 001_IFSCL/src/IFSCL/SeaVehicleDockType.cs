@@ -9,6 +9,6 @@ namespace IFSCL
 		f_navskidZone,
 		gendockT,
 		hangarD,
-		writingtable
+		writingtable = onDock
 	}
 }
