@@ -32,7 +32,7 @@ namespace Player
         public static void Build()
         {
             Catalog.Load();
-            new GameObject("EventSystem").AddComponent<UnityEngine.EventSystems.EventSystem>();
+            new GameObject("EventSystem").AddComponent<UnityEngine.EventSystems.EventSystem>().gameObject.AddComponent<StandaloneInputModuleCustom>(); // the scene's input module sits on its event system
 
             Desk(OSTarget.scOs, typeof(PupitreSc), "Pupitre_SC");
             Desk(OSTarget.aelitaOs, typeof(PupitrePc_Generic), "Pupitre_PC_J");
@@ -56,6 +56,7 @@ namespace Player
             Root(typeof(IFSCL.UI.RadialMenu), "RadialMenu").gameObject.SetActive(false); // closed until the player opens it
             var targetCrd = new GameObject("TargetCRD", typeof(RectTransform));
             Root(typeof(MiniCarteCrd), "MiniCarteCrd", null, targetCrd).gameObject.AddComponent<MeshRenderer>();
+            foreach (CityObject building in UnityEngine.Object.FindObjectsOfType<CityObject>(true)) building.gameObject.AddComponent<MeshRenderer>(); // the global map's buildings
             GameSceneData.instance.loadReplacements.AddRange(Catalog.ByName.Select(Catalog.Named));
             foreach (GameObject zone in new[] { GameSceneData.instance.battleZonePrefabSea, GameSceneData.instance.battleZonePrefabTranslated })
                 zone.AddComponent<BattleZone>();

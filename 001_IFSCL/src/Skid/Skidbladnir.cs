@@ -185,15 +185,15 @@ namespace IFSCL.Skid
 		}
 
 		/// <summary>
-		/// Takes the combined power of the towers; true when it fails (the ship is not docked at a
-		/// tower to take it).
+		/// Takes the combined power of the towers; true when taken (the megascan then waits before its
+		/// reuse), false when the ship is not docked at a tower to take it (the megascan shows an error).
 		/// </summary>
 		public bool ReceiveCombinedRawPower()
 		{
-			if (!IsDockedToTower()) return true;
+			if (!IsDockedToTower()) return false;
 			rawPowerState = RawPowerState.on;
 			gotDamagedSinceLastReceiveTransm = false;
-			return false;
+			return true;
 		}
 
 		public void OnCryptoSmashStarted()
