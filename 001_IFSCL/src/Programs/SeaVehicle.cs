@@ -59,6 +59,8 @@ namespace IFSCL.Programs
 		public void Devirtualiser(DematerOriginType _origin)
 		{
 			if (linkedLGuide == null) return;
+			if (this is Skid.Skidbladnir) foreach (Skid.Navskid _n in Skid.Navskid.listeNavskid.Where(_n => _n.IsDocked())) _n.Devirtualiser(_origin);
+			(this as Skid.Navskid)?.program?.OnNavskidDemater();
 			foreach (LyokoGuerrier _lg in LyokoGuerrier.listeLG.Where(_lg => _lg.IsVirt() && _lg.GetGuide().vehicleProfile.current == linkedLGuide).ToList())
 				_lg.GetGuide().vehicleProfile.GetOut_SeaVehicle(true, false, nom);
 			seaDriver = null;

@@ -78,6 +78,8 @@ namespace IFSCL.Skid
 			dockedTowerID = -1;
 			dockingField = maxDockingFieldLife;
 			foreach (SkidModule _m in moduleManager.list) _m.damaged = false;
+			// The navskids built with it (the build asks for all four) are materialized docked on it.
+			foreach (Navskid _n in Navskid.listeNavskid.Where(VirtualBuild.buildsCalled.Contains)) Navskid.CreateNavskid(_n.nom);
 		}
 
 		public void DoOverallCheckup()
