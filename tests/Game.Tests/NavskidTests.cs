@@ -23,7 +23,7 @@ namespace Game.Tests
 
         static void Click(Desk desk, FSkidTransPrefab view, string vessel)
         {
-            view.btnSkidLw.First(b => b.name == vessel).OnClick();
+            view.btnSkidLw.First(b => b.name == "btnSkidLw_" + vessel).OnClick();
             desk.Frames(1.5f);
         }
 
@@ -50,7 +50,7 @@ namespace Game.Tests
         {
             var (desk, view) = Boarded();
             PrgNavskidControl control = PrgNavskidControl.GetByNavskid(VarG.navskidP);
-            view.btnSkidLw.First(b => b.name == "navskidP").OnClick(); // in Lyoko's core, its shell not connected
+            view.btnSkidLw.First(b => b.name == "btnSkidLw_navskidP").OnClick(); // in Lyoko's core, its shell not connected
             Assert.Contains("virtual shell is missing", desk.Watch(1.5f));
             Assert.False(control.IsOpen());
 
