@@ -14,7 +14,7 @@ namespace Game.Tests
         /// The desk booted, the Lyoko connection made at once (its window's squares are not in the stand-in's view), then the
         /// skid's garage and the Skidbladnir with its four navskids built through the virtual builder as the player types them.
         /// </summary>
-        static Desk Built()
+        internal static Desk Built()
         {
             Desk desk = Desk.Boot();
             GameSceneTime.instance.timeUnitDuration = 0.5f; // the clock's time unit (a build's time) made short

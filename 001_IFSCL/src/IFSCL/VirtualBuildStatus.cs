@@ -37,7 +37,6 @@ namespace IFSCL
 		demat,
 		MATERIALIZED_BUGGED,
 		VIRTUALIZED,
-		docked,
 		Terrestre,
 		Marin,
 		NOT_BUILD,
@@ -61,6 +60,7 @@ namespace IFSCL
 		repaired = b_isDone,
 		semiFunctional = b_isDone,
 		MATERIALIZED = b_isDone,
+		docked = b_isDone,
 		// A way tower shown as unlocked: the way-tower block names it devirtualized, the card displayOnly.
 		devirtualized = displayOnly
 	}

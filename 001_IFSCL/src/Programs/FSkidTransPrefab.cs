@@ -100,10 +100,10 @@ namespace IFSCL.Programs
 					confirmed.AddRange(logicAction.dbqSelection.Where(ec => ec.IsInSkidbladnirOrNavskid(true) && !ec.IsTranslatedOnReplika()));
 					break;
 				case SkidTransMode.translation: // pour chaque guerrier traverser en virtuel (désembarquer, instantiate d'un prefab virtualUnit au niveau de l'un des replika, set du proto, etc.)
-					// Translation is allowed only while the docked tower is activated by XANA;
-					// otherwise an anomaly is raised and the list stays empty, so the method
-					// returns false.
-					if (Tour.GetByUnivID(Skidbladnir.instance.GetDockedTower()).IsActivatedBy(Camp.XANA))
+					// Translation is allowed only while the docked tower is activated by the player
+					// or an ally; otherwise an anomaly is raised and the list stays empty, so the
+					// method returns false.
+					if (Tour.GetByUnivID(Skidbladnir.instance.GetDockedTower()).IsActivatedByPlayerOrAlly())
 					{
 						confirmed.AddRange(logicAction.tslSelection.Where(ec => (ec.IsInSkidbladnirOrNavskid(true) || ec.IsTranslatedOnReplika())));
 						Debug.Log("lwFound TOTranslation state = " + confirmed.Count);

@@ -40,6 +40,17 @@ namespace IFSCL.Skid
 		}
 
 		/// <summary>
+		/// Driven on the sea, the ship goes along its heading (0 toward +z, 90 toward +x) at the
+		/// turbohelix's speed.
+		/// </summary>
+		void Update()
+		{
+			if (!IsMater() || IsDocked() || !IsThereDriver() || linkedLGuide.GetTerritoire().tType != TerritoireType.NETWORK) return;
+			float _cap = capTarget * Mathf.Deg2Rad;
+			linkedLGuide.transform.localPosition += new Vector3(Mathf.Sin(_cap), 0f, Mathf.Cos(_cap)) * moduleManager.turboHelix.speedTarget * Time.deltaTime;
+		}
+
+		/// <summary>
 		/// A module command for the build: 0 if it names no module (or one already ordered), 1 if
 		/// it is not the next module in order, 2 when it is added.
 		/// </summary>

@@ -482,9 +482,12 @@ namespace IFSCL.VirtualWorld
 			Destroy(gameObject);
 		}
 
+		/// <summary>
+		/// The closest world of the sea; on the network, a being's position is its vmap coordinates.
+		/// </summary>
 		public Supercalculateur GetClosestWorldSea(bool _onlyDiscovered, bool _includeLyoko = false)
 		{
-			Vector3 _from = transform.position;
+			Vector3 _from = transform.localPosition;
 			return Supercalculateur.listeSc
 				.Where(_sc => _sc != null && (_includeLyoko || !_sc.IsLyoko()) && (!_onlyDiscovered || _sc.IsDiscovered()))
 				.OrderBy(_sc => Vector3.Distance(_sc.coordinatesVmap, _from))
@@ -518,7 +521,7 @@ namespace IFSCL.VirtualWorld
 		public bool HasHubOrWorldInRange()
 		{
 			if (territoire == null || territoire.tType != TerritoireType.NETWORK) return false;
-			Vector3 _from = transform.position;
+			Vector3 _from = transform.localPosition;
 			return Supercalculateur.listeSc.Any(_sc => _sc != null && _sc != GetSuperc() && Vector3.Distance(_sc.coordinatesVmap, _from) <= Skidbladnir.hubOrWorldRange);
 		}
 	}
