@@ -89,13 +89,6 @@ namespace Player
             [(typeof(FVirtualBuilderPrefab), nameof(FVirtualBuilderPrefab.indicators))] = 5,
             [(typeof(FVirtualBuilderPrefab), nameof(FVirtualBuilderPrefab.infiniteWaitBarSeparated))] = 5,
             [(typeof(MonoscanTowerGroup), nameof(MonoscanTowerGroup.dotPairs))] = 10, // the monoscan's dots: one pair a tower of a sector
-            [(typeof(FSkidTransPrefab), nameof(FSkidTransPrefab.btnSkidLw))] = 5, // the ship buttons: one a vessel
-        };
-
-        /// <summary>The object names of a row's parts the code tells apart by name (the ship buttons: the vessel each stands for).</summary>
-        static readonly Dictionary<(Type, string), string[]> PartNames = new Dictionary<(Type, string), string[]>
-        {
-            [(typeof(FSkidTransPrefab), nameof(FSkidTransPrefab.btnSkidLw))] = new[] { "skidbladnir", "navskidP", "navskidR", "navskidS", "navskidY" },
         };
 
         /// <summary>The transition's tabs in the order of its tab bar.</summary>
@@ -532,8 +525,7 @@ namespace Player
                             for (int i = 0; i < count; i++)
                             {
                                 bool plain = ft.GetElementType() == typeof(GameObject) || ft.GetElementType() == typeof(Transform);
-                                string partName = PartNames.TryGetValue((t, f.Name), out string[] names) ? names[i] : f.Name + i;
-                                GameObject part = Placeholders.CreatePrefab(partName, typeof(RectTransform), plain ? null : ft.GetElementType());
+                                GameObject part = Placeholders.CreatePrefab(f.Name + i, typeof(RectTransform), plain ? null : ft.GetElementType());
                                 part.transform.SetParent(go.transform, false);
                                 if (ft.GetElementType() == typeof(GameObject) || typeof(Selectable).IsAssignableFrom(ft.GetElementType()))
                                     Placeholders.CreatePrefab("label", typeof(TextMeshProUGUI)).transform.SetParent(part.transform, false);
