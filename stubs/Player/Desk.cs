@@ -115,6 +115,9 @@ namespace Player
             Application.printLogs = true;
         }
 
+        /// <summary>The restart hooks whose flag tells a return to the past (which keeps the windows' lists), not a restart.</summary>
+        static readonly string[] FenlerenFlagged = { nameof(ProgramsBridge.telephoneRazAll), nameof(ProgramsBridge.virtualShellRazAll), nameof(ProgramsBridge.transferBarRaz) };
+
         /// <summary>The game's restart wipe: every restart hook the programs registered empties its lists.</summary>
         static void Restart()
         {
@@ -127,7 +130,7 @@ namespace Player
                 try
                 {
                     if (hook.GetValue(null) is Action action) action();
-                    else if (hook.GetValue(null) is Action<bool> withFlag) withFlag(true);
+                    else if (hook.GetValue(null) is Action<bool> withFlag) withFlag(!FenlerenFlagged.Contains(hook.Name));
                 }
                 catch (Exception) { } // a hook of a window the scene never finished: nothing of it to wipe
             }

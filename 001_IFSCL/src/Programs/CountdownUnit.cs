@@ -32,6 +32,10 @@ namespace IFSCL.Programs
 				onPause = _onPause
 			};
 			liste.Add(unit);
+			if (ticker == null)
+			{
+				ticker = new GameObject("CountdownTicker").AddComponent<CountdownTicker>();
+			}
 			return unit;
 		}
 
@@ -69,10 +73,6 @@ namespace IFSCL.Programs
 		{
 			running = true;
 			pauseStillRunning = false;
-			if (ticker == null)
-			{
-				ticker = new GameObject("CountdownTicker").AddComponent<CountdownTicker>();
-			}
 			onLaunch?.Invoke();
 			UpdateTimer();
 		}
@@ -175,9 +175,14 @@ namespace IFSCL.Programs
 			}
 		}
 
-		/// <summary> Steps the running countdowns once a frame. </summary>
+		/// <summary> Steps the running countdowns once a frame; the scene's countdowns end with it. </summary>
 		public class CountdownTicker : MonoBehaviour
 		{
+			void OnDestroy()
+			{
+				liste.Clear();
+			}
+
 			void Update()
 			{
 				foreach (CountdownUnit unit in liste.ToArray())

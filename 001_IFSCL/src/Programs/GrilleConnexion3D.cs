@@ -21,6 +21,11 @@ namespace IFSCL.Programs
 			base.Awake();
 		}
 
+		void OnDestroy()
+		{
+			liste.Remove(this);
+		}
+
 		public static GrilleConnexion3D GetByOS(OSTarget _osTarget)
 		{
 			return liste.Find(g => g.osTarget == _osTarget);

@@ -59,6 +59,11 @@ namespace IFSCL.VirtualWorld
 			if (!scenes.Contains(this)) scenes.Add(this);
 		}
 
+		void OnDestroy()
+		{
+			scenes.Remove(this);
+		}
+
 		public void InitNewBattle(LyokoGuide _executant, LyokoGuide _opposant, MazeSpecialTile _mazeTile)
 		{
 			fighters.Clear();
