@@ -304,28 +304,26 @@ namespace Player
                             child.transform.SetParent(c.transform, false);
                             CompleteGameComponents(child, prefab, 1);
                         }
+                // Each slot of a view's array gets its part, under the view, named as given.
+                void FillSlots(Component c, Array slots, Func<int, string> name)
+                {
+                    Type element = slots.GetType().GetElementType();
+                    for (int i = 0; i < slots.Length; i++)
+                    {
+                        GameObject part = Placeholders.CreatePrefab(name(i), typeof(RectTransform), element);
+                        part.transform.SetParent(c.transform, false);
+                        CompleteGameComponents(part, prefab, 1);
+                        slots.SetValue(part.GetComponent(element), i);
+                    }
+                }
                 foreach (var (view, field) in Slots)
                     foreach (Component c in prefab.GetComponentsInChildren(view, true))
-                        if (view.GetField(field).GetValue(c) is Array slots)
-                            for (int i = 0; i < slots.Length; i++)
-                            {
-                                GameObject part = Placeholders.CreatePrefab(field + i, typeof(RectTransform), slots.GetType().GetElementType());
-                                part.transform.SetParent(c.transform, false);
-                                CompleteGameComponents(part, prefab, 1);
-                                slots.SetValue(part.GetComponent(slots.GetType().GetElementType()), i);
-                            }
+                        if (view.GetField(field).GetValue(c) is Array slots) FillSlots(c, slots, i => field + i);
                 foreach (var (view, field, names) in NamedParts)
                     foreach (Component c in prefab.GetComponentsInChildren(view, true))
                     {
-                        Type element = view.GetField(field).FieldType.GetElementType();
-                        Array parts = Array.CreateInstance(element, names.Length);
-                        for (int i = 0; i < names.Length; i++)
-                        {
-                            GameObject part = Placeholders.CreatePrefab(names[i], typeof(RectTransform), element);
-                            part.transform.SetParent(c.transform, false);
-                            CompleteGameComponents(part, prefab, 1);
-                            parts.SetValue(part.GetComponent(element), i);
-                        }
+                        Array parts = Array.CreateInstance(view.GetField(field).FieldType.GetElementType(), names.Length);
+                        FillSlots(c, parts, i => names[i]);
                         view.GetField(field).SetValue(c, parts);
                     }
                 foreach (var (holder, field) in Own)

@@ -17,9 +17,7 @@ namespace Game.Tests
         /// <summary>The desk booted with the Lyoko connection made at once and the Skidbladnir materialized as the builder's confirm does.</summary>
         static Desk WithSkid()
         {
-            Desk desk = Desk.Boot();
-            desk.Type("lyokoc");
-            ProgramsF.GetAByOS<PrgLyokoConnect>(OSTarget.SC).DoConnexion(true, direct: true);
+            Desk desk = VirtualWorldDeskTests.Connected();
             VarG.carthageParam.EnableGarageSkid();
             VarG.skidbladnir.StartMaterialisation(false);
             return desk;

@@ -16,10 +16,8 @@ namespace Game.Tests
         /// </summary>
         internal static Desk Built()
         {
-            Desk desk = Desk.Boot();
+            Desk desk = VirtualWorldDeskTests.Connected();
             GameSceneTime.instance.timeUnitDuration = 0.5f; // the clock's time unit (a build's time) made short
-            desk.Type("lyokoc");
-            ProgramsF.GetAByOS<PrgLyokoConnect>(OSTarget.SC).DoConnexion(true, direct: true);
             desk.Type("build");
             Compile(desk, "build.garageSkid", "garageskid.code.GRG27", "garageskid.energy.10", "garageskid.bpc.5.27");
             desk.Type("build");

@@ -16,7 +16,7 @@ namespace Game.Tests
         /// The desk booted, with the Lyoko connection on (made at once: its window's squares are
         /// not in the stand-in's view yet).
         /// </summary>
-        static Desk Connected()
+        internal static Desk Connected()
         {
             Desk desk = Desk.Boot();
             Assert.Contains("window opened", desk.Type("lyokoc"));
