@@ -91,6 +91,7 @@ namespace Player
         public string Load(string file)
         {
             if (!File.Exists(file)) return "no save file: " + file;
+            if (!SaveGameManager.IsSave(file)) return "not a save: " + file;
             string folder = SaveFolderUtilities.GetSavedGameFolder(VarG.gameMode == GameMode.story, false);
             string slot = Path.Combine(folder, "game.json");
             Directory.CreateDirectory(folder);

@@ -92,11 +92,18 @@ namespace Game.Tests
             Assert.Equal((0, 0), (ChapterManager.currentChapter.id, ChapterManager.currentStep));
             Assert.False(VideoDiaryFile.GetFile("DF_day4500").GetFileRef().cyphered);
 
-            ChapterManager.StartChapter(92, 1);
+            // Chapter 1's step 7 saves by itself.
+            ChapterManager.StartChapter(1, 7);
+            string autoSlot = Path.Combine(SaveFolderUtilities.GetSavedGameFolder(VarG.gameMode == GameMode.story, true), "game.json");
+            File.Delete(autoSlot);
             desk.Type("clock");
             PrgHorloge clock = ProgramsF.GetA_SC<PrgHorloge>();
             clock.open_storyLocked = true;
             InventoryManager.AddItem(Inv.keyCard);
+            IFSCL.Database.StoryConstantList.GetREF(IFSCL.Database.StoryConstantType.ACTIVE_34).Set(true);
+            VarG.aelita.RenameWithOverride("???");
+            VarG.aelita.SetInTeam(false);
+            TimeManager.Set(2001, 7, 2, TimeUnitType.Day);
             string history = desk.Terminal.graph.history.text;
             Assert.Equal("", SaveGameManager.SaveGame(false));
             string kept = Path.Combine(Application.persistentDataPath, "kept.json");
@@ -106,14 +113,24 @@ namespace Game.Tests
             desk.Type("clock");
             clock.open_storyLocked = false;
             InventoryManager.RAZ();
+            IFSCL.Database.StoryConstantList.PRE_LOAD();
+            VarG.aelita.Rename();
+            TimeManager.Set(2004, 10, 10, TimeUnitType.Hour);
             Assert.False(clock.IsOpen());
 
-            Assert.StartsWith("game loaded: chapter 92, step 1", desk.Load(kept));
-            Assert.Equal((92, 1), (ChapterManager.currentChapter.id, ChapterManager.currentStep));
+            Assert.StartsWith("game loaded: chapter 1, step 7", desk.Load(kept));
+            Assert.Equal((1, 7), (ChapterManager.currentChapter.id, ChapterManager.currentStep));
+            Assert.False(File.Exists(autoSlot));
             Assert.True(clock.IsOpen());
             Assert.True(clock.open_storyLocked);
             Assert.NotNull(InventoryManager.GetPossessedInstance(Inv.keyCard));
             Assert.Equal(history, desk.Terminal.graph.history.text);
+            Assert.True(IFSCL.Database.StoryConstantList.GetREF(IFSCL.Database.StoryConstantType.ACTIVE_34).IsOn());
+            Assert.Equal(("???", false), (VarG.aelita.nomTraduit, VarG.aelita.IsInTeam()));
+            Assert.Equal((new DateTime(2001, 7, 2), TimeUnitType.Day), (TimeManager.ABSTRACT_TIME.dateTime, TimeManager.ABSTRACT_TIME.GetCurrentUnit()));
+
+            File.WriteAllText(kept, "{}");
+            Assert.Equal("not a save: " + kept, desk.Load(kept));
         }
 
         [Fact]

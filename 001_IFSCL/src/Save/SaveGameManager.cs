@@ -15,8 +15,9 @@ namespace IFSCL.Save
 {
 	/// <summary>
 	/// Saves and loads the games, the settings and the profile, as JSON files in the save folders.
-	/// A saved game holds the story's chapter and step, the inventory, the objectives and what the
-	/// programs and the kernel fill in; loading resumes the chapter at its step, then gives the
+	/// A saved game holds the story's chapter and step, the inventory, the objectives, the story
+	/// constants, the warriors' names and team, the calendar and what the programs and the kernel
+	/// fill in; loading resumes the chapter at its step, then gives the story, the calendar and the
 	/// programs their state back.
 	/// </summary>
 	public static class SaveGameManager
@@ -57,6 +58,17 @@ namespace IFSCL.Save
 			public List<GameObjective> objectives = new List<GameObjective>();
 			public KernelSaveData kernel = new KernelSaveData();
 			public ProgramsFData programs = new ProgramsFData();
+			public Dictionary<StoryConstantType, int> storyConstants = new Dictionary<StoryConstantType, int>();
+			public List<WarriorSave> warriors = new List<WarriorSave>();
+			public DateTime calendar;
+			public TimeUnitType calendarUnit;
+		}
+
+		class WarriorSave
+		{
+			public CharacterBase character;
+			public string nom;
+			public bool inTeam;
 		}
 
 		class ItemSave
@@ -67,6 +79,8 @@ namespace IFSCL.Save
 
 		public static void DoAutoSave()
 		{
+			// A step replayed by a load does not overwrite the save being loaded.
+			if (isLoadingSavedGameData) return;
 			string blocker = SaveGame(true);
 			if (blocker != "")
 				Debug.Log("Auto-save skipped: " + blocker);
@@ -88,7 +102,11 @@ namespace IFSCL.Save
 				chapter = ChapterManager.currentChapter.id,
 				step = ChapterManager.currentStep,
 				inventory = InventoryManager.possessed.Select(i => new ItemSave { nom = i.item.nom, swapID = i.swapID }).ToList(),
-				objectives = GameObjectiveList.objectives.ToList()
+				objectives = GameObjectiveList.objectives.ToList(),
+				storyConstants = Enum.GetValues(typeof(StoryConstantType)).Cast<StoryConstantType>().ToDictionary(t => t, t => StoryConstantList.GetREF(t).GetRuntimeValue()),
+				warriors = LyokoGuerrier.listeLG.Select(w => new WarriorSave { character = w.character, nom = w.nomTraduit, inTeam = w.inTeam }).ToList(),
+				calendar = TimeManager.ABSTRACT_TIME.dateTime,
+				calendarUnit = TimeManager.ABSTRACT_TIME.currentUnit
 			};
 			ProgramsBridge.saveFillKernelData(save.kernel);
 			ProgramsBridge.saveFillProgramsFData(save.programs);
@@ -100,7 +118,28 @@ namespace IFSCL.Save
 		}
 
 		/// <summary>
-		/// Loads the game saved in the current mode's folder: false when there is none.
+		/// Whether the file holds a saved game: JSON with every part a save writes.
+		/// </summary>
+		public static bool IsSave(string path)
+		{
+			return Read(path) != null;
+		}
+
+		static GameSave Read(string path)
+		{
+			try
+			{
+				using JsonDocument doc = JsonDocument.Parse(File.ReadAllText(path));
+				if (doc.RootElement.ValueKind == JsonValueKind.Object && typeof(GameSave).GetFields().All(f => doc.RootElement.TryGetProperty(f.Name, out _)))
+					return doc.RootElement.Deserialize<GameSave>(jsonOptions);
+			}
+			catch (JsonException) { }
+			return null;
+		}
+
+		/// <summary>
+		/// Loads the game saved in the current mode's folder: false when there is none, or the file
+		/// there is not a save.
 		/// </summary>
 		public static bool LoadGame(bool isAutoSave)
 		{
@@ -108,7 +147,9 @@ namespace IFSCL.Save
 			if (!File.Exists(path))
 				return false;
 
-			GameSave save = JsonSerializer.Deserialize<GameSave>(File.ReadAllText(path), jsonOptions);
+			GameSave save = Read(path);
+			if (save == null)
+				return false;
 
 			isLoadingSavedGameData = true;
 			try
@@ -116,6 +157,19 @@ namespace IFSCL.Save
 				VarG.gameMode = save.gameMode;
 				VarG.currentGameLoadedIsAutoSave = isAutoSave;
 				ChapterManager.StartChapter(save.chapter, save.step, true);
+
+				// What the earlier steps left, which replaying this one alone does not set again.
+				StoryConstantList.PRE_LOAD();
+				foreach (KeyValuePair<StoryConstantType, int> constant in save.storyConstants)
+					StoryConstantList.GetREF(constant.Key).Set(constant.Value);
+				foreach (WarriorSave w in save.warriors)
+					if (LyokoGuerrier.GetByCharacter(w.character) is LyokoGuerrier warrior)
+					{
+						warrior.RenameWithOverride(w.nom);
+						warrior.SetInTeam(w.inTeam);
+					}
+				TimeManager.ABSTRACT_TIME.dateTime = save.calendar;
+				TimeManager.ABSTRACT_TIME.currentUnit = save.calendarUnit;
 
 				ProgramsBridge.saveLoadProgramsPre(save.kernel, save.programs);
 
