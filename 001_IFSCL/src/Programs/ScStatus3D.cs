@@ -32,11 +32,14 @@ namespace IFSCL.Programs
 		public void ShowScCircuits()
 		{
 			circuitsShown = true;
+			ProgramsBridge.scStatusAnmDisplayScCards();
 		}
 
 		public void HideScCircuits()
 		{
 			circuitsShown = false;
+			ProgramsBridge.scStatusAnmHideScCards();
+			ProgramsBridge.scStatusOnCircuitsHideEnd();
 		}
 	}
 }
