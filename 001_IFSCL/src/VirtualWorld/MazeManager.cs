@@ -16,6 +16,11 @@ namespace IFSCL.VirtualWorld
 
 		internal MazeSpecialTile[] specialTiles = new MazeSpecialTile[0];
 
+		void Awake()
+		{
+			CU_Maze = CountdownUnit.CreateNew("maze");
+		}
+
 		public MazeSpecialTile GetSpecialTile_IfClose(Vector3 _position)
 		{
 			return specialTiles.Where(_e => _e != null && Vector3.Distance(_e.transform.position, _position) <= TowerProfile.proximity)
