@@ -39,6 +39,35 @@ namespace IFSCL.Programs
 			if (Instance == null) return;
 			Instance.displayed = true;
 			Instance.gameObject.SetActive(true);
+			Instance.BuildMapObjects();
+		}
+
+		/// <summary>
+		/// Places the map object of each supercomputer and hub not on the map yet. The hub closest
+		/// to Lyoko, where the Skidbladnir's routes begin, is known from the start.
+		/// </summary>
+		void BuildMapObjects()
+		{
+			foreach (Supercalculateur sc in Supercalculateur.listeSc.Where(sc => sc.cached_SmapObject == null))
+			{
+				sc.cached_SmapObject = MapObject<SMapWorld>(sc.nom, sc.coordinatesSmap);
+				sc.cached_SmapObject.sc = sc;
+			}
+			foreach (SupercalculateurHub hub in SupercalculateurHub.All.Where(hub => hub.cached_SmapObject == null))
+			{
+				hub.cached_SmapObject = MapObject<SMapHub>(hub.cryptocode, hub.coordinatesVmap / 1000f);
+				hub.cached_SmapObject.sh = hub;
+			}
+			SupercalculateurHub home = SupercalculateurHub.All.OrderBy(hub => Vector3.Distance(hub.coordinatesVmap / 1000f, VarG.scLyoko.coordinatesSmap)).FirstOrDefault();
+			if (home != null) home.discovered = true;
+		}
+
+		T MapObject<T>(string _name, Vector3 _position) where T : Component
+		{
+			GameObject go = new GameObject(_name);
+			go.transform.SetParent(transform, false);
+			go.transform.localPosition = _position;
+			return go.AddComponent<T>();
 		}
 
 		public static void Hide()
