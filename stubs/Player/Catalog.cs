@@ -91,6 +91,7 @@ namespace Player
             [(typeof(FVirtualBuilderPrefab), nameof(FVirtualBuilderPrefab.indicators))] = 5,
             [(typeof(FVirtualBuilderPrefab), nameof(FVirtualBuilderPrefab.infiniteWaitBarSeparated))] = 5,
             [(typeof(MonoscanTowerGroup), nameof(MonoscanTowerGroup.dotPairs))] = 10, // the monoscan's dots: one pair a tower of a sector
+            [(typeof(FMasterCodeSolverPrefab), nameof(FMasterCodeSolverPrefab.glyphEntries))] = 6, // the master code's six glyphs
         };
 
         /// <summary>The transition's tabs in the order of its tab bar.</summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using IFSCL.Programs;
 using IFSCL.Skid;
 using IFSCL.VirtualWorld;
@@ -178,7 +179,7 @@ namespace IFSCL
 		/// </summary>
 		public class Persistant
 		{
-			public List<CodeGlyphType> masterCode = new List<CodeGlyphType>();
+			public List<CodeGlyphType> masterCode = Enumerable.Range(0, 6).Select(_ => CodeGlyphList.GetRandom().obj).ToList();
 		}
 
 		/// <summary>
