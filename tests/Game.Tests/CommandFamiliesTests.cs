@@ -91,6 +91,12 @@ namespace Game.Tests
             Assert.True(Sc<PrgScStatus>().IsOpen());
             desk.Type("scstat.cooldown.off");
             Assert.False(SupercTemperature.instance.GetWorkingCooldown());
+            FScStatusPrefab view = Sc<PrgScStatus>().graph;
+            desk.Type("scstat.circuits");
+            Assert.True(view.mainAnim.GetCurrentAnimatorStateInfo(view.mainAnim.GetLayerIndex("CardsLayer")).IsName("scStatus_showCards"));
+            desk.Type("scstat.circuits");
+            Assert.True(view.mainAnim.GetCurrentAnimatorStateInfo(view.mainAnim.GetLayerIndex("CardsLayer")).IsName("scStatus_hideCards"));
+            Assert.False(Sc<PrgScStatus>().circuitsDisplayed);
             desk.Type("scstat");
             Assert.False(Sc<PrgScStatus>().IsOpen());
         }
@@ -191,8 +197,15 @@ namespace Game.Tests
                 OpensAndCloses<PrgFrontierExpress>("frontex");
                 SetCd(CdContentType.V_Team);
                 OpensAndCloses<PrgVideoWebmPlayer>("video");
+                // A booted desk launches the disc: an install disc starts its install.
+                Sc<PrgMonoscan>().Uninstall(true);
+                SetCd(CdContentType.progMonoscan);
+                desk.Type("cederom");
+                desk.Type("cederom.exe");
+                Assert.Equal(CdAction.install, Sc<PrgCdPlayer>().graph.cdAction);
+                desk.Type("cederom");
             }
-            finally { SetCd(CdContentType.none); }
+            finally { SetCd(CdContentType.none); Sc<PrgMonoscan>().Install(true); }
         }
 
         [Fact]
@@ -243,6 +256,9 @@ namespace Game.Tests
             Assert.True(Sc<PrgSeaMap>().graph.displaysHubsInfo);
             desk.Type("seamap.hubs");
             Assert.False(Sc<PrgSeaMap>().graph.displaysHubsInfo);
+            desk.Type("seamap.lyk05");
+            Assert.Equal(VarG.scLyoko.cached_SmapObject.gameObject, Sc<PrgSeaMap>().GetCurrentTarget());
+            Assert.DoesNotContain("no hub found at all", desk.Type("seamap.route.2500.4000"));
             desk.Type("seamap");
             Assert.False(Sc<PrgSeaMap>().IsOpen());
         }
@@ -252,8 +268,18 @@ namespace Game.Tests
         {
             desk.Type("masterc");
             desk.Type("masterc.12");
-            Assert.True(Sc<PrgMasterCodeSolver>().graph.isResearching);
-            desk.Type("masterc");
+            FMasterCodeSolverPrefab solver = Sc<PrgMasterCodeSolver>().graph;
+            Assert.True(solver.isResearching);
+            desk.Frames(1.5f);
+            Assert.Equal((CodeGlyphType)12, solver.enteredGlyphs[0]);
+            desk.Type("masterc.reset");
+            foreach (CodeGlyphType glyph in VarG.persistant.masterCode)
+            {
+                desk.Type("masterc." + (int)glyph);
+                desk.Frames(1.5f);
+            }
+            Assert.Contains(MSG.GetWord("granted"), desk.Type("masterc.exe"));
+            Assert.False(Sc<PrgMasterCodeSolver>().IsOpen());
 
             desk.Type("transfptc");
             desk.Type("transfptc.mode.v");
@@ -314,6 +340,8 @@ namespace Game.Tests
             {
                 Assert.DoesNotContain("command unknown", desk.Type("transporter"));
                 Assert.False(Sc<PrgCarthageTransporter>().IsOpen());
+                Assert.DoesNotContain("Exception", desk.Type("sensors.countdown"));
+                Assert.False(VarG.scLyoko.mazeManager.CU_Maze.IsRunning());
             }
             finally { VarG.otherData.carthageDiscovered = false; }
         }
