@@ -125,13 +125,16 @@ namespace IFSCL.VirtualWorld
 			LgTypes _type = TypeOf(_lex);
 			VirtualBuild _vehicle = _type == LgTypes.NAVSKID || _type == LgTypes.OVERV ? VehicleOf(_lex) : null;
 			// An overvehicle's guide goes by the lower-case name the pictures and texts look for
-			// ("overwing"), its vehicle by the program's config name ("OVERWING").
-			string _nom = _vehicle is OverVehicle ? _vehicle.nom.ToLowerInvariant() : _vehicle != null ? _vehicle.nom : _lex.ToString();
+			// ("overwing"), its vehicle by the program's config name ("OVERWING"); a warrior's by
+			// its character's name, the one its com card is opened with ("Odd").
+			LyokoGuerrier _warrior = _type == LgTypes.LW ? LyokoGuerrier.listeLG.FirstOrDefault(_l => _l.Lex == _lex) : null;
+			string _nom = _vehicle is OverVehicle ? _vehicle.nom.ToLowerInvariant() : _vehicle != null ? _vehicle.nom : _warrior != null ? _warrior.character.ToString() : _lex.ToString();
 
 			var _go = new GameObject(_nom);
 			LyokoGuide _g = _go.AddComponent<LyokoGuide>();
 			_g.lex = _lex;
 			_g.nom = _nom;
+			_g.nomTraduit = _warrior != null ? _warrior.nomTraduit : _vehicle != null ? _vehicle.GetTranslatedName() : _nom;
 			_g.level = _level;
 			_g.origin = _origin;
 			_g.lgType = _type;
