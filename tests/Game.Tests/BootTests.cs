@@ -311,6 +311,21 @@ namespace Game.Tests
             Assert.False(menu.gameObject.activeSelf);
             Assert.True(card.graph.menuSecondaireD.gameObject.activeSelf);
             Assert.Equal(SecondaryMenu.emplacement, card.graph.secondaryMenu);
+
+            // Odd stands at a tower's foot: Actions, get in, and the open card offers the tower's
+            // own actions; get out, and it is back to its main menu.
+            card.graph.menuSecondaireD.OnMouseUp();
+            menu.GetBtnArray(4).Btn();
+            desk.Watch(1f);
+            BtnCom Labelled(string label) => card.graph.menuSecondaire.GetComponentsInChildren<BtnCom>().Single(b => b.txt.text == label);
+            Labelled("Get in (tower)").Btn();
+            desk.Watch(0.5f);
+            Assert.True(VarG.odd.GetGuide(true).inTour);
+            Labelled("Go up (tower)");
+            Labelled("Get out (tower)").Btn();
+            desk.Watch(1f);
+            Assert.False(VarG.odd.GetGuide(true).inTour);
+            Assert.True(menu.gameObject.activeSelf);
         }
     }
 

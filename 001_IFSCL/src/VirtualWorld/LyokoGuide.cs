@@ -330,6 +330,15 @@ namespace IFSCL.VirtualWorld
 				.FirstOrDefault();
 		}
 
+		/// <summary>
+		/// A warrior's open com card follows it as it goes: its values and its menus.
+		/// </summary>
+		void Update()
+		{
+			if (lgType != LgTypes.LW) return;
+			foreach (PrgComCard _c in PrgComCard.liste.Where(_c => _c != null && _c.guide == this).ToArray()) _c.OnLyokoGuerrierTick();
+		}
+
 		public float GetFOCUS()
 		{
 			return focusProfile.FOCUS;

@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using UnityEngine;
+using IFSCL.Programs;
 
 namespace IFSCL.VirtualWorld
 {
@@ -28,6 +30,7 @@ namespace IFSCL.VirtualWorld
 			guide.inTour = true;
 			guide.upTour = false;
 			guide.UnivIDAccessibleTower = univID_accessible;
+			foreach (PrgComCard _c in OpenCards()) _c.OnEnteringTower();
 		}
 
 		public void GetOutside(bool _direct = false, bool _keepAccess = false)
@@ -35,6 +38,15 @@ namespace IFSCL.VirtualWorld
 			guide.inTour = false;
 			guide.upTour = false;
 			if (!_keepAccess) HasProximity();
+			foreach (PrgComCard _c in OpenCards()) _c.OnLeavingTower();
+		}
+
+		/// <summary>
+		/// The open com cards whose menus act on this being.
+		/// </summary>
+		PrgComCard[] OpenCards()
+		{
+			return PrgComCard.liste.Where(_c => _c != null && _c.guideOrV == guide && _c.IsOpen()).ToArray();
 		}
 
 		public void Climb(bool _direct)
