@@ -327,6 +327,22 @@ namespace Game.Tests
             Assert.False(VarG.odd.GetGuide(true).inTour);
             Assert.True(menu.gameObject.activeSelf);
         }
+
+        [Fact]
+        public void AelitaGetsIntoATowerFromHerCardAndTheVirtualComStaysOpen()
+        {
+            VarG.aelita.virtualProtocols.RandomDirectVirt(true, true);
+            desk.Watch(0.5f);
+            PrgComCard.OpenFor(CharacterBase.aelita);
+            desk.Watch(1f);
+            PrgComCard card = PrgComCard.liste.Single(c => c.guide == VarG.aelita.GetGuide(true));
+            card.graph.menuPrincipal.GetBtnArray(4).Btn();
+            desk.Watch(1f);
+            card.graph.menuSecondaire.GetComponentsInChildren<BtnCom>().Single(b => b.txt.text == "Get in (tower)").Btn();
+            string call = desk.Type("vcom") + desk.Watch(1f);
+            Assert.Contains("window opened: virtual communicator", call);
+            Assert.DoesNotContain("window closed: virtual communicator", call);
+        }
     }
 
     /// <summary>The small classes of the programs the windows reach.</summary>
