@@ -112,8 +112,9 @@ namespace Game.Tests
             Desk desk = Connected();
             VarG.odd.virtualProtocols.RandomDirectVirt(false, true);
             Assert.Contains("window opened: virtual map", desk.Type("vmap"));
-            desk.Type("vmap.odd");
+            Assert.Contains("window opened: com. odd", desk.Type("vmap.odd")); // his card, bound to his guide
             desk.Frames(3f);
+            Assert.Contains(PrgComCard.liste, c => c.IsOpen() && c.guide == VarG.odd.GetGuide());
             PrgVirtualMap map = ProgramsF.GetA_SC<PrgVirtualMap>();
             Assert.Same(VarG.odd.GetGuide().GetTerritoire(), map.displayedTerritoire);
 
