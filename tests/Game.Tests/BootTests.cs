@@ -311,6 +311,37 @@ namespace Game.Tests
             Assert.False(menu.gameObject.activeSelf);
             Assert.True(card.graph.menuSecondaireD.gameObject.activeSelf);
             Assert.Equal(SecondaryMenu.emplacement, card.graph.secondaryMenu);
+
+            // Odd stands at a tower's foot: Actions, get in, and the open card offers the tower's
+            // own actions; get out, and it is back to its main menu.
+            card.graph.menuSecondaireD.OnMouseUp();
+            menu.GetBtnArray(4).Btn();
+            desk.Watch(1f);
+            BtnCom Labelled(string label) => card.graph.menuSecondaire.GetComponentsInChildren<BtnCom>().Single(b => b.txt.text == label);
+            Labelled("Get in (tower)").Btn();
+            desk.Watch(0.5f);
+            Assert.True(VarG.odd.GetGuide(true).inTour);
+            Labelled("Go up (tower)");
+            Labelled("Get out (tower)").Btn();
+            desk.Watch(1f);
+            Assert.False(VarG.odd.GetGuide(true).inTour);
+            Assert.True(menu.gameObject.activeSelf);
+        }
+
+        [Fact]
+        public void AelitaGetsIntoATowerFromHerCardAndTheVirtualComStaysOpen()
+        {
+            VarG.aelita.virtualProtocols.RandomDirectVirt(true, true);
+            desk.Watch(0.5f);
+            PrgComCard.OpenFor(CharacterBase.aelita);
+            desk.Watch(1f);
+            PrgComCard card = PrgComCard.liste.Single(c => c.guide == VarG.aelita.GetGuide(true));
+            card.graph.menuPrincipal.GetBtnArray(4).Btn();
+            desk.Watch(1f);
+            card.graph.menuSecondaire.GetComponentsInChildren<BtnCom>().Single(b => b.txt.text == "Get in (tower)").Btn();
+            string call = desk.Type("vcom") + desk.Watch(1f);
+            Assert.Contains("window opened: virtual communicator", call);
+            Assert.DoesNotContain("window closed: virtual communicator", call);
         }
     }
 
