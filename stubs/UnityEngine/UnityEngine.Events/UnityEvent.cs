@@ -1,4 +1,4 @@
-// Stand-in for the engine's UnityEvent and UnityAction: events keep their listeners and call them in the order they were added.
+// Stand-in for the engine's UnityEvent and UnityAction: events keep the listeners their asset holds and those added, and call them in that order.
 using System;
 using System.Collections.Generic;
 
@@ -12,10 +12,20 @@ namespace UnityEngine.Events
     public abstract class UnityEventBase
     {
         [NonSerialized] protected readonly List<Delegate> listeners = new List<Delegate>();
+        /// <summary>A listener the asset holds (an object and its method's name, called without arguments): copied with the object, pointing at the copy's own target.</summary>
+        [Serializable] class PersistentCall { public Object target; public string method; }
+        [SerializeField] List<PersistentCall> persistentCalls = new List<PersistentCall>();
         public void RemoveAllListeners() => listeners.Clear();
-        /// <summary>Calls each listener; a listener that throws is logged and the others still run, as the engine does.</summary>
+        /// <summary>Stand-in only: sets a listener on the asset, as the editor saves it.</summary>
+        protected void AddPersistent(Delegate call) => persistentCalls.Add(new PersistentCall { target = (Object)call.Target, method = call.Method.Name });
+        /// <summary>Calls the asset's listeners, then each listener added; a listener that throws is logged and the others still run, as the engine does.</summary>
         protected void Raise(params object[] args)
         {
+            foreach (PersistentCall p in persistentCalls.ToArray())
+            {
+                try { p.target.GetType().GetMethod(p.method, Type.EmptyTypes).Invoke(p.target, null); }
+                catch (System.Reflection.TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); }
+            }
             foreach (Delegate d in listeners.ToArray())
             {
                 try { d.DynamicInvoke(args); }
@@ -28,6 +38,7 @@ namespace UnityEngine.Events
     public class UnityEvent : UnityEventBase
     {
         public void AddListener(UnityAction call) => listeners.Add(call);
+        public void AddPersistentListener(UnityAction call) => AddPersistent(call);
         public void RemoveListener(UnityAction call) => listeners.Remove(call);
         public void Invoke() => Raise();
     }
