@@ -70,6 +70,7 @@ namespace Player
         static readonly (Type, string)[] StateFields =
         {
             (typeof(FSkidControlPrefab), nameof(FSkidControlPrefab.zoomedPanel)), (typeof(DataAccess), nameof(DataAccess.currentDataInterface)),
+            (typeof(FVirtualShellPrefab), nameof(FVirtualShellPrefab.upperTitle)), // the shell's title bar, built at its first open
         };
 
         /// <summary>The arrays of parts whose every slot the prefab fills (the glyph recap's lines).</summary>
@@ -89,6 +90,7 @@ namespace Player
             [(typeof(FVirtualBuilderPrefab), nameof(FVirtualBuilderPrefab.indicators))] = 5,
             [(typeof(FVirtualBuilderPrefab), nameof(FVirtualBuilderPrefab.infiniteWaitBarSeparated))] = 5,
             [(typeof(MonoscanTowerGroup), nameof(MonoscanTowerGroup.dotPairs))] = 10, // the monoscan's dots: one pair a tower of a sector
+            [(typeof(HistoryGraph), nameof(HistoryGraph.branches))] = PaletteSize, // the virtual packer's history rows, one a version of a pack
         };
 
         /// <summary>The transition's tabs in the order of its tab bar.</summary>
@@ -285,6 +287,10 @@ namespace Player
                 if (prefab.GetComponent<FContentPrefab>() != null)
                     for (int i = 0; i < 2; i++) Placeholders.CreatePrefab("audioSource" + i, typeof(AudioSource)).transform.SetParent(prefab.transform, false);
                 CompleteGameComponents(prefab, prefab, 0);
+                // A state field's object the blank wiring made is not in the prefab.
+                foreach (var (holder, field) in StateFields)
+                    foreach (Component c in prefab.GetComponentsInChildren(holder, true))
+                        if (holder.GetField(field).GetValue(c) is GameObject blank) { holder.GetField(field).SetValue(c, null); UnityEngine.Object.DestroyImmediate(blank); }
                 foreach (Type deep in Deep)
                     foreach (Component c in prefab.GetComponentsInChildren(deep, true)) CompleteGameComponents(c.gameObject, prefab, 1);
                 foreach (var (holder, field, row, count) in Rows)
@@ -359,6 +365,9 @@ namespace Player
                     card.menuMaze.typeM = TypeMenu.maze;
                     card.bloc.gameObject.SetActive(false); // the panel of a reason the warrior cannot be ordered, shown with one
                 }
+                // The net control's button connects the antenna with a warrior.
+                foreach (FNetControlPrefab net in prefab.GetComponentsInChildren<FNetControlPrefab>(true))
+                    FrameButton(net.gameObject, "btnConnectAntenna").GetComponent<Button>().onClick.AddPersistentListener(net.ConnectAntennaWithLW);
                 foreach (FGMapPrefab map in prefab.GetComponentsInChildren<FGMapPrefab>(true))
                 {
                     // The telecom monitor's portrait places, and their spacing by the number shown.

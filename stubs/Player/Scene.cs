@@ -29,6 +29,25 @@ namespace Player
             [OSTarget.codeLyokoOs] = "CODE LYOKO OS", [OSTarget.xana] = "XANA OS", [OSTarget.game] = "GAME OS",
         };
 
+        /// <summary>The location managers of the scene: each on its location's root, named "LOC_" and the location.</summary>
+        static readonly Dictionary<Type, LocationProperty> Locations = new Dictionary<Type, LocationProperty>
+        {
+            [typeof(LabLocManager)] = LocationProperty.Laboratoire, [typeof(ScannerLocManager)] = LocationProperty.SectorScanner,
+        };
+
+        /// <summary>The global map's places: the map's field, its view type, where it stands on the map.</summary>
+        static readonly (string field, GlobalMapViewType type, Vector3 position)[] Places =
+        {
+            (nameof(GlobalMap3D.kadic), GlobalMapViewType.City, new Vector3(-20f, 0f, 15f)), (nameof(GlobalMap3D.factory), GlobalMapViewType.Factory, new Vector3(35f, 0f, -10f)),
+            (nameof(GlobalMap3D.woods), GlobalMapViewType.Something, new Vector3(-45f, 0f, -30f)), (nameof(GlobalMap3D.hermitage), GlobalMapViewType.City, new Vector3(-35f, 0f, -15f)),
+            (nameof(GlobalMap3D.ishiHouse), GlobalMapViewType.City, new Vector3(-5f, 0f, 30f)),
+            (nameof(GlobalMap3D.nuclearPowerPlant), GlobalMapViewType.nuclearPowerPlant, new Vector3(60f, 0f, 40f)),
+            (nameof(GlobalMap3D.petroChemicalPlant), GlobalMapViewType.Something, new Vector3(70f, 0f, -40f)),
+        };
+
+        /// <summary>The spots the chapters' steps find by name (out of bed, the schoolyard from the dormitory's hall), where they stand.</summary>
+        static readonly (string name, Vector3 position)[] Spots = { ("obj_outBed", new Vector3(2f, 0f, 1f)), ("obj_schoolyardA_from_dormHall", new Vector3(40f, 0f, -25f)) };
+
         public static void Build()
         {
             Catalog.Load();
@@ -44,7 +63,19 @@ namespace Player
 
             // The virtual world (camps, team, sectors, vehicles and their 3D views) as the game builds it.
             VirtualWorldScene.Build();
-            foreach (Type manager in Managers().Where(m => InstanceOf(m) == null)) Root(manager, manager.Name);
+            foreach (Supercalculateur sc in Supercalculateur.listeSc) sc.core.nomLoaded = sc.nom; // a world's core bears the world's name
+            // The global map: its places (city objects) lie under its container, each of its view type, at its place.
+            Root(typeof(GlobalMap3D), nameof(GlobalMap3D), c =>
+            {
+                foreach (var (field, type, position) in Places)
+                {
+                    var place = (CityObject)typeof(GlobalMap3D).GetField(field).GetValue(c);
+                    place.transform.SetParent(((GlobalMap3D)c).cityObjectsContainer.transform, false);
+                    (place.gType, place.transform.position) = (type, position);
+                }
+            });
+            foreach (Type manager in Managers().Where(m => InstanceOf(m) == null)) Root(manager, Locations.TryGetValue(manager, out LocationProperty location) ? "LOC_" + location : manager.Name);
+            GameSceneData.instance.virtualShell_UpperBar.AddComponent<TMPro.TextMeshProUGUI>(); // the virtual shell's title bar is its title text
             RealPlayer.instance.playedUnit = VarG.jeremie; // the player at the desks plays Jeremie
             foreach (Holo3D.Placement placement in Enum.GetValues(typeof(Holo3D.Placement)))
                 Root(typeof(Holo3D), "Holo3D_" + placement, c => ((Holo3D)c).placement = placement);
@@ -53,6 +84,7 @@ namespace Player
             foreach (OSTarget os in new[] { OSTarget.scOs, OSTarget.aelitaOs, OSTarget.franzOs, OSTarget.codeLyokoOs, OSTarget.jeremieOs })
                 Root(typeof(GrilleConnexion3D), "GrilleConnexion3D_" + os, c => ((GrilleConnexion3D)c).osTarget = os);
             Root(typeof(CibleOver), "CibleOver");
+            foreach (var (spot, position) in Spots) new GameObject(spot).transform.position = position;
             Root(typeof(IFSCL.UI.RadialMenu), "RadialMenu").gameObject.SetActive(false); // closed until the player opens it
             var targetCrd = new GameObject("TargetCRD", typeof(RectTransform));
             Root(typeof(MiniCarteCrd), "MiniCarteCrd", null, targetCrd).gameObject.AddComponent<MeshRenderer>();

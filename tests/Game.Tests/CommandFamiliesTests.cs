@@ -69,6 +69,13 @@ namespace Game.Tests
         public void ProgramsOfTheDeskOpenAndCloseByTheirWords()
         {
             OpensAndCloses<PrgVirtualPacker>("vpackm");
+            // A pack of three versions on the desktop, loaded by its name: its history shows a row a version.
+            var pack = new VPackFile("famipack", 3, VPackFile.VPackFileType.beta, "");
+            DesktopFolderDB.folderData.AddFile(FolderFileREF.Create(pack.nom, DesktopFileType.Binary, SubFolderType.EarthBrowser, pack.UUID, true, false), false);
+            desk.Type("vpackm");
+            desk.Type("vpackm.famipack");
+            Assert.Equal(3, Sc<PrgVirtualPacker>().graph.historyBox._historyGraph.branches.Count(b => b.gameObject.activeSelf));
+            desk.Type("vpackm");
             OpensAndCloses<PrgScanners>("scanners");
             OpensAndCloses<PrgSurveillance>("surv");
             OpensAndCloses<PrgLyokoConnect>("lyokoc");
@@ -81,6 +88,13 @@ namespace Game.Tests
             desk.Type("files");
             Assert.False(PrgFolder.GetSpecific(OSTarget.scOs, FolderType.files).IsOpen());
             OpensAndCloses<PrgNetControl>("netcontrol");
+            // Its button connects the antenna: the slowdown then asks for a target.
+            desk.Type("netcontrol");
+            Assert.Contains("window opened: anomaly", desk.Type("netcontrol.exe"));
+            Sc<PrgNetControl>().graph.GetComponentInChildren<UnityEngine.UI.Button>().OnPointerClick(null);
+            try { Assert.Contains(MSG.GetSentence("targetNotSpecified"), desk.Type("netcontrol.exe")); }
+            finally { RealWorldStage.instance.ConnectKadicAntenna(false, false); }
+            desk.Type("netcontrol");
             OpensAndCloses<PrgVideoRecorder>("recorder");
         }
 
@@ -235,6 +249,8 @@ namespace Game.Tests
             Assert.True(Sc<PrgGMap>().IsOpen());
             desk.Type("gmap.factory");
             Assert.True(GlobalMap3D.instance.rtsCam.enabled);
+            Assert.Same(GlobalMap3D.instance.factory, GlobalMap3D.selectedGameObject);
+            Assert.Equal(GlobalMap3D.instance.factory.transform.position, GlobalMap3D.instance.rtsCam.LookAt);
             desk.Type("gmap");
             Assert.False(GlobalMap3D.instance.rtsCam.enabled);
 
@@ -314,6 +330,9 @@ namespace Game.Tests
             {
                 Assert.DoesNotContain("command unknown", desk.Type("transporter"));
                 Assert.False(Sc<PrgCarthageTransporter>().IsOpen());
+                Assert.Contains("window opened: virtual shell", desk.Type("carthage"));
+                Assert.Equal("LYOKO", PrgVirtualShell.GetByMV(VarG.scLyoko).graph.upperTitle.GetComponentInChildren<TMPro.TextMeshProUGUI>().text);
+                Assert.Contains("window closed: virtual shell", desk.Type("carthage"));
             }
             finally { VarG.otherData.carthageDiscovered = false; }
         }

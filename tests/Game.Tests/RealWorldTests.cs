@@ -77,8 +77,8 @@ namespace Game.Tests
             return Desk.Boot();
         }
 
-        static void OsEvent(OsEventType type, OSTarget os, bool value, ProgramConfigName program = ProgramConfigName.Null, int valueInt = 0)
-            => ProgramsBridge.osEventCall(type, os, value, program, Vector2.zero, valueInt, LocationProperty.Pupitre, default);
+        static void OsEvent(OsEventType type, OSTarget os, bool value, ProgramConfigName program = ProgramConfigName.Null, int valueInt = 0, LocationProperty location = LocationProperty.Pupitre)
+            => ProgramsBridge.osEventCall(type, os, value, program, Vector2.zero, valueInt, location, default);
 
         static bool Condition(PupitreEvents ev, OSTarget os, ProgramConfigName program = ProgramConfigName.Null, CdContentType content = CdContentType.None)
             => ProgramsBridge.pupitreEventCheckCondition(new OnPupitreEvent { pupitreEvent = ev, osTarget = os, program = program, cdContentType = content });
@@ -91,6 +91,12 @@ namespace Game.Tests
             desk.NewGame();
             Assert.Equal((0, 0), (ChapterManager.currentChapter.id, ChapterManager.currentStep));
             Assert.False(VideoDiaryFile.GetFile("DF_day4500").GetFileRef().cyphered);
+
+            // The first chapter's second step gets the player out of bed and sends the parents to their room.
+            ChapterManager.StartChapter(1, 2);
+            desk.Frames(1f);
+            Assert.Equal(GameObject.Find("obj_outBed").transform.position, RealPlayer.instance.transform.position);
+            Assert.Equal(LocationProperty.Intro2_bedroomParents, VarG.herve.GetLocation());
 
             ChapterManager.StartChapter(92, 1);
             desk.Type("clock");
@@ -146,6 +152,12 @@ namespace Game.Tests
 
             OsEvent(OsEventType.Elevator3D_SetDirectAt, os, false, valueInt: 2);
             Assert.Equal(2, Elevator3D.instance.positionIndex);
+
+            var inside = typeof(LocManager).GetField("playerInside", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            OsEvent(OsEventType.LocManager_PlayerEnter, os, false, location: LocationProperty.Laboratoire);
+            Assert.True((bool)inside.GetValue(LabLocManager.instance));
+            OsEvent(OsEventType.LocManager_PlayerExit, os, false, location: LocationProperty.Laboratoire);
+            Assert.False((bool)inside.GetValue(LabLocManager.instance));
 
             desk.Type("bogus");
             OsEvent(OsEventType.TerminalClearAllHistory, os, false);
