@@ -57,6 +57,10 @@ namespace Player
             var targetCrd = new GameObject("TargetCRD", typeof(RectTransform));
             Root(typeof(MiniCarteCrd), "MiniCarteCrd", null, targetCrd).gameObject.AddComponent<MeshRenderer>();
             foreach (CityObject building in UnityEngine.Object.FindObjectsOfType<CityObject>(true)) building.gameObject.AddComponent<MeshRenderer>(); // the global map's buildings
+            // The global map's place of each world: the Earth's, and the virtual worlds' at the factory, where the supercomputer stands.
+            foreach (WorldType world in Enum.GetValues(typeof(WorldType)).Cast<WorldType>().Distinct().Where(w => w != WorldType.INEXISTANT))
+                Root(typeof(GlobalMapLocationTarget), "GlobalMapLocationTarget_" + world, c => ((GlobalMapLocationTarget)c).world = world,
+                    world == WorldType.EARTH ? GlobalMap3D.instance.gameObject : GlobalMap3D.instance.factory.gameObject);
             GameSceneData.instance.loadReplacements.AddRange(Catalog.ByName.Select(Catalog.Named));
             foreach (GameObject zone in new[] { GameSceneData.instance.battleZonePrefabSea, GameSceneData.instance.battleZonePrefabTranslated })
                 zone.AddComponent<BattleZone>();

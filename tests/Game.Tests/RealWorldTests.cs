@@ -207,6 +207,9 @@ namespace Game.Tests
             var telecom = ProgramsF.GetA_SC<PrgGMap>().graph.monitorTelecom;
             Assert.Contains(VarG.odd, telecom.locateLISTE);
             Assert.All(telecom.locateLISTE, lg => Assert.True(lg.phoneGuide.gameObject.activeSelf));
+            VarG.odd.realGuide.transform.position = new Vector3(40, 0, -25); // the marker follows its unit's figure
+            desk.Frames(0.1f);
+            Assert.Equal(new Vector3(40, 0, -25), VarG.odd.phoneGuide.transform.position);
 
             desk.Type("gmap.odd");
             Assert.Same(VarG.odd.phoneGuide, GlobalMap3D.selectedGameObject);
