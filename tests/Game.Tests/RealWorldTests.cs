@@ -6,6 +6,7 @@ using IFSCL.RealWorld;
 using IFSCL.RealWorld.Inventory;
 using IFSCL.Save;
 using IFSCL.UI;
+using IFSCL.VirtualWorld;
 using Player;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -222,6 +223,9 @@ namespace Game.Tests
             aelita.OnClick();
             Assert.Null(GlobalMap3D.selectedGameObject);
             Assert.False(aelita.selectionFeedback.activeSelf);
+
+            LyokoGuide.Create(Lex.aelita, VirtOrigin.BtnLand, CRDManager.C(VarG.forest.towerList[3])); // her portrait follows her virtualisation
+            Assert.Equal(PhoneColors.lyoko, aelita.currentColor);
         }
 
         [Fact]

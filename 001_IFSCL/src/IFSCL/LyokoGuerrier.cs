@@ -234,6 +234,7 @@ namespace IFSCL
 			dnaProtocols.CancelOperations();
 			ProgramsBridge.transitionUpdateCamCasesLG?.Invoke();
 			ProgramsBridge.scanCardExecuteDevirtFor?.Invoke(this);
+			ProgramsBridge.portraitPhoneLocOnLwChangeListStatus?.Invoke(this);
 		}
 
 		public void DoScanner(bool _isHealthScan)
@@ -241,6 +242,7 @@ namespace IFSCL
 			VarG.transfertliste.Remove(character);
 			VarG.wanabeTransfListe.Remove(character.ToString());
 			if (!VarG.scanliste.Contains(character)) VarG.scanliste.Add(character);
+			ProgramsBridge.portraitPhoneLocOnLwChangeListStatus?.Invoke(this);
 			Scanner _scanner = Scanner.GetScannerByName(character);
 			if (_scanner != null)
 			{

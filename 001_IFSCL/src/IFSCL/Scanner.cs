@@ -141,6 +141,7 @@ namespace IFSCL
 			ProgramsBridge.scannersUpdateGauges?.Invoke(id, false);
 			LyokoGuerrier lg = LyokoGuerrier.GetByCharacter(character);
 			if (lg != null) ProgramsBridge.transitionOnLwEntersScanographe?.Invoke(lg);
+			if (lg != null) ProgramsBridge.portraitPhoneLocOnLwChangeListStatus?.Invoke(lg);
 		}
 
 		/// <summary>

@@ -218,6 +218,7 @@ namespace IFSCL.VirtualWorld
 				diffVirtInfo_lastVirt.Add(this);
 			}
 			ProgramsBridge.transitionUpdateCamCasesLG?.Invoke();
+			ProgramsBridge.portraitPhoneLocOnLwChangeListStatus?.Invoke(_lg);
 		}
 
 		/// <summary>
