@@ -60,6 +60,12 @@ namespace Player
             ("locatorBigBarConfirm", 1f, nameof(RawLocator.Anm_OnLocEnded)),
         };
 
+        /// <summary>What the clips that bool parameters lead to show (the energy window's showStat clip shows its expense blocks).</summary>
+        static readonly (string parameter, Action<Animator, bool> clip)[] BoolClips =
+        {
+            ("showStat", (animator, on) => animator.GetComponentInParent<FEnergyStatPrefab>()?.overblock.gameObject.SetActive(on)),
+        };
+
         /// <summary>The sprite sheets whose sprites the code finds by name (the phone locator's portraits, one a character).</summary>
         static readonly Dictionary<(Type, string), string[]> SpriteSheets = new Dictionary<(Type, string), string[]>
         {
@@ -241,6 +247,7 @@ namespace Player
         {
             VideoDiaryFile.liste = VideoDiaries.Select(VideoDiary).ToArray();
             foreach (var (state, time, method) in ClipEvents) Animator.AddClipEvent(state, time, method);
+            foreach (var (parameter, clip) in BoolClips) Animator.AddBoolClip(parameter, clip);
             var handles = new List<AsyncOperationHandle<GameObject>>();
             foreach (Type program in Game.GetTypes().Where(t => typeof(ProgramsF).IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters))
             {

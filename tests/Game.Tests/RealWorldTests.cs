@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using IFSCL;
 using IFSCL.Programs;
 using IFSCL.RealWorld;
@@ -190,11 +191,21 @@ namespace Game.Tests
         [Fact]
         public void TheEnergyPanelShowsARowAnExpense()
         {
-            Start();
+            Desk desk = Start();
             OverBlockEnergie panel = ProgramsF.GetA_SC<PrgEnergyStat>().graph.overblock;
             panel.SetupContent();
             Assert.Equal(Depense.liste.Count, panel.blockContent.childCount);
             Assert.Contains(panel.blockContent.GetComponentsInChildren<DepenseBlock>(true), b => b.linkedDepense == DepensesEnergetiques.firewall && b.nomTXT.text == DepensesEnergetiques.firewall.GetTranslatedName());
+            Assert.Equal(Depense.liste.Count, Depense.liste.Select(d => d.GetTranslatedName()).Distinct().Count()); // a row reads its own expense
+
+            desk.Type("firewall"); // the firewall draws its energy; the panel's display button shows the rows with their totals
+            desk.Type("energystat");
+            ProgramsF.GetA_SC<PrgEnergyStat>().graph.DisplayEnergyUse();
+            desk.Frames(0.5f);
+            DepenseBlock firewall = panel.blockContent.GetComponentsInChildren<DepenseBlock>(true).Single(b => b.linkedDepense == DepensesEnergetiques.firewall);
+            Assert.Equal(DepensesEnergetiques.firewall.maintien.ToString(), firewall.energyTotalTXT.text.Trim('-'));
+            firewall.OnClick();
+            Assert.True(firewall.isExpanded);
         }
 
         [Fact]

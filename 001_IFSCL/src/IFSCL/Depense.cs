@@ -10,10 +10,12 @@ namespace IFSCL
 	{
 		public static List<Depense> liste = new List<Depense>();
 
+		/// <summary>The expense's own key in the words (the category may be shared by several expenses, or none).</summary>
+		public string nom;
 		public DepenseType depenseType;
 		public int maintien;
 		public bool sucker;
 
-		public string GetTranslatedName() => MSG.GetWord(depenseType.ToString());
+		public string GetTranslatedName() => MSG.GetWord(nom);
 	}
 }

@@ -32,11 +32,22 @@ namespace UnityEngine
             if (!events.Contains((normalizedTime, method, arg))) events.Add((normalizedTime, method, arg));
         }
 
+        /// <summary>
+        /// Stand-in only: what the clip a bool parameter leads to does with the animator's parts (shows or hides them), told the
+        /// parameter's new value. The catalog fills it.
+        /// </summary>
+        static readonly Dictionary<int, System.Action<Animator, bool>> boolClips = new Dictionary<int, System.Action<Animator, bool>>();
+        public static void AddBoolClip(string parameter, System.Action<Animator, bool> clip) => boolClips[StringToHash(parameter)] = clip;
+
         public static int StringToHash(string name) => name == null ? 0 : Hash(name);
         static int Hash(string s) { unchecked { int h = (int)2166136261; foreach (char c in s) h = (h ^ c) * 16777619; return h; } }
 
-        public void SetBool(string name, bool value) => parameters[StringToHash(name)] = value;
-        public void SetBool(int id, bool value) => parameters[id] = value;
+        public void SetBool(string name, bool value) => SetBool(StringToHash(name), value);
+        public void SetBool(int id, bool value)
+        {
+            parameters[id] = value;
+            if (boolClips.TryGetValue(id, out var clip)) clip(this, value);
+        }
         public bool GetBool(string name) => GetBool(StringToHash(name));
         public bool GetBool(int id) => parameters.TryGetValue(id, out object v) && v is bool b && b;
         public void SetInteger(string name, int value) => parameters[StringToHash(name)] = value;
