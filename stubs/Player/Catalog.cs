@@ -210,6 +210,12 @@ namespace Player
             ("PhoneGuidePrefab", typeof(RTSCam.FollowOnClick), false), ("PhoneGuidePrefab", typeof(EvdevoTools.FaceCam), true),
         };
 
+        /// <summary>How a named asset is set up (the receiving mini window fills its loading bar).</summary>
+        static readonly (string name, Action<GameObject> setup)[] NamedSetups =
+        {
+            ("MiniWindow_ReceiveInfoPrefab", prefab => prefab.GetComponent<MiniWindow>().useLoadingBar = true),
+        };
+
         public static GameObject Named((string name, Type component) asset)
         {
             GameObject prefab = Placeholders.CreatePrefab(asset.name, asset.component);
@@ -220,6 +226,7 @@ namespace Player
             CompleteUi(prefab);
             foreach (var (view, field) in RootAnimators)
                 foreach (Component c in prefab.GetComponentsInChildren(view, true)) view.GetField(field).SetValue(c, c.GetComponent<Animator>());
+            foreach (var (name, setup) in NamedSetups.Where(s => s.name == asset.name)) setup(prefab);
             return prefab;
         }
 

@@ -233,6 +233,12 @@ namespace Game.Tests
         {
             desk.Type("gmap");
             Assert.True(Sc<PrgGMap>().IsOpen());
+            desk.Type("tv");
+            desk.Type("gmap.syncfrom.tv"); // the receiving mini window fills its bar, then ends (the screen shows nothing to locate)
+            Assert.Single(Sc<PrgGMap>().graph.GetComponentsInChildren<MiniWindow>());
+            desk.Frames(10f);
+            Assert.Empty(Sc<PrgGMap>().graph.GetComponentsInChildren<MiniWindow>());
+            desk.Type("tv");
             desk.Type("gmap.factory");
             Assert.True(GlobalMap3D.instance.rtsCam.enabled);
             desk.Type("gmap");
