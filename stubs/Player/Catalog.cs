@@ -72,10 +72,11 @@ namespace Player
             [(typeof(GameSceneData), nameof(GameSceneData.phoneLocPortraits))] = Enum.GetNames(typeof(CharacterBase)).Select(c => "sps_phoneLocPortraits_" + c).ToArray(),
         };
 
-        /// <summary>The fields a view keeps for what it shows now (the skid panel zoomed in, the data interface read): empty in the prefab.</summary>
+        /// <summary>The fields a view keeps for what it shows now (the skid panel zoomed in, the data interface read, the factory's pop card): empty in the prefab.</summary>
         static readonly (Type, string)[] StateFields =
         {
             (typeof(FSkidControlPrefab), nameof(FSkidControlPrefab.zoomedPanel)), (typeof(DataAccess), nameof(DataAccess.currentDataInterface)),
+            (typeof(PopCardManager), nameof(PopCardManager.current)),
         };
 
         /// <summary>The arrays of parts whose every slot the prefab fills (the glyph recap's lines).</summary>
@@ -95,6 +96,7 @@ namespace Player
             [(typeof(FVirtualBuilderPrefab), nameof(FVirtualBuilderPrefab.indicators))] = 5,
             [(typeof(FVirtualBuilderPrefab), nameof(FVirtualBuilderPrefab.infiniteWaitBarSeparated))] = 5,
             [(typeof(MonoscanTowerGroup), nameof(MonoscanTowerGroup.dotPairs))] = 10, // the monoscan's dots: one pair a tower of a sector
+            [(typeof(CallToActionManager), nameof(CallToActionManager.btnArray))] = 5, // the factory map's actions: a terminal's three and an elevator's two
         };
 
         /// <summary>The transition's tabs in the order of its tab bar.</summary>
@@ -318,6 +320,15 @@ namespace Player
                             child.transform.SetParent(c.transform, false);
                             CompleteGameComponents(child, prefab, 1);
                         }
+                // The factory map's pop cards: one a factory element type.
+                foreach (PopCardManager cards in prefab.GetComponentsInChildren<PopCardManager>(true))
+                    foreach (ElementTypes type in Enum.GetValues(typeof(ElementTypes)).Cast<ElementTypes>().Where(t => t.ToString().StartsWith("ReplikaFactory")))
+                    {
+                        GameObject card = Placeholders.CreatePrefab("popCard_" + type, typeof(RectTransform), typeof(PopCard));
+                        card.transform.SetParent(cards.transform, false);
+                        card.GetComponent<PopCard>().pType = type;
+                        cards.popCards.Add(card.GetComponent<PopCard>());
+                    }
                 // Each slot of a view's array gets its part, under the view, named as given.
                 void FillSlots(Component c, Array slots, Func<int, string> name)
                 {

@@ -61,6 +61,12 @@ namespace Player
             foreach (WorldType world in Enum.GetValues(typeof(WorldType)).Cast<WorldType>().Distinct().Where(w => w != WorldType.INEXISTANT))
                 Root(typeof(GlobalMapLocationTarget), "GlobalMapLocationTarget_" + world, c => ((GlobalMapLocationTarget)c).world = world,
                     world == WorldType.EARTH ? GlobalMap3D.instance.gameObject : GlobalMap3D.instance.factory.gameObject);
+            // The Replika's factory: the room its translated warriors arrive in, and its element.
+            var translationRoom = new GameObject("TranslationRoom").AddComponent<ReplikaFactoryRoom>();
+            translationRoom.transform.SetParent(ReplikaFactoryAsset.instance.transform, false);
+            translationRoom.mainElement = new GameObject("translationRoom", typeof(ReplikaFactoryTerminalLink)).AddComponent<ReplikaFactoryElement>();
+            translationRoom.mainElement.elementType = ElementTypes.ReplikaFactoryTranslationRoom;
+            translationRoom.mainElement.transform.SetParent(translationRoom.transform, false);
             GameSceneData.instance.loadReplacements.AddRange(Catalog.ByName.Select(Catalog.Named));
             foreach (GameObject zone in new[] { GameSceneData.instance.battleZonePrefabSea, GameSceneData.instance.battleZonePrefabTranslated })
                 zone.AddComponent<BattleZone>();

@@ -1,3 +1,4 @@
+using System.Linq;
 using IFSCL;
 using IFSCL.Programs;
 using Player;
@@ -92,6 +93,14 @@ namespace Game.Tests
             desk.Type("sktrans.exe");
             desk.Frames(2f);
             Assert.True(VarG.odd.IsTranslatedOnReplika());
+            desk.Type("rmap");
+            desk.Type("rmap.odd"); // Odd leads: the call to action offers what the room he arrived in holds
+            CallToActionManager callToAction = ProgramsF.GetA_SC<PrgReplikaFactoryMap>().graph.callToAction;
+            Assert.True(callToAction.gameObject.activeSelf);
+            Assert.Equal(new[] { MSG.GetWord("interactAny") }, callToAction.btnArray.Where(b => b.gameObject.activeSelf).Select(b => b.nameTXT.text));
+            callToAction.btnArray[0].btn.onClick.Invoke(); // the room's card opens
+            Assert.Equal(ElementTypes.ReplikaFactoryTranslationRoom, callToAction.popCardManager.current.pType);
+            desk.Type("rmap");
 
             desk.Type("sktrans.dtl");
             desk.Type("sktrans.odd");

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using IFSCL.Programs;
 using IFSCL.VirtualWorld;
@@ -27,6 +28,39 @@ namespace IFSCL.AbstractWorld
 		public List<ReplikaFactoryElement> listeEntitiesProx;
 		public SpriteRenderer planSprite;
 
+		/// <summary>
+		/// The warrior translated into the factory, on the player's side: he arrives in the
+		/// factory's translation room.
+		/// </summary>
+		public static ReplikaGuide Create(LyokoGuerrier _lw)
+		{
+			ReplikaGuide _r = new GameObject("ReplikaGuide_" + _lw.character).AddComponent<ReplikaGuide>();
+			_r.nom = _lw.character.ToString();
+			_r.nomTraduit = _lw.nomTraduit;
+			_r.camp = Camp.ReplikaFriend;
+			_r.lgType = LgTypes.RepliKa;
+			_r.lw = _lw;
+			_r.lg = _lw.GetGuide(true);
+			_r.rvoController = new RvoController { locked = true };
+			_r.listeEntitiesProx = new List<ReplikaFactoryElement>();
+			_r.planSprite = _r.gameObject.AddComponent<SpriteRenderer>();
+			liste.Add(_r);
+			if (ReplikaFactoryAsset.instance != null) _r.SetObjectif(ReplikaFactoryAsset.instance.GetElementByType(ElementTypes.ReplikaFactoryTranslationRoom, -99));
+			return _r;
+		}
+
+		/// <summary>
+		/// The warrior leaves the factory (detranslated): he no longer leads, and the call to
+		/// action is told.
+		/// </summary>
+		public void Remove()
+		{
+			if (groupLeader == this) SetAsLeaderOrFollower(false);
+			liste.Remove(this);
+			Destroy(gameObject);
+			ProgramsBridge.replikaFactoryMapCallToActionOnDetranslation?.Invoke(lw.character);
+		}
+
 		public static ReplikaGuide GetByLGuide(LyokoGuide _guide)
 		{
 			return _guide == null ? null : liste.Find(_r => _r != null && _r.lg == _guide);
@@ -38,7 +72,9 @@ namespace IFSCL.AbstractWorld
 		}
 
 		/// <summary>
-		/// Goes to the element: it gets there at once, into its room and floor.
+		/// Goes to the element: it gets there at once, into its room and floor, and stands by it
+		/// (the elements left behind are out of its reach; the leader's call to action shows the
+		/// one reached).
 		/// </summary>
 		public void SetObjectif(LyokoElement _objectif)
 		{
@@ -47,6 +83,13 @@ namespace IFSCL.AbstractWorld
 			transform.position = _objectif.transform.position;
 			if (objectif != null) factoryLevel = objectif.factoryLevel;
 			currentRoom = _objectif.GetComponentInParent<ReplikaFactoryRoom>();
+			foreach (ReplikaFactoryElement _left in listeEntitiesProx.Where(_e => _e != objectif).ToList())
+			{
+				listeEntitiesProx.Remove(_left);
+				ProgramsBridge.replikaFactoryMapOnLwExitProximityFromElement?.Invoke(_left);
+			}
+			if (objectif != null && !listeEntitiesProx.Contains(objectif)) listeEntitiesProx.Add(objectif);
+			if (groupLeader == this) ProgramsBridge.replikaFactoryMapCallToActionTryRecall?.Invoke();
 		}
 
 		public void SetAsLeaderOrFollower()

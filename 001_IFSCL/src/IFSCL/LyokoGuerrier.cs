@@ -261,11 +261,14 @@ namespace IFSCL
 		{
 			if (!VarG.translatedList.Contains(character)) VarG.translatedList.Add(character);
 			virtualProtocols.translatedOnceDuringTimeUnit = true;
+			if (replikaGuide == null) replikaGuide = ReplikaGuide.Create(this);
 		}
 
 		public void Detranslater(DetranslationType _dType)
 		{
 			VarG.translatedList.Remove(character);
+			replikaGuide?.Remove();
+			replikaGuide = null;
 		}
 
 		public void CallToHelp()
