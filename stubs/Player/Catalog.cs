@@ -62,17 +62,24 @@ namespace Player
             ("scStatus_showCards", 1f, nameof(FScStatusPrefab.AnmOnAllSlotAppeared)),
         };
 
+        /// <summary>What the clips that bool parameters lead to show (the energy window's showStat clip shows its expense blocks).</summary>
+        static readonly (string parameter, Action<Animator, bool> clip)[] BoolClips =
+        {
+            ("showStat", (animator, on) => animator.GetComponentInParent<FEnergyStatPrefab>()?.overblock.gameObject.SetActive(on)),
+        };
+
         /// <summary>The sprite sheets whose sprites the code finds by name (the phone locator's portraits, one a character).</summary>
         static readonly Dictionary<(Type, string), string[]> SpriteSheets = new Dictionary<(Type, string), string[]>
         {
             [(typeof(GameSceneData), nameof(GameSceneData.phoneLocPortraits))] = Enum.GetNames(typeof(CharacterBase)).Select(c => "sps_phoneLocPortraits_" + c).ToArray(),
         };
 
-        /// <summary>The fields a view keeps for what it shows now (the skid panel zoomed in, the data interface read): empty in the prefab.</summary>
+        /// <summary>The fields a view keeps for what it shows now (the skid panel zoomed in, the data interface read, the factory's pop card): empty in the prefab.</summary>
         static readonly (Type, string)[] StateFields =
         {
             (typeof(FSkidControlPrefab), nameof(FSkidControlPrefab.zoomedPanel)), (typeof(DataAccess), nameof(DataAccess.currentDataInterface)),
             (typeof(FVirtualShellPrefab), nameof(FVirtualShellPrefab.upperTitle)), // the shell's title bar, built at its first open
+            (typeof(PopCardManager), nameof(PopCardManager.current)),
         };
 
         /// <summary>The arrays of parts whose every slot the prefab fills (the glyph recap's lines).</summary>
@@ -94,6 +101,7 @@ namespace Player
             [(typeof(MonoscanTowerGroup), nameof(MonoscanTowerGroup.dotPairs))] = 10, // the monoscan's dots: one pair a tower of a sector
             [(typeof(FMasterCodeSolverPrefab), nameof(FMasterCodeSolverPrefab.glyphEntries))] = 6, // the master code's six glyphs
             [(typeof(HistoryGraph), nameof(HistoryGraph.branches))] = PaletteSize, // the virtual packer's history rows, one a version of a pack
+            [(typeof(CallToActionManager), nameof(CallToActionManager.btnArray))] = 5, // the factory map's actions: a terminal's three and an elevator's two
         };
 
         /// <summary>The transition's tabs in the order of its tab bar.</summary>
@@ -210,6 +218,12 @@ namespace Player
             ("PhoneGuidePrefab", typeof(RTSCam.FollowOnClick), false), ("PhoneGuidePrefab", typeof(EvdevoTools.FaceCam), true),
         };
 
+        /// <summary>How a named asset is set up (the receiving mini window fills its loading bar).</summary>
+        static readonly (string name, Action<GameObject> setup)[] NamedSetups =
+        {
+            ("MiniWindow_ReceiveInfoPrefab", prefab => prefab.GetComponent<MiniWindow>().useLoadingBar = true),
+        };
+
         public static GameObject Named((string name, Type component) asset)
         {
             GameObject prefab = Placeholders.CreatePrefab(asset.name, asset.component);
@@ -220,6 +234,7 @@ namespace Player
             CompleteUi(prefab);
             foreach (var (view, field) in RootAnimators)
                 foreach (Component c in prefab.GetComponentsInChildren(view, true)) view.GetField(field).SetValue(c, c.GetComponent<Animator>());
+            foreach (var (name, setup) in NamedSetups.Where(s => s.name == asset.name)) setup(prefab);
             return prefab;
         }
 
@@ -247,6 +262,7 @@ namespace Player
         {
             VideoDiaryFile.liste = VideoDiaries.Select(VideoDiary).ToArray();
             foreach (var (state, time, method) in ClipEvents) Animator.AddClipEvent(state, time, method);
+            foreach (var (parameter, clip) in BoolClips) Animator.AddBoolClip(parameter, clip);
             var handles = new List<AsyncOperationHandle<GameObject>>();
             foreach (Type program in Game.GetTypes().Where(t => typeof(ProgramsF).IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters))
             {
@@ -314,6 +330,15 @@ namespace Player
                             child.transform.SetParent(c.transform, false);
                             CompleteGameComponents(child, prefab, 1);
                         }
+                // The factory map's pop cards: one a factory element type.
+                foreach (PopCardManager cards in prefab.GetComponentsInChildren<PopCardManager>(true))
+                    foreach (ElementTypes type in Enum.GetValues(typeof(ElementTypes)).Cast<ElementTypes>().Where(t => t.ToString().StartsWith("ReplikaFactory")))
+                    {
+                        GameObject card = Placeholders.CreatePrefab("popCard_" + type, typeof(RectTransform), typeof(PopCard));
+                        card.transform.SetParent(cards.transform, false);
+                        card.GetComponent<PopCard>().pType = type;
+                        cards.popCards.Add(card.GetComponent<PopCard>());
+                    }
                 // Each slot of a view's array gets its part, under the view, named as given.
                 void FillSlots(Component c, Array slots, Func<int, string> name)
                 {

@@ -1,11 +1,13 @@
 using System;
 using System.IO;
+using System.Linq;
 using IFSCL;
 using IFSCL.Programs;
 using IFSCL.RealWorld;
 using IFSCL.RealWorld.Inventory;
 using IFSCL.Save;
 using IFSCL.UI;
+using IFSCL.VirtualWorld;
 using Player;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -218,11 +220,21 @@ namespace Game.Tests
         [Fact]
         public void TheEnergyPanelShowsARowAnExpense()
         {
-            Start();
+            Desk desk = Start();
             OverBlockEnergie panel = ProgramsF.GetA_SC<PrgEnergyStat>().graph.overblock;
             panel.SetupContent();
             Assert.Equal(Depense.liste.Count, panel.blockContent.childCount);
             Assert.Contains(panel.blockContent.GetComponentsInChildren<DepenseBlock>(true), b => b.linkedDepense == DepensesEnergetiques.firewall && b.nomTXT.text == DepensesEnergetiques.firewall.GetTranslatedName());
+            Assert.Equal(Depense.liste.Count, Depense.liste.Select(d => d.GetTranslatedName()).Distinct().Count()); // a row reads its own expense
+
+            desk.Type("firewall"); // the firewall draws its energy; the panel's display button shows the rows with their totals
+            desk.Type("energystat");
+            ProgramsF.GetA_SC<PrgEnergyStat>().graph.DisplayEnergyUse();
+            desk.Frames(0.5f);
+            DepenseBlock firewall = panel.blockContent.GetComponentsInChildren<DepenseBlock>(true).Single(b => b.linkedDepense == DepensesEnergetiques.firewall);
+            Assert.Equal(DepensesEnergetiques.firewall.maintien.ToString(), firewall.energyTotalTXT.text.Trim('-'));
+            firewall.OnClick();
+            Assert.True(firewall.isExpanded);
         }
 
         [Fact]
@@ -236,6 +248,9 @@ namespace Game.Tests
             var telecom = ProgramsF.GetA_SC<PrgGMap>().graph.monitorTelecom;
             Assert.Contains(VarG.odd, telecom.locateLISTE);
             Assert.All(telecom.locateLISTE, lg => Assert.True(lg.phoneGuide.gameObject.activeSelf));
+            VarG.odd.realGuide.transform.position = new Vector3(40, 0, -25); // the marker follows its unit's figure
+            desk.Frames(0.1f);
+            Assert.Equal(new Vector3(40, 0, -25), VarG.odd.phoneGuide.transform.position);
 
             desk.Type("gmap.odd");
             Assert.Same(VarG.odd.phoneGuide, GlobalMap3D.selectedGameObject);
@@ -248,6 +263,9 @@ namespace Game.Tests
             aelita.OnClick();
             Assert.Null(GlobalMap3D.selectedGameObject);
             Assert.False(aelita.selectionFeedback.activeSelf);
+
+            LyokoGuide.Create(Lex.aelita, VirtOrigin.BtnLand, CRDManager.C(VarG.forest.towerList[3])); // her portrait follows her virtualisation
+            Assert.Equal(PhoneColors.lyoko, aelita.currentColor);
         }
 
         [Fact]
