@@ -258,7 +258,7 @@ namespace Player
             {
                 bool shown = panel.shown();
                 if (panels.TryGetValue(panel.name, out bool was) && was != shown)
-                    events.Add((shown ? "shown: " : "hidden: ") + panel.name + (panel.name == "help" ? " (" + ReadmeOverlay.displayedCat + ")" : ""));
+                    events.Add((shown ? "shown: " : "hidden: ") + panel.name + (panel.name == "help" ? " (" + ReadmeOverlay.displayedCat + ")" + (shown ? "\n" + MSG.RemoveRichText(ReadmeOverlay.displayedText) : "") : ""));
                 panels[panel.name] = shown;
             }
         }

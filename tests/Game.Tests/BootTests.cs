@@ -130,6 +130,8 @@ namespace Game.Tests
             Assert.Equal(KernelState.updating, KernelUpdater.instance.state);
             Assert.Contains("hidden: kernel updater", desk.Type("kernel"));
             Assert.Equal(KernelState.none, KernelUpdater.instance.state);
+            Assert.Contains("shown: help (Manual)\nFifth Sector\ncarthage //or/$ sector5", desk.Type("help"));
+            Assert.Contains("hidden: help", desk.Type("aide"));
         }
 
         [Fact]

@@ -35,6 +35,8 @@ namespace IFSCL
 		public static string GetBattleWord(string _key) => Read(Translations.BattleLx.Instance, _key);
 		public static string GetSms(string _key) => Read(Translations.Sms.Instance, _key);
 		public static string GetReadme_Tooltip(string _key) => Read(Translations.Readme_Tooltip.Instance, _key);
+		public static string GetReadme_Cmd(string _key) => Read(Translations.Readme_Cmd.Instance, _key);
+		public static string GetReadmeStructBasics(string _key) => Read(Translations.ReadmeStructBasics.Instance, _key);
 		public static string GetDalrenorDiary(string _key) => Read(Translations.DiaryDalrenor.Instance, _key);
 		public static string GetBubbleThought(string _key) => Read(Translations.BubbleThoughts.Instance, _key);
 		public static string GetName(string _key) => Read(Translations.Names.Instance, _key);

@@ -16,9 +16,11 @@ namespace IFSCL.Programs
 
 		public static bool isDisplayed;
 		public static ReadmeCat displayedCat = ReadmeCat.NONE;
+		/// <summary>The panel's text: the manual's commands, else the basics' topics (title, then content).</summary>
+		public static string displayedText = "";
 
 		/// <summary>
-		/// A help word opens the overlay on the manual of the commands.
+		/// A help word opens the overlay on the manual of the commands; typed again, it hides it.
 		/// </summary>
 		public static bool CheckCMD(string cutDebut)
 		{
@@ -27,7 +29,8 @@ namespace IFSCL.Programs
 				return false;
 			}
 
-			Show(ReadmeCat.Manual);
+			if (isDisplayed) isDisplayed = false;
+			else Show(ReadmeCat.Manual);
 			return true;
 		}
 
@@ -49,6 +52,10 @@ namespace IFSCL.Programs
 		static void Show(ReadmeCat readmeCat)
 		{
 			displayedCat = readmeCat;
+			displayedText = readmeCat == ReadmeCat.Manual
+				? string.Join("\n\n", Translations.Readme_Cmd.Instance.rowIDs.Select(MSG.GetReadme_Cmd))
+				: string.Join("\n\n", Translations.ReadmeStructBasics.Instance.rowIDs.Where(k => Translations.ReadmeStructBasics.Instance.rowIDs.Contains(k + "_content"))
+					.Select(k => MSG.GetReadmeStructBasics(k) + "\n" + MSG.GetReadmeStructBasics(k + "_content")));
 			isDisplayed = true;
 		}
 	}
