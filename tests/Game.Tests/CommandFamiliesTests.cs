@@ -76,6 +76,9 @@ namespace Game.Tests
             OpensAndCloses<PrgMacroCodeEditor>("macroc");
             OpensAndCloses<PrgConsoleCode>("struct");
             OpensAndCloses<PrgWebBrowser>("web");
+            Assert.DoesNotContain("Exception", desk.Type("web") + desk.Type("web.home") + desk.Type("web.home"));
+            Assert.Same(Sc<PrgWebBrowser>().graph.homePage, Sc<PrgWebBrowser>().graph.current);
+            desk.Type("web");
             desk.Type("files");
             Assert.True(PrgFolder.GetSpecific(OSTarget.scOs, FolderType.files).IsOpen());
             desk.Type("files");

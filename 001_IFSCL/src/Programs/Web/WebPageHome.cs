@@ -169,7 +169,7 @@ namespace IFSCL.Programs.Web
 
             for (int i = 0; i < lastVisitedButtons.Length; i++)
             {
-                lastVisitedButtons[i].GetComponentInChildren<TextMeshProUGUI>().text = lastVisited[i].ToString();
+                lastVisitedButtons[i].GetComponentInChildren<TextMeshProUGUI>(true).text = lastVisited[i].ToString();
                 lastVisitedButtons[i].gameObject.SetActive(lastVisited[i] != 0);
 
                 if (lastVisited[i] != 0)
