@@ -161,6 +161,13 @@ namespace Game.Tests
             Assert.Equal(VarG.odd.character, ProgramsF.GetA_SC<PrgCostumeExtrapolator>().currentChara);
             Assert.Contains("command unknown", desk.Type("extrap.sissi"));
             Assert.Equal(VarG.odd.character, ProgramsF.GetA_SC<PrgCostumeExtrapolator>().currentChara);
+            PrgCostumeExtrapolator extrapolator = ProgramsF.GetA_SC<PrgCostumeExtrapolator>();
+            extrapolator.SetCostumeStatus(CostumeStatus.readyForExtrapolation);
+            desk.Type("extrap.exe");
+            Assert.Equal(CostumeStatus.extrapolating, extrapolator.costumeStatus);
+            GameSceneTime.instance.timeUnitDuration = 0.5f; // the research's two time units made short
+            desk.Frames(1.5f);
+            Assert.Equal(CostumeStatus.extrapolated, extrapolator.costumeStatus);
 
             Assert.Contains("window opened", desk.Type("clone"));
             desk.Type("clone.to.desert.3");

@@ -31,6 +31,21 @@ namespace IFSCL.Programs
 		public static readonly List<TimeMarker> markers = new List<TimeMarker>();
 
 		/// <summary>
+		/// A marker whose timer is over ends what it marks (finishExtrapolation: the costume is ready), then the
+		/// agenda takes the programs' running timers again.
+		/// </summary>
+		void Update()
+		{
+			if (!GameScene.initEnd) return;
+			foreach (TimeMarker marker in markers.FindAll(m => m.timer.IsOVER()))
+			{
+				markers.Remove(marker);
+				if (marker.type == AgendaTimeMarkerType.finishExtrapolation) ProgramsF.GetA_SC<PrgCostumeExtrapolator>().SetCostumeReady();
+			}
+			ProgramsBridge.createProgramTimeMarkersA?.Invoke();
+		}
+
+		/// <summary>
 		/// A running timer gets its marker on the agenda; a timer that does not run has none.
 		/// </summary>
 		public static void CreateNewTimeMarker(AgendaTimeMarkerType _type, TimeUnitDateManager _timer, CharacterBase _character = CharacterBase.unknown, CdContentType _cdContent = CdContentType.none)
