@@ -262,6 +262,9 @@ namespace Game.Tests
                 Assert.Contains("window opened: clock", desk.Watch(1f));
                 ((DesktopFolderAndFiles)PupitrePc_Generic.instancePC_J.desktop).GetFolder(FolderType.Data).OnClick();
                 Assert.Contains("window opened: folder", desk.Watch(1f));
+                ((DesktopFolderAndFiles)PupitrePc_Generic.instancePC_J.desktop).GetFolder(FolderType.DiaryMeeting).OnClick();
+                Assert.DoesNotContain("error generating folder", desk.Watch(1f));
+                Assert.True(PrgFolder.GetSpecific(OSTarget.aelitaOs, FolderType.DiaryMeeting).IsOpen());
                 desk.Terminal.graph.TouchInputAdn();
                 Assert.Contains("OpenWin transition", desk.Watch(0.5f));
             }

@@ -18,7 +18,7 @@ namespace IFSCL
 		public FolderType folderType;
 		public List<FolderFileREF> filesList = new List<FolderFileREF>();
 
-		/// <summary> The folders of the desk the code names: the desktop, the files, the data and Jérémie's diary. </summary>
+		/// <summary> The folders of the desk: the desktop, the files, the data, Jérémie's diary and the others. </summary>
 		static DesktopFolderDB()
 		{
 			listeFolders.Add(new DesktopFolderDB { folderType = FolderType.Desktop });
@@ -27,6 +27,9 @@ namespace IFSCL
 			listeFolders.Add(folderData);
 			folderDiaryJ = new DesktopFolderDB { folderType = FolderType.diaryContent };
 			listeFolders.Add(folderDiaryJ);
+			// Every other folder the desks' icons and the folder window open.
+			foreach (FolderType folderType in Enum.GetValues(typeof(FolderType)).Cast<FolderType>().Distinct().Where(f => f != FolderType.NULL && GetFirstFolderOfType(f) == null))
+				listeFolders.Add(new DesktopFolderDB { folderType = folderType });
 		}
 
 		public static DesktopFolderDB GetFirstFolderOfType(FolderType _folderType)
