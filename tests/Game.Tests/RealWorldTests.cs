@@ -155,6 +155,10 @@ namespace Game.Tests
             OsEvent(OsEventType.BootSystem, OSTarget.aelitaOs, true);
             desk.Frames(5f);
             Assert.True(Condition(PupitreEvents.OnPupitreProperlyBooted, OSTarget.aelitaOs));
+
+            ChapterManager.StartChapter(1, 12);
+            desk.Frames(2f);
+            Assert.True(ProgramsF.GetAByOS<PrgSurveillance>(OSTarget.PC_J).IsOpen());
         }
 
         [Fact]

@@ -129,13 +129,13 @@ namespace IFSCL.Programs
 			Add(ProgramConfigName.skidDockingField, typeof(PrgSkidDockingField), SC);
 			Add(ProgramConfigName.skidTrans, typeof(PrgSkidTrans), SC);
 			Add(ProgramConfigName.structureCompiler, typeof(PrgStructureCompiler), SC);
-			Add(ProgramConfigName.surveillance, typeof(PrgSurveillance), SC);
+			Add(ProgramConfigName.surveillance, typeof(PrgSurveillance), new[] { OSTarget.scOs, OSTarget.aelitaOs });
 			Add(ProgramConfigName.systemInfo, typeof(PrgSystemInfo), SC);
 			Add(ProgramConfigName.television, typeof(PrgTelevision), CD);
 			Add(ProgramConfigName.terminal, typeof(PrgTerminal), ALL, focus: KFocusType.openByDefault);
 			Add(ProgramConfigName.towerDataInterface, typeof(PrgTowerDataInterface), SC, focus: KFocusType.free);
 			Add(ProgramConfigName.transferProtocols, typeof(PrgTransferProtocols), PC);
-			Add(ProgramConfigName.tryoNet, typeof(PrgTryoNet), PC);
+			Add(ProgramConfigName.tryoNet, typeof(PrgTryoNet), CD);
 			Add(ProgramConfigName.ultrascan, typeof(PrgUltrascan), SC, remote: RemoteFeatureType.fullRemote, installed: false);
 			Add(ProgramConfigName.unixFsn, typeof(PrgUnixFsn), SC);
 			Add(ProgramConfigName.vBrainAnalyzer, typeof(PrgVBrainAnalyzer), SC);
