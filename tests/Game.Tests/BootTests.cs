@@ -130,6 +130,8 @@ namespace Game.Tests
             Assert.Equal(KernelState.updating, KernelUpdater.instance.state);
             Assert.Contains("hidden: kernel updater", desk.Type("kernel"));
             Assert.Equal(KernelState.none, KernelUpdater.instance.state);
+            Assert.Contains("shown: help (Manual)\nFifth Sector\ncarthage //or/$ sector5", desk.Type("help"));
+            Assert.Contains("hidden: help", desk.Type("aide"));
         }
 
         [Fact]
@@ -260,6 +262,9 @@ namespace Game.Tests
                 Assert.Contains("window opened: clock", desk.Watch(1f));
                 ((DesktopFolderAndFiles)PupitrePc_Generic.instancePC_J.desktop).GetFolder(FolderType.Data).OnClick();
                 Assert.Contains("window opened: folder", desk.Watch(1f));
+                ((DesktopFolderAndFiles)PupitrePc_Generic.instancePC_J.desktop).GetFolder(FolderType.DiaryMeeting).OnClick();
+                Assert.DoesNotContain("error generating folder", desk.Watch(1f));
+                Assert.True(PrgFolder.GetSpecific(OSTarget.aelitaOs, FolderType.DiaryMeeting).IsOpen());
                 desk.Terminal.graph.TouchInputAdn();
                 Assert.Contains("OpenWin transition", desk.Watch(0.5f));
             }
