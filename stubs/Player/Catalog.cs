@@ -58,6 +58,8 @@ namespace Player
             ("towerAnim_scan", 1f, nameof(FMonoscanPrefab.Event_OnScanComplete)), ("towerAnim_out", 1f, nameof(FMonoscanPrefab.Event_OnTowerOutComplete)),
             // The virtual map's locator: its bar's confirm ends the locate.
             ("locatorBigBarConfirm", 1f, nameof(RawLocator.Anm_OnLocEnded)),
+            // The console code's intro, once played, starts the console's mode.
+            ("ConsoleCodeAnm", 1f, nameof(FConsoleCodePrefab.StartingCodeIntro)),
         };
 
         /// <summary>The sprite sheets whose sprites the code finds by name (the phone locator's portraits, one a character).</summary>
@@ -120,6 +122,7 @@ namespace Player
             (typeof(PortraitPhoneLoc), nameof(PortraitPhoneLoc.animator)),
             (typeof(FMonoscanPrefab), nameof(FMonoscanPrefab.towerAnimator)), // the monoscan's tower: its clips call the view
             (typeof(RawLocator), nameof(RawLocator.bigBar)), // the virtual map locator's bar: its confirm calls the locator
+            (typeof(FConsoleCodePrefab), nameof(FConsoleCodePrefab.mainAnm)), // the console code's intro: its end calls the view
         };
 
         /// <summary>The objects that show their picture with another graphic than an image (a video is shown on a raw image).</summary>

@@ -269,6 +269,19 @@ namespace Game.Tests
             Assert.Equal(ConfigConsoleType.fenleren, console.configConsole);
             desk.Type("fenleren");
             Assert.False(console.IsOpen());
+
+            // The console's intro ends in its procedure; the countdown it opens runs (with the cooling on) and a reset now ends it.
+            SupercTemperature.instance.SetWorkingCooldown(true);
+            desk.Type("fenleren");
+            desk.Frames(1f);
+            PrgFenleren rttp = Sc<PrgFenleren>();
+            Assert.Contains("window opened: return to the past", desk.Type("fenleren.exe"));
+            desk.Frames(2f);
+            Assert.False(VarG.otherData.isRttpFreezed);
+            desk.Type("rttp.now");
+            desk.Frames(6f);
+            Assert.False(rttp.IsOpen());
+            Assert.True(FenlerenCore.instance.time_TillReuse.IsRUNNING());
         }
 
         [Fact]
