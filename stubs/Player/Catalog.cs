@@ -58,6 +58,8 @@ namespace Player
             ("towerAnim_scan", 1f, nameof(FMonoscanPrefab.Event_OnScanComplete)), ("towerAnim_out", 1f, nameof(FMonoscanPrefab.Event_OnTowerOutComplete)),
             // The virtual map's locator: its bar's confirm ends the locate.
             ("locatorBigBarConfirm", 1f, nameof(RawLocator.Anm_OnLocEnded)),
+            // A scan card's virt scan ends its scan (a deferred virt waits for it).
+            ("carteGraphVirt_virt", 1f, nameof(FScanCardPrefab.DoScanEndedSound)),
             // The console code's intro, once played, starts the console's mode.
             ("ConsoleCodeAnm", 1f, nameof(FConsoleCodePrefab.StartingCodeIntro)),
         };
@@ -97,13 +99,13 @@ namespace Player
         static readonly UpperTabType[] TransitionTabs =
         {
             UpperTabType.transformation, UpperTabType.transformation, UpperTabType.transformation, UpperTabType.transformation, UpperTabType.transformation,
-            UpperTabType.map, UpperTabType.sector, UpperTabType.Virt, UpperTabType.devirt, UpperTabType.revirt, UpperTabType.CHRONO, UpperTabType.qualite, UpperTabType.analyse,
+            UpperTabType.map, UpperTabType.sector, UpperTabType.Virt, UpperTabType.devirt, UpperTabType.revirt, UpperTabType.diffVirt, UpperTabType.CHRONO, UpperTabType.qualite, UpperTabType.analyse,
         };
 
         /// <summary>The lists of a view's parts the prefab fills (a list field of components): the view that holds them (any if none), their length.</summary>
         static readonly Dictionary<(Type, string), (Type view, int count)> ListCounts = new Dictionary<(Type, string), (Type, int)>
         {
-            // The transition's tabs: five warriors' tabs, then the map, sector, virt, devirt, revirt, chrono, quality and analysis tabs.
+            // The transition's tabs: five warriors' tabs, then the map, sector, virt, devirt, revirt, differed virt, chrono, quality and analysis tabs.
             [(typeof(UpperTabManager), nameof(UpperTabManager.tabs))] = (typeof(FTransitionPrefab), TransitionTabs.Length),
             // The scanners' gauges: one a scanner.
             [(typeof(StayContent), nameof(StayContent.scanJauges))] = (typeof(FTransitionPrefab), 3),
@@ -122,6 +124,7 @@ namespace Player
             (typeof(PortraitPhoneLoc), nameof(PortraitPhoneLoc.animator)),
             (typeof(FMonoscanPrefab), nameof(FMonoscanPrefab.towerAnimator)), // the monoscan's tower: its clips call the view
             (typeof(RawLocator), nameof(RawLocator.bigBar)), // the virtual map locator's bar: its confirm calls the locator
+            (typeof(FScanCardPrefab), nameof(FScanCardPrefab.anim)), // a scan card's cards: their scan's end calls the view
             (typeof(FConsoleCodePrefab), nameof(FConsoleCodePrefab.mainAnm)), // the console code's intro: its end calls the view
         };
 

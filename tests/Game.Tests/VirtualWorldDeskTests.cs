@@ -50,6 +50,17 @@ namespace Game.Tests
             Assert.Same(VarG.forest, VarG.odd.GetGuide().GetTerritoire());
             Assert.Contains("already", desk.Type("scan.odd"));
 
+            // A deferred virt sends another warrior from the scanners to where the last one went.
+            desk.Frames(4f);
+            VarG.ulrich.SetLocationProperty(LocationProperty.scannersNeeded);
+            desk.Type("diffvirt");
+            Assert.Equal(UpperTabType.diffVirt, ProgramsF.GetA_SC<PrgTransition>().graph.upperTabManager.GetSelectedTabType());
+            desk.Type("diffvirt.ulrich");
+            desk.Type("diffvirt.10");
+            desk.Type("diffvirt.exe");
+            desk.Frames(12f);
+            Assert.Same(VarG.forest, VarG.ulrich.GetGuide().GetTerritoire());
+
             desk.Frames(4f);
             desk.Type("devirt");
             Assert.Contains("devirt. odd", desk.Type("devirt.odd"));
