@@ -62,12 +62,17 @@ namespace Player
             ("carteGraphVirt_virt", 1f, nameof(FScanCardPrefab.DoScanEndedSound)),
             // The console code's intro, once played, starts the console's mode.
             ("ConsoleCodeAnm", 1f, nameof(FConsoleCodePrefab.StartingCodeIntro)),
+            // The voice modifier's load: the faces go round, then the voice's face is set.
+            ("mvoix_init", 0.1f, nameof(FTelephonePrefab.Anm_StartLoopFaces)), ("mvoix_init", 1f, nameof(FTelephonePrefab.Anm_EndLoopFace)),
         };
 
-        /// <summary>The sprite sheets whose sprites the code finds by name (the phone locator's portraits, one a character).</summary>
+        /// <summary>The sprite sheets whose sprites the code finds by name (the phone locator's portraits, one a character; the voice modifier's faces).</summary>
         static readonly Dictionary<(Type, string), string[]> SpriteSheets = new Dictionary<(Type, string), string[]>
         {
             [(typeof(GameSceneData), nameof(GameSceneData.phoneLocPortraits))] = Enum.GetNames(typeof(CharacterBase)).Select(c => "sps_phoneLocPortraits_" + c).ToArray(),
+            // The voice modifier's faces, one a voice and a costume.
+            [(typeof(FTelephonePrefab), nameof(FTelephonePrefab.faces))] = new[] { VoixAppel.dunbar, VoixAppel.stern, VoixAppel.dellarobbia, VoixAppel.ishiyama }
+                .SelectMany(v => new[] { v.nom + "_earthS3", v.nom + "_earthS4" }).ToArray(),
         };
 
         /// <summary>The fields a view keeps for what it shows now (the skid panel zoomed in, the data interface read): empty in the prefab.</summary>
@@ -126,6 +131,7 @@ namespace Player
             (typeof(RawLocator), nameof(RawLocator.bigBar)), // the virtual map locator's bar: its confirm calls the locator
             (typeof(FScanCardPrefab), nameof(FScanCardPrefab.anim)), // a scan card's cards: their scan's end calls the view
             (typeof(FConsoleCodePrefab), nameof(FConsoleCodePrefab.mainAnm)), // the console code's intro: its end calls the view
+            (typeof(FTelephonePrefab), nameof(FTelephonePrefab.mvoix_animator)), // the voice modifier's load: its clip calls the phone
         };
 
         /// <summary>The objects that show their picture with another graphic than an image (a video is shown on a raw image).</summary>

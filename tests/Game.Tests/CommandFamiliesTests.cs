@@ -60,6 +60,12 @@ namespace Game.Tests
             finally { PrgTelephone.voiceModifierPlugged = true; }
             desk.Type("voice");
             Assert.True(phone.mvoiceProc.IsRunning());
+            desk.Type("voice.dunbar");
+            desk.Type("voice.stern"); // taken once the first voice's faces have gone round
+            Assert.Equal(VoixAppel.stern, phone.imitationVoix);
+            desk.Frames(1f);
+            Assert.False(phone.voiceLoad);
+            Assert.Contains("_earth", phone.graph.mvoix_portrait.sprite.name); // the faces went round
 
             desk.Type("telephone");
             Assert.False(phone.IsOpen());
