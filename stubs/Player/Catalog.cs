@@ -64,6 +64,8 @@ namespace Player
             ("ConsoleCodeAnm", 1f, nameof(FConsoleCodePrefab.StartingCodeIntro)),
             // The voice modifier's load: the faces go round, then the voice's face is set.
             ("mvoix_init", 0.1f, nameof(FTelephonePrefab.Anm_StartLoopFaces)), ("mvoix_init", 1f, nameof(FTelephonePrefab.Anm_EndLoopFace)),
+            // The OS toolbar's scale clips stop its animator at their end.
+            ("osToolbarScaleUp", 1f, nameof(OSToolbar.Anm_DisableAnimator)), ("osToolbarScaleDown", 1f, nameof(OSToolbar.Anm_DisableAnimator)),
         };
 
         /// <summary>The sprite sheets whose sprites the code finds by name (the phone locator's portraits, one a character; the voice modifier's faces).</summary>

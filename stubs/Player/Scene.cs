@@ -133,6 +133,7 @@ namespace Player
                 pupitre.cdPlayer = Child<Lecteur>(go, "CdPlayer");
                 pupitre.fdPlayer = Child<Lecteur>(go, "FdPlayer");
                 var toolbar = Child<OSToolbar>(go, "OSToolbar");
+                toolbar.animator = toolbar.gameObject.AddComponent<Animator>(); // its scale clips play on its own object and call it
                 toolbar.btnArray = Enumerable.Range(0, 7).Select(id => Child<ToolbarBtn>(toolbar.gameObject, "ToolbarBtn_" + id)).ToArray();
                 foreach (ToolbarBtn btn in toolbar.btnArray)
                 {

@@ -256,8 +256,13 @@ namespace Game.Tests
             try
             {
                 desk.Watch(0.5f);
-                ((OSToolbar)PupitrePc_Generic.instancePC_J.toolbar).btnArray[3].OnIconClick();
+                var toolbar = (OSToolbar)PupitrePc_Generic.instancePC_J.toolbar;
+                toolbar.btnArray[3].OnIconClick();
                 Assert.Contains("window opened: clock", desk.Watch(1f));
+                toolbar.OnScaleBtnClick();
+                desk.Frames(1.5f);
+                toolbar.OnScaleBtnClick(); // the first scale's clip has ended
+                Assert.False(toolbar.squeezed);
                 ((DesktopFolderAndFiles)PupitrePc_Generic.instancePC_J.desktop).GetFolder(FolderType.Data).OnClick();
                 Assert.Contains("window opened: folder", desk.Watch(1f));
                 desk.Terminal.graph.TouchInputAdn();
