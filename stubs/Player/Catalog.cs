@@ -281,6 +281,8 @@ namespace Player
                     prefab.AddComponent<AudioSource>();
                     prefab.AddComponent<UnityEngine.EventSystems.EventTrigger>();
                     frame.maskContent.gameObject.AddComponent<Mask>();
+                    // A frame drags itself: its drag panel sits on its root and moves the frame's rect.
+                    prefab.AddComponent<DragPanel>().panelRectTransform = prefab.AddComponent<RectTransform>();
                     // A frame's top-left buttons (a window with its own sprites for them sets those).
                     var buttons = frame.ihg.GetComponent<IFSCL.UI.IconesHautGauche>() ?? frame.ihg.AddComponent<IFSCL.UI.IconesHautGauche>();
                     (buttons.btn01, buttons.btn02) = (FrameButton(frame.ihg, "btn01"), FrameButton(frame.ihg, "btn02"));

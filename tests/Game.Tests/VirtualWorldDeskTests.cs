@@ -134,6 +134,9 @@ namespace Game.Tests
 
             Assert.Contains("incorrect", desk.Type("vmap.atlantis"));
             Assert.Same(VarG.mountain, map.displayedTerritoire);
+            desk.Type("vmap.desert.2"); // a tower: located on the raw locator
+            desk.Frames(3f);
+            Assert.Same(VarG.desert, map.displayedTerritoire);
 
             Assert.Contains("window opened: way tower infos", desk.Type("vmap.toweraccess"));
             desk.Type("toweraccess.forest");
