@@ -51,7 +51,11 @@ namespace Player
             Root(typeof(Navskid3D), "Navskid3D_grey", c => ((Navskid3D)c).isGreyInstance = true);
             Root(typeof(Navskid3D), "Navskid3D_base");
             foreach (OSTarget os in new[] { OSTarget.scOs, OSTarget.aelitaOs, OSTarget.franzOs, OSTarget.codeLyokoOs, OSTarget.jeremieOs })
-                Root(typeof(GrilleConnexion3D), "GrilleConnexion3D_" + os, c => ((GrilleConnexion3D)c).osTarget = os);
+                Root(typeof(GrilleConnexion3D), "GrilleConnexion3D_" + os, c =>
+                {
+                    ((GrilleConnexion3D)c).osTarget = os;
+                    ((GrilleConnexion3D)c).animator = c.gameObject.AddComponent<Animator>(); // a grid plays its clips on its own object
+                });
             Root(typeof(CibleOver), "CibleOver");
             Root(typeof(IFSCL.UI.RadialMenu), "RadialMenu").gameObject.SetActive(false); // closed until the player opens it
             var targetCrd = new GameObject("TargetCRD", typeof(RectTransform));

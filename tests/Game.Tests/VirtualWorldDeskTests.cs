@@ -68,6 +68,10 @@ namespace Game.Tests
             desk.Frames(2f);
             Assert.False(VarG.odd.IsVirt());
             Assert.Null(VarG.odd.GetGuide(true));
+
+            desk.Type("lyokoc.off");
+            Assert.Equal(ConnexionStatus.NOT_CO, ProgramsF.GetAByOS<PrgLyokoConnect>(OSTarget.SC).GetStatus());
+            Assert.True(GrilleConnexion3D.GetByOS(OSTarget.SC).animator.GetCurrentAnimatorStateInfo(0).IsName("grillesConnexionAnimReverse")); // the grid goes back
         }
 
         [Fact]
