@@ -60,6 +60,14 @@ namespace Player
             ("locatorBigBarConfirm", 1f, nameof(RawLocator.Anm_OnLocEnded)),
             // The SC status's circuit cards, once all appeared.
             ("scStatus_showCards", 1f, nameof(FScStatusPrefab.AnmOnAllSlotAppeared)),
+            // A scan card's virt scan ends its scan (a deferred virt waits for it).
+            ("carteGraphVirt_virt", 1f, nameof(FScanCardPrefab.DoScanEndedSound)),
+            // The console code's intro, once played, starts the console's mode.
+            ("ConsoleCodeAnm", 1f, nameof(FConsoleCodePrefab.StartingCodeIntro)),
+            // The voice modifier's load: the faces go round, then the voice's face is set.
+            ("mvoix_init", 0.1f, nameof(FTelephonePrefab.Anm_StartLoopFaces)), ("mvoix_init", 1f, nameof(FTelephonePrefab.Anm_EndLoopFace)),
+            // The OS toolbar's scale clips stop its animator at their end.
+            ("osToolbarScaleUp", 1f, nameof(OSToolbar.Anm_DisableAnimator)), ("osToolbarScaleDown", 1f, nameof(OSToolbar.Anm_DisableAnimator)),
         };
 
         /// <summary>What the clips that bool parameters lead to show (the energy window's showStat clip shows its expense blocks).</summary>
@@ -68,10 +76,13 @@ namespace Player
             ("showStat", (animator, on) => animator.GetComponentInParent<FEnergyStatPrefab>()?.overblock.gameObject.SetActive(on)),
         };
 
-        /// <summary>The sprite sheets whose sprites the code finds by name (the phone locator's portraits, one a character).</summary>
+        /// <summary>The sprite sheets whose sprites the code finds by name (the phone locator's portraits, one a character; the voice modifier's faces).</summary>
         static readonly Dictionary<(Type, string), string[]> SpriteSheets = new Dictionary<(Type, string), string[]>
         {
             [(typeof(GameSceneData), nameof(GameSceneData.phoneLocPortraits))] = Enum.GetNames(typeof(CharacterBase)).Select(c => "sps_phoneLocPortraits_" + c).ToArray(),
+            // The voice modifier's faces, one a voice and a costume.
+            [(typeof(FTelephonePrefab), nameof(FTelephonePrefab.faces))] = new[] { VoixAppel.dunbar, VoixAppel.stern, VoixAppel.dellarobbia, VoixAppel.ishiyama }
+                .SelectMany(v => new[] { v.nom + "_earthS3", v.nom + "_earthS4" }).ToArray(),
         };
 
         /// <summary>The fields a view keeps for what it shows now (the skid panel zoomed in, the data interface read, the factory's pop card): empty in the prefab.</summary>
@@ -108,13 +119,13 @@ namespace Player
         static readonly UpperTabType[] TransitionTabs =
         {
             UpperTabType.transformation, UpperTabType.transformation, UpperTabType.transformation, UpperTabType.transformation, UpperTabType.transformation,
-            UpperTabType.map, UpperTabType.sector, UpperTabType.Virt, UpperTabType.devirt, UpperTabType.revirt, UpperTabType.CHRONO, UpperTabType.qualite, UpperTabType.analyse,
+            UpperTabType.map, UpperTabType.sector, UpperTabType.Virt, UpperTabType.devirt, UpperTabType.revirt, UpperTabType.diffVirt, UpperTabType.CHRONO, UpperTabType.qualite, UpperTabType.analyse,
         };
 
         /// <summary>The lists of a view's parts the prefab fills (a list field of components): the view that holds them (any if none), their length.</summary>
         static readonly Dictionary<(Type, string), (Type view, int count)> ListCounts = new Dictionary<(Type, string), (Type, int)>
         {
-            // The transition's tabs: five warriors' tabs, then the map, sector, virt, devirt, revirt, chrono, quality and analysis tabs.
+            // The transition's tabs: five warriors' tabs, then the map, sector, virt, devirt, revirt, differed virt, chrono, quality and analysis tabs.
             [(typeof(UpperTabManager), nameof(UpperTabManager.tabs))] = (typeof(FTransitionPrefab), TransitionTabs.Length),
             // The scanners' gauges: one a scanner.
             [(typeof(StayContent), nameof(StayContent.scanJauges))] = (typeof(FTransitionPrefab), 3),
@@ -134,6 +145,9 @@ namespace Player
             (typeof(FMonoscanPrefab), nameof(FMonoscanPrefab.towerAnimator)), // the monoscan's tower: its clips call the view
             (typeof(RawLocator), nameof(RawLocator.bigBar)), // the virtual map locator's bar: its confirm calls the locator
             (typeof(FScStatusPrefab), nameof(FScStatusPrefab.mainAnim)), // the SC status: its cards' clip calls the view
+            (typeof(FScanCardPrefab), nameof(FScanCardPrefab.anim)), // a scan card's cards: their scan's end calls the view
+            (typeof(FConsoleCodePrefab), nameof(FConsoleCodePrefab.mainAnm)), // the console code's intro: its end calls the view
+            (typeof(FTelephonePrefab), nameof(FTelephonePrefab.mvoix_animator)), // the voice modifier's load: its clip calls the phone
         };
 
         /// <summary>The objects that show their picture with another graphic than an image (a video is shown on a raw image).</summary>
@@ -289,6 +303,8 @@ namespace Player
                     prefab.AddComponent<AudioSource>();
                     prefab.AddComponent<UnityEngine.EventSystems.EventTrigger>();
                     frame.maskContent.gameObject.AddComponent<Mask>();
+                    // A frame drags itself: its drag panel sits on its root and moves the frame's rect.
+                    prefab.AddComponent<DragPanel>().panelRectTransform = prefab.AddComponent<RectTransform>();
                     // A frame's top-left buttons (a window with its own sprites for them sets those).
                     var buttons = frame.ihg.GetComponent<IFSCL.UI.IconesHautGauche>() ?? frame.ihg.AddComponent<IFSCL.UI.IconesHautGauche>();
                     (buttons.btn01, buttons.btn02) = (FrameButton(frame.ihg, "btn01"), FrameButton(frame.ihg, "btn02"));

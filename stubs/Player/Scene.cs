@@ -82,7 +82,11 @@ namespace Player
             Root(typeof(Navskid3D), "Navskid3D_grey", c => ((Navskid3D)c).isGreyInstance = true);
             Root(typeof(Navskid3D), "Navskid3D_base");
             foreach (OSTarget os in new[] { OSTarget.scOs, OSTarget.aelitaOs, OSTarget.franzOs, OSTarget.codeLyokoOs, OSTarget.jeremieOs })
-                Root(typeof(GrilleConnexion3D), "GrilleConnexion3D_" + os, c => ((GrilleConnexion3D)c).osTarget = os);
+                Root(typeof(GrilleConnexion3D), "GrilleConnexion3D_" + os, c =>
+                {
+                    ((GrilleConnexion3D)c).osTarget = os;
+                    ((GrilleConnexion3D)c).animator = c.gameObject.AddComponent<Animator>(); // a grid plays its clips on its own object
+                });
             Root(typeof(CibleOver), "CibleOver");
             foreach (var (spot, position) in Spots) new GameObject(spot).transform.position = position;
             Root(typeof(IFSCL.UI.RadialMenu), "RadialMenu").gameObject.SetActive(false); // closed until the player opens it
@@ -175,6 +179,7 @@ namespace Player
                 pupitre.cdPlayer = Child<Lecteur>(go, "CdPlayer");
                 pupitre.fdPlayer = Child<Lecteur>(go, "FdPlayer");
                 var toolbar = Child<OSToolbar>(go, "OSToolbar");
+                toolbar.animator = toolbar.gameObject.AddComponent<Animator>(); // its scale clips play on its own object and call it
                 toolbar.btnArray = Enumerable.Range(0, 7).Select(id => Child<ToolbarBtn>(toolbar.gameObject, "ToolbarBtn_" + id)).ToArray();
                 foreach (ToolbarBtn btn in toolbar.btnArray)
                 {

@@ -60,6 +60,12 @@ namespace Game.Tests
             finally { PrgTelephone.voiceModifierPlugged = true; }
             desk.Type("voice");
             Assert.True(phone.mvoiceProc.IsRunning());
+            desk.Type("voice.dunbar");
+            desk.Type("voice.stern"); // taken once the first voice's faces have gone round
+            Assert.Equal(VoixAppel.stern, phone.imitationVoix);
+            desk.Frames(1f);
+            Assert.False(phone.voiceLoad);
+            Assert.Contains("_earth", phone.graph.mvoix_portrait.sprite.name); // the faces went round
 
             desk.Type("telephone");
             Assert.False(phone.IsOpen());
@@ -320,6 +326,19 @@ namespace Game.Tests
             Assert.Equal(ConfigConsoleType.fenleren, console.configConsole);
             desk.Type("fenleren");
             Assert.False(console.IsOpen());
+
+            // The console's intro ends in its procedure; the countdown it opens runs (with the cooling on) and a reset now ends it.
+            SupercTemperature.instance.SetWorkingCooldown(true);
+            desk.Type("fenleren");
+            desk.Frames(1f);
+            PrgFenleren rttp = Sc<PrgFenleren>();
+            Assert.Contains("window opened: return to the past", desk.Type("fenleren.exe"));
+            desk.Frames(2f);
+            Assert.False(VarG.otherData.isRttpFreezed);
+            desk.Type("rttp.now");
+            desk.Frames(6f);
+            Assert.False(rttp.IsOpen());
+            Assert.True(FenlerenCore.instance.time_TillReuse.IsRUNNING());
         }
 
         [Fact]

@@ -50,6 +50,17 @@ namespace Game.Tests
             Assert.Same(VarG.forest, VarG.odd.GetGuide().GetTerritoire());
             Assert.Contains("already", desk.Type("scan.odd"));
 
+            // A deferred virt sends another warrior from the scanners to where the last one went.
+            desk.Frames(4f);
+            VarG.ulrich.SetLocationProperty(LocationProperty.scannersNeeded);
+            desk.Type("diffvirt");
+            Assert.Equal(UpperTabType.diffVirt, ProgramsF.GetA_SC<PrgTransition>().graph.upperTabManager.GetSelectedTabType());
+            desk.Type("diffvirt.ulrich");
+            desk.Type("diffvirt.10");
+            desk.Type("diffvirt.exe");
+            desk.Frames(12f);
+            Assert.Same(VarG.forest, VarG.ulrich.GetGuide().GetTerritoire());
+
             desk.Frames(4f);
             desk.Type("devirt");
             Assert.Contains("devirt. odd", desk.Type("devirt.odd"));
@@ -57,6 +68,10 @@ namespace Game.Tests
             desk.Frames(2f);
             Assert.False(VarG.odd.IsVirt());
             Assert.Null(VarG.odd.GetGuide(true));
+
+            desk.Type("lyokoc.off");
+            Assert.Equal(ConnexionStatus.NOT_CO, ProgramsF.GetAByOS<PrgLyokoConnect>(OSTarget.SC).GetStatus());
+            Assert.True(GrilleConnexion3D.GetByOS(OSTarget.SC).animator.GetCurrentAnimatorStateInfo(0).IsName("grillesConnexionAnimReverse")); // the grid goes back
         }
 
         [Fact]
@@ -124,6 +139,9 @@ namespace Game.Tests
 
             Assert.Contains("incorrect", desk.Type("vmap.atlantis"));
             Assert.Same(VarG.mountain, map.displayedTerritoire);
+            desk.Type("vmap.desert.2"); // a tower: located on the raw locator
+            desk.Frames(3f);
+            Assert.Same(VarG.desert, map.displayedTerritoire);
 
             Assert.Contains("window opened: way tower infos", desk.Type("vmap.toweraccess"));
             desk.Type("toweraccess.forest");
