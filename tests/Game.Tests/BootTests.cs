@@ -132,6 +132,8 @@ namespace Game.Tests
             Assert.Equal(KernelState.none, KernelUpdater.instance.state);
             Assert.Contains("shown: help (Manual)\nFifth Sector\ncarthage //or/$ sector5", desk.Type("help"));
             Assert.Contains("hidden: help", desk.Type("aide"));
+            desk.Type("help");
+            Assert.Contains("hidden: help", desk.Key(KeyCode.Escape));
         }
 
         [Fact]

@@ -142,13 +142,21 @@ namespace Game.Tests
         [Fact]
         public void TryoNetRefusesToRunWithoutASchematic()
         {
-            PrgTryoNet tryo = Sc<PrgTryoNet>();
-            desk.Type("tryonet");
-            Assert.True(tryo.IsOpen());
-            Assert.Contains(MSG.GetState("noSchematicsLoaded"), desk.Type("tryonet.exe"));
-            Assert.Equal(TryoNetState.OFFLINE, tryo.tryoNetwork.state);
-            desk.Type("tryonet");
-            Assert.False(tryo.IsOpen());
+            Unknown("tryonet"); // on the desks with a floppy drive only
+            PupitreLp.instance.Boot(true);
+            CameraBrain.instance.SwitchPupitreCam(PupitreType.Pupitre3);
+            desk.Frames(1f);
+            try
+            {
+                PrgTryoNet tryo = ProgramsF.GetA_LP<PrgTryoNet>();
+                Assert.DoesNotContain("Exception", desk.Type("tryonet"));
+                Assert.True(tryo.IsOpen());
+                Assert.Contains(MSG.GetState("noSchematicsLoaded"), desk.Type("tryonet.exe"));
+                Assert.Equal(TryoNetState.OFFLINE, tryo.tryoNetwork.state);
+                desk.Type("tryonet");
+                Assert.False(tryo.IsOpen());
+            }
+            finally { CameraBrain.instance.SwitchPupitreCam(PupitreType.SC); }
         }
 
         [Fact]

@@ -82,6 +82,12 @@ namespace IFSCL
 			ProgramsBridge.phoneGuideUpdateAllTimers();
 			ProgramsBridge.programsRebootReOpenUpdate();
 
+			// Escape hides the help panel, as its help word typed again does.
+			if (ReadmeOverlay.isDisplayed && Input.GetKeyDown(KeyCode.Escape))
+			{
+				ReadmeOverlay.isDisplayed = false;
+			}
+
 			ProgramsF focused = FenetreFocusManager.GetCurrent();
 			if (focused != null)
 			{

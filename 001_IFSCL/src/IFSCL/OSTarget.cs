@@ -23,7 +23,6 @@ namespace IFSCL
 		AEGN = scOs,
 		AOATERMINAL = scOs,
 		below = scOs,
-		CentralOS = scOs,
 		codeLyoko = scOs,
 		computerG = scOs,
 		current = scOs,
@@ -31,7 +30,6 @@ namespace IFSCL
 		Data = scOs,
 		DEVICE = scOs,
 		Digital = scOs,
-		FENLEREN = scOs,
 		FRP = scOs,
 		GENERAL = scOs,
 		GUIDE = scOs,
@@ -95,7 +93,9 @@ namespace IFSCL
 		Yumi = scOs,
 
 		Aelita = aelitaOs,
+		CentralOS = aelitaOs, // the desk whose floppy drive TryoNet reads
 		Communicator = aelitaOs,
+		FENLEREN = aelitaOs,
 		laptop_Aelita = aelitaOs,
 		LM = aelitaOs,
 		Mac = aelitaOs,

@@ -135,7 +135,7 @@ namespace IFSCL.Programs
 			Add(ProgramConfigName.terminal, typeof(PrgTerminal), ALL, focus: KFocusType.openByDefault);
 			Add(ProgramConfigName.towerDataInterface, typeof(PrgTowerDataInterface), SC, focus: KFocusType.free);
 			Add(ProgramConfigName.transferProtocols, typeof(PrgTransferProtocols), PC);
-			Add(ProgramConfigName.tryoNet, typeof(PrgTryoNet), CD);
+			Add(ProgramConfigName.tryoNet, typeof(PrgTryoNet), new[] { OSTarget.aelitaOs, OSTarget.jeremieOs }); // the desks with a floppy drive, which it reads
 			Add(ProgramConfigName.ultrascan, typeof(PrgUltrascan), SC, remote: RemoteFeatureType.fullRemote, installed: false);
 			Add(ProgramConfigName.unixFsn, typeof(PrgUnixFsn), SC);
 			Add(ProgramConfigName.vBrainAnalyzer, typeof(PrgVBrainAnalyzer), SC);
