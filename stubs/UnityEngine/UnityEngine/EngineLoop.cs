@@ -62,8 +62,12 @@ namespace UnityEngine
             return m;
         }
 
+        /// <summary>A behaviour was enabled on an active object since the last start phase: only then may one be due to start (those on inactive objects wait there).</summary>
+        static bool startsDue;
+
         internal static void Register(MonoBehaviour mb)
         {
+            startsDue = true;
             if (!registered.Add(mb)) return;
             mb.registration = ++registrations;
             Messages m = MessagesOf(mb.GetType());
@@ -194,10 +198,14 @@ namespace UnityEngine
             Time.Advance(deltaTime);
             Input.BeginFrame();
             BeforeUpdate?.Invoke();
-            foreach (MonoBehaviour mb in Snapshot(unstarted))
-                if (!mb.started && mb.isActiveAndEnabled) { mb.started = true; if (MessagesOf(mb.GetType()).start) CallMessage(mb, "Start", null); }
-            unstarted.RemoveAll(mb => mb.started);
-            foreach (MonoBehaviour mb in Snapshot(updaters)) if (mb.started && mb.isActiveAndEnabled) CallFrameMessage(mb, false);
+            if (startsDue)
+            {
+                startsDue = false;
+                foreach (MonoBehaviour mb in Snapshot(unstarted, startPhase))
+                    if (!mb.started && mb.isActiveAndEnabled) { mb.started = true; if (MessagesOf(mb.GetType()).start) CallMessage(mb, "Start", null); }
+                unstarted.RemoveAll(mb => mb.started);
+            }
+            foreach (MonoBehaviour mb in Snapshot(updaters, updatePhase)) if (mb.started && mb.isActiveAndEnabled) CallFrameMessage(mb, false);
             ForEachBusy(mb =>
             {
                 if (!mb.gameObject.activeInHierarchy) return;
@@ -208,7 +216,7 @@ namespace UnityEngine
             context.Run();
             tickers.RemoveAll(b => b.destroyed);
             foreach (Behaviour b in tickers.ToList()) if (b.isActiveAndEnabled) b.Tick();
-            foreach (MonoBehaviour mb in Snapshot(lateUpdaters)) if (mb.started && mb.isActiveAndEnabled) CallFrameMessage(mb, true);
+            foreach (MonoBehaviour mb in Snapshot(lateUpdaters, lateUpdatePhase)) if (mb.started && mb.isActiveAndEnabled) CallFrameMessage(mb, true);
             AfterLateUpdate?.Invoke();
             ForEachBusy(mb =>
             {
@@ -229,11 +237,16 @@ namespace UnityEngine
             for (float t = 0; t < seconds - 1e-5f; t += deltaTime) Step(deltaTime);
         }
 
-        /// <summary>The live behaviours of a list as the phase begins (those destroyed leave it).</summary>
-        static MonoBehaviour[] Snapshot(List<MonoBehaviour> list)
+        /// <summary>The phases' own lists, refilled each frame: a new array of every behaviour a phase and a frame would load the garbage collector.</summary>
+        static readonly List<MonoBehaviour> startPhase = new List<MonoBehaviour>(), updatePhase = new List<MonoBehaviour>(), lateUpdatePhase = new List<MonoBehaviour>();
+
+        /// <summary>The live behaviours of a list as the phase begins (those destroyed leave it), copied into the phase's list.</summary>
+        static List<MonoBehaviour> Snapshot(List<MonoBehaviour> list, List<MonoBehaviour> phase)
         {
             list.RemoveAll(mb => mb.destroyed && Forget(mb));
-            return list.ToArray();
+            phase.Clear();
+            phase.AddRange(list);
+            return phase;
         }
 
         static bool Forget(MonoBehaviour mb) { registered.Remove(mb); busy.Remove(mb); return true; }
