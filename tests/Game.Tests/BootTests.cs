@@ -341,6 +341,32 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void UlrichsActionsReloadHisWeaponOncePerVirt()
+        {
+            VarG.ulrich.virtualProtocols.RandomDirectVirt(true, true);
+            desk.Watch(0.5f);
+            PrgComCard.OpenFor(CharacterBase.Ulrich);
+            desk.Watch(1f);
+            PrgComCard card = PrgComCard.liste.Single(c => c.guide == VarG.ulrich.GetGuide(true));
+            card.guide.battleProfile.AP = 4;
+            card.graph.menuPrincipal.GetBtnArray(4).Btn();
+            desk.Watch(1f);
+            BtnCom reload = card.graph.menuSecondaire.GetComponentsInChildren<BtnCom>().Single(b => b.buttonAction == TypeButtonAction.reload_AP);
+            reload.Btn();
+            desk.Watch(3f);
+            PrgWeaponReload weaponReload = ProgramsF.GetAByOS<PrgWeaponReload>(OSTarget.VOS);
+            Assert.True(weaponReload.IsOpen(false));
+            weaponReload.ExecuteOrClose();
+            desk.Watch(3f);
+            Assert.Equal(10, card.guide.battleProfile.AP);
+
+            card.graph.menuPrincipal.GetBtnArray(4).Btn();
+            desk.Watch(1f);
+            card.graph.menuSecondaire.GetComponentsInChildren<BtnCom>().Single(b => b.buttonAction == TypeButtonAction.reload_AP).Btn();
+            Assert.Contains("unavailable: only one reload per virt", desk.Watch(1f));
+        }
+
+        [Fact]
         public void AelitaGetsIntoATowerFromHerCardAndTheVirtualComStaysOpen()
         {
             VarG.aelita.virtualProtocols.RandomDirectVirt(true, true);
@@ -350,7 +376,12 @@ namespace Game.Tests
             PrgComCard card = PrgComCard.liste.Single(c => c.guide == VarG.aelita.GetGuide(true));
             card.graph.menuPrincipal.GetBtnArray(4).Btn();
             desk.Watch(1f);
+            Assert.Subset(card.graph.menuSecondaire.GetComponentsInChildren<BtnCom>().Select(b => b.buttonAction).ToHashSet(),
+                new[] { TypeButtonAction.cocoon, TypeButtonAction.senseCreasting }.ToHashSet());
             card.graph.menuSecondaire.GetComponentsInChildren<BtnCom>().Single(b => b.txt.text == "Get in (tower)").Btn();
+            card.guide.towerProfile.Climb(false); // up at the interface, where she may overload a tower
+            desk.Watch(0.5f);
+            Assert.Contains(card.graph.menuSecondaire.GetComponentsInChildren<BtnCom>(), b => b.buttonAction == TypeButtonAction.overlockerTower);
             string call = desk.Type("vcom") + desk.Watch(1f);
             Assert.Contains("window opened: virtual communicator", call);
             Assert.DoesNotContain("window closed: virtual communicator", call);

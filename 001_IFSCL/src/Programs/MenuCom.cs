@@ -936,7 +936,7 @@ namespace IFSCL.Programs
                         // Aelita may overload a tower only when Xana has activated it and Xana is
                         // not already feeding it energy regularly. The replika and standard feeds
                         // are tracked separately.
-                        if (acc.guide.nom == Lex.AELITA.ToString())
+                        if (acc.guide.IsNamed(Lex.AELITA))
                         {
                             GetBtnArray(a).Init(acc, typeM, MSG.GetWord(TypeButtonAction.overlockerTower.ToString()), false, false, TypeButtonAction.overlockerTower);
                             GetBtnArray(a).SetGrey((tt.GetSuperc().IsReplika() && xana.utils.sendEnergyReplikaRegularlyTo == tt && !tt.IsActivatedBy(Camp.xana)) ||
@@ -1148,7 +1148,7 @@ namespace IFSCL.Programs
 
 
                     //infos spe aelita
-                    if (acc.guide.nom == Lex.AELITA.ToString())
+                    if (acc.guide.IsNamed(Lex.AELITA))
                     {
                         if (ProgramsF.GetA_SC<PrgVirtualCloning>(false).installed && acc.guideOrV != ProgramsF.GetAByOS<PrgCarthageDataInterface>(OSTarget.GUIDE, false).currentUser)
                         {
@@ -1200,7 +1200,7 @@ namespace IFSCL.Programs
                     }
 
                     //infos spe ulrich
-                    if (acc.guide.nom == Lex.ULRICH.ToString())
+                    if (acc.guide.IsNamed(Lex.ULRICH))
                     {
                         GetBtnArray(a).Init(acc, typeM, MSG.GetWord("reloadAP"), false, false, TypeButtonAction.reload_AP);
                         a += 1;
