@@ -340,19 +340,30 @@ namespace Game.Tests
             Assert.True(menu.gameObject.activeSelf);
         }
 
+        /// <summary>The warrior virtualized where it may be, and its card opened.</summary>
+        PrgComCard CardOf(LyokoGuerrier warrior, CharacterBase character)
+        {
+            warrior.virtualProtocols.RandomDirectVirt(true, true);
+            desk.Watch(0.5f);
+            PrgComCard.OpenFor(character);
+            desk.Watch(1f);
+            return PrgComCard.liste.Single(c => c.guide == warrior.GetGuide(true));
+        }
+
+        /// <summary>A click on the card's Actions: the buttons of the menu it shows.</summary>
+        BtnCom[] Actions(PrgComCard card)
+        {
+            card.graph.menuPrincipal.GetBtnArray(4).Btn();
+            desk.Watch(1f);
+            return card.graph.menuSecondaire.GetComponentsInChildren<BtnCom>();
+        }
+
         [Fact]
         public void UlrichsActionsReloadHisWeaponOncePerVirt()
         {
-            VarG.ulrich.virtualProtocols.RandomDirectVirt(true, true);
-            desk.Watch(0.5f);
-            PrgComCard.OpenFor(CharacterBase.Ulrich);
-            desk.Watch(1f);
-            PrgComCard card = PrgComCard.liste.Single(c => c.guide == VarG.ulrich.GetGuide(true));
+            PrgComCard card = CardOf(VarG.ulrich, CharacterBase.Ulrich);
             card.guide.battleProfile.AP = 4;
-            card.graph.menuPrincipal.GetBtnArray(4).Btn();
-            desk.Watch(1f);
-            BtnCom reload = card.graph.menuSecondaire.GetComponentsInChildren<BtnCom>().Single(b => b.buttonAction == TypeButtonAction.reload_AP);
-            reload.Btn();
+            Actions(card).Single(b => b.buttonAction == TypeButtonAction.reload_AP).Btn();
             desk.Watch(3f);
             PrgWeaponReload weaponReload = ProgramsF.GetAByOS<PrgWeaponReload>(OSTarget.VOS);
             Assert.True(weaponReload.IsOpen(false));
@@ -360,25 +371,18 @@ namespace Game.Tests
             desk.Watch(3f);
             Assert.Equal(10, card.guide.battleProfile.AP);
 
-            card.graph.menuPrincipal.GetBtnArray(4).Btn();
-            desk.Watch(1f);
-            card.graph.menuSecondaire.GetComponentsInChildren<BtnCom>().Single(b => b.buttonAction == TypeButtonAction.reload_AP).Btn();
+            Actions(card).Single(b => b.buttonAction == TypeButtonAction.reload_AP).Btn();
             Assert.Contains("unavailable: only one reload per virt", desk.Watch(1f));
         }
 
         [Fact]
         public void AelitaGetsIntoATowerFromHerCardAndTheVirtualComStaysOpen()
         {
-            VarG.aelita.virtualProtocols.RandomDirectVirt(true, true);
-            desk.Watch(0.5f);
-            PrgComCard.OpenFor(CharacterBase.aelita);
-            desk.Watch(1f);
-            PrgComCard card = PrgComCard.liste.Single(c => c.guide == VarG.aelita.GetGuide(true));
-            card.graph.menuPrincipal.GetBtnArray(4).Btn();
-            desk.Watch(1f);
-            Assert.Subset(card.graph.menuSecondaire.GetComponentsInChildren<BtnCom>().Select(b => b.buttonAction).ToHashSet(),
+            PrgComCard card = CardOf(VarG.aelita, CharacterBase.aelita);
+            BtnCom[] actions = Actions(card);
+            Assert.Subset(actions.Select(b => b.buttonAction).ToHashSet(),
                 new[] { TypeButtonAction.cocoon, TypeButtonAction.senseCreasting }.ToHashSet());
-            card.graph.menuSecondaire.GetComponentsInChildren<BtnCom>().Single(b => b.txt.text == "Get in (tower)").Btn();
+            actions.Single(b => b.txt.text == "Get in (tower)").Btn();
             card.guide.towerProfile.Climb(false); // up at the interface, where she may overload a tower
             desk.Watch(0.5f);
             Assert.Contains(card.graph.menuSecondaire.GetComponentsInChildren<BtnCom>(), b => b.buttonAction == TypeButtonAction.overlockerTower);
