@@ -210,6 +210,24 @@ namespace Player
             return Changes();
         }
 
+        /// <summary>
+        /// Clicks the shown button with that label on an open com card (the one with the keyboard first), as a player does
+        /// with the mouse; returns what changed on screen, then the buttons the card shows (greyed ones marked).
+        /// </summary>
+        public string Click(string label)
+        {
+            PrgComCard card = PrgComCard.liste.Where(c => c != null && c.IsOpen()).OrderBy(c => FenetreFocusManager.GetCurrent() == c ? 0 : 1)
+                .FirstOrDefault(c => Buttons(c).Any(b => b.txt.text == label));
+            if (card == null) return "no button shown: " + label;
+            Buttons(card).First(b => b.txt.text == label).Btn();
+            Frames(SettleSeconds);
+            string changes = Changes();
+            return (changes == "" ? "" : changes + "\n") + Title(card) + " shows: " + string.Join(" | ", Buttons(card).Select(b => b.txt.text + (b.greyed ? " (grey)" : "")));
+        }
+
+        static IEnumerable<BtnCom> Buttons(PrgComCard card) =>
+            new[] { card.graph.menuPrincipal, card.graph.menuSecondaire, card.graph.menuSecondaireD }.SelectMany(m => m.GetComponentsInChildren<BtnCom>());
+
         /// <summary>Presses a key with the held ones (Ctrl, ...), runs frames; returns what changed on screen.</summary>
         public string Key(KeyCode key, params KeyCode[] held)
         {

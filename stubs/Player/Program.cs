@@ -18,7 +18,7 @@ namespace Player
             string line;
             while ((line = Console.ReadLine()) != null)
             {
-                string changed = desk.Type(line);
+                string changed = line.StartsWith("click ") ? desk.Click(line.Substring(6).Trim()) : desk.Type(line);
                 if (changed != "") Console.WriteLine(changed);
             }
             return 0;

@@ -382,10 +382,32 @@ namespace Game.Tests
             BtnCom[] actions = Actions(card);
             Assert.Subset(actions.Select(b => b.buttonAction).ToHashSet(),
                 new[] { TypeButtonAction.cocoon, TypeButtonAction.senseCreasting }.ToHashSet());
+            BtnCom[] Shown() => card.graph.menuSecondaire.GetComponentsInChildren<BtnCom>();
+            void Click(TypeButtonAction action) { Shown().Single(b => b.buttonAction == action).Btn(); desk.Watch(0.5f); }
+            TypeButtonAction[] upThere = { TypeButtonAction.descendreT, TypeButtonAction.useTowerInterface, TypeButtonAction.overlockerTower };
             actions.Single(b => b.txt.text == "Get in (tower)").Btn();
-            card.guide.towerProfile.Climb(false); // up at the interface, where she may overload a tower
             desk.Watch(0.5f);
-            Assert.Contains(card.graph.menuSecondaire.GetComponentsInChildren<BtnCom>(), b => b.buttonAction == TypeButtonAction.overlockerTower);
+            Click(TypeButtonAction.monterT);
+            Assert.True(card.guide.upTour);
+            Assert.Equal(upThere, Shown().Select(b => b.buttonAction));
+            Assert.True(Shown().Last().greyed); // no Xana tower to overload
+
+            desk.Type("lyokoc"); // the window needs the link to Lyoko
+            ProgramsF.GetAByOS<PrgLyokoConnect>(OSTarget.SC).DoConnexion(true, direct: true);
+            Click(TypeButtonAction.useTowerInterface);
+            PrgTowerDataInterface window = ProgramsF.GetAByOS<PrgTowerDataInterface>(OSTarget.MainPC_1);
+            desk.Watch(2f); // the window opens
+            Assert.True(window.IsOpen(false));
+            Assert.Same(card.guide, window.currentUser);
+            Assert.Same(IFSCL.VirtualWorld.Tour.GetByUnivID(card.guide.UnivIDAccessibleTower).dataInterface, window.graph.dataAccess.currentDataInterface);
+            Assert.Equal(new[] { TypeButtonAction.stopInterface }, Shown().Select(b => b.buttonAction));
+
+            Click(TypeButtonAction.stopInterface);
+            Assert.Null(window.currentUser);
+            Assert.Equal(upThere, Shown().Select(b => b.buttonAction));
+            Click(TypeButtonAction.descendreT);
+            Assert.False(card.guide.upTour);
+            Assert.Contains(Shown(), b => b.buttonAction == TypeButtonAction.monterT);
             string call = desk.Type("vcom") + desk.Watch(1f);
             Assert.Contains("window opened: virtual communicator", call);
             Assert.DoesNotContain("window closed: virtual communicator", call);

@@ -543,13 +543,11 @@ namespace IFSCL.Programs
 				       case TypeButtonAction.SortirCocoon:
 					       guideOrV.cocoonProfile.GetOutside();
 					        break;
-				        // MonterEchelle calls ClimbDown and DescendreEchelle calls Climb; the
-				        // mapping is kept as the code has it.
 				        case TypeButtonAction.MonterEchelle:
-					        guideOrV.towerProfile.ClimbDown(false, true);
+					        guideOrV.towerProfile.Climb(false);
 					        break;
 				        case TypeButtonAction.DescendreEchelle:
-					        guideOrV.towerProfile.Climb(false);
+					        guideOrV.towerProfile.ClimbDown(false, true);
 					        break;
 				        case TypeButtonAction.RentrerCore:
 					        guideOrV.carthageProfile.EnterCore(false);

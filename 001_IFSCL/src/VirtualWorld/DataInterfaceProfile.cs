@@ -1,4 +1,5 @@
 using System;
+using IFSCL.Programs;
 
 namespace IFSCL.VirtualWorld
 {
@@ -22,6 +23,14 @@ namespace IFSCL.VirtualWorld
 		{
 			atInterface = true;
 			if (guide != null && !guide.inTour && guide.GetTerritoire() != VarG.carthage) guide.towerProfile.GetInside(true);
+			// Up in a tower, the warrior is handed on to the supercomputer's tower data interface.
+			if (guide != null && guide.upTour)
+			{
+				PrgTowerDataInterface _window = ProgramsF.GetAByOS<PrgTowerDataInterface>(OSTarget.MainPC_1);
+				_window.SetDataInterface(Tour.GetByUnivID(guide.UnivIDAccessibleTower).dataInterface);
+				_window.SetCurrentUser(guide);
+				_window.Execution();
+			}
 		}
 
 		public void ReculerInterface(bool _direct = false, bool _manual = false)
@@ -33,6 +42,8 @@ namespace IFSCL.VirtualWorld
 		public void CancelAction(bool _direct = false, bool _manual = false)
 		{
 			currentAction = default(ActionInterface);
+			PrgTowerDataInterface _window = ProgramsF.GetAByOS<PrgTowerDataInterface>(OSTarget.MainPC_1, true);
+			if (_window != null && guide != null && _window.currentUser == guide) _window.SetCurrentUser(null);
 		}
 	}
 }
