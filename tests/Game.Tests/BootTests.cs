@@ -385,8 +385,7 @@ namespace Game.Tests
             BtnCom[] Shown() => card.graph.menuSecondaire.GetComponentsInChildren<BtnCom>();
             void Click(TypeButtonAction action) { Shown().Single(b => b.buttonAction == action).Btn(); desk.Watch(0.5f); }
             TypeButtonAction[] upThere = { TypeButtonAction.descendreT, TypeButtonAction.useTowerInterface, TypeButtonAction.overlockerTower };
-            actions.Single(b => b.txt.text == "Get in (tower)").Btn();
-            desk.Watch(0.5f);
+            Click(TypeButtonAction.entrerT);
             Click(TypeButtonAction.monterT);
             Assert.True(card.guide.upTour);
             Assert.Equal(upThere, Shown().Select(b => b.buttonAction));
