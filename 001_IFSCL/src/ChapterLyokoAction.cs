@@ -169,7 +169,8 @@ namespace IFSCL
 							MSG.AffCriticalInfo("couldn't find closestTower for monster spawn", null, true);
 							return;
 						}
-						CRDManager monsterCRD = CRDManager.C(VarG.aelita.GetGuide(true).GetTerritoire(), closestTower.transform.position, false);
+						Territoire monsterTerritoire = VarG.aelita.GetGuide(true).GetTerritoire();
+						CRDManager monsterCRD = CRDManager.C(monsterTerritoire, monsterTerritoire.transform.InverseTransformPoint(closestTower.transform.position), false);
 						XanaMonsterCreator.CreateSuite(monsterCRD, Lex.BLOK, 2, LyokoOrder.None, Lex.NONE, null);
 						XanaMonsterCreator.CreateSuite(monsterCRD, Lex.KANKRELAT, 2, LyokoOrder.Persecute, Lex.AELITA, null);
 					});
