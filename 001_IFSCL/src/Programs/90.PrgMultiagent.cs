@@ -28,7 +28,7 @@ namespace IFSCL.Programs
 
         /// <summary>
         /// Resets the state and propagation flag on every open, so a save restore has to set them
-        /// again afterwards (Load_Param_FromSavegame_PRE_OPEN does), and picks the energy cost from
+        /// again afterwards (Load_Param_FromSavegame does), and picks the energy cost from
         /// the source set beforehand.
         /// </summary>
         public override void OnOpenStarted(bool direct)
@@ -171,7 +171,8 @@ namespace IFSCL.Programs
 
         #region save
         /// <summary>
-        /// Runs before OnOpenStarted; the state set here is then reset by it.
+        /// Runs before OnOpenStarted; the state set here is then reset by it and set again in
+        /// Load_Param_FromSavegame.
         /// </summary>
         public override void Load_Param_FromSavegame_PRE_OPEN(ProgramsFData data)
         {
@@ -185,6 +186,18 @@ namespace IFSCL.Programs
         public override void Load_Param_FromSavegame(ProgramsFData data)
         {
             base.Load_Param_FromSavegame(data);
+            graph.state = (MultiAgentState)data.multiAgentState;
+            graph.isPropagating = data.multiAgentPropagating;
+            // A transfer or a propagation still running at the save is not resumed, so it falls
+            // back to the step before it, which can be taken again.
+            if (graph.state == MultiAgentState.transfering)
+            {
+                graph.state = MultiAgentState.none;
+            }
+            else if (graph.state == MultiAgentState.virt && !graph.isPropagating)
+            {
+                graph.state = MultiAgentState.scanned;
+            }
         }
         #endregion
     }
