@@ -85,14 +85,10 @@ namespace IFSCL.Programs
         /// </summary>
         public static void InitNavskids()
         {
-            liste[0].navlink = VarG.navskidP;
-            VarG.navskidP.SetProgramsF(liste[0]);
-            liste[1].navlink = VarG.navskidR;
-            VarG.navskidR.SetProgramsF(liste[1]);
-            liste[2].navlink = VarG.navskidY;
-            VarG.navskidY.SetProgramsF(liste[2]);
-            liste[3].navlink = VarG.navskidS;
-            VarG.navskidS.SetProgramsF(liste[3]);
+            if (liste.Count > 0) { liste[0].navlink = VarG.navskidP; VarG.navskidP.SetProgramsF(liste[0]); }
+            if (liste.Count > 1) { liste[1].navlink = VarG.navskidR; VarG.navskidR.SetProgramsF(liste[1]); }
+            if (liste.Count > 2) { liste[2].navlink = VarG.navskidY; VarG.navskidY.SetProgramsF(liste[2]); }
+            if (liste.Count > 3) { liste[3].navlink = VarG.navskidS; VarG.navskidS.SetProgramsF(liste[3]); }
 
             foreach (PrgNavskidControl _nsc in liste)
             {
