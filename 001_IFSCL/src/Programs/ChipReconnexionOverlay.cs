@@ -86,11 +86,14 @@ namespace IFSCL.Programs
 		public void Update()
 		{
 			// The loop sound is decided from the previous frame's fill, before it is refreshed, so
-			// it lags by one frame. Play is called on every frame the fill is strictly between 0
-			// and 1.
+			// it lags by one frame. Play is called when the fill is strictly between 0 and 1 and
+			// the loop is not already playing.
 			if (this.baseGauge.fillAmount > 0f && this.baseGauge.fillAmount < 1f)
 			{
-				this.chipReco.Play();
+				if (!this.chipReco.isPlaying)
+				{
+					this.chipReco.Play();
+				}
 			}
 			else
 			{
