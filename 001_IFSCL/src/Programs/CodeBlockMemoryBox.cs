@@ -195,6 +195,7 @@ namespace IFSCL.Programs
 			}
 			programContent.link.PrintText(MSG.GetSentence("setCodeBlockX_AT_NUM").Replace("[X]", codeBlock.ToString()).Replace("[NUM]", id.ToString()));
 			this.codeBlockTypes[id] = codeBlock;
+			this.simulateSuccessful = false;
 			this.UpdateText(id);
 			programContent.PlayOneShot(Singleton<BanqueSonore>.Instance.data.macro_startCompil);
 			return true;
@@ -254,7 +255,10 @@ namespace IFSCL.Programs
 				{
 					blocksRef.Add(bC.blockType);
 
-					boxes[id].GetComponentInChildren<Animator>().Play("CodeBlockPreviewSim", 0, 0f);
+					if (id < boxes.Length)
+					{
+						boxes[id].GetComponentInChildren<Animator>().Play("CodeBlockPreviewSim", 0, 0f);
+					}
 					id++;
 					
 					ProgramsF.GetAByOS<PrgConsoleCode>(programContent.osTarget).AddSimulateCodeBlock(bC.blockType);
