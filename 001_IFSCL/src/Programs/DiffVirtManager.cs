@@ -87,7 +87,7 @@ namespace IFSCL.Programs
                 Raz();
 
                 // can't launch the procedure if the virt isn't done yet or if another procedure is running
-                if (GestionnaireProcedures.virt.IsActivated() && !PrgTransition.virtInProgress)
+                if (GestionnaireProcedures.virt.IsActivated() && PrgTransition.virtInProgress)
                     MSG.PrintText(VarG.twoPointsIndispo + MSG.GetWord("virt") + " " + MSG.GetWord("procedure") + " " + MSG.GetWord("init"),
                                  OSTarget.AEGN, MSGcolor.normal);
                 else if (PrgTransition.revirtInProgress)
