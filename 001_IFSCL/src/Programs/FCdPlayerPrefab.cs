@@ -154,6 +154,8 @@ namespace IFSCL.Programs
                     StopCoroutine(checkCdActionEndsCC);
 
                 burningCdTarget = CdContentType.none;
+                if (cdAction == CdAction.burn)
+                    cdAction = CdAction.nothing;
                 UpdateVisual();
             }
         }
@@ -276,8 +278,8 @@ namespace IFSCL.Programs
 
                     infiniteWaitBar.StartTimerAnm();
 
-                    // The loop checks once a second; an expired timer ends the loop by changing
-                    // cdAction, either through CancelBurning's break or through cbr.
+                    // The loop checks once a second; an expired timer ends the loop, either through
+                    // CancelBurning or by handing the rest of the burn to cbr.
                     while (cdAction == CdAction.burn)
                     {
                         if (!time_BurnEnds.IsRUNNING())
@@ -289,10 +291,10 @@ namespace IFSCL.Programs
                             }
                             else
                             {
-                                // cbr is async. Its first step sets cdAction, and the loop exits
-                                // only if cdAction has stopped being burn by the time the call
-                                // returns.
+                                // cbr is async and sets cdAction itself once the disc is created,
+                                // so the loop exits right after starting it.
                                 cbr();
+                                break;
                             }
                         }
                         else
