@@ -507,7 +507,7 @@ namespace IFSCL.Programs
 
                         // In the inner hall of carthage with no other menu chosen, the maze menu
                         // takes the place of the text panel.
-                        if (guideCible.territoire == VarG.carthage && guideCible.territoire.GetMaze().statusM != MazeStatus.review && guideCible.carthageProfile.cPos == CarthagePos.hall && !guideCible.battleProfile.inBattle && secondaryMenu == SecondaryMenu.none)
+                        if (guideCible.territoire == VarG.carthage && guideCible.territoire.GetMaze().statusM != MazeStatus.review && guideCible.territoire.GetMaze().statusM != MazeStatus.emeraudeMur && guideCible.carthageProfile.cPos == CarthagePos.hall && !guideCible.battleProfile.inBattle && secondaryMenu == SecondaryMenu.none)
                         {
                             ShowCarthageBloc();
                             return;
