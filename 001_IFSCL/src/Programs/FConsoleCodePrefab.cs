@@ -124,6 +124,9 @@ namespace IFSCL.Programs
 
                 coding.text += line;
 
+                // The typed line leaves the pending text so a later start resumes after it.
+                prg.textToAdd = prg.textToAdd.Substring(Mathf.Min(l.Length + 1, prg.textToAdd.Length));
+
                 yield return w1 ? waitW1 : w2 ? waitW2 : waitDefault;
             }
 
