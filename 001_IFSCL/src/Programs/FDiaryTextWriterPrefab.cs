@@ -282,10 +282,9 @@ namespace IFSCL.Programs {
 				int maxChar = GetMaxChars ();
 				Debug.Log ("GetTotalChars() " + tot);
 				Debug.Log ("GetMaxChars() " + maxChar);
-				// Confirmation also fires one character early. With field sizes 2+3+4 = 9, it
-				// fires at 8 and again at 9, so a year typed one character short is already
-				// checked.
-				if (tot == maxChar || (tot + 1) == maxChar) {
+				// Confirmation fires once every field is full. With field sizes 2+3+4 = 9, it
+				// fires at 9.
+				if (tot == maxChar) {
 					Debug.Log ("auto confirm");
 					OnConfirmInput (dayField.inputField.text, monthField.inputField.text, yearField.inputField.text);
 				}
