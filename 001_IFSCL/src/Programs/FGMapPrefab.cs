@@ -216,9 +216,9 @@ namespace IFSCL.Programs
                 PrgAnomaly.ExecuteComposite(AnomalyString.mapLocationError, osTarget);
                 return;
             }
-            // The attack target monitor is registered before the item's own tab is shown and
+            // The item's monitor is registered before the item's own tab is shown and
             // forced to refresh.
-            AddMonitor(RealMapItem.attackTarget);
+            AddMonitor(_item);
 
 
             AddAndDisplayMonitor(_item.GetItemType(), false, true);
