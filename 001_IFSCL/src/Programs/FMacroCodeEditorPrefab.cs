@@ -449,7 +449,10 @@ namespace IFSCL.Programs
         {
             if (currentInsideCodeBlock != null)
             {
-                editOverlay.editedLines_BeforeEDIT = currentInsideCodeBlock.allLinesNoIssue;
+                editOverlay.editedLines_BeforeEDIT = new Dictionary<int, string>(currentInsideCodeBlock.allLinesNoIssue);
+
+                //Gestion de la coloration
+                UpdateCodeTXT(true);
 
                 string[] currentMacroCodeSPLIT_inLines = codeContentBlock_TXT.text.Split('\n');
                 for (int i = 0; i < codeContentBlock_TXT.textInfo.lineCount; i++)
@@ -463,9 +466,6 @@ namespace IFSCL.Programs
                         ReformText(currentMacroCodeSPLIT_inLines);
                     }
                 }
-
-                //Gestion de la coloration
-                UpdateCodeTXT();
             }
         }
         
