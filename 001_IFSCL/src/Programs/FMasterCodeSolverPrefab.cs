@@ -169,6 +169,11 @@ namespace IFSCL.Programs
                 return;
             }
 
+            if (Application.isPlaying && (this.StopActionIfResearch() || this.StopActionIfChecking()))
+            {
+                return;
+            }
+
             this.checkingTXT.text = (MSG.GetWord("checking") + "...");
             this.checkingFill.fillAmount = 0f;
             this.checkingFill.color = Color.white;
