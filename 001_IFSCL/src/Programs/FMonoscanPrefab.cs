@@ -528,23 +528,21 @@ namespace IFSCL.Programs
 
         public IEnumerator ScanTillFindAny_Loop(List<Tour> _possibleTowers)
         {
-            // This is the same list object, not a copy, so RemoveRandom empties originalList as
-            // well.
-            List<Tour> originalList = _possibleTowers;
+            // A copy of the list, so RemoveRandom leaves originalList untouched.
+            List<Tour> originalList = new List<Tour>(_possibleTowers);
 
             EvdevoTools.DebugLogList.LogTowerscan("Start_ScanTillFindAny");
             while (scanningStatus == ScanningStatus.isScanningAny)
             {
                 yield return new WaitForSecondsRealtime(UnityEngine.Random.Range(0.08f, 0.18f));
                 // Once every tower has been tried, the search either ends as completed or, with
-                // REPEAT_ON_DESTROY on, the coroutine exits while the status is still
-                // isScanningAny.
+                // REPEAT_ON_DESTROY on, starts again from a fresh copy of the original list.
                 if (_possibleTowers.Count == 0)
                 {
                     if (StoryConstantList.GetREF(StoryConstantType.REPEAT_ON_DESTROY).IsOn())
                     {
-                        _possibleTowers = originalList;
-                        yield break;
+                        _possibleTowers = new List<Tour>(originalList);
+                        continue;
                     }
                     else
                     {
