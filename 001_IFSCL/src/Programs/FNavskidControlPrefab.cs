@@ -283,6 +283,10 @@ namespace IFSCL.Programs
             }
 
             UpdateRawImage();
+            if (logicAction.navlink == null)
+            {
+                return;
+            }
             //***********************************************//
             if (!adriftContainer.activeSelf)
             {
