@@ -29,6 +29,7 @@ namespace IFSCL.Programs
 
 
         public RealMapItemType targetType;
+        private RealMapItem slowedItem;
 
         public Image fillGauge;
         
@@ -74,7 +75,8 @@ namespace IFSCL.Programs
                 
                 module.UpdateDisplay(true, false);
                 
-                RealMapItem.GetByName(targetType, targetIdentifier).SetNDecelerated(true);
+                slowedItem = RealMapItem.GetByName(targetType, targetIdentifier);
+                slowedItem.SetNDecelerated(true);
                 GlobalMap3D.instance.SetNetControlFeedback(true);
 
                 logicAction.PlayOneShot(Singleton<BanqueSonore>.Instance.data.nkillerStarted);
@@ -85,8 +87,14 @@ namespace IFSCL.Programs
             {
                 module.UpdateDisplay(false, false);
                 
-                // A cleared target means no item to undo slowdown on, and no cooldown or energy
-                // refund either.
+                if (slowedItem != null)
+                {
+                    slowedItem.SetNDecelerated(false);
+                    slowedItem = null;
+                }
+                GlobalMap3D.instance.SetNetControlFeedback(false);
+
+                // A cleared target means no cooldown or energy refund.
                 if (targetType != RealMapItemType.dontknow)
                 {
                     logicAction.PrintSentence("netcontrolSlowdownFinished");
@@ -96,8 +104,6 @@ namespace IFSCL.Programs
                     // back.
                     logicAction.time_TillReuse.Set(3, AgendaTimeMarkerType.longCooldown);
                     logicAction.energyProfile.GiveBackEnergy(true, true);
-                    RealMapItem.GetByName(targetType, targetIdentifier).SetNDecelerated(false);
-                    GlobalMap3D.instance.SetNetControlFeedback(false);
 
                     logicAction.PlayOneShot(Singleton<BanqueSonore>.Instance.data.nkillerFinished);
                     autoCloseGauge.Display();
