@@ -114,7 +114,7 @@ namespace IFSCL.Programs
 
             if(carreauxCC!=null)
             {
-                StopCoroutine(carreauxCC);
+                carreaux.StopCoroutine(carreauxCC);
             }
             carreaux.Raz(true);
             if (_direct)
@@ -164,7 +164,7 @@ namespace IFSCL.Programs
             carreaux.Raz(true);
             if(carreauxCC!=null)
             {
-                StopCoroutine(carreauxCC);
+                carreaux.StopCoroutine(carreauxCC);
             }
         }
 
