@@ -502,14 +502,14 @@ namespace IFSCL.Programs
             while (terminal!=null && indexDoor < terminal.linkedDoors.Count && gameObject.activeSelf && !terminal.hasUnlockedAllFloorDoors)
             {
                 ReplikaFactoryDoor door = terminal.linkedDoors[indexDoor];
-                // This reads door.transform before the null check below, so a null entry throws
-                // here.
-                Debug.Log("OnLoop, checking door " + door.transform.parent.name + "/" + door.gameObject.name);
-                
+                // A null or destroyed entry is skipped before door.transform is read.
                 if (door == null)
                 {
                     Debug.LogError("found 0 doors - hasUnlockedAllFloorDoors should have been enabled");
+                    indexDoor++;
+                    continue;
                 }
+                Debug.Log("OnLoop, checking door " + door.transform.parent.name + "/" + door.gameObject.name);
 
                 miniPopCard.CallItemIn(door.IsLocked());
                 // Zooms in to 50 on each door; the end of the loop restores 70.
