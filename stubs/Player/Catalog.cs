@@ -113,6 +113,7 @@ namespace Player
             [(typeof(FMasterCodeSolverPrefab), nameof(FMasterCodeSolverPrefab.glyphEntries))] = 6, // the master code's six glyphs
             [(typeof(HistoryGraph), nameof(HistoryGraph.branches))] = PaletteSize, // the virtual packer's history rows, one a version of a pack
             [(typeof(CallToActionManager), nameof(CallToActionManager.btnArray))] = 5, // the factory map's actions: a terminal's three and an elevator's two
+            [(typeof(FReplikaFactoryPlanPrefab), nameof(FReplikaFactoryPlanPrefab.scrollingHeights))] = PaletteSize, // the factory plan's scroll height a floor, one a plan container from floor -2
         };
 
         /// <summary>The transition's tabs in the order of its tab bar.</summary>
@@ -567,6 +568,11 @@ namespace Player
                                 if (rt.Assembly == Game) CompleteGameComponents(part, root, depth + 1);
                                 rows.Add(part.GetComponent(rt));
                             }
+                            continue;
+                        }
+                        if (ft == typeof(float[]) && Counts.TryGetValue((t, f.Name), out int numbers) && f.GetValue(c) is Array { Length: 0 })
+                        {
+                            f.SetValue(c, new float[numbers]); // blank numbers: all zero
                             continue;
                         }
                         if (ft.IsArray && (IsUiPart(ft.GetElementType()) || Counts.ContainsKey((t, f.Name))) && f.GetValue(c) is Array { Length: 0 })

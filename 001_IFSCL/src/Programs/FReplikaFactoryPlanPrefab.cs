@@ -229,8 +229,10 @@ namespace IFSCL.Programs
             isScrolling = true;
             if (direct)
             {
-                // A direct change ends at once: isScrolling is cleared in the same call and the
-                // label updates, but planScroller is not moved.
+                // A direct change ends at once: planScroller jumps to the floor, isScrolling is
+                // cleared in the same call and the label updates.
+                Vector3 lp = planScroller.localPosition;
+                planScroller.localPosition = new Vector3(lp.x, scrollingHeights[destination + 2], lp.z);
                 OnScrollComplete();
             }
             else
