@@ -108,10 +108,10 @@ namespace IFSCL.Programs
                 fillToNumber_percent100.fill.DOFillAmount(VarG.skidbladnir.GetDockingFieldNormalized_CompareGARAGE(), 0.1f).SetSpeedBased();
             }
 
-            // Shown only when the normalized field equals exactly 450, so any other value,
-            // including a reading of 1, keeps the regular percent view; percent is always the
+            // Shown only when the normalized field reaches 1, so any lower value
+            // keeps the regular percent view; percent is always the
             // opposite of percent100.
-            percent100.SetActive(VarG.skidbladnir.GetDockingFieldNormalized()==450);
+            percent100.SetActive(VarG.skidbladnir.GetDockingFieldNormalized()>=1);
             percent.SetActive(!percent100.activeSelf);
             arrowL.SetActive(percent.activeSelf);
             arrowR.SetActive(percent.activeSelf);
