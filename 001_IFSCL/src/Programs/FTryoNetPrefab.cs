@@ -86,7 +86,7 @@ namespace IFSCL.Programs
 			webCross.Play("failCrossHide");
 			if (direct)
 			{
-				modulesContainer.alpha = 0f;
+				modulesContainer.alpha = 1f;
 				modulesContainer.GetComponent<RectTransform>().localScale = Vector3.one;
 				planPicto.GetComponent<Image>().fillAmount = 1f;
 			}
@@ -215,7 +215,7 @@ namespace IFSCL.Programs
 			// Stops a previous run so two sequences can't fill the squares at once.
 			if (carreauxCC != null)
 			{
-				StopCoroutine(carreauxCC);
+				carreaux7.StopCoroutine(carreauxCC);
 			}
 			carreauxCC = carreaux7.StartCoroutine(DoComplete());
 		}
