@@ -19,6 +19,7 @@ namespace IFSCL.Programs
 		public List<Animator> caseDecryptListToUnlocking = new List<Animator>();
 		public float decryptageTaux = 0f;
 		public float eachC = 2.8f;
+		private Coroutine appearCC;
 		public override void PostInit(ProgramsF f)
 		{
 			base.PostInit(f);
@@ -35,7 +36,7 @@ namespace IFSCL.Programs
 		/// refills the three work lists in the shuffled order.
 		/// </summary>
 		public void CallAppear() {
-			StopCoroutine(StartAppear());
+			if (appearCC != null) StopCoroutine(appearCC);
 			caseDecryptListToActivate.Clear();
 			caseDecryptListToUnlock.Clear();
 			caseDecryptListToUnlocking.Clear();
@@ -62,11 +63,11 @@ namespace IFSCL.Programs
 				caseDecryptListToUnlock.Add(A);
 				caseDecryptListToUnlocking.Add(A);
 			}
-			StartCoroutine(StartAppear());
+			appearCC = StartCoroutine(StartAppear());
 		}
 
 		public void OnStopDecryptage() {
-			StopCoroutine(StartAppear());
+			if (appearCC != null) StopCoroutine(appearCC);
 			if (logicAction.IsOpen())
 				CallAppear();
 		}

@@ -39,6 +39,8 @@ namespace IFSCL.Programs
 
 		private bool sectorChanged;
 
+		private Coroutine updateTowersRoutine;
+
 		public override void PostInit(ProgramsF f)
 		{
 			base.PostInit(f);
@@ -68,12 +70,16 @@ namespace IFSCL.Programs
 
 		public override void OnOpenFinished(bool direct)
 		{
-			StartCoroutine(UpdateTowers());
+			updateTowersRoutine = StartCoroutine(UpdateTowers());
 		}
 
 		public override void OnCloseFinished()
 		{
-			StopCoroutine(UpdateTowers());
+			if (updateTowersRoutine != null)
+			{
+				StopCoroutine(updateTowersRoutine);
+				updateTowersRoutine = null;
+			}
 		}
 
 		public void SetIdTXT(int _x)
