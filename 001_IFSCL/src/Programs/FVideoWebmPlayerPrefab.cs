@@ -181,6 +181,7 @@ namespace IFSCL.Programs
 			{
 				audioPlayer.clip = _video.trackEN;
 			}
+			currentPlaybackValue = PlaybackActions.STOP;
 			CallPlaybackAction(PlaybackActions.PLAY);
 		}
 	}
