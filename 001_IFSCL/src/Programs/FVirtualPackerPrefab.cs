@@ -897,6 +897,7 @@ namespace IFSCL.Programs
 			
 			if(_p.isCyphered)
 			{
+				SetMode_Unlock();
 				ShowAsUnlock(true);
 			}
 			else
