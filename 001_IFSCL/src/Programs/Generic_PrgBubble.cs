@@ -166,8 +166,8 @@ namespace IFSCL.Programs
 
         public override void OnOpenStarted(bool direct)
         {
-            // Opening queues null, so the open window is handed a null file.
-            QueueFile(null);
+            // Opening queues the held item, so the open window is handed the requested file.
+            QueueFile(nextContent);
         }
 
         public override void OnCloseFinished()
