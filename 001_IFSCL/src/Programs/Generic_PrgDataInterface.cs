@@ -376,7 +376,12 @@ namespace IFSCL.Programs
                     // Follows the decrypt percentage; 75 maps to 0.75. Lerp approaches the target
                     // asymptotically, so completion needs the rate to reach 100.
                     float target = this.journalDecrypt.decryptageTaux / 100f;
+                    float previousFill = this.graph.interfaceBar.fillBar.fillAmount;
                     this.graph.interfaceBar.fillBar.fillAmount = Mathf.Lerp(this.graph.interfaceBar.fillBar.fillAmount, target, Time.deltaTime * this.graph.smoothingFactor);
+                    if (target >= 1f && (this.graph.interfaceBar.fillBar.fillAmount == previousFill || Mathf.Approximately(this.graph.interfaceBar.fillBar.fillAmount, 1f)))
+                    {
+                        this.graph.interfaceBar.fillBar.fillAmount = 1f;
+                    }
                     if (this.graph.interfaceBar.fillBar.fillAmount >= 1f)
                     {
                         Debug.Log("End DecypherDiary");
