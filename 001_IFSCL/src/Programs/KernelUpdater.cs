@@ -109,7 +109,10 @@ namespace IFSCL.Programs
             {
                 time_Ends?.DESACTIVER();
                 if (WaitUpdateCC != null)
+                {
                     StopCoroutine(WaitUpdateCC);
+                    WaitUpdateCC = null;
+                }
 
                 DoReceiveInfoFeedback();
                 MSG.PrintSentence("kernelUpdateCancelled");
@@ -135,7 +138,10 @@ namespace IFSCL.Programs
             // Stops the timer and coroutine without the close animation or messages.
             time_Ends?.DESACTIVER();
             if (WaitUpdateCC != null)
+            {
                 StopCoroutine(WaitUpdateCC);
+                WaitUpdateCC = null;
+            }
         }
 
         public void StartUpdate()
@@ -233,7 +239,10 @@ namespace IFSCL.Programs
                 // EndVisual is also called at the end of WaitUpdate, where stopping the coroutine
                 // also ends that final step.
                 if (WaitUpdateCC != null)
+                {
                     StopCoroutine(WaitUpdateCC);
+                    WaitUpdateCC = null;
+                }
 
                 DoReceiveInfoFeedback();
                 state = KernelState.completingUpdate;
