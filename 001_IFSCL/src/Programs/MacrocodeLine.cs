@@ -395,7 +395,7 @@ namespace IFSCL.Programs
             if (!link.editOverlay.editedLines_BeforeEDIT.ContainsKey(currentLineNum))
             {
                 // An unchanged first edit saves nothing and just goes back to the issue style.
-                if (contentTXT.text == originalLine_contentTXT.text)
+                if (MSG.RemoveRichText(contentTXT.text) == MSG.RemoveRichText(originalLine_contentTXT.text))
                 {
                     this.SetIssueEdit();
                 }
