@@ -163,6 +163,7 @@ namespace IFSCL.Programs
 			// Completing tweens here lets a pending Show callback run before the active check
 			// below.
 			rect.DOComplete(true);
+			HL.DOComplete(true);
 
 			if (!rect.gameObject.activeSelf)
 				return;
