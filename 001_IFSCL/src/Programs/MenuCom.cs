@@ -647,9 +647,10 @@ namespace IFSCL.Programs
             {
                 if (btnArray.Length - i == 1)
                 {
-                    GetBtnArray(a).gameObject.SetActive(true);
-                    GetBtnArray(a).SetActionType(TypeButtonAction.retourJeu_tp);
-                    GetBtnArray(a).SetName(MSG.GetWord("actions"), false);
+                    GetBtnArray(i).gameObject.SetActive(true);
+                    GetBtnArray(i).SetActionType(TypeButtonAction.retourJeu_tp);
+                    GetBtnArray(i).SetName(MSG.GetWord("actions"), false);
+                    a = i + 1;
                 }
                 else
                 {
@@ -1370,11 +1371,11 @@ namespace IFSCL.Programs
 
         static TypeButtonAction GetTypeButtonVehicle(string _nom)
         {
-            // Compares against lowercased names, so the Lex names must be lowercase for any match.
-            // An unknown name gives none.
-            if (_nom == Lex.SKID.ToString()) return TypeButtonAction.monterSkid;
-            else if (_nom == Lex.SCYPET.ToString()) return TypeButtonAction.monterScout;
-            else if (_nom == Lex.TYPHUS.ToString()) return TypeButtonAction.monterTiphus;
+            // Compares lowercased names against the lowercased overvehicle Lex names, the names
+            // their guides go by. An unknown name gives none.
+            if (_nom == Lex.OVERBIKE.ToString().ToLower()) return TypeButtonAction.MonterOverbike;
+            else if (_nom == Lex.OVERWING.ToString().ToLower()) return TypeButtonAction.MonterOverwing;
+            else if (_nom == Lex.OVERBOARD.ToString().ToLower()) return TypeButtonAction.MonterOverboard;
             return TypeButtonAction.none;
         }
 
