@@ -140,8 +140,9 @@ namespace IFSCL.Programs
         {
             if (playIntro)
             {
-                // linkedAudioSource is used without a null check, unlike in Show.
-                linkedAudioSource.PlayOneShot(Singleton<IFSCL.BanqueSonore>.Instance.data.miniWindowReceive);
+                // linkedAudioSource is checked for null, as in Show.
+                if (linkedAudioSource)
+                    linkedAudioSource.PlayOneShot(Singleton<IFSCL.BanqueSonore>.Instance.data.miniWindowReceive);
 
                 if (syncTooltip && syncTooltip.gameObject.activeSelf)
                 {
