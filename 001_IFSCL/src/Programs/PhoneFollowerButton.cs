@@ -111,12 +111,16 @@ namespace IFSCL.Programs
             PrgTelephone telephone = ProgramsF.GetAByOS<PrgTelephone>(Pupitre.GetCurrentlyUsedOS());
             Debug.Log("DO FOLLOW");
 
-            // Clicking the stop button or an already selected portrait clears the caller's follow
-            // target and returns without a refresh.
-            if (stopButton || selected)
+            // Clicking the stop button clears the caller's follow target and returns without a
+            // refresh; clicking an already selected portrait stops that character following.
+            if (stopButton)
             {
                 telephone.appelLG.realFollow = null;
                 return;
+            }
+            else if (selected)
+            {
+                currentPortrait.realFollow = null;
             }
             else
             {
