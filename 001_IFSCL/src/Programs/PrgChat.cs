@@ -33,7 +33,7 @@ namespace IFSCL.Programs
         {
             if (etat == OpenCloseStatus.Closed)
                 OpenWin(_withErrorMessage, _direct);
-            else
+            else if (_withErrorMessage)
                 PrintAlreadyOpened();
         }
         public override void OnOpenStarted(bool direct)
