@@ -147,7 +147,7 @@ namespace IFSCL.Programs
 
             // Typing the code directly skips the remaining ticks and goes straight to completion,
             // including the boost check.
-            if (a == currentCode)
+            if (a == currentCode && configActionF != null)
                 CompleterCalcul();
             else
             {
