@@ -41,9 +41,9 @@ namespace IFSCL.Programs
                 case CmdState.False: return false;
             }
 
-            // Every sub-command, eject included, needs a disc in the drive; otherwise a
+            // Every sub-command except eject and insert needs a disc in the drive; otherwise a
             // missing-disc anomaly is reported.
-            if (!Pupitre.GetCurrentlyUsed().fdPlayer.HasCurrentItem())
+            if (cutValeur0 != "eject" && cutValeur0 != "insert" && !Pupitre.GetCurrentlyUsed().fdPlayer.HasCurrentItem())
             {
                 action.CompAnomalyQueryFast(AnomalyString.floppyDiskMissing);
                 return true;
