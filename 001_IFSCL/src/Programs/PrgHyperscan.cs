@@ -216,7 +216,7 @@ namespace IFSCL.Programs
                 // Aucun is skipped, so an unknown string and an explicit request for no continent
                 // both return Aucun.
                 if (c == Continent.Aucun) continue;
-                if (_continent.Replace("é", "e") == c.ToString() || _continent.Replace("é", "e") == MSG.GetContinent(c.ToString()).Replace("é", "e"))
+                if (_continent.Replace("é", "e") == c.ToString().Replace("é", "e") || _continent.Replace("é", "e") == MSG.GetContinent(c.ToString()).Replace("é", "e"))
                     return c;
             }
             return Continent.Aucun;
@@ -251,7 +251,9 @@ namespace IFSCL.Programs
             if (graph.loadedContinentResource != null)
                 graph.loadedContinentResource.SetActive(false);
             energyProfile.GiveBackEnergy(true, true);
+            Supercalculateur pendingSc = lastFoundSc;
             Raz(false);
+            lastFoundSc = pendingSc;
         }
         public override void OnCloseFinished()
         {
@@ -269,7 +271,7 @@ namespace IFSCL.Programs
         }
         
         /// <summary>
-        /// Closing is refused while a scan runs or a result is pending, since either would be lost.
+        /// Closing is refused while a scan runs, which would be lost, or while a result is pending.
         /// </summary>
         public override bool CanCloseOnFenleren() => !(isResearching || lastFoundSc != null);
         public override void Load_Param_FromSavegame(ProgramsFData data)
