@@ -76,6 +76,12 @@ namespace IFSCL.Programs
                 return false;
             }
 
+            if (T_Decryptage.IsRunning())
+            {
+                PrintWord("decryptDejaStart", MSGcolor.erreur);
+                return false;
+            }
+
             // Towers from either camp are accepted; any other tower is treated as a typing error.
             if (Tour.ReturnActiveTowers(VarG.camp_Lyoko).Contains(_tour))
                 Set_Tour_Decryptage(_tour);
@@ -92,11 +98,6 @@ namespace IFSCL.Programs
                     PrintWord("aucuneTourForDecrypt", MSGcolor.erreur);
                     return false;
                 }
-            if (T_Decryptage.IsRunning())
-            {
-                PrintWord("decryptDejaStart", MSGcolor.erreur);
-                return false;
-            }
             if (tourDecryptage.inhibitorsActivated)
             {
                 PrintWord("protectionInhib", MSGcolor.erreur);
