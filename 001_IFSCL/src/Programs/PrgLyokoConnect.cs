@@ -510,6 +510,7 @@ namespace IFSCL.Programs
             {
                 // An interrupted transition is finished at once in its own direction, with no
                 // messages or warnings.
+                status = ConnexionStatus.NOT_CO;
                 DoConnexion(true, false, false, true);
             }
             if (status == ConnexionStatus.DISCO_ING)
