@@ -30,8 +30,8 @@ namespace IFSCL.Programs
             {
                 PrgScanCard instance = GetSpecific(CarteScannType.TRANSITION);
                 // GetSpecific may return null when no transition card exists, and LGselect may be
-                // null; the null check on instance is left to the caller of the delegate.
-                if (instance.LGselect == _lg && instance.IsVisible())
+                // null; a missing instance is skipped here.
+                if (instance != null && instance.LGselect == _lg && instance.IsVisible())
                 {
                     instance.UpdateTimerFromLG();
                 }
@@ -105,8 +105,8 @@ namespace IFSCL.Programs
                 if (element.LGselect == _LG && element.IsVisible()) { element.UpdateTimerFromLG(); }
             }
             // transCard is only set when a transition card has been initialised, and RazListe sets
-            // it back to null, so this line expects a transition card to exist.
-            if (transCard.LGselect == _LG && transCard.IsVisible()) { transCard.UpdateTimerFromLG(); }
+            // it back to null, so this line is skipped when no transition card exists.
+            if (transCard != null && transCard.LGselect == _LG && transCard.IsVisible()) { transCard.UpdateTimerFromLG(); }
         }
 
 
