@@ -437,11 +437,11 @@ namespace IFSCL.Programs
 			cmd = cmd.Replace("multiagents", "magent");
 			cmd = cmd.Replace("multiagent", "magent");
 			cmd = cmd.Replace("mastercode", "masterc");
-			cmd = cmd.Replace(".mcode", "macroc");
-			cmd = cmd.Replace(".macrocode", "macroc");
+			cmd = cmd.Replace(".mcode", ".macroc");
+			cmd = cmd.Replace(".macrocode", ".macroc");
 			// Order matters: ".mcode" and ".macrocode" must be rewritten before ".mc", which would
-			// otherwise match their first three characters. ".mc" also matches inside the "macroc"
-			// produced above, since "macroc" does not start with '.'.
+			// otherwise match their first three characters. ".mc" does not match inside the ".macroc"
+			// produced above, since its second and third characters are "ma".
 			cmd = cmd.Replace(".mc", ".macroc");
 
 			bool correct = CommandsClassic.ClavierCMD(cmd);
