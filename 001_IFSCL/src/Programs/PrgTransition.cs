@@ -688,11 +688,9 @@ namespace IFSCL.Programs
                         }
                         else if (supWorldOriginSector.GetStatus() != VirtualBuildStatus.Destructed)
                         {
-                            // Note that a Replika success returns after the first character, and
-                            // TerminerRevirt then clears the remaining list.
+                            // A Replika success moves on to the next character in the list.
                             FrontRevirtToRandom(supWorldOriginSector, VarG.revirtliste[i]);
-                            TerminerRevirt();
-                            return;
+                            continue;
                         }
                     }
 
@@ -1216,9 +1214,9 @@ namespace IFSCL.Programs
         void ChoixTourVirt(string a)
         {
             var isIntA = int.TryParse(a, out var intA);
-            // The upper bound checks against the global Tour.liste count, not the territory's own
-            // list.
-            if (String.IsNullOrEmpty(a) || isIntA == true && intA < Tour.liste.Count)
+            // For Carthage the upper bound checks against the global Tour.liste count; elsewhere the
+            // number must lie within the territory's own list.
+            if (String.IsNullOrEmpty(a) || isIntA == true && (GameScene.gVirtData.territoire == VarG.carthage ? intA < Tour.liste.Count : intA >= 1 && intA <= GameScene.gVirtData.territoire.towerList.Count()))
             {
                 if (GameScene.gVirtData.territoire == VarG.carthage)
                 {
