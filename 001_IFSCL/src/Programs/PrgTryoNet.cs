@@ -141,7 +141,7 @@ public class PrgTryoNet : ProgramsF<FTryoNetPrefab> {
 	
 	public void OnModuleStateChanged(TryoNetModuleType m, TryoNetState state, bool direct) {
 		if (this.IsOpen() && this.tryoNetwork != null) {
-			this.graph.OnAnyModuleStateChanged(m, this.tryoNetwork.state, direct);
+			this.graph.OnAnyModuleStateChanged(m, state, direct);
 		}
 	
 	}
