@@ -259,7 +259,7 @@ namespace IFSCL.Programs {
 
 		public void OnLwWakeUp(LyokoGuerrier _lw)
 		{
-			if (this.selectedLW == _lw && this.etat != OpenCloseStatus.open)
+			if (this.selectedLW == _lw && this.etat == OpenCloseStatus.open)
 			{
 				this.graph.autoCloseGauge.Display();
 			}
@@ -269,7 +269,7 @@ namespace IFSCL.Programs {
 		/// </summary>
 		public void Maj(bool fromOpening, bool direct = false)
         {
-			if (this.etat != OpenCloseStatus.open && this.etat != OpenCloseStatus.opening)
+			if (this.selectedLW != null && this.etat != OpenCloseStatus.open && this.etat != OpenCloseStatus.opening)
 			{
 				// Pads memory to four digits, so 42 shows as 0042.
 				this.graph.memoryTextField.text = string.Format("{0:0000}", this.selectedLW.memoryQuantity);
@@ -286,7 +286,7 @@ namespace IFSCL.Programs {
 					if(!fromOpening)
 						this.TryCallDelayClose();
 				}
-				else if (VarG.meduseFonction.capturedLw == this.selectedLW)
+				else if (VarG.meduseFonction.capturedLw == this.selectedLW && this.brainMode != vBrainState.Locked)
 				{
 					this.SetModeM(vBrainState.AncientMemory, direct);
 				}
