@@ -810,6 +810,10 @@ namespace IFSCL.Programs
             {
 				CompAnomalyText(VarG.twoPointsIndispo + MSG.GetSentence("waitingForCompilationConfirm"));
             }
+			else if (isBuilding)
+			{
+				CompAnomalyText(VarG.twoPointsIndispo + MSG.GetWord("buildInProgress"));
+			}
 			else
 			{
 				if (VirtualBuild.buildsCalled.Count == 0)
