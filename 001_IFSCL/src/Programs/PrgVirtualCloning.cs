@@ -134,6 +134,8 @@ namespace IFSCL.Programs
         // by the user.
         CRDclonage = CRDManager.C ( VarG.aelita , false );
         SetCloneLW ( lgg );
+        if ( lwSelected != lgg )
+          return;
         analysisAfterVirt = true;
         VirtClone ( );
       }
@@ -184,6 +186,8 @@ namespace IFSCL.Programs
         }
         CRDclonage = CRDManager.C ( VarG.aelita , false );
         SetCloneLW ( DoCloneOnOpened );
+        if ( lwSelected != DoCloneOnOpened )
+          return;
         VirtClone ( );
       }
     }
