@@ -457,7 +457,7 @@ namespace IFSCL.Programs
                 LyokoElement.DeselectAll(displayedTerritoire);
 
                 // Leaving the network zone cancels the close that OnSkidDemater stacked.
-                if (displayedTerritoire != VarG.reseau && stackCloseForNetworkWithoutSkid)
+                if (_t != VarG.reseau && stackCloseForNetworkWithoutSkid)
                 {
                     if (closeWinDelayCC != null)
                     {
@@ -1225,6 +1225,7 @@ namespace IFSCL.Programs
                     CompAnomaly(AnomalyString.ANO_VMAP_LOCATOR_NOSIGNAL);
                 }
 
+                LyokoGuerrier failedLw = CRDLOC_Extract?.GetLyokoGuerrier();
 				ClearResearch();
 				graph.SetText("");
 
@@ -1232,7 +1233,7 @@ namespace IFSCL.Programs
                 // guardian objective.
                 if (VarG.gameMode == GameMode.GAME_MODE_FORTRESS)
                 {
-                    if (CRDLOC_Extract?.GetLyokoGuerrier() != null && VarG.gardienFonction.capturedLw == CRDLOC_Extract.GetLyokoGuerrier()
+                    if (failedLw != null && VarG.gardienFonction.capturedLw == failedLw
                         && !ChipCode.GetByEnum(ChipContentType.ARTHUR).IsInDestinedReader_And_Calibrated())
                     {
                         GameObjectiveREF.AddNew(GameObjective.Guardian_loc_locator);
