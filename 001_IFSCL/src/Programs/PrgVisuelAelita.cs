@@ -231,7 +231,7 @@ namespace IFSCL.Programs
                 graph.unstableBoxTXT2.text = MSG.GetPopupSentence("indispoVersion");
                 return false;
             }
-            else if (VarG.aelita.controle != XanaControlStatus.msg_GoToLgPos || (linkedGuide.IsNested() && linkedGuide.nestedIN.IsNamed(Lex.TransporteurUnivers)))
+            else if (VarG.aelita.controle == XanaControlStatus.msg_GoToLgPos || (linkedGuide.IsNested() && linkedGuide.nestedIN.IsNamed(Lex.TransporteurUnivers)))
             {
                 VisuelAelita3D.Instance.camVisuel.cullingMask = graph.nothing;
                 graph.unstableBoxTXT2.text = MSG.GetAnomaly("visual_unstableMovement");
