@@ -14,10 +14,11 @@ namespace IFSCL.Programs {
 		{
 			// Refresh tower info display on status change
 			ProgramsBridge.wayTowerInfoOnTowerStatusChangedSC = () => {
-				// Unlike the sector-created hook below, this lambda has no null check on the
-				// MainPC_1 instance before touching its graph.
+				// Like the sector-created hook below, this lambda checks the
+				// MainPC_1 instance for null before touching its graph.
 				var prg = ProgramsF.GetAByOS<PrgWayTowerInfo>(OSTarget.MainPC_1);
-				prg.graph.OnTowerStatusChanged();
+				if (prg != null)
+					prg.graph.OnTowerStatusChanged();
 			};
 
 			// Same refresh as a status change, reached through OnSectorCreated so it only runs
