@@ -41,9 +41,8 @@ namespace IFSCL.Programs
                 // incorrect-command message and is still consumed.
                 if (Territoire.IsATerritoire(c.cutValeur0) && Territoire.GetByName(c.cutValeur0).tType == TerritoireType.Zone)
                 {
-                    // The selection always goes to the PDM whiteboard, even when the command came
-                    // from SDM.
-                    ProgramsF.GetAByOS<PrgWhiteboard>(OSTarget.PDM).SelectSector(Territoire.GetByName(c.cutValeur0));
+                    // The selection goes to the whiteboard that took the basic command above.
+                    prg.SelectSector(Territoire.GetByName(c.cutValeur0));
                 }
                 else
                 {
