@@ -75,14 +75,15 @@ namespace IFSCL.Programs
             // lower-cased and the costume part is not.
             string key = "HealthScan/" + assetName + ".psd[" + assetName + "]";
 
-            // The handles are static, so a load from any panel is released before the next one.
-            // Only the latest portrait stays loaded across all panels.
-            if (handle.IsValid())
+            // Each panel releases only its own previous load, so another panel's portrait stays
+            // loaded while it is displayed.
+            if (ownHandle.IsValid())
             {
-                Addressables.Release(handle);
+                Addressables.Release(ownHandle);
             }
             // Asynchronously load the sprite asset
             handle = Addressables.LoadAssetAsync<Sprite>(key);
+            ownHandle = handle;
             // The callback can fire after a later Show on this or another panel, so a slow earlier
             // load can still overwrite the sprite.
             handle.Completed += operation =>
@@ -105,12 +106,13 @@ namespace IFSCL.Programs
             string key2 = "HealthScan/" + assetGlowName + ".psd[" + assetGlowName + "]";
 
             // Same release-then-load rule as the base portrait, applied to the glow sprite.
-            if (handle2.IsValid())
+            if (ownHandle2.IsValid())
             {
-                Addressables.Release(handle2);
+                Addressables.Release(ownHandle2);
             }
             // Asynchronously load the sprite asset
             handle2 = Addressables.LoadAssetAsync<Sprite>(key2);
+            ownHandle2 = handle2;
             handle2.Completed += operation =>
             {
                 if (operation.Status == AsyncOperationStatus.Succeeded)
@@ -134,6 +136,20 @@ namespace IFSCL.Programs
         /// </summary>
         static AsyncOperationHandle<Sprite> handle;
         static AsyncOperationHandle<Sprite> handle2;
+        private AsyncOperationHandle<Sprite> ownHandle;
+        private AsyncOperationHandle<Sprite> ownHandle2;
+
+        private void OnDestroy()
+        {
+            if (ownHandle.IsValid())
+            {
+                Addressables.Release(ownHandle);
+            }
+            if (ownHandle2.IsValid())
+            {
+                Addressables.Release(ownHandle2);
+            }
+        }
 
 
         /// <summary>
