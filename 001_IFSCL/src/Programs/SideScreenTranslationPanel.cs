@@ -50,9 +50,9 @@ namespace IFSCL.Programs
                     portraits[i].Setup(null, null);
                 }
             }
-            // max stays 0 and is never raised, so the last fighter with a span above 0 is picked,
-            // not the lowest one.
-            int max = 0;
+            // max holds the largest share of time spent seen so far, so the fighter whose countdown
+            // has the least time left is picked.
+            float max = 0;
 
             lwWithLowestTiming = null;
             foreach (var lw in translatedless)
@@ -61,8 +61,12 @@ namespace IFSCL.Programs
                 if (lw.replikaGuide != null)
                 if (lw.replikaGuide.CU_Translation != null)
                 {
-                   if(lw.replikaGuide.CU_Translation.GetSpanTimeSinceStartupPoint() > max)
+                   var span = lw.replikaGuide.CU_Translation.GetSpanTimeSinceStartupPoint();
+                   if(span > max)
+                   {
+                        max = span;
                         lwWithLowestTiming = lw;
+                   }
                 }
             }
             // Cleared before attaching, so the display stays empty when no fighter qualifies.
