@@ -64,9 +64,9 @@ namespace IFSCL.Programs
             }
 
             // Si pas de passage associé à la tour traitée
-            if (t.GetPassage() == null)
+            if (t.GetPassage() == null && t.status != VirtualBuildStatus.displayOnly)
             {
-				// A tower with no passage gets no card. Hide also refreshes lines.
+				// A tower with no passage that is not unlocked gets no card. Hide also refreshes lines.
 				Hide();
             }
             else
