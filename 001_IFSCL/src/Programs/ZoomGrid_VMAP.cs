@@ -95,7 +95,7 @@ namespace IFSCL.Programs
                     shouldDisplay = true;
 
 					// Calcule actuelle dpuis telle vers targe [float utilisable comme %]
-					currentHeight_nmz = Mathf.Floor(Mathf.Lerp(currentHeight_nmz, lookHeight_nmz, Time.deltaTime * moveDampening) * 100) / 100;
+					currentHeight_nmz = StepToward(currentHeight_nmz, lookHeight_nmz);
 					
 					// A_S_Anchor = Valeur_nmz_actuelle x Nombre_Toterale_Unitère_Anchor + minimum_Anchor ["retourne" sur l'échelle [a,b] la valeur qui était sur l'échelle [0,1]]
 					targetHeight_asAnchor = blockHeightTotal * currentHeight_nmz + blockHeightMinY;
@@ -122,7 +122,7 @@ namespace IFSCL.Programs
                     shouldDisplay = true;
 
 					// Calcule actuelle dpuis telle vers targe [float utilisable comme %]
-					currentZoomCam_nmz = Mathf.Floor(Mathf.Lerp(currentZoomCam_nmz, zoomCam_nmz, Time.deltaTime * moveDampening) * 100) / 100;
+					currentZoomCam_nmz = StepToward(currentZoomCam_nmz, zoomCam_nmz);
 
 					// A_S_Anchor = Valeur_nmz_actuelle x Nombre_Toterale_Unitère_Anchor + minimum_Anchor ["retourne" sur l'échelle [a,b] la valeur qui était sur l'échelle [0,1]]
 					targetZoom_asAnchor = blockZoomWidthTotal * currentZoomCam_nmz + blockZoomWidthMin;
@@ -202,6 +202,15 @@ namespace IFSCL.Programs
 					Hide();
 				}
 			}
+		}
+
+		// Lerp vers la cible, arrondi à 2 chiffres dans le sens du mouvement, sans dépasser la cible.
+		private float StepToward(float current, float target)
+		{
+			float lerped = Mathf.Lerp(current, target, Time.deltaTime * moveDampening) * 100;
+			if (target > current)
+				return Mathf.Min(Mathf.Ceil(lerped) / 100, target);
+			return Mathf.Max(Mathf.Floor(lerped) / 100, target);
 		}
 
 		private void SetHeightMeterHL(bool onOff)
