@@ -193,8 +193,8 @@ namespace IFSCL
                     }
                     return false;
                 case PupitreEvents.OnCalldiskUnloaded_Empty:
-                    // This checks the floppy player even though the event name says calldisk.
-                    return !IFSCL.RealWorld.Pupitre.GetByOS(_ev.osTarget).fdPlayer.HasCurrentItem();
+                    // This is met once the CD player holds no item.
+                    return !IFSCL.RealWorld.Pupitre.GetByOS(_ev.osTarget).cdPlayer.HasCurrentItem();
                 case PupitreEvents.OnOSTarget_IsSelected:
                     return IFSCL.RealWorld.Pupitre.GetCurrentlyUsedOS() == _ev.osTarget;
                 case PupitreEvents.OnCameraIs_TPS:
@@ -204,8 +204,8 @@ namespace IFSCL
                 case PupitreEvents.OnTransferBarMovedUp:
                     return TransferBar.movedUp;
                 case PupitreEvents.OnNoGuerrierBeingScanned:
-                    // This returns the helper's result as is, without negating it.
-                    return LyokoGuerrierUtils.IsThereBeingScanned();
+                    // This is met while no character is being scanned.
+                    return !LyokoGuerrierUtils.IsThereBeingScanned();
                 case PupitreEvents.OnVirtualMap_DifferentTerritoryDisplayed:
                     // This is only true while the character is virtualized and the map shows the
                     // territory of her guide.
