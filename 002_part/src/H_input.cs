@@ -191,10 +191,12 @@ public class H_input : MonoBehaviour {
 				Moving[i] = false;
 				Click[i] = false;
 
-				// Right after the reset these give zero, so a drag starts from no offset.
+			} else if (Downed[i]) {
+				// While held these track the offset from the press point and from the last frame.
 				delta[i] = start[i]-coord[i];
 				Frame_delta[i] = coord[i] - prevframe[i];	// use delta while moving pad!
 				prevframe[i] = coord[i];
+				if (delta[i] != Vector2.zero) Moving[i] = true;
 			} else if (Up[i]) {
 				// Release without movement is a click; final records where it happened.
 				if (!Moving[i]) {
