@@ -446,17 +446,6 @@ namespace Translations
 				""
 			);
 
-            // This key is added again further down. GetRow finds keys with IndexOf, which returns
-            // the first match, so lookups get this row and not the later one.
-            AddRow("notebookDESCR",
-                "-",
-				"-",
-				"-",
-				"-",
-				"-",
-				""
-			);
-
             AddRow("book_diaryYumi",
                 "Yumi's personal diary",
 				"Journal intime de Yumi",
@@ -691,8 +680,6 @@ namespace Translations
 				""
 			);
 
-			// Second row with the key "notebookDESCR". Because lookup stops at the first match,
-			// this row's text is stored in Rows but GetRow never returns it.
 			AddRow("notebookDESCR",
 				"Information about calibration required for quantum circuits.",
 				"Informations sur la calibration requise pour les circuits quantiques.",
