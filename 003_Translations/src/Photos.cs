@@ -25,6 +25,8 @@ namespace Translations
 			AddRow("photo_03DESCR", "Me in front of the Hermitage, our new home in France.",  "Moi devant l'Hermitage, notre nouvelle maison en France.",  "Io di fronte all'hermitage, la nostra nuova casa in Francia",  "Yo delante de la Hermita, nuestro nuevo hogar en Francia.",  "Ja przed pustelnią, naszym nowym domem we Francji.",  "Eu à frente da Hermitage,a nossa nova casa em França.");
 			AddRow("photo_04", "December 16th, 1991",  "16 Décembre 1991",  "16 Dicembre 1991",  "16 de diciembre del 1991",  "16 grudnia 1991 r.",  "16 de Dezembro de 1991");
 			AddRow("photo_04DESCR", "Surprise visit at Kadic school",  "Visite surprise au collège Kadic",  "Visita a sorpresa al Collegio Kadic",  "Visita sorpresa en el Kadic",  "Niespodziewana wizyta w szkole Kadic",  "Visita surpresa na escola Kadic");
+			AddRow("photo_05", "-",  "-",  "-",  "-",  "-",  "-");
+			AddRow("photo_05DESCR", "-",  "-",  "-",  "-",  "-",  "-");
 			AddRow("photo_06", "April 13th, 2008",  "13 Avril 2008",  "-",  "-",  "-",  "-");
 			AddRow("photo_06DESCR", "Reunited at last",  "Enfin réunis",  "-",  "-",  "-",  "-");
 			AddRow("photo_07", "April 13th, 2008",  "13 Avril 2008",  "-",  "-",  "-",  "-");
