@@ -30,7 +30,7 @@ namespace Translations
 			// Only the en column is filled in this row, and the other five are empty strings. The
 			// text uses Unity rich-text tags (<color>, <b>), which must stay balanced in every
 			// language. The bracketed tokens sit between those tags and must be kept as they are.
-			AddRow("tchatCH06", "<color=grey><b>[jeremie]\n[CRD] [FOREST] [FOREST_2_CRD]\n[jeremie]\n[CRD] [ICE] [ICE_7_CRD]\n[jeremie]\n[CRD] [MOUNTAIN] [MOUNTAIN_4_CRD]</color>\n\n[TODAY]\n\n[jeremie]\n[CRD] [XANATOWER_SECTOR].[XANATOWER_CRD]", "", "", "", "", "");
+			AddRow("tchatCH06", "<color=grey><b>[jeremie]\n[CRD] [FOREST] [FOREST_2_CRD]\n[jeremie]\n[CRD] [ICE] [ICE_7_CRD]\n[jeremie]\n[CRD] [MOUNTAIN] [MOUNTAIN_4_CRD]</b></color>\n\n[TODAY]\n\n[jeremie]\n[CRD] [XANATOWER_SECTOR].[XANATOWER_CRD]", "", "", "", "", "");
 			AddRow("tchatCH06warning", "Don't virtualize in the immediate vicinity of the tower.\nChoose more distant coordinates.", "Ne virtualise pas à proximité directe de la tour.\nChoisis des coordonnées plus éloignées.", "Non virtualizzare nelle immediate vicinanze di una torre.\nScegli delle coordinate più distanti.", "No virtualices en la cercanía inmediata de la torre.\nElige unas coordenadas un poco más alejadas.", "Nie wirtualizuj się w bezpośrednim sąsiedztwie wieży.\nWybierz bardziej odległe koordynaty.", "");
 			// Chat logs are one string per language. Each "[name]" line marks the speaker, and the
 			// lines after it up to the next "[name]" are that speaker's messages. The "\n" breaks
