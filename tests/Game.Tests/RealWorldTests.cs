@@ -222,6 +222,16 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void StepConditionsWaitForAnEmptyCdDriveAndNoWarriorInTheScanners()
+        {
+            Start();
+            Assert.True(Condition(PupitreEvents.OnNoGuerrierBeingScanned, OSTarget.scOs));
+            Assert.True(Condition(PupitreEvents.OnCalldiskUnloaded_Empty, OSTarget.scOs));
+            _ = PupitreSc.instance.cdPlayer.SetItem(InventoryItemInstance.CreateNew(InventoryManager.GetCd_FromSoftware(CdContentType.Lyoko), false));
+            Assert.False(Condition(PupitreEvents.OnCalldiskUnloaded_Empty, OSTarget.scOs));
+        }
+
+        [Fact]
         public void TheEnergyPanelShowsARowAnExpense()
         {
             Desk desk = Start();
