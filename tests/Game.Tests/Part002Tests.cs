@@ -55,6 +55,22 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void MouseDragIsMovingAndItsReleaseIsNoClick()
+        {
+            NewCore();
+            Input.mousePosition = new Vector3(960, 540, 0);
+            Frame(press: KeyCode.Mouse0);
+            Input.mousePosition = new Vector3(960 + 192, 540, 0);
+            Frame();
+            Assert.True(H_input.Moving[0]);
+            Assert.Equal(-0.1f, H_input.delta[0].x, 3);
+            Assert.Equal(0.1f, H_input.Frame_delta[0].x, 3);
+            Frame(release: KeyCode.Mouse0);
+            Assert.True(H_input.Up[0]);
+            Assert.False(H_input.Click[0]);
+        }
+
+        [Fact]
         public void PinchZoomsUnlessLockedAndTiltHasADeadZoneAndIsSaved()
         {
             NewCore();
