@@ -350,6 +350,26 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheMasterCodeSolverChecksTheCodeOnlyOnceItsLastGlyphSearchEnded()
+        {
+            desk.Type("masterc");
+            var code = VarG.persistant.masterCode;
+            for (int i = 0; i < code.Count; i++)
+            {
+                desk.Type("masterc." + (int)code[i]);
+                if (i < code.Count - 1) desk.Frames(1.5f);
+            }
+            // The last glyph is still being searched: the check waits for it instead of failing on five glyphs.
+            string early = desk.Type("masterc.exe");
+            Assert.Contains(MSG.GetState("researchXInProgress").Replace("[X]", MSG.GetWindowTitleName(ProgramConfigName.Codesolver)), early);
+            Assert.DoesNotContain(MSG.GetWord("failed"), early);
+            desk.Frames(1.5f);
+            Assert.Contains(MSG.GetWord("granted"), desk.Type("masterc.exe"));
+            for (int i = 0; i < 10 && Sc<PrgMasterCodeSolver>().etat != OpenCloseStatus.closed; i++) desk.Frames(1f); // its auto-close runs out
+            Assert.Equal(OpenCloseStatus.closed, Sc<PrgMasterCodeSolver>().etat);
+        }
+
+        [Fact]
         public void TheFranzDiaryAnswersOnlyOnceThePlayerHasIt()
         {
             Unknown("df");
