@@ -137,6 +137,18 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ClosingTheKernelAfterACancelledUpdateCancelsNothingMore()
+        {
+            desk.Type("kernel");
+            desk.Type("kernel.update");
+            Assert.Contains("kernel update cancelled", desk.Type("kernel"));
+            desk.Type("kernel");
+            string closed = desk.Type("kernel");
+            Assert.Contains("hidden: kernel updater", closed);
+            Assert.DoesNotContain("kernel update cancelled", closed);
+        }
+
+        [Fact]
         public void QuipsAnswerAndSomeOnlyInTheirMode()
         {
             Assert.StartsWith("who?", desk.Type("simone"));
