@@ -423,6 +423,26 @@ namespace Game.Tests
             Assert.Contains("window opened: virtual communicator", call);
             Assert.DoesNotContain("window closed: virtual communicator", call);
         }
+
+        [Fact]
+        public void AWarriorNextToHisOvervehicleGetsOnItFromHisActions()
+        {
+            PrgComCard card = CardOf(VarG.odd, CharacterBase.Odd);
+            desk.Type("lyokoc"); // the vehicle needs the link to Lyoko
+            ProgramsF.GetAByOS<PrgLyokoConnect>(OSTarget.SC).DoConnexion(true, direct: true);
+            Assert.Contains("window opened: overbike", desk.Type("overbike.odd"));
+            PrgOvervehicule.GetByName("overbike").graph.anmOverVehicleEnd(); // the materialisation clip's end
+            desk.Watch(0.5f);
+            Assert.NotNull(VarG.overbike.GetGuide());
+            Assert.Null(card.guide.vehicleProfile.current);
+
+            Actions(card).Single(b => b.buttonAction == TypeButtonAction.MonterOverbike).Btn();
+            desk.Watch(0.5f);
+            Assert.Same(VarG.overbike.GetGuide(), card.guide.vehicleProfile.current);
+            desk.Type("overbike.demater");
+            card.CloseWin(true); // the other cases open Odd's card again
+            desk.Watch(0.5f);
+        }
     }
 
     /// <summary>The small classes of the programs the windows reach.</summary>
