@@ -174,6 +174,48 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void CryptosmasherRefusesACodeTypedWhileNoCalculationWasAsked()
+        {
+            desk.Type("crypto");
+            string typed = desk.Type("crypto." + PrgCryptosmasher.currentCode);
+            Assert.Contains("cryptocode is invalid", typed);
+            Assert.DoesNotContain("Exception", typed);
+            desk.Type("crypto");
+            Assert.False(Sc<PrgCryptosmasher>().IsOpen());
+        }
+
+        [Fact]
+        public void OnTheLaptopTheEmptyFloppyDriveOpensOnEjectAndClosesOnInsert()
+        {
+            PupitreLp.instance.Boot(true);
+            CameraBrain.instance.SwitchPupitreCam(PupitreType.Pupitre3);
+            desk.Frames(1f);
+            try
+            {
+                var drive = PupitreLp.instance.fdPlayer;
+                Assert.False(drive.HasCurrentItem());
+                desk.Type("fd");
+                desk.Type("fd.eject");
+                desk.Frames(2f);
+                Assert.Equal(OpenCloseStatus.opened, drive.interactiveElement.openCloseStatus);
+                desk.Type("fd.insert");
+                desk.Frames(2f);
+                Assert.Equal(OpenCloseStatus.closed, drive.interactiveElement.openCloseStatus);
+                desk.Type("fd");
+            }
+            finally { CameraBrain.instance.SwitchPupitreCam(PupitreType.SC); }
+        }
+
+        [Fact]
+        public void TheMcodeAliasIsTakenAsMacroc()
+        {
+            desk.Type("cederom");
+            Assert.DoesNotContain("command unknown", desk.Type("cederom.syncfrom.mcode"));
+            desk.Type("cederom");
+            Assert.False(Sc<PrgCdPlayer>().IsOpen());
+        }
+
+        [Fact]
         public void ElevatorGoesToTheLabAndOpensItsDoor()
         {
             desk.Type("elevator");
