@@ -87,5 +87,24 @@ namespace Game.Tests
             desk.Type("skid.demater");
             Assert.False(VarG.skidbladnir.IsMater());
         }
+
+        [Fact]
+        public void ACompileTypedAgainDuringTheBuildIsRefusedAndTheBuildKeepsItsEnd()
+        {
+            Desk desk = VirtualWorldDeskTests.Connected();
+            desk.Type("build");
+            foreach (string line in new[] { "build.garageSkid", "garageskid.code.GRG27", "garageskid.energy.10", "garageskid.bpc.5.27", "build.sim" }) desk.Type(line);
+            desk.Frames(1f);
+            desk.Type("build.compile");
+            Assert.True(ProgramsF.GetA_SC<PrgVirtualBuilder>().isBuilding);
+            TimeUnitDateManager end = VarG.garageSkid.time_BuildEnds;
+
+            Assert.Contains("build in progress", desk.Type("build.compile"));
+            Assert.Same(end, VarG.garageSkid.time_BuildEnds);
+            GameSceneTime.instance.timeUnitDuration = 0.5f; // the build's time made short
+            desk.Frames(3f);
+            desk.Type("build.exe");
+            Assert.Equal(VirtualBuildStatus.b_isDone, VarG.garageSkid.GetStatus());
+        }
     }
 }
