@@ -151,6 +151,19 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AelitasVisualIsShownWhileSheStandsAloneInASector()
+        {
+            Desk desk = Connected();
+            LyokoGuide.Create(VarG.aelita.Lex, VirtOrigin.ForceScan, CRDManager.C(VarG.forest.GetRandomTower()), 0, false);
+            desk.Frames(2f);
+            PrgVisuelAelita visual = ProgramsF.GetA_SC<PrgVisuelAelita>();
+            visual.tryToOpen(); // the desk's button
+            desk.Frames(2f);
+            Assert.True(visual.IsOpen());
+            Assert.True(visual.actif); // her view is on, not blanked as an unstable movement
+        }
+
+        [Fact]
         public void TheBuilderTakesTheSkidbladnirAndItsSettings()
         {
             Desk desk = Connected();
