@@ -105,6 +105,39 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AMultiAgentTransferredBeforeASaveIsStillTransferredAfterTheLoad()
+        {
+            string persistent = UnityEngine.Application.persistentDataPath;
+            UnityEngine.Application.persistentDataPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "vwdesk-" + System.Guid.NewGuid().ToString("N"));
+            Desk desk = Connected();
+            try
+            {
+                PrgMultiagent agent = ProgramsF.GetA_SC<PrgMultiagent>();
+                agent.Install(true);
+                ProgramsF.GetA_SC<PrgCdPlayer>().graph.selectedType = CdContentType.WorldPatch;
+                desk.Type("magent");
+                desk.Type("transfptc");
+                desk.Type("transfptc.mode.v");
+                desk.Type("magent.etransf");
+                Assert.Equal(MultiAgentState.transfered, agent.graph.state);
+                Assert.Equal("", IFSCL.Save.SaveGameManager.SaveGame(false));
+                string kept = System.IO.Path.Combine(UnityEngine.Application.persistentDataPath, "kept.json");
+                System.IO.File.Move(System.IO.Path.Combine(SaveFolderUtilities.GetSavedGameFolder(VarG.gameMode == GameMode.story, false), "game.json"), kept);
+
+                agent.CloseWin(true);
+                desk.Load(kept);
+                Assert.True(agent.IsOpen());
+                Assert.Equal(MultiAgentState.transfered, agent.graph.state); // the scan can follow without a new transfer
+            }
+            finally
+            {
+                desk.Type("transfptc.mode.t"); // the protocols' mode outlives a boot
+                if (System.IO.Directory.Exists(UnityEngine.Application.persistentDataPath)) System.IO.Directory.Delete(UnityEngine.Application.persistentDataPath, true);
+                UnityEngine.Application.persistentDataPath = persistent;
+            }
+        }
+
+        [Fact]
         public void AnOvervehicleIsMaterializedForAVirtualizedWarriorAndDematerialized()
         {
             Desk desk = Connected();
