@@ -75,6 +75,24 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ADeferredVirtTakesThePlaceOfAVirtSetUpButNotLaunched()
+        {
+            Desk desk = Desk.Boot();
+            desk.Type("lyokoc");
+            desk.Type("lyokoc.on");
+            desk.Frames(3f);
+            desk.Type("virt");
+            desk.Type("virt.to.forest.3");
+            Assert.True(GestionnaireProcedures.virt.IsActivated());
+            Assert.False(PrgTransition.virtInProgress);
+
+            desk.Type("diffvirt");
+            Assert.Equal(UpperTabType.diffVirt, ProgramsF.GetA_SC<PrgTransition>().graph.upperTabManager.GetSelectedTabType());
+            Assert.True(GestionnaireProcedures.diffvirt.IsActivated());
+            Assert.False(GestionnaireProcedures.virt.IsActivated());
+        }
+
+        [Fact]
         public void TheMultiAgentIsTransferredScannedAndVirtualizedEachInItsProtocolsMode()
         {
             Desk desk = Connected();
