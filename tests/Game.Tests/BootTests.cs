@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The start, the desks and the terminal (issue 8, first part).</summary>
+    /// <summary>The start, the desks and the terminal.</summary>
     public class BootTests : IDisposable
     {
         public void Dispose() => Desk.Quit();

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The command families of the desk's programs (issue 8, second part), typed into the booted desk's terminal.</summary>
+    /// <summary>The command families of the desk's programs, typed into the booted desk's terminal.</summary>
     public class CommandFamiliesTests : IClassFixture<CommandFamiliesTests.BootedDesk>
     {
         public sealed class BootedDesk : System.IDisposable

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The navskids' control windows (issue 6): opened by a ship button's click.</summary>
+    /// <summary>The navskids' control windows: opened by a ship button's click.</summary>
     public class NavskidTests : System.IDisposable
     {
         public void Dispose() => Desk.Quit();

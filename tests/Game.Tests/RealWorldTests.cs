@@ -15,7 +15,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Story, save, phone and real world (issue 7).</summary>
+    /// <summary>Story, save, phone and real world.</summary>
     public class RealWorldTests : IDisposable
     {
         /// <summary>The game as a fresh start finds it: no story point, mission, objective or item left for the next class.</summary>

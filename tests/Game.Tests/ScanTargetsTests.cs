@@ -7,7 +7,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// The target forms of the energy transmission, the virtual cloning and the virtualization typed at the terminal (issue 6):
+    /// The target forms of the energy transmission, the virtual cloning and the virtualization typed at the terminal:
     /// the tower the virtual map shows, the one a scan window shows, the Skidbladnir and the tower it is docked at.
     /// </summary>
     public class ScanTargetsTests : System.IDisposable

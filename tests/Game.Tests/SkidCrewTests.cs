@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The Skidbladnir's crew boarding and disembarking through the translation window (issue 6).</summary>
+    /// <summary>The Skidbladnir's crew boarding and disembarking through the translation window.</summary>
     public class SkidCrewTests : System.IDisposable
     {
         public void Dispose() => Desk.Quit();

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The Skidbladnir driven at the terminal (issue 6): its voyage to a Replika and back, the translation of a warrior aboard.</summary>
+    /// <summary>The Skidbladnir driven at the terminal: its voyage to a Replika and back, the translation of a warrior aboard.</summary>
     public class SkidVoyageTests : System.IDisposable
     {
         public void Dispose() => Desk.Quit();

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The Skidbladnir's jobs typed at the terminal of the start (issue 6): its build, its control, its translation.</summary>
+    /// <summary>The Skidbladnir's jobs typed at the terminal of the start: its build, its control, its translation.</summary>
     public class SkidbladnirTests : System.IDisposable
     {
         public void Dispose() => Desk.Quit();

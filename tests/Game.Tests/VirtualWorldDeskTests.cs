@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The virtual world's jobs typed at the terminal of the start (issue 6).</summary>
+    /// <summary>The virtual world's jobs typed at the terminal of the start.</summary>
     public class VirtualWorldDeskTests : System.IDisposable
     {
         public void Dispose() => Desk.Quit();
