@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using IFSCL;
 using IFSCL.Database;
@@ -139,14 +140,21 @@ namespace Game.Tests
             Assert.False(hyperscan.IsOpen());
         }
 
+        /// <summary>Runs a job at the laptop's desk, booted and looked at, then turns back to the supercomputer's.</summary>
+        void OnTheLaptop(Action job)
+        {
+            PupitreLp.instance.Boot(true);
+            CameraBrain.instance.SwitchPupitreCam(PupitreType.Pupitre3);
+            desk.Frames(1f);
+            try { job(); }
+            finally { CameraBrain.instance.SwitchPupitreCam(PupitreType.SC); }
+        }
+
         [Fact]
         public void TryoNetRefusesToRunWithoutASchematic()
         {
             Unknown("tryonet"); // on the desks with a floppy drive only
-            PupitreLp.instance.Boot(true);
-            CameraBrain.instance.SwitchPupitreCam(PupitreType.Pupitre3);
-            desk.Frames(1f);
-            try
+            OnTheLaptop(() =>
             {
                 PrgTryoNet tryo = ProgramsF.GetA_LP<PrgTryoNet>();
                 Assert.DoesNotContain("Exception", desk.Type("tryonet"));
@@ -155,8 +163,7 @@ namespace Game.Tests
                 Assert.Equal(TryoNetState.OFFLINE, tryo.tryoNetwork.state);
                 desk.Type("tryonet");
                 Assert.False(tryo.IsOpen());
-            }
-            finally { CameraBrain.instance.SwitchPupitreCam(PupitreType.SC); }
+            });
         }
 
         [Fact]
@@ -187,10 +194,7 @@ namespace Game.Tests
         [Fact]
         public void OnTheLaptopTheEmptyFloppyDriveOpensOnEjectAndClosesOnInsert()
         {
-            PupitreLp.instance.Boot(true);
-            CameraBrain.instance.SwitchPupitreCam(PupitreType.Pupitre3);
-            desk.Frames(1f);
-            try
+            OnTheLaptop(() =>
             {
                 var drive = PupitreLp.instance.fdPlayer;
                 Assert.False(drive.HasCurrentItem());
@@ -202,8 +206,7 @@ namespace Game.Tests
                 desk.Frames(2f);
                 Assert.Equal(OpenCloseStatus.closed, drive.interactiveElement.openCloseStatus);
                 desk.Type("fd");
-            }
-            finally { CameraBrain.instance.SwitchPupitreCam(PupitreType.SC); }
+            });
         }
 
         [Fact]
@@ -231,10 +234,7 @@ namespace Game.Tests
         [Fact]
         public void OnTheLaptopNetHackAddsOnlyWorkingRelaysAndTheFloppyPlayerWantsADisk()
         {
-            PupitreLp.instance.Boot(true);
-            CameraBrain.instance.SwitchPupitreCam(PupitreType.Pupitre3);
-            desk.Frames(1f);
-            try
+            OnTheLaptop(() =>
             {
                 desk.Type("nethack");
                 Assert.True(ProgramsF.GetA_LP<PrgNetHack>().IsOpen());
@@ -252,8 +252,7 @@ namespace Game.Tests
                 Assert.Contains("window opened: anomaly", desk.Type("fd.exe"));
                 desk.Type("fd");
                 Assert.False(ProgramsF.GetA_LP<PrgFdPlayer>().IsOpen());
-            }
-            finally { CameraBrain.instance.SwitchPupitreCam(PupitreType.SC); }
+            });
         }
 
         [Fact]
