@@ -79,6 +79,15 @@ namespace Game.Tests
             return Desk.Boot();
         }
 
+        /// <summary>Saves the game and moves the save out of its slot, for a later load to read it back.</summary>
+        internal static string SavedAside()
+        {
+            Assert.Equal("", SaveGameManager.SaveGame(false));
+            string kept = Path.Combine(Application.persistentDataPath, "kept.json");
+            File.Move(Path.Combine(SaveFolderUtilities.GetSavedGameFolder(VarG.gameMode == GameMode.story, false), "game.json"), kept);
+            return kept;
+        }
+
         static void OsEvent(OsEventType type, OSTarget os, bool value, ProgramConfigName program = ProgramConfigName.Null, int valueInt = 0, LocationProperty location = LocationProperty.Pupitre)
             => ProgramsBridge.osEventCall(type, os, value, program, Vector2.zero, valueInt, location, default);
 
@@ -113,9 +122,7 @@ namespace Game.Tests
             VarG.aelita.SetInTeam(false);
             TimeManager.Set(2001, 7, 2, TimeUnitType.Day);
             string history = desk.Terminal.graph.history.text;
-            Assert.Equal("", SaveGameManager.SaveGame(false));
-            string kept = Path.Combine(Application.persistentDataPath, "kept.json");
-            File.Move(Path.Combine(SaveFolderUtilities.GetSavedGameFolder(VarG.gameMode == GameMode.story, false), "game.json"), kept);
+            string kept = SavedAside();
 
             ChapterManager.StartChapter(3);
             desk.Type("clock");

@@ -138,9 +138,7 @@ namespace Game.Tests
                 desk.Type("transfptc.mode.v");
                 desk.Type("magent.etransf");
                 Assert.Equal(MultiAgentState.transfered, agent.graph.state);
-                Assert.Equal("", IFSCL.Save.SaveGameManager.SaveGame(false));
-                string kept = System.IO.Path.Combine(UnityEngine.Application.persistentDataPath, "kept.json");
-                System.IO.File.Move(System.IO.Path.Combine(SaveFolderUtilities.GetSavedGameFolder(VarG.gameMode == GameMode.story, false), "game.json"), kept);
+                string kept = RealWorldTests.SavedAside();
 
                 agent.CloseWin(true);
                 desk.Load(kept);
