@@ -109,8 +109,7 @@ namespace IFSCL.Programs
                 
 
                 // For fenleren the procedure concludes if it is active and RTTP is not frozen. If it
-                // was never initialised, Conclude still runs and then the "not initialised"
-                // message is printed.
+                // was never initialised, only the "not initialised" message is printed.
                 if (configConsole == ConfigConsoleType.fenleren)
                 {
                     if (GestionnaireProcedures.fenleren.etat)
@@ -123,7 +122,6 @@ namespace IFSCL.Programs
                     else
                     {
 
-                        Conclude();
                         GestionnaireProcedures.fenleren.Msg_pas_init();
                     }
                 }
