@@ -376,6 +376,21 @@ namespace Game.Tests
             desk.Type("fenleren");
             Assert.False(console.IsOpen());
 
+            // Started while the game is paused, the console's typing types nothing and has ended once a frame has passed.
+            desk.Type("fenleren");
+            desk.Frames(1f);
+            VarG.modePause = true;
+            console.graph.StartCR();
+            VarG.modePause = false;
+            desk.Frames(0.1f);
+            Assert.False(console.graph.IsTyping());
+            // Run while its procedure is off, the console only says so: no time reset window opens.
+            GestionnaireProcedures.fenleren.DesactiverFromGestionnaire();
+            Assert.Contains(MSG.GetWord("noinit"), desk.Type("fenleren.exe"));
+            Assert.False(Sc<PrgFenleren>().IsOpen());
+            desk.Type("fenleren");
+            Assert.False(console.IsOpen());
+
             // The console's intro ends in its procedure; the countdown it opens runs (with the cooling on) and a reset now ends it.
             SupercTemperature.instance.SetWorkingCooldown(true);
             desk.Type("fenleren");

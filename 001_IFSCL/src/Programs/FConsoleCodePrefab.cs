@@ -81,9 +81,11 @@ namespace IFSCL.Programs
 
         private IEnumerator TypeText()
         {
-            // When paused or restarting, the pending text is kept to be typed on a later call.
+            // When paused or restarting, the pending text is kept to be typed on a later call. The
+            // handle is cleared a frame later, once StartCR has stored it.
             if (VarG.modePause || RAZ.isRestarting)
             {
+                yield return null;
                 typingCC = null;
                 yield break;
             }
