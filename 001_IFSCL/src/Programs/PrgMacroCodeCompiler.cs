@@ -20,9 +20,7 @@ namespace IFSCL.Programs
             ProgramsBridge.popupCloseMacroCodeWindows = () =>
             {
                 GetAByOS<PrgMacroCodeCompiler>(OSTarget.POPUP).CloseWin(true);
-                // The popup variant closes the laptop editor, not a popup editor, so both close
-                // paths end the same editor instance.
-                GetAByOS<PrgMacroCodeEditor>(OSTarget.LAPTOP).CloseWin(true);
+                GetAByOS<PrgMacroCodeEditor>(OSTarget.POPUP).CloseWin(true);
             };
             ProgramsBridge.macroCompilerRazAllCarreau = (_os) => { GetAByOS<PrgMacroCodeCompiler>(_os).graph.carreauxSept.Raz(); };
             ProgramsBridge.macroCompilerCompleteCarreau = (_os, _idx) => { GetAByOS<PrgMacroCodeCompiler>(_os).graph.carreauxSept.CompleteCarreau(_idx); };
