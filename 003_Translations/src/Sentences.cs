@@ -779,7 +779,7 @@ public sealed class Sentences : DB
 					"");
 		AddRow("combinedTowerDisengaged",
 					"simultaneous tower activation mode disengaged",
-                    "mode d'activation combiné de tours engagé",
+                    "mode d'activation combiné de tours désengagé",
 					"modalità di attivazione simultanea della torre disattivata",
 					"activación simultánea de torres desactivada",
 					"tryb jednoczesnej aktywacji wież wyłączony",
@@ -793,7 +793,7 @@ public sealed class Sentences : DB
 					"");
 		AddRow("separatedTowerDisengaged",
 					"separated tower activation mode disengaged",
-                    "mode d'activation séparé de tours engagé",
+                    "mode d'activation séparé de tours désengagé",
 					"modalità di attivazione separata della torre disattivata",
 					"modo de activación individual de torre desactivado",
 					"tryb oddzielnej aktywacji wież wyłączony",
@@ -3247,7 +3247,7 @@ public sealed class Sentences : DB
                     "Antenne de Kadic deconnectée",
 					"Antenna del Kadic disconnessa",
 					"Antena de Kadic desconectada",
-					"Antena w Kadic podłączona do: [X]",
+					"Antena w Kadic odłączona",
 					"");
 
 		AddRow("calculationInProgress",
@@ -3255,7 +3255,7 @@ public sealed class Sentences : DB
                     "calcul en cours...",
 					"calcoli in corso...",
 					"cálculos en curso...",
-					"Antena w Kadic odłączona",
+					"obliczenia w toku...",
 					"");
 		AddRow("netcontrolSlowdownStarted",
 					"deceleration started",

@@ -24,6 +24,12 @@ namespace Game.Tests
             Assert.StartsWith("decryptage incomplet", Sentences.Instance.GetRow("decryptIncomplete").GetStringData("fr"));
             Assert.Equal("operazione fallita ", Words.Instance.GetRow("failedOperation").GetStringData("it", false));
             Assert.Same(Titles.Instance, Titles.Instance);
+
+            // A message and its opposite differ in every language.
+            Assert.Equal("mode d'activation combiné de tours désengagé", Sentences.Instance.GetRow("combinedTowerDisengaged").GetStringData("fr"));
+            Assert.Equal("mode d'activation séparé de tours désengagé", Sentences.Instance.GetRow("separatedTowerDisengaged").GetStringData("fr"));
+            Assert.Equal("Antena w Kadic odłączona", Sentences.Instance.GetRow("kadicAntennaDisconnected").GetStringData("pl"));
+            Assert.Equal("obliczenia w toku...", Sentences.Instance.GetRow("calculationInProgress").GetStringData("pl"));
         }
 
         [Fact]
